@@ -1,0 +1,35 @@
+namespace MiraLin.Classes
+{
+    public class eNums
+    {
+        public eNums() { }
+
+        /// <summary>
+        /// Members take implicit values from 0, so inserting or reordering them renumbers every
+        /// later member, here and in MailType.
+        /// </summary>
+        public enum GRVType
+        {
+            New,
+            Existing
+        }
+
+        public enum MailType
+        {
+            Customer,
+            Supplier,
+            General,
+            Support,
+            CustomerDocs,
+            FirearmsGuardian,
+            FATriggerMail
+        }
+
+        public enum PdfViewType
+        {
+            Crystal,
+            DevEx,
+            General
+        }
+    }
+}

@@ -1,0 +1,548 @@
+namespace MiraLin {
+    public partial class frmValreRio : DevExpress.XtraEditors.XtraForm {
+
+
+        private void InitializeComponentPart3() {
+            this.txtAccPaymentsBankTransfer.Size = new System.Drawing.Size(96, 22);
+            this.txtAccPaymentsBankTransfer.TabIndex = 30;
+
+            this.txtAccPaymentsGiftCard.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsValrerioSummary, "AccPaymentsGiftCard", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation, "0", "N2"));
+            this.txtAccPaymentsGiftCard.EditValue = "0.00";
+            this.txtAccPaymentsGiftCard.Location = new System.Drawing.Point(196, 132);
+            this.txtAccPaymentsGiftCard.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.txtAccPaymentsGiftCard.Name = "txtAccPaymentsGiftCard";
+            this.txtAccPaymentsGiftCard.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 9F);
+            this.txtAccPaymentsGiftCard.Properties.Appearance.Options.UseFont = true;
+            this.txtAccPaymentsGiftCard.Properties.AppearanceReadOnly.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtAccPaymentsGiftCard.Properties.AppearanceReadOnly.Options.UseFont = true;
+            this.txtAccPaymentsGiftCard.Properties.AppearanceReadOnly.Options.UseTextOptions = true;
+            this.txtAccPaymentsGiftCard.Properties.AppearanceReadOnly.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.txtAccPaymentsGiftCard.Properties.DisplayFormat.FormatString = "{0:N2}";
+            this.txtAccPaymentsGiftCard.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.txtAccPaymentsGiftCard.Properties.ReadOnly = true;
+            this.txtAccPaymentsGiftCard.Size = new System.Drawing.Size(96, 22);
+            this.txtAccPaymentsGiftCard.TabIndex = 29;
+
+            this.txtAccPaymentsCreditCard.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsValrerioSummary, "AccPaymentsCreditCard", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation, "0", "N2"));
+            this.txtAccPaymentsCreditCard.EditValue = "0.00";
+            this.txtAccPaymentsCreditCard.Location = new System.Drawing.Point(196, 106);
+            this.txtAccPaymentsCreditCard.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.txtAccPaymentsCreditCard.Name = "txtAccPaymentsCreditCard";
+            this.txtAccPaymentsCreditCard.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 9F);
+            this.txtAccPaymentsCreditCard.Properties.Appearance.Options.UseFont = true;
+            this.txtAccPaymentsCreditCard.Properties.AppearanceReadOnly.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtAccPaymentsCreditCard.Properties.AppearanceReadOnly.Options.UseFont = true;
+            this.txtAccPaymentsCreditCard.Properties.AppearanceReadOnly.Options.UseTextOptions = true;
+            this.txtAccPaymentsCreditCard.Properties.AppearanceReadOnly.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.txtAccPaymentsCreditCard.Properties.DisplayFormat.FormatString = "{0:N2}";
+            this.txtAccPaymentsCreditCard.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.txtAccPaymentsCreditCard.Properties.ReadOnly = true;
+            this.txtAccPaymentsCreditCard.Size = new System.Drawing.Size(96, 22);
+            this.txtAccPaymentsCreditCard.TabIndex = 28;
+
+            this.txtAccPaymentsCheque.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsValrerioSummary, "AccPaymentsCheque", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation, "0", "N2"));
+            this.txtAccPaymentsCheque.EditValue = "0.00";
+            this.txtAccPaymentsCheque.Location = new System.Drawing.Point(196, 80);
+            this.txtAccPaymentsCheque.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.txtAccPaymentsCheque.Name = "txtAccPaymentsCheque";
+            this.txtAccPaymentsCheque.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 9F);
+            this.txtAccPaymentsCheque.Properties.Appearance.Options.UseFont = true;
+            this.txtAccPaymentsCheque.Properties.AppearanceReadOnly.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtAccPaymentsCheque.Properties.AppearanceReadOnly.Options.UseFont = true;
+            this.txtAccPaymentsCheque.Properties.AppearanceReadOnly.Options.UseTextOptions = true;
+            this.txtAccPaymentsCheque.Properties.AppearanceReadOnly.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.txtAccPaymentsCheque.Properties.DisplayFormat.FormatString = "{0:N2}";
+            this.txtAccPaymentsCheque.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.txtAccPaymentsCheque.Properties.ReadOnly = true;
+            this.txtAccPaymentsCheque.Size = new System.Drawing.Size(96, 22);
+            this.txtAccPaymentsCheque.TabIndex = 27;
+
+            this.txtAccPaymentsCash.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsValrerioSummary, "AccPaymentsCash", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation, "0", "N2"));
+            this.txtAccPaymentsCash.EditValue = "0.00";
+            this.txtAccPaymentsCash.Location = new System.Drawing.Point(196, 54);
+            this.txtAccPaymentsCash.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.txtAccPaymentsCash.Name = "txtAccPaymentsCash";
+            this.txtAccPaymentsCash.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 9F);
+            this.txtAccPaymentsCash.Properties.Appearance.Options.UseFont = true;
+            this.txtAccPaymentsCash.Properties.AppearanceReadOnly.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtAccPaymentsCash.Properties.AppearanceReadOnly.Options.UseFont = true;
+            this.txtAccPaymentsCash.Properties.AppearanceReadOnly.Options.UseTextOptions = true;
+            this.txtAccPaymentsCash.Properties.AppearanceReadOnly.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.txtAccPaymentsCash.Properties.DisplayFormat.FormatString = "{0:N2}";
+            this.txtAccPaymentsCash.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.txtAccPaymentsCash.Properties.ReadOnly = true;
+            this.txtAccPaymentsCash.Size = new System.Drawing.Size(96, 22);
+            this.txtAccPaymentsCash.TabIndex = 26;
+
+            this.labelControl5.Location = new System.Drawing.Point(97, 31);
+            this.labelControl5.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.labelControl5.Name = "labelControl5";
+            this.labelControl5.Size = new System.Drawing.Size(63, 16);
+            this.labelControl5.TabIndex = 25;
+            this.labelControl5.Text = "Cash Sales";
+
+            this.txtCashSalesBankTransfer.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsValrerioSummary, "CashSalesBankTransfer", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation, "0", "N2"));
+            this.txtCashSalesBankTransfer.EditValue = "0.00";
+            this.txtCashSalesBankTransfer.Location = new System.Drawing.Point(97, 217);
+            this.txtCashSalesBankTransfer.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.txtCashSalesBankTransfer.Name = "txtCashSalesBankTransfer";
+            this.txtCashSalesBankTransfer.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 9F);
+            this.txtCashSalesBankTransfer.Properties.Appearance.Options.UseFont = true;
+            this.txtCashSalesBankTransfer.Properties.AppearanceReadOnly.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtCashSalesBankTransfer.Properties.AppearanceReadOnly.Options.UseFont = true;
+            this.txtCashSalesBankTransfer.Properties.AppearanceReadOnly.Options.UseTextOptions = true;
+            this.txtCashSalesBankTransfer.Properties.AppearanceReadOnly.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.txtCashSalesBankTransfer.Properties.DisplayFormat.FormatString = "{0:N2}";
+            this.txtCashSalesBankTransfer.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.txtCashSalesBankTransfer.Properties.ReadOnly = true;
+            this.txtCashSalesBankTransfer.Size = new System.Drawing.Size(96, 22);
+            this.txtCashSalesBankTransfer.TabIndex = 24;
+
+            this.labelControl1.Location = new System.Drawing.Point(6, 221);
+            this.labelControl1.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.labelControl1.Name = "labelControl1";
+            this.labelControl1.Size = new System.Drawing.Size(86, 16);
+            this.labelControl1.TabIndex = 23;
+            this.labelControl1.Text = "Bank Transfers";
+
+            this.txtCashSalesGiftCard.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsValrerioSummary, "CashSalesGiftCard", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation, "0", "N2"));
+            this.txtCashSalesGiftCard.EditValue = "0.00";
+            this.txtCashSalesGiftCard.Location = new System.Drawing.Point(97, 132);
+            this.txtCashSalesGiftCard.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.txtCashSalesGiftCard.Name = "txtCashSalesGiftCard";
+            this.txtCashSalesGiftCard.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 9F);
+            this.txtCashSalesGiftCard.Properties.Appearance.Options.UseFont = true;
+            this.txtCashSalesGiftCard.Properties.AppearanceReadOnly.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtCashSalesGiftCard.Properties.AppearanceReadOnly.Options.UseFont = true;
+            this.txtCashSalesGiftCard.Properties.AppearanceReadOnly.Options.UseTextOptions = true;
+            this.txtCashSalesGiftCard.Properties.AppearanceReadOnly.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.txtCashSalesGiftCard.Properties.DisplayFormat.FormatString = "{0:N2}";
+            this.txtCashSalesGiftCard.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.txtCashSalesGiftCard.Properties.ReadOnly = true;
+            this.txtCashSalesGiftCard.Size = new System.Drawing.Size(96, 22);
+            this.txtCashSalesGiftCard.TabIndex = 22;
+
+            this.txtCashSalesCreditCard.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsValrerioSummary, "CashSalesCreditCard", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation, "0", "N2"));
+            this.txtCashSalesCreditCard.EditValue = "0.00";
+            this.txtCashSalesCreditCard.Location = new System.Drawing.Point(97, 106);
+            this.txtCashSalesCreditCard.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.txtCashSalesCreditCard.Name = "txtCashSalesCreditCard";
+            this.txtCashSalesCreditCard.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 9F);
+            this.txtCashSalesCreditCard.Properties.Appearance.Options.UseFont = true;
+            this.txtCashSalesCreditCard.Properties.AppearanceReadOnly.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtCashSalesCreditCard.Properties.AppearanceReadOnly.Options.UseFont = true;
+            this.txtCashSalesCreditCard.Properties.AppearanceReadOnly.Options.UseTextOptions = true;
+            this.txtCashSalesCreditCard.Properties.AppearanceReadOnly.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.txtCashSalesCreditCard.Properties.DisplayFormat.FormatString = "{0:N2}";
+            this.txtCashSalesCreditCard.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.txtCashSalesCreditCard.Properties.ReadOnly = true;
+            this.txtCashSalesCreditCard.Size = new System.Drawing.Size(96, 22);
+            this.txtCashSalesCreditCard.TabIndex = 21;
+
+            this.txtCashSalesCheque.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsValrerioSummary, "CashSalesCheque", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation, "0", "N2"));
+            this.txtCashSalesCheque.EditValue = "0.00";
+            this.txtCashSalesCheque.Location = new System.Drawing.Point(97, 80);
+            this.txtCashSalesCheque.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.txtCashSalesCheque.Name = "txtCashSalesCheque";
+            this.txtCashSalesCheque.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 9F);
+            this.txtCashSalesCheque.Properties.Appearance.Options.UseFont = true;
+            this.txtCashSalesCheque.Properties.AppearanceReadOnly.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtCashSalesCheque.Properties.AppearanceReadOnly.Options.UseFont = true;
+            this.txtCashSalesCheque.Properties.AppearanceReadOnly.Options.UseTextOptions = true;
+            this.txtCashSalesCheque.Properties.AppearanceReadOnly.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.txtCashSalesCheque.Properties.DisplayFormat.FormatString = "{0:N2}";
+            this.txtCashSalesCheque.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.txtCashSalesCheque.Properties.ReadOnly = true;
+            this.txtCashSalesCheque.Size = new System.Drawing.Size(96, 22);
+            this.txtCashSalesCheque.TabIndex = 20;
+
+            this.txtCashSalesCash.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsValrerioSummary, "CashSalesCash", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation, "0", "N2"));
+            this.txtCashSalesCash.EditValue = "0.00";
+            this.txtCashSalesCash.Location = new System.Drawing.Point(97, 54);
+            this.txtCashSalesCash.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.txtCashSalesCash.Name = "txtCashSalesCash";
+            this.txtCashSalesCash.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 9F);
+            this.txtCashSalesCash.Properties.Appearance.Options.UseFont = true;
+            this.txtCashSalesCash.Properties.AppearanceReadOnly.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtCashSalesCash.Properties.AppearanceReadOnly.Options.UseFont = true;
+            this.txtCashSalesCash.Properties.AppearanceReadOnly.Options.UseTextOptions = true;
+            this.txtCashSalesCash.Properties.AppearanceReadOnly.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.txtCashSalesCash.Properties.DisplayFormat.FormatString = "{0:N2}";
+            this.txtCashSalesCash.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.txtCashSalesCash.Properties.ReadOnly = true;
+            this.txtCashSalesCash.Size = new System.Drawing.Size(96, 22);
+            this.txtCashSalesCash.TabIndex = 19;
+
+            this.labelControl6.Location = new System.Drawing.Point(40, 135);
+            this.labelControl6.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.labelControl6.Name = "labelControl6";
+            this.labelControl6.Size = new System.Drawing.Size(50, 16);
+            this.labelControl6.TabIndex = 18;
+            this.labelControl6.Text = "Gift Card";
+
+            this.labelControl2.Location = new System.Drawing.Point(62, 58);
+            this.labelControl2.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.labelControl2.Name = "labelControl2";
+            this.labelControl2.Size = new System.Drawing.Size(28, 16);
+            this.labelControl2.TabIndex = 12;
+            this.labelControl2.Text = "Cash";
+
+            this.labelControl4.Location = new System.Drawing.Point(47, 84);
+            this.labelControl4.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.labelControl4.Name = "labelControl4";
+            this.labelControl4.Size = new System.Drawing.Size(43, 16);
+            this.labelControl4.TabIndex = 15;
+            this.labelControl4.Text = "Cheque";
+
+            this.labelControl3.Location = new System.Drawing.Point(26, 110);
+            this.labelControl3.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.labelControl3.Name = "labelControl3";
+            this.labelControl3.Size = new System.Drawing.Size(65, 16);
+            this.labelControl3.TabIndex = 14;
+            this.labelControl3.Text = "Credit Card";
+
+            // groupControl2
+            this.groupControl2.Controls.Add(this.groupControl5);
+            this.groupControl2.Controls.Add(this.groupControl4);
+            this.groupControl2.Controls.Add(this.groupControl3);
+            this.groupControl2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.groupControl2.Location = new System.Drawing.Point(802, 2);
+            this.groupControl2.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.groupControl2.Name = "groupControl2";
+            this.groupControl2.Size = new System.Drawing.Size(467, 308);
+            this.groupControl2.TabIndex = 0;
+            this.groupControl2.Text = "Other Information";
+            // groupControl5
+            this.groupControl5.Controls.Add(this.txtRefundTotal);
+            this.groupControl5.Controls.Add(this.labelControl22);
+            this.groupControl5.Controls.Add(this.txtRefundsStatement);
+            this.groupControl5.Controls.Add(this.labelControl18);
+            this.groupControl5.Controls.Add(this.txtRefundsCN);
+            this.groupControl5.Controls.Add(this.labelControl19);
+            this.groupControl5.Controls.Add(this.txtRefundsCE);
+            this.groupControl5.Controls.Add(this.labelControl20);
+            this.groupControl5.Controls.Add(this.labelControl21);
+            this.groupControl5.Location = new System.Drawing.Point(5, 155);
+            this.groupControl5.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.groupControl5.Name = "groupControl5";
+            this.groupControl5.ShowCaption = false;
+            this.groupControl5.Size = new System.Drawing.Size(222, 132);
+            this.groupControl5.TabIndex = 2;
+            this.groupControl5.Text = "groupControl5";
+            // txtRefundTotal
+            this.txtRefundTotal.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsValrerioSummary, "TotalRefunds", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation, "0", "N2"));
+            this.txtRefundTotal.EditValue = "0.00";
+            this.txtRefundTotal.Location = new System.Drawing.Point(111, 105);
+            this.txtRefundTotal.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.txtRefundTotal.Name = "txtRefundTotal";
+            this.txtRefundTotal.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 9F);
+            this.txtRefundTotal.Properties.Appearance.Options.UseFont = true;
+            this.txtRefundTotal.Properties.AppearanceReadOnly.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtRefundTotal.Properties.AppearanceReadOnly.Options.UseFont = true;
+            this.txtRefundTotal.Properties.AppearanceReadOnly.Options.UseTextOptions = true;
+            this.txtRefundTotal.Properties.AppearanceReadOnly.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.txtRefundTotal.Properties.DisplayFormat.FormatString = "{0:N2}";
+            this.txtRefundTotal.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.txtRefundTotal.Properties.ReadOnly = true;
+            this.txtRefundTotal.Size = new System.Drawing.Size(95, 22);
+            this.txtRefundTotal.TabIndex = 32;
+            // labelControl22
+            this.labelControl22.Location = new System.Drawing.Point(20, 108);
+            this.labelControl22.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.labelControl22.Name = "labelControl22";
+            this.labelControl22.Size = new System.Drawing.Size(79, 16);
+            this.labelControl22.TabIndex = 31;
+            this.labelControl22.Text = "Total Refunds";
+            // txtRefundsStatement
+            this.txtRefundsStatement.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsValrerioSummary, "StatementRefundTotal", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation, "0", "N2"));
+            this.txtRefundsStatement.EditValue = "0.00";
+            this.txtRefundsStatement.Location = new System.Drawing.Point(111, 78);
+            this.txtRefundsStatement.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.txtRefundsStatement.Name = "txtRefundsStatement";
+            this.txtRefundsStatement.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 9F);
+            this.txtRefundsStatement.Properties.Appearance.Options.UseFont = true;
+            this.txtRefundsStatement.Properties.AppearanceReadOnly.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtRefundsStatement.Properties.AppearanceReadOnly.Options.UseFont = true;
+            this.txtRefundsStatement.Properties.AppearanceReadOnly.Options.UseTextOptions = true;
+            this.txtRefundsStatement.Properties.AppearanceReadOnly.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.txtRefundsStatement.Properties.DisplayFormat.FormatString = "{0:N2}";
+            this.txtRefundsStatement.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.txtRefundsStatement.Properties.ReadOnly = true;
+            this.txtRefundsStatement.Size = new System.Drawing.Size(95, 22);
+            this.txtRefundsStatement.TabIndex = 30;
+            // labelControl18
+            this.labelControl18.Location = new System.Drawing.Point(34, 81);
+            this.labelControl18.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.labelControl18.Name = "labelControl18";
+            this.labelControl18.Size = new System.Drawing.Size(65, 16);
+            this.labelControl18.TabIndex = 29;
+            this.labelControl18.Text = "Statements";
+            // txtRefundsCN
+            this.txtRefundsCN.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsValrerioSummary, "CreditNoteRefundTotal", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation, "0", "N2"));
+            this.txtRefundsCN.EditValue = "0.00";
+            this.txtRefundsCN.Location = new System.Drawing.Point(111, 52);
+            this.txtRefundsCN.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.txtRefundsCN.Name = "txtRefundsCN";
+            this.txtRefundsCN.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 9F);
+            this.txtRefundsCN.Properties.Appearance.Options.UseFont = true;
+            this.txtRefundsCN.Properties.AppearanceReadOnly.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtRefundsCN.Properties.AppearanceReadOnly.Options.UseFont = true;
+            this.txtRefundsCN.Properties.AppearanceReadOnly.Options.UseTextOptions = true;
+            this.txtRefundsCN.Properties.AppearanceReadOnly.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.txtRefundsCN.Properties.DisplayFormat.FormatString = "{0:N2}";
+            this.txtRefundsCN.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.txtRefundsCN.Properties.ReadOnly = true;
+            this.txtRefundsCN.Size = new System.Drawing.Size(95, 22);
+            this.txtRefundsCN.TabIndex = 28;
+            // labelControl19
+            this.labelControl19.Location = new System.Drawing.Point(28, 55);
+            this.labelControl19.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.labelControl19.Name = "labelControl19";
+            this.labelControl19.Size = new System.Drawing.Size(70, 16);
+            this.labelControl19.TabIndex = 27;
+            this.labelControl19.Text = "Credit Notes";
+            // txtRefundsCE
+            this.txtRefundsCE.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsValrerioSummary, "CreditExchangeRefundTotal", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation, "0", "N2"));
+            this.txtRefundsCE.EditValue = "0.00";
+            this.txtRefundsCE.Location = new System.Drawing.Point(111, 26);
+            this.txtRefundsCE.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.txtRefundsCE.Name = "txtRefundsCE";
+            this.txtRefundsCE.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 9F);
+            this.txtRefundsCE.Properties.Appearance.Options.UseFont = true;
+            this.txtRefundsCE.Properties.AppearanceReadOnly.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtRefundsCE.Properties.AppearanceReadOnly.Options.UseFont = true;
+            this.txtRefundsCE.Properties.AppearanceReadOnly.Options.UseTextOptions = true;
+            this.txtRefundsCE.Properties.AppearanceReadOnly.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.txtRefundsCE.Properties.DisplayFormat.FormatString = "{0:N2}";
+            this.txtRefundsCE.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.txtRefundsCE.Properties.ReadOnly = true;
+            this.txtRefundsCE.Size = new System.Drawing.Size(95, 22);
+            this.txtRefundsCE.TabIndex = 26;
+            // labelControl20
+            this.labelControl20.Location = new System.Drawing.Point(6, 30);
+            this.labelControl20.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.labelControl20.Name = "labelControl20";
+            this.labelControl20.Size = new System.Drawing.Size(92, 16);
+            this.labelControl20.TabIndex = 25;
+            this.labelControl20.Text = "Credit Exchange";
+            // labelControl21
+            this.labelControl21.Location = new System.Drawing.Point(111, 6);
+            this.labelControl21.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.labelControl21.Name = "labelControl21";
+            this.labelControl21.Size = new System.Drawing.Size(46, 16);
+            this.labelControl21.TabIndex = 24;
+            this.labelControl21.Text = "Refunds";
+
+            this.groupControl4.Controls.Add(this.textEdit11);
+            this.groupControl4.Controls.Add(this.labelControl31);
+            this.groupControl4.Controls.Add(this.labelControl30);
+            this.groupControl4.Controls.Add(this.textEdit10);
+            this.groupControl4.Controls.Add(this.textEdit8);
+            this.groupControl4.Controls.Add(this.labelControl27);
+            this.groupControl4.Controls.Add(this.textEdit7);
+            this.groupControl4.Controls.Add(this.labelControl26);
+            this.groupControl4.Controls.Add(this.textEdit5);
+            this.groupControl4.Controls.Add(this.labelControl24);
+            this.groupControl4.Controls.Add(this.textEdit6);
+            this.groupControl4.Controls.Add(this.labelControl25);
+            this.groupControl4.Controls.Add(this.labelControl23);
+            this.groupControl4.Location = new System.Drawing.Point(228, 24);
+            this.groupControl4.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.groupControl4.Name = "groupControl4";
+            this.groupControl4.ShowCaption = false;
+            this.groupControl4.Size = new System.Drawing.Size(231, 263);
+            this.groupControl4.TabIndex = 1;
+            this.groupControl4.Text = "groupControl4";
+            // textEdit11
+            this.textEdit11.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsValrerioSummary, "TotalSalesAfterCredits", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation, "0", "N2"));
+            this.textEdit11.EditValue = "0.00";
+            this.textEdit11.Location = new System.Drawing.Point(120, 189);
+            this.textEdit11.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.textEdit11.Name = "textEdit11";
+            this.textEdit11.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 9F);
+            this.textEdit11.Properties.Appearance.Options.UseFont = true;
+            this.textEdit11.Properties.AppearanceReadOnly.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.textEdit11.Properties.AppearanceReadOnly.Options.UseFont = true;
+            this.textEdit11.Properties.AppearanceReadOnly.Options.UseTextOptions = true;
+            this.textEdit11.Properties.AppearanceReadOnly.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.textEdit11.Properties.DisplayFormat.FormatString = "{0:N2}";
+            this.textEdit11.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.textEdit11.Properties.ReadOnly = true;
+            this.textEdit11.Size = new System.Drawing.Size(98, 22);
+            this.textEdit11.TabIndex = 40;
+            // labelControl31
+            this.labelControl31.Location = new System.Drawing.Point(3, 193);
+            this.labelControl31.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.labelControl31.Name = "labelControl31";
+            this.labelControl31.Size = new System.Drawing.Size(107, 16);
+            this.labelControl31.TabIndex = 39;
+            this.labelControl31.Text = "Sales After Credits";
+
+            // labelControl30
+            this.labelControl30.Location = new System.Drawing.Point(16, 160);
+            this.labelControl30.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.labelControl30.Name = "labelControl30";
+            this.labelControl30.Size = new System.Drawing.Size(73, 16);
+            this.labelControl30.TabIndex = 38;
+            this.labelControl30.Text = "Total Credits";
+            // textEdit10
+            this.textEdit10.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsValrerioSummary, "TotalCredits", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation, "0", "N2"));
+            this.textEdit10.EditValue = "0.00";
+            this.textEdit10.Location = new System.Drawing.Point(120, 157);
+            this.textEdit10.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.textEdit10.Name = "textEdit10";
+            this.textEdit10.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 9F);
+            this.textEdit10.Properties.Appearance.Options.UseFont = true;
+            this.textEdit10.Properties.AppearanceReadOnly.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.textEdit10.Properties.AppearanceReadOnly.Options.UseFont = true;
+            this.textEdit10.Properties.AppearanceReadOnly.Options.UseTextOptions = true;
+            this.textEdit10.Properties.AppearanceReadOnly.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.textEdit10.Properties.DisplayFormat.FormatString = "{0:N2}";
+            this.textEdit10.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.textEdit10.Properties.ReadOnly = true;
+            this.textEdit10.Size = new System.Drawing.Size(98, 22);
+            this.textEdit10.TabIndex = 37;
+            // textEdit8
+            this.textEdit8.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsValrerioSummary, "TotalSales", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation, "0", "N2"));
+            this.textEdit8.EditValue = "0.00";
+            this.textEdit8.Location = new System.Drawing.Point(120, 125);
+            this.textEdit8.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.textEdit8.Name = "textEdit8";
+            this.textEdit8.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 9F);
+            this.textEdit8.Properties.Appearance.Options.UseFont = true;
+            this.textEdit8.Properties.AppearanceReadOnly.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.textEdit8.Properties.AppearanceReadOnly.Options.UseFont = true;
+            this.textEdit8.Properties.AppearanceReadOnly.Options.UseTextOptions = true;
+            this.textEdit8.Properties.AppearanceReadOnly.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.textEdit8.Properties.DisplayFormat.FormatString = "{0:N2}";
+            this.textEdit8.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.textEdit8.Properties.ReadOnly = true;
+            this.textEdit8.Size = new System.Drawing.Size(98, 22);
+            this.textEdit8.TabIndex = 36;
+            // labelControl27
+            this.labelControl27.Location = new System.Drawing.Point(27, 128);
+            this.labelControl27.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.labelControl27.Name = "labelControl27";
+            this.labelControl27.Size = new System.Drawing.Size(64, 16);
+            this.labelControl27.TabIndex = 35;
+            this.labelControl27.Text = "Total Sales";
+            // textEdit7
+            this.textEdit7.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsValrerioSummary, "InternetSales", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation, "0", "N2"));
+            this.textEdit7.EditValue = "0.00";
+            this.textEdit7.Location = new System.Drawing.Point(120, 79);
+            this.textEdit7.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.textEdit7.Name = "textEdit7";
+            this.textEdit7.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 9F);
+            this.textEdit7.Properties.Appearance.Options.UseFont = true;
+            this.textEdit7.Properties.AppearanceReadOnly.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.textEdit7.Properties.AppearanceReadOnly.Options.UseFont = true;
+            this.textEdit7.Properties.AppearanceReadOnly.Options.UseTextOptions = true;
+            this.textEdit7.Properties.AppearanceReadOnly.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.textEdit7.Properties.DisplayFormat.FormatString = "{0:N2}";
+            this.textEdit7.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.textEdit7.Properties.ReadOnly = true;
+            this.textEdit7.Size = new System.Drawing.Size(98, 22);
+            this.textEdit7.TabIndex = 34;
+            // labelControl26
+            this.labelControl26.Location = new System.Drawing.Point(9, 81);
+            this.labelControl26.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.labelControl26.Name = "labelControl26";
+            this.labelControl26.Size = new System.Drawing.Size(80, 16);
+            this.labelControl26.TabIndex = 33;
+            this.labelControl26.Text = "Internet Sales";
+            // textEdit5
+            this.textEdit5.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsValrerioSummary, "AccountSales", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation, "0", "N2"));
+            this.textEdit5.EditValue = "0.00";
+            this.textEdit5.Location = new System.Drawing.Point(120, 53);
+            this.textEdit5.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.textEdit5.Name = "textEdit5";
+            this.textEdit5.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 9F);
+            this.textEdit5.Properties.Appearance.Options.UseFont = true;
+            this.textEdit5.Properties.AppearanceReadOnly.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.textEdit5.Properties.AppearanceReadOnly.Options.UseFont = true;
+            this.textEdit5.Properties.AppearanceReadOnly.Options.UseTextOptions = true;
+            this.textEdit5.Properties.AppearanceReadOnly.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.textEdit5.Properties.DisplayFormat.FormatString = "{0:N2}";
+            this.textEdit5.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.textEdit5.Properties.ReadOnly = true;
+            this.textEdit5.Size = new System.Drawing.Size(98, 22);
+            this.textEdit5.TabIndex = 32;
+            // labelControl24
+            this.labelControl24.Location = new System.Drawing.Point(9, 55);
+            this.labelControl24.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.labelControl24.Name = "labelControl24";
+            this.labelControl24.Size = new System.Drawing.Size(80, 16);
+            this.labelControl24.TabIndex = 31;
+            this.labelControl24.Text = "Account Sales";
+            // textEdit6
+            this.textEdit6.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsValrerioSummary, "CashSales", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation, "0", "N2"));
+            this.textEdit6.EditValue = "0.00";
+            this.textEdit6.Location = new System.Drawing.Point(120, 27);
+            this.textEdit6.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.textEdit6.Name = "textEdit6";
+            this.textEdit6.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 9F);
+            this.textEdit6.Properties.Appearance.Options.UseFont = true;
+            this.textEdit6.Properties.AppearanceReadOnly.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.textEdit6.Properties.AppearanceReadOnly.Options.UseFont = true;
+            this.textEdit6.Properties.AppearanceReadOnly.Options.UseTextOptions = true;
+            this.textEdit6.Properties.AppearanceReadOnly.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.textEdit6.Properties.DisplayFormat.FormatString = "{0:N2}";
+            this.textEdit6.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.textEdit6.Properties.ReadOnly = true;
+            this.textEdit6.Size = new System.Drawing.Size(98, 22);
+            this.textEdit6.TabIndex = 30;
+            // labelControl25
+            this.labelControl25.Location = new System.Drawing.Point(27, 30);
+            this.labelControl25.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.labelControl25.Name = "labelControl25";
+            this.labelControl25.Size = new System.Drawing.Size(63, 16);
+            this.labelControl25.TabIndex = 29;
+            this.labelControl25.Text = "Cash Sales";
+            // labelControl23
+            this.labelControl23.Location = new System.Drawing.Point(120, 6);
+            this.labelControl23.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.labelControl23.Name = "labelControl23";
+            this.labelControl23.Size = new System.Drawing.Size(31, 16);
+            this.labelControl23.TabIndex = 25;
+            this.labelControl23.Text = "Sales";
+            // groupControl3
+            this.groupControl3.Controls.Add(this.textEdit9);
+            this.groupControl3.Controls.Add(this.labelControl29);
+            this.groupControl3.Controls.Add(this.txtTotalCredits);
+            this.groupControl3.Controls.Add(this.labelControl17);
+            this.groupControl3.Controls.Add(this.txtAccountCredits);
+            this.groupControl3.Controls.Add(this.labelControl16);
+            this.groupControl3.Controls.Add(this.txtCashCredits);
+            this.groupControl3.Controls.Add(this.labelControl15);
+            this.groupControl3.Controls.Add(this.labelControl14);
+            this.groupControl3.Location = new System.Drawing.Point(5, 24);
+            this.groupControl3.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.groupControl3.Name = "groupControl3";
+            this.groupControl3.ShowCaption = false;
+            this.groupControl3.Size = new System.Drawing.Size(222, 130);
+            this.groupControl3.TabIndex = 0;
+            this.groupControl3.Text = "groupControl3";
+            // textEdit9
+            this.textEdit9.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsValrerioSummary, "CreditExchNotes", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation, "0", "N2"));
+            this.textEdit9.EditValue = "0.00";
+            this.textEdit9.Location = new System.Drawing.Point(111, 78);
+            this.textEdit9.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.textEdit9.Name = "textEdit9";
+            this.textEdit9.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 9F);
+            this.textEdit9.Properties.Appearance.Options.UseFont = true;
+            this.textEdit9.Properties.AppearanceReadOnly.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.textEdit9.Properties.AppearanceReadOnly.Options.UseFont = true;
+            this.textEdit9.Properties.AppearanceReadOnly.Options.UseTextOptions = true;
+            this.textEdit9.Properties.AppearanceReadOnly.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.textEdit9.Properties.DisplayFormat.FormatString = "{0:N2}";
+            this.textEdit9.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.textEdit9.Properties.ReadOnly = true;
+            this.textEdit9.Size = new System.Drawing.Size(95, 22);
+            this.textEdit9.TabIndex = 38;
+            // labelControl29
+            this.labelControl29.Location = new System.Drawing.Point(2, 81);
+            this.labelControl29.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.labelControl29.Name = "labelControl29";
+        }
+    }
+}
