@@ -14,8 +14,8 @@ namespace MiraLin
         {
             Text = "MiraLin";
             Name = "frmMain";
+            Size = new System.Drawing.Size(1024, 700);
             WindowState = FormWindowState.Maximized;
-            IsMdiContainer = false;
             MainMenuStrip = MainMenu;
             Controls.Add(MainMenu);
         }

@@ -1,0 +1,162 @@
+// Stand-in for DevExpress (XtraGrid): GridControl, a Windows Forms control that hosts a DataGridView driven by its MainView.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Views.Base;
+
+namespace DevExpress.XtraGrid
+{
+    public class ViewRepositoryCollection : List<BaseView>
+    {
+    }
+
+    public class GridLevelNodeCollection : List<GridLevelNode>
+    {
+    }
+
+    /// <summary>A detail level of the grid: kept, the stand-in shows the master level only.</summary>
+    public class GridLevelNode
+    {
+        public string RelationName { get; set; }
+        public BaseView LevelTemplate { get; set; }
+        public GridLevelNodeCollection Nodes { get; } = new GridLevelNodeCollection();
+    }
+
+    public class GridControl : Control, ISupportInitialize
+    {
+        public const int InvalidRowHandle = int.MinValue;
+        public const int NewItemRowHandle = int.MinValue + 1;
+        public const int AutoFilterRowHandle = int.MinValue + 2;
+
+        internal readonly GridDataGridView Grid;
+        internal readonly Label Footer;
+        internal readonly TextBox FindBox;
+        BaseView mainView;
+        object dataSource;
+        string dataMember = "";
+
+        public GridControl()
+        {
+            Grid = new GridDataGridView(this) { Dock = DockStyle.Fill };
+            Footer = new Label { Dock = DockStyle.Bottom, Height = 20, Visible = false, TextAlign = ContentAlignment.MiddleRight, BorderStyle = BorderStyle.FixedSingle };
+            FindBox = new TextBox { Dock = DockStyle.Top, Visible = false };
+            FindBox.TextChanged += (s, e) => { if (MainView is ColumnView cv) cv.FindFilterText = FindBox.Text; };
+            Controls.Add(Grid);
+            Controls.Add(Footer);
+            Controls.Add(FindBox);
+            Size = new Size(400, 200);
+        }
+
+        public BaseView MainView
+        {
+            get { return mainView; }
+            set
+            {
+                mainView = value;
+                if (value != null)
+                {
+                    value.GridControl = this;
+                    if (!ViewCollection.Contains(value)) ViewCollection.Add(value);
+                    value.OnDataSourceChanged();
+                }
+            }
+        }
+
+        public BaseView DefaultView => mainView;
+        public BaseView FocusedView { get { return mainView; } set { } }
+        public ViewRepositoryCollection ViewCollection { get; } = new ViewRepositoryCollection();
+        public ViewRepositoryCollection Views => ViewCollection;
+        public GridLevelNode LevelTree { get; } = new GridLevelNode();
+        public DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; } = new DevExpress.XtraEditors.Repository.RepositoryItemCollection();
+        public bool UseEmbeddedNavigator { get; set; }
+        public bool ShowOnlyPredefinedDetails { get; set; }
+        public object MenuManager { get; set; }
+        public object ToolTipController { get; set; }
+        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel(null);
+        public ControlNavigator EmbeddedNavigator { get; } = new ControlNavigator();
+
+        [DefaultValue(null)]
+        public object DataSource
+        {
+            get { return dataSource; }
+            set
+            {
+                if (dataSource is IBindingList oldList) oldList.ListChanged -= OnListChanged;
+                dataSource = value;
+                if (ResolvedList() is IBindingList list) list.ListChanged += OnListChanged;
+                mainView?.OnDataSourceChanged();
+            }
+        }
+
+        public string DataMember
+        {
+            get { return dataMember; }
+            set { dataMember = value ?? ""; mainView?.OnDataSourceChanged(); }
+        }
+
+        internal object ResolvedList()
+        {
+            object src = dataSource;
+            if (src is DataSet ds) return string.IsNullOrEmpty(dataMember) ? (ds.Tables.Count > 0 ? ds.Tables[0].DefaultView : null) : ds.Tables[dataMember]?.DefaultView;
+            if (src is System.Data.DataTable dt) return dt.DefaultView;
+            if (src is IListSource ls) return ls.GetList();
+            return src;
+        }
+
+        void OnListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (mainView is ColumnView cv && !cv.Updating) cv.RefreshData();
+        }
+
+        public void RefreshDataSource() { mainView?.OnDataSourceChanged(); }
+        public void ForceInitialize() { mainView?.OnDataSourceChanged(); }
+        public void BeginUpdate() { SuspendLayout(); }
+        public void EndUpdate() { ResumeLayout(); (mainView as ColumnView)?.RefreshData(); }
+        public void BeginInit() { }
+        public void EndInit() { mainView?.OnDataSourceChanged(); }
+        public bool IsPrintingAvailable => true;
+
+        public void ShowPrintPreview() { mainView?.ShowPrintPreview(); }
+        public void ShowRibbonPrintPreview() { mainView?.ShowPrintPreview(); }
+        public void Print() { mainView?.Print(); }
+        public void ExportToXlsx(string path) { (mainView as ColumnView)?.ExportToXlsx(path); }
+        public void ExportToXlsx(string path, object options) { ExportToXlsx(path); }
+        public void ExportToXls(string path) { (mainView as ColumnView)?.ExportToXlsx(path); }
+        public void ExportToCsv(string path) { (mainView as ColumnView)?.ExportToCsv(path); }
+        public void ExportToText(string path) { (mainView as ColumnView)?.ExportToCsv(path); }
+        public void ExportToPdf(string path) { (mainView as ColumnView)?.ExportToPdf(path); }
+        public void ExportToHtml(string path) { (mainView as ColumnView)?.ExportToHtml(path); }
+
+        /// <summary>Returns the view whose rows are shown at the point (the main view).</summary>
+        public BaseView GetViewAt(Point p) { return mainView; }
+    }
+
+    /// <summary>The record navigator under the grid: kept as settings.</summary>
+    public class ControlNavigator
+    {
+        public NavigatorButtons Buttons { get; } = new NavigatorButtons();
+        public string TextStringFormat { get; set; }
+        public event EventHandler<NavigatorButtonClickEventArgs> ButtonClick;
+    }
+
+    public class NavigatorButton
+    {
+        public bool Visible { get; set; } = true;
+        public bool Enabled { get; set; } = true;
+    }
+
+    public class NavigatorButtons
+    {
+        public NavigatorButton Append { get; } = new NavigatorButton();
+        public NavigatorButton Remove { get; } = new NavigatorButton();
+        public NavigatorButton Edit { get; } = new NavigatorButton();
+        public NavigatorButton EndEdit { get; } = new NavigatorButton();
+        public NavigatorButton CancelEdit { get; } = new NavigatorButton();
+    }
+
+    public class NavigatorButtonClickEventArgs : HandledEventArgs
+    {
+    }
+}
