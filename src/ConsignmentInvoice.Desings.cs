@@ -62,7 +62,7 @@ namespace MiraLin
 
         private void frmConsignmentInvoiceC_Load(object sender, EventArgs e)
         {
-            TaxTypeList = new List<MelvinixAccount.Classes.TaxTypes.TaxType>();
+            TaxTypeList = new List<MelvinixDataLib.TaxType>();
             TaxTypeList = melvinix.PubClass.MyTaxTypes;
             DB = new MelvinixDataLib.MelvinixDataContext();
             bsReportSupplier.DataSource = MelvinixPrinting.Classes.GenPrinting.GetReportSupplier(SuppNum);
@@ -105,7 +105,7 @@ namespace MiraLin
 
         int SelectedRow = 0;
 
-        List<MelvinixAccount.Classes.TaxTypes.TaxType> TaxTypeList = new List<MelvinixAccount.Classes.TaxTypes.TaxType>();
+        List<MelvinixDataLib.TaxType> TaxTypeList = new List<MelvinixDataLib.TaxType>();
 
         public void NewConsInv()
         {

@@ -151,14 +151,14 @@ namespace MiraLin
 
                     // Only closed, non-cancelled invoices closed on or after FromDate count.
                     // CountDate places no upper bound here.
-                    var InvH = from InvL in DB.InvoiceLines
+                    var InvHQ = from InvL in DB.InvoiceLines
                                 where InvL.PartNumber == item.ItemCode
                                 join InvH in DB.InvoiceHeaders on InvL.InvoiceNumber equals InvH.InvoiceNumber
                                 where InvH.TransactionClosed == true
                                 && InvH.Cancelled == false
                                 && InvH.ClosedDate >= FromDate
                                 select InvL;
-                    List<InvoiceLine> InvLst = InvH.ToList();
+                    List<InvoiceLine> InvLst = InvHQ.ToList();
                     // Quantity, InvQty and ConsQty are summed separately, giving the total
                     // invoiced and its own-stock and consignment splits.
                     item.InvoiceQty = (Double)InvLst.Sum(x => x.Quantity);

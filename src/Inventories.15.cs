@@ -1,11 +1,9 @@
-using DevExpress.XtraEditors.Filtering.Templates;
 using DevExpress.XtraSpreadsheet.Commands;
 using MelvinixDataLib;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Transactions;
-using static MelvinixDataLib.MelvinixEnums;
 
 namespace MiraLin
 {

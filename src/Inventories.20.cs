@@ -11,7 +11,6 @@ using System.Data.OleDb;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using Microsoft.VisualBasic;
-using System.Printing;
 
 namespace MiraLin
 {

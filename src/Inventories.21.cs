@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using FeroxDataLib;
+using MelvinixDataLib;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors;
 

@@ -4,6 +4,7 @@ using System.Collections.Concurrent;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Data.Linq.SqlClient;
+using MelvinixDataLib;
 
 namespace MiraLin
 {
@@ -299,7 +300,7 @@ namespace MiraLin
                     ownsConnection = true;
                 }
 
-                using (var cmd = new System.Data.SqlClient.SqlCommand(aliasSql, conn))
+                using (var cmd = new System.Data.SqlClient.SqlCommand(aliasSql, conn, MelvinixDataLib.SharedTransaction.TransactionOf(conn)))
                 {
                     cmd.Parameters.AddWithValue("@qty", qty);
                     cmd.Parameters.AddWithValue("@alias", aliasItemCode);
@@ -308,7 +309,7 @@ namespace MiraLin
                     cmd.ExecuteNonQuery();
                 }
 
-                using (var cmdWh = new System.Data.SqlClient.SqlCommand(aliasWhSql, conn))
+                using (var cmdWh = new System.Data.SqlClient.SqlCommand(aliasWhSql, conn, MelvinixDataLib.SharedTransaction.TransactionOf(conn)))
                 {
                     cmdWh.Parameters.AddWithValue("@qty", qty);
                     cmdWh.Parameters.AddWithValue("@alias", aliasItemCode);

@@ -1,5 +1,6 @@
 using MiraLin;
-using FeroxDataLib;
+using MelvinixDataLib;
+using MelvinixDataLib;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -58,7 +59,7 @@ namespace MiraLin
                                 LastSellingDate = GETDATE() 
                             WHERE Alias = @alias";
 
-                using (SqlCommand cmd1 = new SqlCommand(updateAlias, conn))
+                using (SqlCommand cmd1 = new SqlCommand(updateAlias, conn, MelvinixDataLib.SharedTransaction.TransactionOf(conn)))
                 {
                     cmd1.Parameters.AddWithValue("@qty", qty);
                     cmd1.Parameters.AddWithValue("@alias", aliasItemCode);
@@ -72,7 +73,7 @@ namespace MiraLin
 
                 // The total is updated before the warehouse row; if this second command throws,
                 // the first change stays applied.
-                using (SqlCommand cmd2 = new SqlCommand(updateWarehouse, conn))
+                using (SqlCommand cmd2 = new SqlCommand(updateWarehouse, conn, MelvinixDataLib.SharedTransaction.TransactionOf(conn)))
                 {
                     cmd2.Parameters.AddWithValue("@qty", qty);
                     cmd2.Parameters.AddWithValue("@alias", aliasItemCode);
@@ -202,7 +203,7 @@ namespace MiraLin
             using (FeroxDataContext Data = new FeroxDataContext())
             {
                 Data.ExecuteCommand("UPDATE InventoryAlias SET AltSelling =  {0}, SellingChanged = 1 WHERE Alias = {1}", NewSelling, AliasItemcode);
-                Loging.Log(DateTime.Now, ferox.PubClass.PUserName, AuditTrail.FunctionType.ADDAMEDMUPDATEMOVSH, AuditTrail.ActionType.UPDATE, AliasItemcode, AuditTrail.ObjectType.INVENTORY_ALIAS, "FromGRV", "", NewSelling.ToString(), "GRV");
+                Loging.Log(DateTime.Now, melvinix.PubClass.PUserName, AuditTrail.FunctionType.ADDAMEDMUPDATEMOVSH, AuditTrail.ActionType.UPDATE, AliasItemcode, AuditTrail.ObjectType.INVENTORY_ALIAS, "FromGRV", "", NewSelling.ToString(), "GRV");
 
             }
         }
@@ -250,7 +251,7 @@ namespace MiraLin
                         // Each insert is submitted and logged on its own, so an error partway
                         // through keeps the rows already added.
                         Data.SubmitChanges();
-                        Log.Log(DateTime.Now, ferox.PubClass.PUserName, AuditTrail.FunctionType.ADDAMEDMUPDATEMOVSH, AuditTrail.ActionType.INVENTORY_ALIAS_WH, InvAlias.Alias, AuditTrail.ObjectType.ALIAS, InvAlias.Alias, "", WareHouse, "Inv Alias WH");
+                        Log.Log(DateTime.Now, melvinix.PubClass.PUserName, AuditTrail.FunctionType.ADDAMEDMUPDATEMOVSH, AuditTrail.ActionType.INVENTORY_ALIAS_WH, InvAlias.Alias, AuditTrail.ObjectType.ALIAS, InvAlias.Alias, "", WareHouse, "Inv Alias WH");
                     }
                 }
 
@@ -284,7 +285,7 @@ namespace MiraLin
                             NewAliasWH.WareHouse = WareHouseTo.Trim();
                             Data.InventoryAliasWarehouses.InsertOnSubmit(NewAliasWH);
                             Data.SubmitChanges();
-                            Log.Log(DateTime.Now, ferox.PubClass.PUserName, AuditTrail.FunctionType.ADDAMEDMUPDATEMOVSH, AuditTrail.ActionType.INVENTORY_ALIAS_WH, InvAlias.Alias, AuditTrail.ObjectType.ALIAS, InvAlias.Alias, "", WareHouseTo, "Change Alias Warehouse");
+                            Log.Log(DateTime.Now, melvinix.PubClass.PUserName, AuditTrail.FunctionType.ADDAMEDMUPDATEMOVSH, AuditTrail.ActionType.INVENTORY_ALIAS_WH, InvAlias.Alias, AuditTrail.ObjectType.ALIAS, InvAlias.Alias, "", WareHouseTo, "Change Alias Warehouse");
 
                         }
                         else
@@ -302,7 +303,7 @@ namespace MiraLin
                         // The delete runs only after the target row has been saved, so the
                         // quantities always exist somewhere when the source row goes.
                         Data.ExecuteCommand("DELETE FROM InventoryAliasWarehouse WHERE Alias = {0} AND WareHouse = {1}", AliasWH.Alias, WareHouseFrom.Trim());
-                        Log.Log(DateTime.Now, ferox.PubClass.PUserName, AuditTrail.FunctionType.ADDAMEDMUPDATEMOVSH, AuditTrail.ActionType.INVENTORY_ALIAS_WH_REMOVE, InvAlias.Alias, AuditTrail.ObjectType.ALIAS, InvAlias.Alias, WareHouseFrom, WareHouseTo, "Inv Alias Warehouse");
+                        Log.Log(DateTime.Now, melvinix.PubClass.PUserName, AuditTrail.FunctionType.ADDAMEDMUPDATEMOVSH, AuditTrail.ActionType.INVENTORY_ALIAS_WH_REMOVE, InvAlias.Alias, AuditTrail.ObjectType.ALIAS, InvAlias.Alias, WareHouseFrom, WareHouseTo, "Inv Alias Warehouse");
 
                     }
                 }

@@ -1,5 +1,3 @@
-using DevExpress.Data.Linq.Helpers;
-using DevExpress.Data.Linq;
 using MelvinixDataLib;
 using melvinix;
 using System;

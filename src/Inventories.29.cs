@@ -1,7 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using FeroxDataLib;
+using MelvinixDataLib;
+using MelvinixDataLib;
 
 namespace MiraLin
 {

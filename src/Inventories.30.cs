@@ -5,6 +5,7 @@ using System.Data;
 using System.Diagnostics;
 using System.Linq;
 using System.Linq.Expressions;
+using MelvinixDataLib;
 
 namespace MiraLin
 {
@@ -23,10 +24,10 @@ namespace MiraLin
             // Each item below costs up to seven Any queries, one round trip each. An item is added
             // only when all seven return false.
             List<CanDelete> GetCanDelete = new List<CanDelete>();
-            using (var db = new FeroxDataLib.FeroxDataContext())
+            using (var db = new MelvinixDataLib.FeroxDataContext())
             {
                 // Filter Pradicate
-                var predicate = PredicateBuilder.True<FeroxDataLib.Inventory>();
+                var predicate = PredicateBuilder.True<MelvinixDataLib.Inventory>();
 
                 // Filters
                 if (Group != "*" && Group != "")
@@ -113,7 +114,7 @@ namespace MiraLin
         public static List<CanDelete> GetCanDeleteInventory(string Group, string Type, string Brand)
         {
             // 1. Build predicate
-            using (var db = new FeroxDataLib.FeroxDataContext())
+            using (var db = new MelvinixDataLib.FeroxDataContext())
             {
                 // Filters are normalised once, outside the query expressions. A null, blank or "*"
                 // filter adds no condition, so passing all three that way returns every item.
@@ -121,7 +122,7 @@ namespace MiraLin
                 string typeNorm = Type?.ToUpper().Trim();
                 string brandNorm = Brand?.ToUpper().Trim();
 
-                var predicate = PredicateBuilder.True<FeroxDataLib.Inventory>();
+                var predicate = PredicateBuilder.True<MelvinixDataLib.Inventory>();
                 if (!string.IsNullOrWhiteSpace(groupNorm) && groupNorm != "*")
                     predicate = predicate.And(i => i.InventoryGroup.ToUpper().Trim() == groupNorm);
                 if (!string.IsNullOrWhiteSpace(typeNorm) && typeNorm != "*")
@@ -186,12 +187,12 @@ namespace MiraLin
             DateTime ForecastStartDate = DateTime.Now;
             DateTime ForecastEndDate = DateTime.Now;
 
-            using (var db = new FeroxDataLib.FeroxDataContext())
+            using (var db = new MelvinixDataLib.FeroxDataContext())
             {
                 try
                 {
-                    var Inventory = new FeroxDataLib.Inventory();
-                    var Alii = new FeroxDataLib.InventoryAlia();
+                    var Inventory = new MelvinixDataLib.Inventory();
+                    var Alii = new MelvinixDataLib.InventoryAlia();
                     var stock = new Stock();
 
                     // The stored part number is normalised but Itemcode is not. The caller must

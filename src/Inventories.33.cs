@@ -1,6 +1,4 @@
-using MelvinixDataLib.Exceptions;
 using MelvinixDataLib;
-using MelvinixDataLib.Stores;
 using System.Windows;
 using System.Windows.Forms;
 using System.Collections.Concurrent;

@@ -1,4 +1,4 @@
-using FeroxDataLib;
+using MelvinixDataLib;
 using System;
 using System.Data;
 using System.Data.Linq;

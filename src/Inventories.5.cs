@@ -20,12 +20,12 @@ namespace MiraLin
             // includes a missing row, where QTResult is null, and a database error on submit.
             try
             {
-                using (FeroxDataLib.FeroxDataContext dc = new FeroxDataLib.FeroxDataContext())
+                using (MelvinixDataLib.FeroxDataContext dc = new MelvinixDataLib.FeroxDataContext())
                 {
                     // The warehouse code is compared after trimming both sides, so padded codes
                     // still match, but the part number must match exactly. If several rows match,
                     // only the first one returned is updated.
-                    FeroxDataLib.InventoryWarehouse QTResult = dc.InventoryWarehouses.Where(x => x.PartNumber == ItemCode && x.WareHouse.Trim() == WareHouse.Trim()).FirstOrDefault();
+                    MelvinixDataLib.InventoryWarehouse QTResult = dc.InventoryWarehouses.Where(x => x.PartNumber == ItemCode && x.WareHouse.Trim() == WareHouse.Trim()).FirstOrDefault();
 
                     // Each case sets exactly one column and submits, so one call makes at most one
                     // database update.
@@ -107,7 +107,7 @@ namespace MiraLin
             // UpdateQtyBuyPeriodValue still writes to the first of them.
             try
             {
-                using (FeroxDataLib.FeroxDataContext dc = new FeroxDataLib.FeroxDataContext())
+                using (MelvinixDataLib.FeroxDataContext dc = new MelvinixDataLib.FeroxDataContext())
                 {
                     // Each case projects only the one column it needs, so each call sends a single
                     // one-column query.
@@ -354,12 +354,12 @@ namespace MiraLin
             // Failures, including a missing row, end the call silently with nothing saved.
             try
             {
-                using (FeroxDataLib.FeroxDataContext dc = new FeroxDataLib.FeroxDataContext())
+                using (MelvinixDataLib.FeroxDataContext dc = new MelvinixDataLib.FeroxDataContext())
                 {
                     // Part number must match exactly and the warehouse matches after trimming.
                     // With duplicate rows, only the first one returned is written, which can
                     // differ from what the reader sees.
-                    FeroxDataLib.InventoryWarehouse QTResult = dc.InventoryWarehouses.Where(x => x.PartNumber == ItemCode && x.WareHouse.Trim() == WareHouse.Trim()).FirstOrDefault();
+                    MelvinixDataLib.InventoryWarehouse QTResult = dc.InventoryWarehouses.Where(x => x.PartNumber == ItemCode && x.WareHouse.Trim() == WareHouse.Trim()).FirstOrDefault();
                     // Only the chosen column is changed before SubmitChanges, so the other months
                     // in the row keep their stored values.
                     switch (Period)
@@ -481,7 +481,7 @@ namespace MiraLin
 
             // There is no try here, unlike the single-value helpers, so database errors reach the
             // caller.
-            using (FeroxDataLib.FeroxDataContext dc = new FeroxDataLib.FeroxDataContext())
+            using (MelvinixDataLib.FeroxDataContext dc = new MelvinixDataLib.FeroxDataContext())
             {
 
                 // The part number must match exactly. Warehouse is neither filtered nor copied
@@ -557,7 +557,7 @@ namespace MiraLin
             // DateTime.Now is always replaced below. If the query succeeds but Parameters has no
             // rows, FirstOrDefault gives DateTime.MinValue instead of the current time.
             DateTime RetDT = DateTime.Now;
-            using (FeroxDataLib.FeroxDataContext dc = new FeroxDataLib.FeroxDataContext())
+            using (MelvinixDataLib.FeroxDataContext dc = new MelvinixDataLib.FeroxDataContext())
             {
                 // Only the first row of Parameters is used. Any further rows are ignored.
                 RetDT = dc.Parameters
@@ -576,7 +576,7 @@ namespace MiraLin
             // As above, this initial value is overwritten; an empty Parameters table yields
             // DateTime.MinValue.
             DateTime RetDT = DateTime.Now;
-            using (FeroxDataLib.FeroxDataContext dc = new FeroxDataLib.FeroxDataContext())
+            using (MelvinixDataLib.FeroxDataContext dc = new MelvinixDataLib.FeroxDataContext())
             {
                 // Reads PerEndThis12 from the first Parameters row only.
                 RetDT = dc.Parameters

@@ -1,7 +1,7 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using FeroxDataLib;
+using MelvinixDataLib;
 using System;
 using System.Collections.Generic;
 using System.Data.Linq.SqlClient;

@@ -4,9 +4,9 @@ using System.Linq;
 
 using DevExpress.Spreadsheet;
 
-using FeroxDataLib;
+using MelvinixDataLib;
 
-using FeroxTasks;
+using MelvinixTasks;
 
 namespace MiraLin
 {

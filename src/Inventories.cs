@@ -1,4 +1,4 @@
-using FeroxDataLib;
+using MelvinixDataLib;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -152,41 +152,14 @@ namespace MiraLin
         /// Single-property row types used as lookup-list items. Each exposes one string so a list
         /// control can bind to it by property name.
         /// </summary>
-        public class DivisionList{
-            public string Divisions { get; set; }
-        }
-        public class ItemGroup{
-            public string Groups { get; set; }
-        }
-        public class ItemType{
-            public string Types { get; set; }
-        }
         public class ItemSubType{
             public string subType{ get; set; }
-        }
-        public class ItemCategories{
-            public string Brands { get; set; }
         }
         public class ItemStageGroup{
             public string Stages { get; set; }
         }
         public class ItemStageGrade{
             public string grades { get; set; }
-        }
-        public class ItemPartnumber{
-            public string Partnumber { get; set; }
-        }
-        public class ItemBarcode{
-            public string barcode {get; set;}
-        }
-        public class ItemDesc{
-            public string Description { get; set; }
-        }
-        public class ItemAltModel{
-            public string Model { get; set; }
-        }
-        public class ItemAltAction{
-            public string Action { get; set; }
         }
 
         /// <summary>

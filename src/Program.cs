@@ -1,5 +1,6 @@
 /*
- * The program's start: sets up Windows Forms, then shows the main window.
+ * The program's start: sets up Windows Forms and the Ninject kernel, signs the user in, then shows
+ * the main window. Cancelling the sign-in ends the program.
  */
 using System;
 using System.Windows.Forms;
@@ -13,6 +14,13 @@ namespace MiraLin
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            melvinix.DI.KernelManager.Initialize();
+
+            using (frmLogin login = new frmLogin())
+            {
+                if (login.ShowDialog() != DialogResult.OK)
+                    return;
+            }
             Application.Run(new frmMain());
         }
     }

@@ -15,19 +15,19 @@ namespace MiraLin
         /// </summary>
         public enum PaymentTypePayment
         {
-            Invoice, AccPayment, LegalPayment, WebAccount, PeerFin, GCSale, LayBy
+            Invoice, AccPayment, LegalPayment, WebAccount, PeerFin, GCSale, LayBy, Deposit, Account = AccPayment, Legal = LegalPayment, Cash = Invoice, FOLLOWINVOICE = Invoice
         }
         public enum PaymentMethodPayment
         {
-            Cash, Cheque, CreditCard, BankTransfer, GiftCard, LoyaltyCard
+            Cash, Cheque, CreditCard, BankTransfer, GiftCard, LoyaltyCard, Loyalty = LoyaltyCard
         }
         public enum InvoiceTypePayment
         {
-            Cash, Account, Terms, WebAccount, GCSale
+            Cash, Account, Terms, WebAccount, GCSale, Deposit, ProFormaInvoice, Invoice = Cash, CASH = Cash, ACCOUNT = Account, TERMS = Terms, GiftCard = GCSale
         }
         public enum PaymentFrom
         {
-            Invoice, CustomerProfle, PeerFin, GCSale, LayBy
+            Invoice, CustomerProfle, PeerFin, GCSale, LayBy, Account = CustomerProfle, GiftCardSale = GCSale, fPosInvoice = Invoice, InvoiceCash = Invoice, PAY = Invoice
         }
     }
 }

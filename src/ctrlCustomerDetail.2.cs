@@ -20,7 +20,6 @@ using DevExpress.XtraPdfViewer;
 using MiraLin.UserControls;
 using MiraLin.Classes;
 using Microsoft.VisualBasic;
-using static MelvinixDataLib.ModelsLinqDB;
 
 namespace MiraLin
 {

@@ -18,47 +18,6 @@ namespace MiraLin
 {
     public partial class ctrlCustomerDetail : DevExpress.XtraEditors.XtraUserControl
     {
-        private string _CustNumber;
-        private CheckEdit chkAlert;
-        private PictureEdit picView;
-        private PictureEdit picEdit;
-        private TextEdit txtCustNumber;
-        private ComboBoxEdit cmbStatementStatus;
-        public BindingSource bsCustomer;
-        private CheckEdit chkOnHold;
-        private TextEdit txtCreditBalance;
-        private TextEdit txtCreditLimit;
-        private MemoEdit meNewNote;
-        public FeroxDataContext FDB;
-        private Customer ThisCust;
-        private ctrlCustStatement CST;
-        private BindingSource bsDMSFile;
-        private DevExpress.XtraGrid.Views.Grid.GridView gvDocuments;
-        private List<DMS.FileList> FileList;
-        private int SelectedRow;
-        private DevExpress.XtraBars.PopupControlContainer popupControlContainer1;
-        private DevExpress.XtraGrid.Views.Grid.GridView gvIndex;
-        private DevExpress.XtraGrid.Columns.GridColumn colValue;
-        private BindingSource bsFileMetaData;
-        private SimpleButton btnUpdatelegalAction;
-        private DateEdit dtplegalActDate;
-        private CheckEdit chkLegalActionTaken;
-        private MemoEdit meNewLegalNote;
-        private SimpleButton btnMailLegal;
-        private TextEdit txtBalance;
-        private ComboBoxEdit cmbLegalStatus;
-        private BindingSource bsCustLegalStatement;
-
-        private PictureEdit picLoyaltyAlert;
-
-        private System.Windows.Forms.Timer tmrLoyalty;
-
-        private CheckEdit chkIncludeCredits;
-        public bool IncludeCredits;
-
-        public DateTime DateFrom;
-        public DateTime DateTo;
-        public bool ByDate;
 
         private void cmbStatementStatus_Closed(object sender, DevExpress.XtraEditors.Controls.ClosedEventArgs e)
         {
@@ -87,7 +46,6 @@ namespace MiraLin
 
         #region Documents
 
-        private bool IsRegisterLoyalty;
 
         private void LoadDocuments()
         {

@@ -520,7 +520,7 @@ namespace MiraLin
             // 
             // bsCustFinancials
             // 
-            this.bsCustFinancials.DataSource = typeof(FeroxDataLib.Customers.CustFinancials);
+            this.bsCustFinancials.DataSource = typeof(MelvinixDataLib.Customers.CustFinancials);
             // 
             // gridView1
             // 

@@ -29,18 +29,15 @@ using MelvinixPrinting.Classes;
 using MelvinixPrinting;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using System.Data.SqlClient;
-using clsPublic;
 using System.Configuration;
 using MelvinixMyBonus;
 using MiraLin.Classes;
 using MiraLin.GeneralUI;
-using MelvinixPaymentProcessing.Customer;
 using MelvinixSMS;
 using Microsoft.VisualBasic;
 using MelvinixFAC.Classes;
 using MelvinixDMS;
 using Ninject;
-using SelectionMode = DevExpress.XtraGrid.Views.Grid.GridSelectionMode;
 using Exc = System.Exception;
 using DevExpress.Xpo;
 
@@ -50,6 +47,49 @@ namespace MiraLin
 {
     public partial class ctrlCustomerDetail : DevExpress.XtraEditors.XtraUserControl
     {
+        private string _CustNumber;
+        private CheckEdit chkAlert;
+        private PictureEdit picView;
+        private PictureEdit picEdit;
+        private TextEdit txtCustNumber;
+        private ComboBoxEdit cmbStatementStatus;
+        public BindingSource bsCustomer;
+        private CheckEdit chkOnHold;
+        private TextEdit txtCreditBalance;
+        private TextEdit txtCreditLimit;
+        private MemoEdit meNewNote;
+        public MelvinixDataContext FDB;
+        private Customer ThisCust;
+        private ctrlCustStatement CST;
+        private BindingSource bsDMSFile;
+        private DevExpress.XtraGrid.Views.Grid.GridView gvDocuments;
+        private List<DMS.FileList> FileList;
+        private int SelectedRow;
+        private DevExpress.XtraBars.PopupControlContainer popupControlContainer1;
+        private DevExpress.XtraGrid.Views.Grid.GridView gvIndex;
+        private DevExpress.XtraGrid.Columns.GridColumn colValue;
+        private BindingSource bsFileMetaData;
+        private SimpleButton btnUpdatelegalAction;
+        private DateEdit dtplegalActDate;
+        private CheckEdit chkLegalActionTaken;
+        private MemoEdit meNewLegalNote;
+        private SimpleButton btnMailLegal;
+        private TextEdit txtBalance;
+        private ComboBoxEdit cmbLegalStatus;
+        private BindingSource bsCustLegalStatement;
+
+        private PictureEdit picLoyaltyAlert;
+
+        private System.Windows.Forms.Timer tmrLoyalty;
+
+        private CheckEdit chkIncludeCredits;
+        public bool IncludeCredits;
+
+        public DateTime DateFrom;
+        public DateTime DateTo;
+        public bool ByDate;
+        private bool IsRegisterLoyalty;
+
         /// <summary>
         /// Saves the chosen statement status and appends a timestamped audit note to the customer
         /// notes. The combo text is captured first; Validate and EndEdit then push the editor value

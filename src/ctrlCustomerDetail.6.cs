@@ -9,9 +9,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using MiraLin.Classes;
-using MiraLin.rsClasses;
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Docking;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
@@ -21,24 +19,11 @@ using DevExpress.Utils;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraPdfViewer;
 using DevExpress.XtraTab;
-using MiraLin.Classes.Stock;
-using MiraLin.Classes.History;
-using MiraLin.Modules;
 using MelvinixDataLib;
-using MelvinixDataLib.ClassesV2.Accounts;
-using MelvinixDataLib.DataLibrary;
 using MelvinixDMS;
 using MelvinixDMS.Classes;
-using MelvinixDMS.Classes.DMS;
-using MelvinixSeldaNix.Forms.Customers;
 using MelvinixMyBonus;
-using MelvinixGC.Classes.Account;
-using MelvinixGC.View;
-using MiraLin.Modules.Customer;
 using MelvinixGC;
-using MelvinixGC.Classes;
-using static MelvinixDataLib.DataLibrary.DataLibrary;
-using MelvinixGC.Classes.Account.Data;
 
 namespace MiraLin
 {

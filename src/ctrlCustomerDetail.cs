@@ -24,8 +24,6 @@ using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrintingLinks;
 using DevExpress.XtraPrinting;
 using System.Data.SqlClient;
-using AccImportExport;
-using MiraLin.Forms.Reports;
 using MelvinixInvMan.InvRestClasses;
 
 

@@ -19,7 +19,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using MiraLin.Properties;
 using MelvinixDataLib;
 using System.Drawing.Drawing2D;
 

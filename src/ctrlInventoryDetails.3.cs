@@ -745,5 +745,22 @@ namespace MiraLin
         {
             this.SelectedRow = e.RowHandle;
         }
+
+        void LoadScanLine()
+        {
+            pnlScanLine.Visible = true;
+            //Remove all controls first
+            for (var i = 0; i < pnlScanLine.Controls.Count; i++)
+            {
+                pnlScanLine.Controls.RemoveAt(i);
+            }
+            //Add controls
+            ISL.Dock = DockStyle.Fill;
+            pnlScanLine.Controls.Add(ISL);
+            // The scan line is used in retail mode, and focus goes to its input so scanning can
+            // start at once.
+            ISL.IsWholesale = false;
+            ISL.txtScanLine.Focus();
+        }
     }
 }

@@ -16,21 +16,18 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using FeroxDataLib;
+using MelvinixDataLib;
 using MiraLin.UserControls;
 using DevExpress.XtraTreeList;
 using System.Drawing;
 using MiraLin.InventoryForms;
-using FeroxLabel;
+using MelvinixLabel;
 using Ninject.Infrastructure.Language;
 using DevExpress.XtraGrid.Columns;
 using System.Drawing.Drawing2D;
-using static DevExpress.Utils.Design.DataAccessEditorsHelper;
-using static FeroxDataLib.AuditTrail;
-using static FeroxDataLib.InventoryDLLINQ;
-using DevExpress.XtraPivotGrid;
+using static MelvinixDataLib.AuditTrail;
+using static MelvinixDataLib.InventoryDLLINQ;
 using System.Data.Linq;
-using DevExpress.Data.PivotGrid;
 
 namespace MiraLin
 {
@@ -69,7 +66,7 @@ namespace MiraLin
                     // The save comes before the log, so a failed save goes to the catch and leaves
                     // no audit entry.
                     db.SubmitChanges();
-                    Loging.Log(System.DateTime.Now, ferox.PubClass.PUserName, FunctionType.Inventory, ActionType.PriceChanged, _Partnumber, ObjectType.Inventory, _Partnumber, costName + "-" + oldValue.ToString("N2"), newCosting.ToString("N2"), "Inventory Detail: " + reason, null);
+                    Loging.Log(System.DateTime.Now, melvinix.PubClass.PUserName, FunctionType.Inventory, ActionType.PriceChanged, _Partnumber, ObjectType.Inventory, _Partnumber, costName + "-" + oldValue.ToString("N2"), newCosting.ToString("N2"), "Inventory Detail: " + reason, null);
                     // Reloading by part number shows the cost as it now stands.
                     LoadInvDetail(currentItem.PartNumber);
                 }
@@ -99,7 +96,7 @@ namespace MiraLin
                     currentItem.LastReceivedCost = newCosting;
                     currentItem.LastActionDate = DateTime.Now;
                     db.SubmitChanges();
-                    Loging.Log(System.DateTime.Now, ferox.PubClass.PUserName, FunctionType.Inventory, ActionType.PriceChanged, _Partnumber, ObjectType.Inventory, _Partnumber, costName + "-" + oldValue.ToString("N2"), newCosting.ToString("N2"), "Inventory Detail: " + reason, null);
+                    Loging.Log(System.DateTime.Now, melvinix.PubClass.PUserName, FunctionType.Inventory, ActionType.PriceChanged, _Partnumber, ObjectType.Inventory, _Partnumber, costName + "-" + oldValue.ToString("N2"), newCosting.ToString("N2"), "Inventory Detail: " + reason, null);
                     LoadInvDetail(currentItem.PartNumber);
                 }
             }
@@ -136,7 +133,7 @@ namespace MiraLin
                     currentItem.LastActionDate = DateTime.Now;
                     currentItem.SellingChanged = true;
                     db.SubmitChanges();
-                    Loging.Log(System.DateTime.Now, ferox.PubClass.PUserName, FunctionType.Inventory, ActionType.SalePriceChanged, _Partnumber, ObjectType.Inventory, _Partnumber, oldValue.ToString("N2"), newCosting.ToString("N2"), "Inventory Detail", null);
+                    Loging.Log(System.DateTime.Now, melvinix.PubClass.PUserName, FunctionType.Inventory, ActionType.SalePriceChanged, _Partnumber, ObjectType.Inventory, _Partnumber, oldValue.ToString("N2"), newCosting.ToString("N2"), "Inventory Detail", null);
                     LoadInvDetail(currentItem.PartNumber);
                 }
             }
@@ -159,7 +156,7 @@ namespace MiraLin
         /// stock item, is still blank.
         /// </summary>
         /// <returns>False when the item should not be saved.</returns>
-        private bool GroupTypeBrandConfirmed(FeroxDataLib.Inventory item)
+        private bool GroupTypeBrandConfirmed(MelvinixDataLib.Inventory item)
         {
             // A null item passes, so this check never blocks the caller's save for lack of an
             // item.
@@ -288,7 +285,7 @@ namespace MiraLin
 
             // The approval is logged here, with the cost used for the check as the old value. It
             // is on record even if the caller's later save fails.
-            Loging.Log(DateTime.Now, ferox.PubClass.PUserName, FunctionType.Inventory, ActionType.SalePriceChanged, partNumber, ObjectType.Inventory, partNumber, cost.ToString("N2"), selling.ToString("N2"), "Price far above cost approved by " + approver + ": " + warning, null);
+            Loging.Log(DateTime.Now, melvinix.PubClass.PUserName, FunctionType.Inventory, ActionType.SalePriceChanged, partNumber, ObjectType.Inventory, partNumber, cost.ToString("N2"), selling.ToString("N2"), "Price far above cost approved by " + approver + ": " + warning, null);
             // Callers only test the result against null, so the approver's name matters only for
             // the log above.
             return approver;
@@ -361,7 +358,7 @@ namespace MiraLin
                     db.SubmitChanges();
                     // The audit entry's old value has no prefix, and its remark starts with
                     // "Weighted Cost: " followed by the reason.
-                    Loging.Log(System.DateTime.Now, ferox.PubClass.PUserName, FunctionType.Inventory, ActionType.PriceChanged, _Partnumber, ObjectType.Inventory, _Partnumber, oldCost.ToString("N2"), wCost.ToString("N2"), costName + ": " + reason, null);
+                    Loging.Log(System.DateTime.Now, melvinix.PubClass.PUserName, FunctionType.Inventory, ActionType.PriceChanged, _Partnumber, ObjectType.Inventory, _Partnumber, oldCost.ToString("N2"), wCost.ToString("N2"), costName + ": " + reason, null);
                 }
                 catch (Exception ex) { XtraMessageBox.Show("Unable to update the weighted cost!\n\n" + (ex.InnerException ?? ex).Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk); }
             }
@@ -525,7 +522,7 @@ namespace MiraLin
                 // would make both of them the same barcode at the till.
                 string inUse = string.Equals(barcode, (currentAlias.Alias ?? "").Trim(), StringComparison.OrdinalIgnoreCase)
                     ? null
-                    : FeroxDataLib.InventoryDLLINQ.FindCodeInUse(barcode, "", currentAlias.ID);
+                    : MelvinixDataLib.InventoryDLLINQ.FindCodeInUse(barcode, "", currentAlias.ID);
                 // A barcode equal to the alias's own code, in any case, is not looked up. For
                 // example, a barcode "abc-r-m" on alias "ABC-R-M" skips the check.
                 if (inUse != null)
@@ -579,7 +576,7 @@ namespace MiraLin
                         double oh = System.Convert.ToDouble(gvAliasLabels.GetRowCellValue(selectedRowHandle, "OnHandQty").ToString().Trim());
                         // Price and special-price printing follow the two check boxes. The logo
                         // and label size come from ThisPar.
-                        FeroxLabel.FALabels.PrintAliasLabels(aliasItemCode, Convert.ToInt32(oh), chkPrintPrice.Checked, ThisPar.LogoLabels.ToArray(), Convert.ToInt32(ThisPar.Label1Width), Convert.ToInt32(ThisPar.Label1Height), chkPrintSpecialPriceAlias.Checked);
+                        MelvinixLabel.FALabels.PrintAliasLabels(aliasItemCode, Convert.ToInt32(oh), chkPrintPrice.Checked, ThisPar.LogoLabels.ToArray(), Convert.ToInt32(ThisPar.Label1Width), Convert.ToInt32(ThisPar.Label1Height), chkPrintSpecialPriceAlias.Checked);
                     }
                 }
 
@@ -681,7 +678,7 @@ namespace MiraLin
                 // The new code is generated from the part number and the alias's colour and size.
                 // The alias row is current, so the grid still shows the old barcode until
                 // LoadAliases below.
-                string newbarcode = FeroxDataLib.CreateBarcodes.GenerateAliasBarcode(currentItem.PartNumber, currentAlias.Colour, currentAlias.Size);
+                string newbarcode = MelvinixDataLib.CreateBarcodes.GenerateAliasBarcode(currentItem.PartNumber, currentAlias.Colour, currentAlias.Size);
                 // A freshly generated barcode can never be its own clash; this
                 // catches only another alias (or the alias's own item) already
                 // using the code.
@@ -694,7 +691,7 @@ namespace MiraLin
                 }
                 // The barcode is written before the label question, so declining to print keeps
                 // the new barcode.
-                FeroxDataLib.InventoryAliasDL.SetAliasBarcode(currentAlias.ID, newbarcode);
+                MelvinixDataLib.InventoryAliasDL.SetAliasBarcode(currentAlias.ID, newbarcode);
                 // Labels are offered only when stock exists. The count is consignment plus on
                 // hand, so 2 and 3 give 5 labels.
                 if (currentAlias.ConsOnHandQty + currentAlias.OnHandQty > 0)
@@ -703,7 +700,7 @@ namespace MiraLin
                     {
                         string aliasItemCode = currentAlias.Alias;
                         double oh = currentAlias.ConsOnHandQty + currentAlias.OnHandQty;
-                        FeroxLabel.FALabels.PrintAliasLabels(aliasItemCode, Convert.ToInt32(oh), chkPrintPrice.Checked, ThisPar.LogoLabels.ToArray(), Convert.ToInt32(ThisPar.Label1Width), Convert.ToInt32(ThisPar.Label1Height), chkPrintSpecialPriceAlias.Checked);
+                        MelvinixLabel.FALabels.PrintAliasLabels(aliasItemCode, Convert.ToInt32(oh), chkPrintPrice.Checked, ThisPar.LogoLabels.ToArray(), Convert.ToInt32(ThisPar.Label1Width), Convert.ToInt32(ThisPar.Label1Height), chkPrintSpecialPriceAlias.Checked);
                     }
                 }
                 // TouchItem runs whether or not labels were printed.
@@ -728,7 +725,7 @@ namespace MiraLin
         {
             // Editing needs a saved item on a screen not opened view-only, and a user who is
             // master or has inventory maintenance rights.
-            get { return !ViewOnly && !IsNew && (ferox.PubClass.IsMaster || ferox.PubClass.InventoryMaintenance); }
+            get { return !ViewOnly && !IsNew && (melvinix.PubClass.IsMaster || melvinix.PubClass.InventoryMaintenance); }
         }
 
         private void LoadItemSuppliers()
@@ -737,19 +734,19 @@ namespace MiraLin
             // still set from CanEditSuppliers.
             if (IsNew || string.IsNullOrWhiteSpace(_Partnumber))
             {
-                bsItemSuppliers.DataSource = new List<FeroxDataLib.InventorySupplierRow>();
+                bsItemSuppliers.DataSource = new List<MelvinixDataLib.InventorySupplierRow>();
                 SetSupplierButtons();
                 return;
             }
             try
             {
-                bsItemSuppliers.DataSource = FeroxDataLib.InventorySupplierDL.GetItemSuppliers(_Partnumber);
+                bsItemSuppliers.DataSource = MelvinixDataLib.InventorySupplierDL.GetItemSuppliers(_Partnumber);
             }
             catch (System.Exception ex)
             {
                 // A failed load also leaves an empty list, so the grid never shows the earlier
                 // item's suppliers.
-                bsItemSuppliers.DataSource = new List<FeroxDataLib.InventorySupplierRow>();
+                bsItemSuppliers.DataSource = new List<MelvinixDataLib.InventorySupplierRow>();
                 XtraMessageBox.Show("The item's suppliers could not be loaded.\n\n" + ex.Message, "Suppliers", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             SetSupplierButtons();
@@ -766,12 +763,12 @@ namespace MiraLin
             gvItemSuppliers.OptionsBehavior.Editable = can;
         }
 
-        private FeroxDataLib.InventorySupplierRow SelectedItemSupplier()
+        private MelvinixDataLib.InventorySupplierRow SelectedItemSupplier()
         {
             // Closing the editor posts a value still being typed into the row first. The cast
             // returns null when no supplier row is focused.
             gvItemSuppliers.CloseEditor();
-            return gvItemSuppliers.GetFocusedRow() as FeroxDataLib.InventorySupplierRow;
+            return gvItemSuppliers.GetFocusedRow() as MelvinixDataLib.InventorySupplierRow;
         }
 
         private bool SaveItemSupplierEdits()
@@ -780,10 +777,10 @@ namespace MiraLin
             // sent to SaveRows, not only the changed ones.
             gvItemSuppliers.CloseEditor();
             gvItemSuppliers.UpdateCurrentRow();
-            var rows = bsItemSuppliers.List.OfType<FeroxDataLib.InventorySupplierRow>().ToList();
+            var rows = bsItemSuppliers.List.OfType<MelvinixDataLib.InventorySupplierRow>().ToList();
             try
             {
-                FeroxDataLib.InventorySupplierDL.SaveRows(_Partnumber, rows);
+                MelvinixDataLib.InventorySupplierDL.SaveRows(_Partnumber, rows);
                 return true;
             }
             catch (System.Exception ex)
@@ -833,7 +830,7 @@ namespace MiraLin
                 string SupplierNumber = pick.SupplierNumber.Trim();
                 // The picked number is trimmed and compared to the stored numbers ignoring case,
                 // so "s100" matches an existing "S100".
-                if (bsItemSuppliers.List.OfType<FeroxDataLib.InventorySupplierRow>().Any(x => string.Equals(x.SupplierNumber, SupplierNumber, StringComparison.OrdinalIgnoreCase)))
+                if (bsItemSuppliers.List.OfType<MelvinixDataLib.InventorySupplierRow>().Any(x => string.Equals(x.SupplierNumber, SupplierNumber, StringComparison.OrdinalIgnoreCase)))
                 {
                     XtraMessageBox.Show("This supplier is already one of the item's suppliers.", "Suppliers", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
@@ -842,11 +839,11 @@ namespace MiraLin
                 {
                     // Captured before AddSupplier writes the row; with no
                     // preferred supplier before, the item itself is reloaded.
-                    bool hadPreferred = bsItemSuppliers.List.OfType<FeroxDataLib.InventorySupplierRow>().Any(x => x.IsPreferred);
-                    FeroxDataLib.InventorySupplierDL.AddSupplier(_Partnumber, SupplierNumber);
+                    bool hadPreferred = bsItemSuppliers.List.OfType<MelvinixDataLib.InventorySupplierRow>().Any(x => x.IsPreferred);
+                    MelvinixDataLib.InventorySupplierDL.AddSupplier(_Partnumber, SupplierNumber);
                     // Logged only after AddSupplier succeeded, with an empty old value and the
                     // supplier number as the new one.
-                    Loging.Log(DateTime.Now, ferox.PubClass.PUserName, FunctionType.Inventory, ActionType.Modified, _Partnumber, ObjectType.Inventory, _Partnumber, "", SupplierNumber, "Add Item Supplier", null);
+                    Loging.Log(DateTime.Now, melvinix.PubClass.PUserName, FunctionType.Inventory, ActionType.Modified, _Partnumber, ObjectType.Inventory, _Partnumber, "", SupplierNumber, "Add Item Supplier", null);
                     if (hadPreferred)
                         LoadItemSuppliers();
                     else
@@ -855,6 +852,78 @@ namespace MiraLin
                 catch (System.Exception ex)
                 {
                     XtraMessageBox.Show("The supplier was not added.\n\n" + ex.Message, "Suppliers", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                }
+            }
+        }
+
+        private void txtScanLine_EnabledChanged(object sender, EventArgs e)
+        {
+            // The scan box is disabled to signal that a line was scanned. This handler takes that
+            // line, adds it to the assembly and then enables the box again for the next scan.
+            if (!ISL.txtScanLine.Enabled)
+            {
+                ISL.CustVatable = true;
+                ISL.IsWholesale = false;
+                ISCLine = new ItemScannedLine();
+                // The scanned line comes from the scan control, so the new instance created on the
+                // line before is replaced straight away.
+                ISCLine = ISL.ISCLine;
+                AddNewLine(ISCLine);
+                ISL.txtScanLine.Enabled = true;
+                ISL.txtScanLine.Focus();
+            }
+        }
+
+        private void AddNewLine(ItemScannedLine Line)
+        {
+            // When NotTally is set, a new component line is always added, even if the same part is
+            // already in the assembly.
+            if (Line.NotTally)
+            {
+                AssemblyItem = new InventoryAssembly();
+                bsInventoryAssembly.AddNew();
+                AssemblyItem = (InventoryAssembly) bsInventoryAssembly.Current;
+
+                // Each component line is keyed to the parent part in upper case.
+                AssemblyItem.AssPartNumber = _Partnumber.ToUpper();
+                AssemblyItem.PartNumber = Line.ItemCode;
+                AssemblyItem.Description = Line.Description;
+                AssemblyItem.Qty = 1;
+                AssemblyItem.Cost = Math.Round(Line.LRCost, 2);
+                AssemblyItem.Total = Math.Round(Line.LRCost, 2);
+                AssemblyItem.WareHouse = Line.ItemWarehouse;
+            }
+            else
+            {
+                // Otherwise a scan of a part already listed adds one to its quantity instead of
+                // adding a duplicate line.
+                var Component = bsInventoryAssembly.List.OfType<InventoryAssembly>().ToList()
+                    .Find(f => f.PartNumber == Line.ItemCode);
+                var Index = bsInventoryAssembly.IndexOf(Component);
+
+                if (Index > -1)
+                {
+                    bsInventoryAssembly.Position = Index;
+                    AssemblyItem = new InventoryAssembly();
+                    AssemblyItem = (InventoryAssembly) bsInventoryAssembly.Current;
+                    AssemblyItem.Qty = AssemblyItem.Qty + 1;
+                    // The total uses the cost of the scanned line, not the cost stored on the row.
+                    // For example, a cost of 4.255 and Qty 2 gives 8.51.
+                    AssemblyItem.Total = Math.Round(Convert.ToDouble(Line.LRCost * AssemblyItem.Qty), 2);
+                }
+                else
+                {
+                    AssemblyItem = new InventoryAssembly();
+                    bsInventoryAssembly.AddNew();
+                    AssemblyItem = (InventoryAssembly) bsInventoryAssembly.Current;
+
+                    AssemblyItem.AssPartNumber = _Partnumber.ToUpper();
+                    AssemblyItem.PartNumber = Line.ItemCode;
+                    AssemblyItem.Description = Line.Description;
+                    AssemblyItem.Qty = 1;
+                    AssemblyItem.Cost = Math.Round(Line.LRCost, 2);
+                    AssemblyItem.Total = Math.Round(Line.LRCost, 2);
+                    AssemblyItem.WareHouse = Line.ItemWarehouse;
                 }
             }
         }

@@ -29,77 +29,7 @@ namespace MiraLin
 {
     public partial class ctrlInventoryDetails : XtraUserControl
     {
-        private void txtScanLine_EnabledChanged(object sender, EventArgs e)
-        {
-            // The scan box is disabled to signal that a line was scanned. This handler takes that
-            // line, adds it to the assembly and then enables the box again for the next scan.
-            if (!ISL.txtScanLine.Enabled)
-            {
-                ISL.CustVatable = true;
-                ISL.IsWholesale = false;
-                ISCLine = new ItemScannedLine();
-                // The scanned line comes from the scan control, so the new instance created on the
-                // line before is replaced straight away.
-                ISCLine = ISL.ISCLine;
-                AddNewLine(ISCLine);
-                ISL.txtScanLine.Enabled = true;
-                ISL.txtScanLine.Focus();
-            }
-        }
 
-        private void AddNewLine(ItemScannedLine Line)
-        {
-            // When NotTally is set, a new component line is always added, even if the same part is
-            // already in the assembly.
-            if (Line.NotTally)
-            {
-                AssemblyItem = new InventoryAssembly();
-                bsInventoryAssembly.AddNew();
-                AssemblyItem = (InventoryAssembly) bsInventoryAssembly.Current;
-
-                // Each component line is keyed to the parent part in upper case.
-                AssemblyItem.AssPartNumber = _Partnumber.ToUpper();
-                AssemblyItem.PartNumber = Line.ItemCode;
-                AssemblyItem.Description = Line.Description;
-                AssemblyItem.Qty = 1;
-                AssemblyItem.Cost = Math.Round(Line.LRCost, 2);
-                AssemblyItem.Total = Math.Round(Line.LRCost, 2);
-                AssemblyItem.WareHouse = Line.ItemWarehouse;
-            }
-            else
-            {
-                // Otherwise a scan of a part already listed adds one to its quantity instead of
-                // adding a duplicate line.
-                var Component = bsInventoryAssembly.List.OfType<InventoryAssembly>().ToList()
-                    .Find(f => f.PartNumber == Line.ItemCode);
-                var Index = bsInventoryAssembly.IndexOf(Component);
-
-                if (Index > -1)
-                {
-                    bsInventoryAssembly.Position = Index;
-                    AssemblyItem = new InventoryAssembly();
-                    AssemblyItem = (InventoryAssembly) bsInventoryAssembly.Current;
-                    AssemblyItem.Qty = AssemblyItem.Qty + 1;
-                    // The total uses the cost of the scanned line, not the cost stored on the row.
-                    // For example, a cost of 4.255 and Qty 2 gives 8.51.
-                    AssemblyItem.Total = Math.Round(Convert.ToDouble(Line.LRCost * AssemblyItem.Qty), 2);
-                }
-                else
-                {
-                    AssemblyItem = new InventoryAssembly();
-                    bsInventoryAssembly.AddNew();
-                    AssemblyItem = (InventoryAssembly) bsInventoryAssembly.Current;
-
-                    AssemblyItem.AssPartNumber = _Partnumber.ToUpper();
-                    AssemblyItem.PartNumber = Line.ItemCode;
-                    AssemblyItem.Description = Line.Description;
-                    AssemblyItem.Qty = 1;
-                    AssemblyItem.Cost = Math.Round(Line.LRCost, 2);
-                    AssemblyItem.Total = Math.Round(Line.LRCost, 2);
-                    AssemblyItem.WareHouse = Line.ItemWarehouse;
-                }
-            }
-        }
 
         private void btnUpdateAssembly_Click(object sender, EventArgs e)
         {

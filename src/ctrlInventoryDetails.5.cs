@@ -29,14 +29,11 @@ using System.Net.NetworkInformation;
 using EASendMail;
 using DevExpress;
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Docking;
 using DevExpress.DataAccess.Native.Excel;
-using MelvinixForms;
 using System.Security.Policy;
 using DevExpress.XtraCharts;
 using System.Runtime.InteropServices.ComTypes;
 using System.Reflection.Emit;
-using MelvinixDataLib_Extensions;
 using DevExpress.Utils;
 namespace MiraLin
 {

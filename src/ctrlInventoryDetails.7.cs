@@ -20,19 +20,11 @@ namespace MiraLin
         public MelvinixDataLib.Inventory CurrentItem = new MelvinixDataLib.Inventory(); public MelvinixDataLib.InventoryWarehouse CurrentWHItem = new MelvinixDataLib.InventoryWarehouse();
         public MelvinixDataLib.MelvinixDataContext db = new MelvinixDataLib.MelvinixDataContext();
         public MelvinixDataLib.MelvinixDataContext FDBAss = new MelvinixDataLib.MelvinixDataContext();
-        public string _Partnumber;
         /// <summary>
         /// Read once when the control is created, so a later change of the logged-in user is not
         /// seen here.
         /// </summary>
         public string ThisUser = melvinix.PubClass.PUserName;
-        public bool Deleted = false;
-        public bool IsMetal = false;
-        public bool IsWood = false;
-        public bool IsOther = false;
-        public bool Saved = false; 
-        public bool NewItemSaved = false;
-        public int LastIndex = 0;
         /// <summary>
         /// "*" in these filters stands for any division, group, type or brand.
         /// </summary>
@@ -40,26 +32,13 @@ namespace MiraLin
         public string IGroup = "*";
         public string IType = "*";
         public string IBrand = "*";
-        private bool IsLoadingNewItem = false;
         public bool SelectRequired = false;
-        public bool IsNew = false;
-        public bool ItemChanged = false;
-        public bool ViewOnly = false;
-        public bool ProfileAddNewAllowed = false;
-        public bool ProfileAddNewDuplicateAllowed = false;
-        public string Barcode;
         public string Itemcode = "";
-        public bool AddNewCancelled = false;
         /// <summary>
         /// Only a default; the load handler replaces it with the system setting before any price
         /// label is drawn.
         /// </summary>
         public bool TaxInclusiveRetail = true;
-        /// <summary>
-        /// When true, LoadInvDetail finds the item by the Barcode field and ignores its part number
-        /// argument.
-        /// </summary>
-        public bool InventoryByBarcode = false;
         private ctrlInvPOHistory POHistCTL = new ctrlInvPOHistory();
         private ctrlInvGRVHistory GRVHistCTL = new ctrlInvGRVHistory();
         private ctrlInvInvoiceHistory InvHistCTL = new ctrlInvInvoiceHistory();
@@ -87,11 +66,6 @@ namespace MiraLin
         private List<MelvinixDataLib.FAType> lstAltFATypes = new List<MelvinixDataLib.FAType>();
         private List<Inventories.ChartDataPoint> DataPointsBought = new List<Inventories.ChartDataPoint>();
         private List<Inventories.ChartDataPoint> DataPointsSold = new List<Inventories.ChartDataPoint>();
-        private bool GPPError = false;
-        private bool LCGPPError = false;
-        private bool WSGPPError = false;
-        private bool WSLGPPError = false;
-        private System.ComponentModel.IContainer components = null;
         #endregion
         /// <summary>
         /// Shows one stock item. The price boxes are wired so focusing them selects their whole

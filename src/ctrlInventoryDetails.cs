@@ -57,6 +57,27 @@ namespace MiraLin
         public string IType = "*";
         public string IBrand = "*";
         public string Itemcode = "";
+        public string _Partnumber;
+        public bool Deleted = false;
+        public bool IsMetal = false;
+        public bool IsWood = false;
+        public bool IsOther = false;
+        public bool Saved = false; 
+        public bool NewItemSaved = false;
+        public int LastIndex = 0;
+        private bool IsLoadingNewItem = false;
+        public bool IsNew = false;
+        public bool ItemChanged = false;
+        public bool ViewOnly = false;
+        public bool ProfileAddNewAllowed = false;
+        public bool ProfileAddNewDuplicateAllowed = false;
+        public string Barcode;
+        public bool AddNewCancelled = false;
+        /// <summary>
+        /// When true, LoadInvDetail finds the item by the Barcode field and ignores its part number
+        /// argument.
+        /// </summary>
+        public bool InventoryByBarcode = false;
         /// <summary>
         /// Load overwrites this from the financial settings. It only picks the INCL or EXCL wording
         /// of the price labels.
@@ -99,6 +120,11 @@ namespace MiraLin
 
         List<Inventories.ChartDataPoint> DataPointsBought = new List<Inventories.ChartDataPoint>();
         List<Inventories.ChartDataPoint> DataPointsSold = new List<Inventories.ChartDataPoint>();
+        private bool GPPError = false;
+        private bool LCGPPError = false;
+        private bool WSGPPError = false;
+        private bool WSLGPPError = false;
+        private System.ComponentModel.IContainer components = null;
 
         /// <summary>
         /// InitializeComponent must run first, because it creates bsDetails, the text edits and the

@@ -5,8 +5,8 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using FeroxDataLib;
-using FeroxFinance;
+using MelvinixDataLib;
+using MelvinixFinance;
 using System.Reflection;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPrinting;
@@ -17,10 +17,8 @@ using MiraLin.Classes;
 using System.Net.Mail;
 using FeroxProcs;
 using DevExpress.Spreadsheet;
-using ferox.Classes;
-using ferox;
-using AccImportExport;
-using FeroxReports;
+using melvinix;
+using MelvinixReports;
 using DevExpress.XtraPrinting.Preview;
 namespace MiraLin
 {
@@ -198,14 +196,14 @@ namespace MiraLin
 
         private void btnNewTask_Click(object sender, EventArgs e)
         {
-            Form newForm = new FeroxTasks.frmTask();
+            Form newForm = new MelvinixTasks.frmTask();
             newForm.TopMost = false;
-            ((FeroxTasks.frmTask)newForm).iAction = 1;
-            ((FeroxTasks.frmTask)newForm).iTransactionType = "SUPPLIER";
-            ((FeroxTasks.frmTask)newForm).iTransactionNumber = _SupplierNum.Trim();
-            ((FeroxTasks.frmTask)newForm).iCustSupNumber = "SUP/" + _SupplierNum.Trim();
-            ((FeroxTasks.frmTask)newForm).iName = txtSupplierName.Text.Trim();
-            ((FeroxTasks.frmTask)newForm).IsfromMainTask = false;
+            ((MelvinixTasks.frmTask)newForm).iAction = 1;
+            ((MelvinixTasks.frmTask)newForm).iTransactionType = "SUPPLIER";
+            ((MelvinixTasks.frmTask)newForm).iTransactionNumber = _SupplierNum.Trim();
+            ((MelvinixTasks.frmTask)newForm).iCustSupNumber = "SUP/" + _SupplierNum.Trim();
+            ((MelvinixTasks.frmTask)newForm).iName = txtSupplierName.Text.Trim();
+            ((MelvinixTasks.frmTask)newForm).IsfromMainTask = false;
             newForm.StartPosition = FormStartPosition.CenterScreen;
             newForm.FormBorderStyle = FormBorderStyle.FixedDialog;
             newForm.BringToFront();
@@ -353,7 +351,7 @@ namespace MiraLin
 
         private void LoadDocuments()
         {
-            FileList = FeroxDMS.Classes.DMS.GetFileListEntityNumber(_SupplierNum);
+            FileList = MelvinixDMS.Classes.DMS.GetFileListEntityNumber(_SupplierNum);
             bsDMSFile.DataSource = FileList;
         }
 
@@ -587,7 +585,7 @@ namespace MiraLin
             {
                 // Two separate lists are fetched. The first is kept as the snapshot from before
                 // any edit, and the second is bound to the grid to receive the user's edits.
-                ItemsSuppliedOrig = new List<FeroxDataLib.InventoryDLLINQ.SupplierInventory>();
+                ItemsSuppliedOrig = new List<MelvinixDataLib.InventoryDLLINQ.SupplierInventory>();
                 ItemsSuppliedOrig = InventoryDLLINQ.GetSupplierInventoryItems(_SupplierNum, Grp, Tpe, Brn, AnySupplier);
 
                 ItemsSupplied = InventoryDLLINQ.GetSupplierInventoryItems(_SupplierNum, Grp, Tpe, Brn, AnySupplier);

@@ -3,7 +3,7 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.Utils;
 using FeroxDataAccess;
 using System.Transactions;
-using FeroxLegallyArmed;
+using MelvinixLegallyArmed;
 
 namespace MiraLin
 {

@@ -1,7 +1,5 @@
-using MelvinixAccount.Classes.GLAccounts;
-using MelvinixAccount.Classes.TaxTypes;
 using MiraLin.Classes;
-using MiraLin.Classes.clsSupplierPayments;
+using static MiraLin.Classes.clsSupplierPayments;
 using MelvinixDataLib;
 using static MelvinixDataLib.InventoryDLLINQ;
 using MelvinixReports;
@@ -13,7 +11,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.DXErrorProvider;
 using melvinix;
 
 namespace MiraLin
@@ -39,12 +36,6 @@ namespace MiraLin
         private List<ConsignmentTable> ConsList = new List<ConsignmentTable>();
 
         private List<TaxType> TaxTypeList = new List<TaxType>();
-
-        public enum ConsOptions
-        {
-            ConsGRV,
-            ConsCCV
-        }
 
         private ConsOptions COptions = ConsOptions.ConsGRV;
 

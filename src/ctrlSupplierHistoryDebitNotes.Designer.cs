@@ -94,7 +94,7 @@ namespace MiraLin
             // 
             // bsSupplierDebitNoteHeader
             // 
-            this.bsSupplierDebitNoteHeader.DataSource = typeof(FeroxDataLib.SupplierDebitNoteHeader);
+            this.bsSupplierDebitNoteHeader.DataSource = typeof(MelvinixDataLib.SupplierDebitNoteHeader);
             // 
             // gvHistory
             // 

@@ -6,7 +6,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Repository;
 using DevExpress.XtraGrid.Views.Grid;
 using MiraLin.SupplierDocuments;
-using FeroxDataLib;
+using MelvinixDataLib;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraSpreadsheet;
 using DevExpress.XtraEditors.Controls;

@@ -26,10 +26,10 @@ namespace MiraLin
                 // Commits any pending grid edit first, so that a checkbox the user has just ticked
                 // is counted by the filter below.
                 bsGRVListItem.EndEdit();
-                GRVCCVItems = new List<GRVListItem>();
+                GRVCCVItems = new List<clsSupplierPayments.GRVListItem>();
                 // OfType skips entries that are not GRVListItem, and only rows with DoCCV set are
                 // kept.
-                GRVCCVItems = ((System.Collections.IEnumerable)bsGRVListItem.List).OfType<GRVListItem>().Where(x => x.DoCCV == true).ToList();
+                GRVCCVItems = ((System.Collections.IEnumerable)bsGRVListItem.List).OfType<clsSupplierPayments.GRVListItem>().Where(x => x.DoCCV == true).ToList();
             }
         }
 

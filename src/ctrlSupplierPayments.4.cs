@@ -16,8 +16,6 @@ namespace MiraLin
 {
     public partial class ctrlSupplierPayments : DevExpress.XtraEditors.XtraUserControl
     {
-        private TextEdit txtTotalOrders;
-
         private void xtPayments_SelectedPageChanged(object sender, DevExpress.XtraTab.TabPageChangedEventArgs e)
         {
             switch (xtPayments.SelectedTabPage.Text)

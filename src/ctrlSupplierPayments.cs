@@ -22,12 +22,13 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraTab;
-using MelvinixShared.Interfaces;
 
 namespace MiraLin
 {
     public partial class ctrlSupplierPayments : DevExpress.XtraEditors.XtraUserControl
     {
+        private TextEdit txtTotalOrders;
+
         #region Event Handlers
 
         /// <summary>
@@ -128,10 +129,10 @@ namespace MiraLin
                 // GRVItems is replaced before the loop and read by the completion handler. Each
                 // queued GRV's items come from GetGVRItemsList using its invoice date and number,
                 // and are appended in GRVIProcessList order.
-                GRVItems = new List<Classes.GRVListItem>();
+                GRVItems = new List<Classes.clsSupplierPayments.GRVListItem>();
                 foreach (var grv_li in GRVIProcessList)
                 {
-                    List<Classes.GRVListItem> grvlic = new List<Classes.GRVListItem>();
+                    List<Classes.clsSupplierPayments.GRVListItem> grvlic = new List<Classes.clsSupplierPayments.GRVListItem>();
 
                     grvlic = Classes.clsSupplierPayments.GetGVRItemsList(grv_li.SupInvDate, grv_li.GRVNumber);
 
@@ -783,8 +784,8 @@ namespace MiraLin
             {
                 bsGRVListItem.EndEdit();
 
-                GRVCCVItems = new List<Classes.GRVListItem>();
-                GRVCCVItems = bsGRVListItem.List.OfType<Classes.GRVListItem>().Where(x => x.DoCCV).ToList();
+                GRVCCVItems = new List<Classes.clsSupplierPayments.GRVListItem>();
+                GRVCCVItems = bsGRVListItem.List.OfType<Classes.clsSupplierPayments.GRVListItem>().Where(x => x.DoCCV).ToList();
 
                 frmCCVN frmCCVN = new frmCCVN();
                 frmCCVN.GRVCCVItems = GRVCCVItems;
@@ -805,8 +806,8 @@ namespace MiraLin
                 // to a new, non-modal purchase order form for this supplier.
                 bsGRVListItem.EndEdit();
 
-                GRVPOItems = new List<Classes.GRVListItem>();
-                GRVPOItems = bsGRVListItem.List.OfType<Classes.GRVListItem>().Where(x => x.DoPO).ToList();
+                GRVPOItems = new List<Classes.clsSupplierPayments.GRVListItem>();
+                GRVPOItems = bsGRVListItem.List.OfType<Classes.clsSupplierPayments.GRVListItem>().Where(x => x.DoPO).ToList();
 
                 frmPurchaseOrders frmPurchaseOrders = new frmPurchaseOrders();
                 frmPurchaseOrders.GRVPOItems = GRVPOItems;

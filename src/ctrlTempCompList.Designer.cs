@@ -71,7 +71,7 @@ namespace MiraLin
             // 
             // bsTempCust
             // 
-            this.bsTempCust.DataSource = typeof(FeroxDataLib.Customers.TempCustList);
+            this.bsTempCust.DataSource = typeof(MelvinixDataLib.Customers.TempCustList);
             // 
             // lstCompList
             // 

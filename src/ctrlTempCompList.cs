@@ -1,9 +1,9 @@
 using System;
 using DevExpress.XtraEditors;
-using FeroxDataLib;
+using MelvinixDataLib;
 using System.ComponentModel;
 using System.Collections.Generic;
-using static FeroxDataLib.Customers;
+using static MelvinixDataLib.Customers;
 
 namespace MiraLin
 {

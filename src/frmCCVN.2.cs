@@ -283,8 +283,8 @@ namespace MiraLin
                     // alias code is stored so the next scan of the same alias finds this row.
                     if (Line.IsAliasOnly)
                     {
-                        var AliasL = new MelvinixDataLib.InventoryDLLINQ.InventoryAliasList();
-                        AliasL = MelvinixDataLib.InventoryDLLINQ.GetAlias(Line.AliasItemCode);
+                        var AliasL = new Inventories.InventoryAliasList();
+                        AliasL = Inventories.GetAlias(Line.AliasItemCode);
                         CCVLine.Colour = AliasL.Colour;
                         CCVLine.Size = AliasL.Size;
                         CCVLine.AliasItemcode=Line.AliasItemCode;
@@ -393,8 +393,8 @@ namespace MiraLin
                     CCVLine.IsAlias = Line.IsAlias;
                     if (Line.IsAliasOnly)
                     {
-                        var AliasL = new MelvinixDataLib.InventoryDLLINQ.InventoryAliasList();
-                        AliasL = MelvinixDataLib.InventoryDLLINQ.GetAlias(Line.AliasItemCode);
+                        var AliasL = new Inventories.InventoryAliasList();
+                        AliasL = Inventories.GetAlias(Line.AliasItemCode);
                         CCVLine.Colour = AliasL.Colour;
                         CCVLine.Size = AliasL.Size;
                         CCVLine.AliasItemcode = Line.AliasItemCode;
@@ -448,7 +448,7 @@ namespace MiraLin
         {
             // The list is reset before the dialog opens, so a cancelled dialog leaves InvAliases
             // empty rather than holding an earlier selection.
-            InvAliases = new List<MelvinixDataLib.InventoryDLLINQ.InventoryAliasList>();
+            InvAliases = new List<Inventories.InventoryAliasList>();
             var frm = new frmSelectAliases();
             frm.Description = Line.Description;
             frm.ItemCode = Line.ItemCode;
@@ -457,7 +457,7 @@ namespace MiraLin
             if (frm.DialogResult == DialogResult.OK)
             {
                 InvAliases = frm.InvAliases;
-                foreach (MelvinixDataLib.InventoryDLLINQ.InventoryAliasList item in InvAliases)
+                foreach (Inventories.InventoryAliasList item in InvAliases)
                 {
                     var LineItem = bsCCVLine.List.OfType<MelvinixDataLib.CCVLine>().ToList()
                                            .Find(f => f.AliasItemcode == item.Alias);
@@ -600,8 +600,7 @@ namespace MiraLin
         }
         /// <summary>
         /// Shows the status label for CCVSt and locks the line grid once the voucher is processed
-        /// or cancelled. A status that is not in the switch leaves the label's previous text and
-        /// colour.
+        /// or cancelled.
         /// </summary>
         private void SetStatus()
         {

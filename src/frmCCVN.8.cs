@@ -11,7 +11,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors;
 using MelvinixDataLib;
 using MelvinixShared;
-using MelvinixCommon;
 
 
 namespace MiraLin

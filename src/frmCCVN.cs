@@ -17,27 +17,19 @@ using System.Data.Linq;
 using DevExpress.XtraEditors;
 using System.Data.SqlClient;
 using MelvinixDataLib;
-using FcReports = MiraLin.Classes.Reports;
-using FcPrinting = MiraLin.Classes.Printing;
-using FcCommon = MiraLin.Classes.Common;
 using MiraLin;
-using System.Printing;
 using MiraLin.Classes;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraGrid;
 using MiraLin.UserControls;
 using DevExpress.XtraPrinting;
-using melvinix.Countries;
 using Microsoft.VisualBasic;
-using MiraLin.Security;
 using DevExpress.XtraTab;
 using System.Xml.Serialization;
 using DevExpress.LookAndFeel;
 using melvinix;
 using EASendMail;
 using System.Net.Mail;
-using MelvinixDataLib.Modularized;
-using MelvinixDataLib.ModularizedData;
 using ItemScannedLine = MelvinixDataLib.InventoryDLLINQ.ItemScannedLine;
 
 namespace MiraLin
@@ -206,10 +198,9 @@ namespace MiraLin
         /// <summary>
         /// Set to New by newCCV and derived from the saved flags in ExistingCCV.
         /// </summary>
-        private enum CCVStatus { New = 0, Saved = 1, TransactionClosed = 2, Cancelled = 3 }
         private CCVStatus CCVSt;
 
-        public List<MiraLin.Classes.GRVListItem> GRVCCVItems = new List<Classes.GRVListItem>();
+        public List<Classes.clsSupplierPayments.GRVListItem> GRVCCVItems = new List<Classes.clsSupplierPayments.GRVListItem>();
 
         /// <summary>
         /// Stops the reserved number from being handed back twice if FormClosing runs again.
@@ -649,11 +640,11 @@ namespace MiraLin
 
             // The status is derived from the saved flags. A printed dispatch note means Cancelled,
             // closed but not processed means Saved, and closed and processed means
-            // TransactionClosed. Anything else counts as New. Example: TransactionClosed true with
+            // Processed. Anything else counts as New. Example: TransactionClosed true with
             // Processed false gives Saved.
             CCVSt = Cancelled ? CCVStatus.Cancelled
                 : TransactionClosed && !Processed ? CCVStatus.Saved
-                : TransactionClosed && Processed ? CCVStatus.TransactionClosed : CCVStatus.New;
+                : TransactionClosed && Processed ? CCVStatus.Processed : CCVStatus.New;
 
             SetButtons();
             SetStatus();

@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using melvinix;
-using MelvinixAccount.Classes.TaxTypes;
 using MiraLin;
 using MiraLin.BasicForms;
 using MiraLin.UserControls;

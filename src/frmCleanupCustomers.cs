@@ -3,7 +3,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting.BarCode;
 using MiraLin.Classes;
-using FeroxDataLib;
+using MelvinixDataLib;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -9,10 +9,8 @@ namespace MiraLin
   using DevExpress.XtraEditors;
   using melvinix;
   using MelvinixDataLib;
-  using MiraLin.Properties;
   using MelvinixVouchers;
   using MelvinixAccount;
-  using MelvinixLEeComm;
 
   public partial class frmCompanyInformation : DevExpress.XtraEditors.XtraForm
   {

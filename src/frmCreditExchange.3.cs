@@ -21,7 +21,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraReports.UI;
 using MelvinixDataLib;
 using System.Resources;
-using MiraLin.Properties;
 using System.Transactions;
 
 namespace MiraLin

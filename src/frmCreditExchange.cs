@@ -7,7 +7,6 @@
  * number is given back. Printing enables Invoice, which raises the new invoice; MarkInvoiced then
  * flags the note and spreads each returned quantity over the original invoice lines.
  */
-using DevExpress.Data.Linq;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
@@ -24,11 +23,9 @@ using System.Windows.Forms;
 using System.Data.SqlTypes;
 using MelvinixDataLib;
 using static MelvinixDataLib.Debtors;
-using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraReports.UI;
-using MelvinixDataLib.InventoryDLLINQ;
-using MelvinixDataLib.TransactionsDLLinq;
-using MelvinixDataLib.TransactionsDLLinq.InvoicePaymentsDLLinq;
+using static MelvinixDataLib.InventoryDLLINQ;
+using static MelvinixDataLib.TransactionsDLLinq;
 using MelvinixPrinting;
 using melvinix;
 using static MelvinixDataLib.Inventory;

@@ -9,7 +9,6 @@
  * unless the note was saved.
  */
 using DevExpress.Utils;
-using MelvinixCommon;
 using MiraLin.Classes;
 using MelvinixDataLib;
 using MelvinixFAC;

@@ -7,6 +7,7 @@ using System.Data.Common;
 using System.ComponentModel;
 using DevExpress.Xpo;
 using MiraLin.Classes;
+using MelvinixDataLib;
 
 namespace MiraLin
 {

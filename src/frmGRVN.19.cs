@@ -8,8 +8,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using MelvinixCommon;
-using MelvinixCommon.Management;
 using MelvinixDataLib;
 using MelvinixGC;
 using MelvinixRifleSure;
@@ -19,20 +17,11 @@ using System.Windows.Forms;
 using System.Net.Mail;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Docking;
 using DevExpress.XtraBars.Docking2010;
-using DevExpress.XtraBars.Docking2010.Base;
-using DevExpress.XtraBars.Docking2010.Views.Tabbed;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraEditors.DXErrorProvider;
-using DmsObjects.Objects; //Dms
-using DmsObjects.Classes;
 using Ninject.Planning;
 using DevExpress.XtraReports.UI;
-using DevExpress.Export;
 using MelvinixPrinting;
-using MelvinixModifyPrice.SelectionWindow;
-using MelvinixCommon.ItemCostData;
 using System.Transactions;
 
 namespace MiraLin

@@ -10,7 +10,6 @@
 using System;
 using System.Linq;
 using System.Data;
-using AccImportExport;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using DevExpress.XtraGrid.Columns;
@@ -19,24 +18,18 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraGrid.Views.Base;
 using melvinix;
-using melvinix.REPC;
-using melvinix.PC;
 using MelvinixDataLib;
 using DevExpress.XtraPrintingLinks;
 using System.Net.Mail;
 using System.Transactions;
 using MiraLin.Classes;
-using MiraLin.Services;
-using MelvinixDataLib.Mapping;
-using MelvinixDataLib.SupplierLINQ;
-using MelvinixPostingLibrary;
-using Inventories;
+using static MelvinixDataLib.SupplierLINQ;
+using static MiraLin.Inventories;
+using static MelvinixDataLib.InventoryDLLINQ;
 using System.Data.SqlClient;
-using OrderManagement;
 using Newtonsoft.Json.Linq;
 using DevExpress.XtraSpreadsheet.Reporting;
 using MelvinixGC;
-using MiraLin.REPC;
 
 namespace MiraLin
 {

@@ -480,25 +480,6 @@ namespace MiraLin
             }
         }
 
-        private void btnSyncToMaster_Click(object sender, EventArgs e)
-        {
-            DialogResult answer = XtraMessageBox.Show("Continue to synchronise Inventory, Cost and Selling to Master Branch?", "Confirmation", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
-            if (answer == DialogResult.Yes)
-            {
-                MelvinixInterBranch.frmSyncStockToMaster S = new MelvinixInterBranch.frmSyncStockToMaster();
-                S.GRVNumber = GVH.GRVNumber;
-                // The sync form is shown modeless and is handed only the GRV number.
-                S.Show();
-            }
-        }
 
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

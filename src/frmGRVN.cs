@@ -722,11 +722,11 @@ namespace MiraLin
             {
                 if (Line.IsAliasOnly)
                 {
-                    this.CountScan(this.ScanKey(Line.ItemCode, true, Line.AliasItemCode));
+                    this.CountScan(ScanKey(Line.ItemCode, true, Line.AliasItemCode));
                 }
                 else
                 {
-                    this.CountScan(this.ScanKey(Line.ItemCode, false, null));
+                    this.CountScan(ScanKey(Line.ItemCode, false, null));
                 }
             }
 
@@ -734,6 +734,27 @@ namespace MiraLin
             // outside the adding state.
             AddingNewLine = false;
             this.CalculateLineTotals();
+        }
+
+        private void btnSyncToMaster_Click(object sender, EventArgs e)
+        {
+            DialogResult answer = XtraMessageBox.Show("Continue to synchronise Inventory, Cost and Selling to Master Branch?", "Confirmation", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+            if (answer == DialogResult.Yes)
+            {
+                MelvinixInterBranch.frmSyncStockToMaster S = new MelvinixInterBranch.frmSyncStockToMaster();
+                S.GRVNumber = GVH.GRVNumber;
+                // The sync form is shown modeless and is handed only the GRV number.
+                S.Show();
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
     }
 

@@ -639,57 +639,6 @@ namespace MiraLin
                 }
             }
         }
-        private async void btnTestAPIWA_Click(object sender, EventArgs e)
-        {
-            List<InvoiceLine> InvLines = bsInvoiceLine.List.OfType<InvoiceLine>().ToList();
-            double MBUnits = 0;
-            double MBRands = 0;
-            double TotalSelling = 0;
-
-            if (Customers.CustomerHasLoyaltyCard(IVH.CustomerNumber))
-            {
-                // Only lines sold at the stock selling price count toward loyalty. Alias lines
-                // must also carry no line discount. Non-alias lines are compared on unit price
-                // alone.
-                foreach (InvoiceLine ILine in InvLines)
-                {
-                    if (ILine.IsAlias)
-                    {
-                        double[] CostAndSelling = InventoryDLLINQ.GetAliasCostAndSelling(ILine.AliasItemcode);
-                        double SellingPrice = CostAndSelling[1];
-                        if (ILine.UnitPrice == SellingPrice && ILine.Discount == 0)
-                        {
-                            TotalSelling = TotalSelling + (double)ILine.Discounted_Total;
-                        }
-                    }
-                    else
-                    {
-                        double InvSelling = InventoryDLLINQ.GetSellingPriceInventory(ILine.PartNumber);
-
-                        if (ILine.UnitPrice == InvSelling)
-                        {
-                            TotalSelling = TotalSelling + (double)ILine.Discounted_Total;
-                        }
-                    }
-                }
-
-                // Loyalty units are half the qualifying selling total, and the currency value is
-                // 6% of those units. For example, 1000.00 gives 500 units and 30.00. Math.Round
-                // with no mode rounds halves to even, so 1001.00 gives 500 units, not 501.
-                MBUnits = Math.Round(TotalSelling / 2);
-                MBRands = Math.Round(MBUnits * 0.06, 2);
-
-                // A failure in the loyalty API call is swallowed, so the invoice screen carries on
-                // without any message.
-                try
-                {
-                    await MelvinixChatBot.clsBenAPI.HandleInvoiceClosureAsync(IVH, MBUnits, MBRands);
-                }
-                catch (Exception)
-                {
-                }
-            }
-        }
         private void bbtnLateLoyaltyDiscount_ItemClick(object sender, ItemClickEventArgs e)
         {
             InvoiceLine invl = (InvoiceLine)bsInvoiceLine.Current;

@@ -28,9 +28,7 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using MelvinixDataLib;
 using MelvinixPrinting.Classes;
-using MelvinixPrinting.Classes.A4;
 using melvinix;
-using MelvinixCommon.Extensions;
 
 namespace MiraLin
 {
@@ -332,7 +330,7 @@ namespace MiraLin
 			// relabels the button Lock.
 			if (IsLocked == true)
 			{
-				frmSupervisorPassword f = new frmSupervisorPassword();
+				MelvinixAccount.frmSupervisorPassword f = new MelvinixAccount.frmSupervisorPassword();
 				f.ShowDialog(this);
 
 				if (f.DialogResult == DialogResult.OK)

@@ -31,7 +31,7 @@ using MelvinixPrinting;
 using MelvinixPrinting.Classes;
 using MelvinixShared;
 using MiraLin.Classes;
-using melvinix = MiraLin.melvinix;
+using melvinix;
 
 namespace MiraLin
 {

@@ -22,24 +22,12 @@ using DevExpress.XtraReports.UI;
 using DevExpress.XtraTab;
 using EASendMail;
 using MelvinixAccount;
-using MelvinixAccount.Classes;
-using MelvinixAccount.Printing;
-using MelvinixAccount.Reports;
-using MelvinixCommon.Classes;
 using MiraLin.Classes;
 using MelvinixDataLib;
 using MelvinixDMS;
-using MelvinixFAC.Classes.TriggerMail;
-using MelvinixFinance.Classes;
-using MelvinixFinance.Payment.Classes;
-using MelvinixFinance.Payment.Form;
 using MelvinixGC;
-using MelvinixGC.Classes;
 using MelvinixPrinting;
-using MelvinixPrinting.Export;
 using MelvinixSMS.Classes;
-using MelvinixSMS.Classes.Shared;
-using MelvinixSMS.Interface;
 using Microsoft.VisualBasic;
 using Ninject;
 using Report_Viewer_Module;
@@ -60,7 +48,6 @@ using static MiraLin.Classes.InvoiceClass;
 using DataSelectionEnum = MelvinixDataLib.PublicStatic.DataSelectionEnum;
 using System.Net.Http;
 using Newtonsoft.Json;
-using MelvinixShared.Helpers;
 
 #pragma warning disable IDE1006 // Naming Styles
 
@@ -1022,6 +1009,58 @@ namespace MiraLin
                             e.TotalValue = Math.Round((TotalSellingM - TotalCostM) / TotalCostM * 100.0, 2);
                             break;
                         }
+                }
+            }
+        }
+
+        private async void btnTestAPIWA_Click(object sender, EventArgs e)
+        {
+            List<InvoiceLine> InvLines = bsInvoiceLine.List.OfType<InvoiceLine>().ToList();
+            double MBUnits = 0;
+            double MBRands = 0;
+            double TotalSelling = 0;
+
+            if (Customers.CustomerHasLoyaltyCard(IVH.CustomerNumber))
+            {
+                // Only lines sold at the stock selling price count toward loyalty. Alias lines
+                // must also carry no line discount. Non-alias lines are compared on unit price
+                // alone.
+                foreach (InvoiceLine ILine in InvLines)
+                {
+                    if (ILine.IsAlias)
+                    {
+                        double[] CostAndSelling = InventoryDLLINQ.GetAliasCostAndSelling(ILine.AliasItemcode);
+                        double SellingPrice = CostAndSelling[1];
+                        if (ILine.UnitPrice == SellingPrice && ILine.Discount == 0)
+                        {
+                            TotalSelling = TotalSelling + (double)ILine.Discounted_Total;
+                        }
+                    }
+                    else
+                    {
+                        double InvSelling = InventoryDLLINQ.GetSellingPriceInventory(ILine.PartNumber);
+
+                        if (ILine.UnitPrice == InvSelling)
+                        {
+                            TotalSelling = TotalSelling + (double)ILine.Discounted_Total;
+                        }
+                    }
+                }
+
+                // Loyalty units are half the qualifying selling total, and the currency value is
+                // 6% of those units. For example, 1000.00 gives 500 units and 30.00. Math.Round
+                // with no mode rounds halves to even, so 1001.00 gives 500 units, not 501.
+                MBUnits = Math.Round(TotalSelling / 2);
+                MBRands = Math.Round(MBUnits * 0.06, 2);
+
+                // A failure in the loyalty API call is swallowed, so the invoice screen carries on
+                // without any message.
+                try
+                {
+                    await MelvinixChatBot.clsBenAPI.HandleInvoiceClosureAsync(IVH, MBUnits, MBRands);
+                }
+                catch (Exception)
+                {
                 }
             }
         }

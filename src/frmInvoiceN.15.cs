@@ -490,7 +490,6 @@ namespace MiraLin
         private DevExpress.XtraBars.PopupMenu pumGiveLoyaltyDiscount;
         private DevExpress.XtraBars.BarButtonItem bbtnRemoveLoyalty;
         private DevExpress.XtraBars.BarButtonItem bbtnViewLoyalty;
-        private DevExpress.XtraEditors.SimpleButton btnTestAPIWA;
         private DevExpress.XtraBars.BarButtonItem bbtnLateLoyaltyDiscount;
 
         /// <summary>

@@ -22,7 +22,6 @@ namespace MiraLin {
     using DevExpress.XtraTab;
     using DevExpress.XtraGrid.Views.Base;
     using DevExpress.XtraGrid.Columns;
-    using DevExpress.Printing;
     using MelvinixDataLib;
     using MiraLin.UserControls;
     using MiraLin.Datasets;
@@ -34,7 +33,6 @@ namespace MiraLin {
     using MelvinixMyBonus;
     using GC;
     using MyBonus;
-    using MelvinixCommon;
     using MelvinixLayBy;
     using MelvinixRifleSure;
 
@@ -510,6 +508,199 @@ namespace MiraLin {
                     DevExpress.XtraEditors.XtraMessageBox.Show("Invoice Not Found!","Invoice",MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
                 }
             } catch (Exception) {
+            }
+        }
+        #endregion
+        #region ButtonSetup
+        private void ButtonSetup()
+        {
+            // Save shows for new invoices and for open, uncancelled saved ones; closed or
+            // cancelled invoices hide it.
+            btnSave.Visible = IsNewInvoice ? true : TransClosed ? false : IVH.Cancelled.Value ? false : true;//Check if a new invoice is open
+            btnOpenJob.Enabled = IsNewInvoice ? false : true;//Check if a new job is open
+            // Cancel is enabled only for a saved, open, uncancelled invoice when the user setting
+            // allows cancelling.
+            btnCancelInvoice.Enabled = IVH.Cancelled.Value ? false : TransClosed || !IsSaved || !melvinix.PubClass.AllowInvoiceCancel ? false : true;
+            btnChangeSalesman.Visible = AllowSalesPersonChange && TransClosed ? true : IVH.Cancelled.Value ? false : false;
+            btnContactCust.Enabled = IsNewInvoice ? false : TransClosed ? true : false;
+            // The nested condition reduces to: enabled only for a saved, closed invoice that is
+            // not new.
+            btnMail.Enabled = IsNewInvoice ? false : !TransClosed || !IsSaved ? TransClosed || !IsSaved ? false : true : true;
+            btnNewTask.Enabled = IsNewInvoice ? false : !TransClosed || !IsSaved ? TransClosed || !IsSaved ? false : true : true;
+            btnPreview.Enabled = IsNewInvoice ? false : !TransClosed || !IsSaved ? TransClosed || !IsSaved ? false : true : true;
+            btnPrint.Enabled = IsNewInvoice ? false : !TransClosed || !IsSaved ? TransClosed || !IsSaved ? false : true : true;
+            btnReprintReceipt.Enabled = IsNewInvoice ? false : TransClosed ? true : IVH.Cancelled.Value ? false : false;//Check if invoice is closed
+
+            btnDeliveryNote.Visible = IsNewInvoice ? false : TransClosed && IsSaved && IVH.IsWholesale ? true : false;//Check if invoice is closed
+
+
+            btnSupervisor.Visible = TransClosed ? false : !(melvinix.PubClass.IsSupervisor || melvinix.PubClass.IsMaster) ? true : IVH.Cancelled.Value ? false : false;
+            txtDiscountPerc.ReadOnly = IsNewInvoice ? false : TransClosed && IsSaved;
+            chkAddress2.ReadOnly = IsNewInvoice ? false : TransClosed && IsSaved ? true : !TransClosed && IsSaved ? false : true;
+
+            txtNotes.ReadOnly = IsNewInvoice ? false : TransClosed && IsSaved ? true : !TransClosed && IsSaved ? false : IVH.Cancelled.Value ? true : true;
+
+            // The payment type combo and the read-only text box are exact opposites, so one of
+            // them is always shown.
+            cmbPaymentType.Visible = IVH.PaymentType != "Cash" && !TransClosed ? true : false;
+            txtPaymentType.Visible = IVH.PaymentType != "Cash" && !TransClosed ? false : true;
+
+            btnChangeInvoiceDate.Visible = TransClosed && melvinix.PubClass.IsMaster && melvinix.PubClass.Accounting && melvinix.PubClass.AllowAccountJournals && melvinix.PubClass.AllowInvoiceCancel;
+
+            bool StockReceived = MelvinixDataLib.Parameters.AllowOpenInvoiceFinance();
+
+            bool ThisFinanceContractOpen = false;
+
+            // The finance lookup runs only when serial lines exist; an open finance contract is
+            // one not cancelled for this invoice.
+            if (melvinix.PubClass.FeroxFinancingM && SerLines.Count > 0)
+            {
+                MelvinixDataLib.FeroxDataContext db = new MelvinixDataLib.FeroxDataContext();
+                MelvinixDataLib.PFFinance pff = new MelvinixDataLib.PFFinance();
+                pff = db.PFFinances.Where(x => x.InvoiceNumber == IVH.InvoiceNumber && x.ContractCancelled == false).FirstOrDefault();
+
+                if ((pff) != null)
+                {
+                    ThisFinanceContractOpen = true;
+                }
+                else
+                {
+                    if (melvinix.PubClass.LayByM)
+                    {
+                        btnFinance.Visible = false;
+                    }
+                    else
+                    {
+                        btnFinance.Visible = TransClosed && IsSaved ? true : !StockReceived || !IsSaved ? false : true;
+                    }
+                }
+            }
+            else
+            {
+                btnFinance.Visible = false;
+            }
+
+
+            // This block overrides the finance button set above, so the serial-line check only
+            // keeps effect when the financing module is off.
+            if (melvinix.PubClass.FeroxFinancingM)
+            {
+                if (melvinix.PubClass.LayByM)
+                {
+                    btnFinance.Visible = ThisFinanceContractOpen ? true : false;
+                    btnFinanceQuote.Visible = false;
+                }
+                else
+                {
+                    btnFinanceQuote.Visible = TransClosed || !IsSaved ? false : true;
+                    btnFinance.Visible = TransClosed && IsSaved ? true : !StockReceived || !IsSaved ? false : true;
+                }
+            }
+
+
+            // Deposit rules run after finance rules and can hide the finance button again when no
+            // deposit is paid on a financed serial sale or an account sale.
+            if ((melvinix.PubClass.FeroxFinancingM && SerLines.Count > 0 && !IVH.DepositPaid) || (!IVH.DepositPaid && IVH.PaymentType == "Account"))
+            {
+                if (melvinix.PubClass.LayByM)
+                {
+                    btnFinance.Visible = ThisFinanceContractOpen ? true : false;
+                    btnFinanceQuote.Visible = false;
+                }
+                else
+                {
+                    btnFinance.Visible = false;
+                }
+                // The deposit button is hidden only while the invoice is both unsaved and open.
+                btnDeposit.Visible = !IsSaved && !TransClosed ? false : true;
+            }
+            else if (IVH.PaymentType == "Account" && DepositIsRequired)
+            {
+                btnDeposit.Visible = true;
+            }
+            else if (IVH.PaymentType == "Account")
+            {
+                btnDeposit.Visible = TransClosed ? false : DepositIsRequired ? true : false;
+            }
+            else
+            {
+                btnDeposit.Visible = false;
+            }
+
+            if (melvinix.PubClass.LayByM)
+            {
+                MelvinixDataLib.FeroxDataContext db = new MelvinixDataLib.FeroxDataContext();
+                // An active lay-by always shows its button; without one it shows only for closed,
+                // saved invoices that have no open finance contract.
+                if (db.LayByAgreements.Any(x => x.InvoiceNumber == IVH.InvoiceNumber && x.TransCancelled == false))
+                {
+                    btnLayBy.Visible = true;
+                }
+                else
+                {
+                    if (ThisFinanceContractOpen)
+                    {
+                        btnLayBy.Visible = false;
+                    }
+                    else
+                    {
+                        btnLayBy.Visible = TransClosed && IsSaved ? true : false;
+                    }
+                }
+            }
+
+            // The deposit field and label follow the header's paid flag only, whatever the state
+            // of the buttons.
+            txtDeposit.Visible = IVH.DepositPaid;
+            lblDeposit.Visible = IVH.DepositPaid;
+        }
+        #endregion
+
+        #region Click Events delegated methods
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                // Pushes pending grid edits into the lines before the save checks read them.
+                CurrencyManager_ItemChanged(null, null);
+                // Cash invoices also block ammunition, licensed items and firearms under firearm
+                // control, since no named customer is attached; other types check only serial
+                // numbers.
+                if (IType == InvoiceType.CashInvoice)
+                {
+                    if (SerialNumberRequired())
+                    {
+                        DevExpress.XtraEditors.XtraMessageBox.Show("A serialnumber is required before you can save this invoice! Scan the required serial item then remove the highlited line.", "Save", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    }
+                    else if (melvinix.PubClass.FirearmControlM && IsAmmoGTB())
+                    {
+                        DevExpress.XtraEditors.XtraMessageBox.Show("You are not allowed to sell any ammunition or any items that require a valid license on the Cash account. Please select a customer from the list.", "Save", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    }
+                    else if (melvinix.PubClass.FirearmControlM && IsFirearmSale())
+                    {
+                        DevExpress.XtraEditors.XtraMessageBox.Show("You are not allowed to sell a FIREARM on the Cash account. Please select a customer from the list.", "Save", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    }
+                    else
+                    {
+                        SaveInvoice();
+                    }
+
+                }
+                else
+                {
+                    if (SerialNumberRequired())
+                    {
+                        DevExpress.XtraEditors.XtraMessageBox.Show("A serialnumber is required before you can save this invoice! Scan the required serial item then remove the highlited line.", "Save", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    }
+                    else
+                    {
+                        SaveInvoice();
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show(ex.ToString(), "Save", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
         #endregion

@@ -27,7 +27,6 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 using MelvinixDataLib;
 using MelvinixPrinting;
-using MelvinixCommon;
 
 
 namespace MiraLin

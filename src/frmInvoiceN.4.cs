@@ -12,19 +12,10 @@ using DevExpress.LookAndFeel;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using MelvinixAccount;
-using MelvinixAccount.Enums;
-using MelvinixCommon.Classes;
-using MelvinixCommon.Enums;
 using MelvinixDataLib;
 using MelvinixFAC;
 using MelvinixFAC.Classes;
-using MelvinixFATracking.Classes;
-using MelvinixFinance.BusinessLogic;
-using MelvinixLabel.Classes;
-using MelvinixLabel.Enums;
 using MelvinixPrinting.Classes;
-using MelvinixRifleSure.Classes.DataTransferMode;
-using MelvinixShared.Classes;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -36,12 +27,8 @@ using System.Net.Http.Headers;
 using System.Windows.Forms;
 using Convert = System.Convert;
 using File = System.IO.File;
-using MelvinixInvMan.Classes.Evaluation_Max;
-using MelvinixRifleSure.Classes;
 using MiraLin.BusinessLogic;
 using MiraLin.Models;
-using MelvinixData.OMP;
-using MelvinixData.OMP.DTO;
 
 namespace MiraLin
 {

@@ -19,17 +19,13 @@ using melvinix;
 using DevExpress.XtraEditors;
 using MelvinixDataLib;
 using DevExpress.XtraPrinting;
-using MelvinixDataLib.Repositories;
-using MelvinixDataLib.InventoryDLLINQ;
+using static MelvinixDataLib.InventoryDLLINQ;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraBars;
 using MiraLin.UserControls;
-using MelvinixDataLib.Services;
 using MelvinixAccount;
-using MelvinixDataLib.Search;
 using MelvinixFinance;
-using MelvinixAccount.Helpers;
 using MiraLin.Helpers;
 
 namespace MiraLin
@@ -175,7 +171,7 @@ namespace MiraLin
                 }
                 else if (db.InvoiceLines.GetOriginalEntityState(INVLine) == null)
                 {
-                    using (var cmd = new SqlCommand("UPDATE InvoiceLine SET Description = @Description, IsConsignment = @IsConsignment, InvQty = @InvQty, ConsQty = @ConsQty, LastReceivedCost = @LastReceivedCost, CostPrice = @CostPrice WHERE ILineID = @ILineID", conn))
+                    using (var cmd = new SqlCommand("UPDATE InvoiceLine SET Description = @Description, IsConsignment = @IsConsignment, InvQty = @InvQty, ConsQty = @ConsQty, LastReceivedCost = @LastReceivedCost, CostPrice = @CostPrice WHERE ILineID = @ILineID", conn, MelvinixDataLib.SharedTransaction.TransactionOf(conn)))
                     {
                         cmd.Parameters.AddWithValue("@Description", (object)INVLine.Description ?? DBNull.Value);
                         cmd.Parameters.AddWithValue("@IsConsignment", INVLine.IsConsignment);

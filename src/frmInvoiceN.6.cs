@@ -15,14 +15,14 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using FeroxDataLib;
-using ferox;
+using MelvinixDataLib;
+using melvinix;
 
 namespace MiraLin
 {
     public partial class frmInvoiceN : DevExpress.XtraEditors.XtraForm, IInvoiceForm
     {
-        private void AddNewLine(FeroxDataLib.InventoryDLLINQ.ItemScannedLine Line)
+        private void AddNewLine(MelvinixDataLib.InventoryDLLINQ.ItemScannedLine Line)
         {
 
             // Captured once, before any branch, and used to pick between merging a repeated item
@@ -33,7 +33,7 @@ namespace MiraLin
             // The stock gate counts consignment and own stock together, so ConsOHQty 0 and
             // OnHandQty -1 give -1 and trigger it. It is skipped when negative stock is allowed or
             // the item is marked non-stock.
-            if (Line.ConsOHQty + Line.OnHandQty <= 0 && !AllowNegativeStock && !FeroxDataLib.InventoryDL.GetInventoryNonStock(Line.ItemCode))
+            if (Line.ConsOHQty + Line.OnHandQty <= 0 && !AllowNegativeStock && !MelvinixDataLib.InventoryDL.GetInventoryNonStock(Line.ItemCode))
             {
                 double available = Line.ConsOHQty + Line.OnHandQty;
                 // Cancelling the warning ends the scan with nothing added to the invoice.
@@ -49,7 +49,7 @@ namespace MiraLin
 
                 // The supervisor dialog is modal and owned by this form; only an OK result lets
                 // the scan continue, and the using block disposes the dialog on both paths.
-                using (var passwordForm = new frmSupervisorPassword())
+                using (var passwordForm = new MelvinixAccount.frmSupervisorPassword())
                 {
                     passwordForm.ShowDialog(this);
                     if (passwordForm.DialogResult != DialogResult.OK)
@@ -86,17 +86,17 @@ namespace MiraLin
             {
                 // The user's default warehouse is only considered when the item is stocked there;
                 // otherwise the scanned line keeps its own warehouse.
-                if (FeroxDataLib.InventoryDLLINQ.IsItemInWarehouse(Line.ItemCode, UserDefaultWH.Trim().ToUpper()))
+                if (MelvinixDataLib.InventoryDLLINQ.IsItemInWarehouse(Line.ItemCode, UserDefaultWH.Trim().ToUpper()))
                 {
-                    double OHCalculated = FeroxDataLib.InventoryDL.GetInventoryWHOHQty(Line.ItemCode, UserDefaultWH.Trim().ToUpper());
-                    double ConsOHCalculated = FeroxDataLib.InventoryDL.GetInventoryWHOHQtyCons(Line.ItemCode, UserDefaultWH.Trim().ToUpper());
+                    double OHCalculated = MelvinixDataLib.InventoryDL.GetInventoryWHOHQty(Line.ItemCode, UserDefaultWH.Trim().ToUpper());
+                    double ConsOHCalculated = MelvinixDataLib.InventoryDL.GetInventoryWHOHQtyCons(Line.ItemCode, UserDefaultWH.Trim().ToUpper());
                     // When the default warehouse has no own or consignment stock, the line moves
                     // there only if its own warehouse is empty as well. The line therefore keeps
                     // its own warehouse just when that one holds stock and the default does not.
                     if (OHCalculated <= 0 && ConsOHCalculated <= 0)
                     {
-                        double OHCalculatedMW = FeroxDataLib.InventoryDL.GetInventoryWHOHQty(Line.ItemCode, Line.ItemWarehouse.Trim().ToUpper());
-                        double ConsOHCalculatedMW = FeroxDataLib.InventoryDL.GetInventoryWHOHQtyCons(Line.ItemCode, Line.ItemWarehouse.Trim().ToUpper());
+                        double OHCalculatedMW = MelvinixDataLib.InventoryDL.GetInventoryWHOHQty(Line.ItemCode, Line.ItemWarehouse.Trim().ToUpper());
+                        double ConsOHCalculatedMW = MelvinixDataLib.InventoryDL.GetInventoryWHOHQtyCons(Line.ItemCode, Line.ItemWarehouse.Trim().ToUpper());
 
                         if (OHCalculatedMW <= 0 && ConsOHCalculatedMW <= 0)
                         {
@@ -115,7 +115,7 @@ namespace MiraLin
 
             // A gift-card item switches the whole invoice to cash, setting both the header's text
             // payment type and the form's PT field so the two stay in step.
-            if (string.Compare("GIFT CARD", FeroxDataLib.InventoryDLLINQ.GetItemCodeType(Line.ItemCode), StringComparison.Ordinal) == 0)
+            if (string.Compare("GIFT CARD", MelvinixDataLib.InventoryDLLINQ.GetItemCodeType(Line.ItemCode), StringComparison.Ordinal) == 0)
             {
                 IVH.PaymentType = "Cash";
                 PT = PaymentType.Cash;
@@ -197,13 +197,13 @@ namespace MiraLin
                     var iS = (InvoiceSerial)bsInvoiceSerials.Current;
                     // The record counts as a firearm only when the item's inventory group exactly
                     // matches the firearms group, by case-sensitive ordinal compare.
-                    if (string.Compare(FeroxDataLib.FirearmsDL.GetFirearmsInventoryGroup(), FeroxDataLib.InventoryDL.GetInventoryItemGroup(Line.ItemCode), StringComparison.Ordinal) == 0)
+                    if (string.Compare(MelvinixDataLib.FirearmsDL.GetFirearmsInventoryGroup(), MelvinixDataLib.InventoryDL.GetInventoryItemGroup(Line.ItemCode), StringComparison.Ordinal) == 0)
                     {
                         // The firearm registration id comes from the scanned line, and the
                         // register number found for this serial and id is appended to the header
                         // notes on a new line.
                         iS.FARegID = Convert.ToInt32(Line.FARegID);
-                        var FARegNumA = FeroxDataLib.FirearmsDL.GetFARegNum(Line.Serialnumber.Trim(), Convert.ToInt32(iS.FARegID));
+                        var FARegNumA = MelvinixDataLib.FirearmsDL.GetFARegNum(Line.Serialnumber.Trim(), Convert.ToInt32(iS.FARegID));
                         IVH.Notes = IVH.Notes + "\r\nItemcode: " + Line.ItemCode + " Serialnumber: " + Line.Serialnumber.Trim() + " Register number: " + FARegNumA;
                     }
                     else
@@ -333,7 +333,7 @@ namespace MiraLin
                     INVLine.Serialnumber = Line.IsSerialItem ? Line.Serialnumber : string.Empty;
 
                     //Firearm ammo matching
-                    if (PubClass.FirearmControlM && FeroxFAC.Classes.clsFAAmmoMatch.IsAmmoCheckEnabled() && FeroxDataLib.InventoryDL.GetInventoryItemGroup(Line.ItemCode) == "AMMUNITION")
+                    if (PubClass.FirearmControlM && MelvinixFAC.Classes.clsFAAmmoMatch.IsAmmoCheckEnabled() && MelvinixDataLib.InventoryDL.GetInventoryItemGroup(Line.ItemCode) == "AMMUNITION")
                     {
                         // CheckAmmo reports through the out flag whether the ammunition was
                         // accepted. When it was, the returned number is stored in the line's
@@ -457,10 +457,10 @@ namespace MiraLin
                     // The firearm check and notes entry are the same as in the NotTally serial
                     // branch, so each firearm sold adds one line of item code, serial and register
                     // number to the header notes.
-                    if (string.Compare(FeroxDataLib.FirearmsDL.GetFirearmsInventoryGroup(), FeroxDataLib.InventoryDL.GetInventoryItemGroup(Line.ItemCode), StringComparison.Ordinal) == 0)
+                    if (string.Compare(MelvinixDataLib.FirearmsDL.GetFirearmsInventoryGroup(), MelvinixDataLib.InventoryDL.GetInventoryItemGroup(Line.ItemCode), StringComparison.Ordinal) == 0)
                     {
                         iS.FARegID = Convert.ToInt32(Line.FARegID);
-                        var FARegNumA = FeroxDataLib.FirearmsDL.GetFARegNum(Line.Serialnumber.Trim(), Convert.ToInt32(iS.FARegID));
+                        var FARegNumA = MelvinixDataLib.FirearmsDL.GetFARegNum(Line.Serialnumber.Trim(), Convert.ToInt32(iS.FARegID));
                         IVH.Notes = IVH.Notes + "\r\nItemcode: " + Line.ItemCode + " Serialnumber: " + Line.Serialnumber.Trim() + " Register number: " + FARegNumA;
                     }
                     else
@@ -530,10 +530,10 @@ namespace MiraLin
                     {
                         bsInvoiceSerials.AddNew();
                         var iS = (InvoiceSerial)bsInvoiceSerials.Current;
-                        if (string.Compare(FeroxDataLib.FirearmsDL.GetFirearmsInventoryGroup(), FeroxDataLib.InventoryDL.GetInventoryItemGroup(Line.ItemCode), StringComparison.Ordinal) == 0)
+                        if (string.Compare(MelvinixDataLib.FirearmsDL.GetFirearmsInventoryGroup(), MelvinixDataLib.InventoryDL.GetInventoryItemGroup(Line.ItemCode), StringComparison.Ordinal) == 0)
                         {
                             iS.FARegID = Convert.ToInt32(Line.FARegID);
-                            var FARegNumA = FeroxDataLib.FirearmsDL.GetFARegNum(Line.Serialnumber.Trim(), Convert.ToInt32(iS.FARegID));
+                            var FARegNumA = MelvinixDataLib.FirearmsDL.GetFARegNum(Line.Serialnumber.Trim(), Convert.ToInt32(iS.FARegID));
                             IVH.Notes = IVH.Notes + "\r\nItemcode: " + Line.ItemCode + " Serialnumber: " + Line.Serialnumber.Trim() + " Register number: " + FARegNumA;
                         }
                         else

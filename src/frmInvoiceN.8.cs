@@ -18,10 +18,8 @@ using System.Windows.Forms;
 using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using MelvinixCommon;
 using MelvinixDataLib;
 using MelvinixPrinting;
-using XtraLayout = DevExpress.XtraLayout;
 
 #endregion Namespaces
 

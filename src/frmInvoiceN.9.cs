@@ -22,11 +22,8 @@ using EASendMail;
 using MelvinixDataLib;
 using MelvinixFAC;
 using MelvinixMyBonus;
-using MelvinixPrinting.Layout.DataClasses;
 using MelvinixSMS.Classes;
-using NData = MelvinixPrinting.Layout.DataClasses.NDataClasses;
 using CustClass = MelvinixDataLib.Customers;
-using PromoClass = MelvinixLayBy.clsDataEntries;
 
 namespace MiraLin
 {

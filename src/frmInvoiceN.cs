@@ -24,9 +24,8 @@ using MiraLin.Classes;
 using MiraLin.UserControls;
 using MiraLin.UserControls.Other;
 using MelvinixDataLib;
-using MelvinixDataLib.Warehouses;
 using MelvinixMyBonus;
-using melvinix = MelvinixShared.Melvinix;
+using melvinix;
 
 namespace MiraLin
 {
@@ -605,6 +604,7 @@ namespace MiraLin
         private DevExpress.XtraBars.PopupMenu pumGiveLoyaltyDiscount;
         private DevExpress.XtraBars.BarButtonItem bbtnRemoveLoyalty;
         private DevExpress.XtraBars.BarButtonItem bbtnViewLoyalty;
+        private DevExpress.XtraEditors.SimpleButton btnTestAPIWA;
         private DevExpress.XtraBars.BarButtonItem bbtnLateLoyaltyDiscount;
 
         #endregion

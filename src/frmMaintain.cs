@@ -12,7 +12,6 @@
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using MiraLin.Classes;
-using MiraLin.Controls;
 using MelvinixDataLib;
 using System;
 using System.Collections.Generic;

@@ -6,24 +6,15 @@ using System.Data.Linq.SqlClient;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Media;
-using System.Printing;
 using System.Threading;
 using System.Windows.Forms;
 using AccountExportDLL;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
-using FeroxAccountDLL;
-using MiraLin.FeroxReports;
-using FeroxDataLib;
-using FeroxGCBook;
-using FeroxGiftVoucherDLL;
-using FeroxMyBonusDLL;
+using MelvinixDataLib;
 using FeroxPrint;
-using FeroxReceiptDLL;
-using FeroxTasksDLL;
-using FeroxWindowsDLL;
 using Newtonsoft.Json;
-using ferox.Core;
+using melvinix;
 using FeroxDataLib.Logging;
 
 #endregion

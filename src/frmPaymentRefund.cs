@@ -10,7 +10,6 @@
 using System.Collections.Generic;
 using DevExpress.XtraEditors;
 using DevExpress.XtraReports.UI;
-using MelvinixCommon;
 using MelvinixDataLib;
 using MelvinixGC;
 using MelvinixLayBy;
@@ -82,6 +81,76 @@ namespace MiraLin
         public frmPaymentRefund()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// Loads the payment and ticks every tender greater than zero. When loyalty was used, it
+        /// also fetches the MyBonus transaction, the card balance and any redemptions. Any
+        /// exception is swallowed, so the form opens with whatever was loaded before the failure.
+        /// </summary>
+        private void frmPaymentRefund_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                TillName = melvinix.PubClass.TillName;
+                UserName = melvinix.PubClass.PUserName;
+                CashDrawer = melvinix.PubClass.CashDrawer;
+                if (MelvinixDataLib.InventoryDLLINQ.IsBranchesEnabled())
+                {
+                    BranchCode = MelvinixDataLib.InventoryDLLINQ.GetWarehouseBranchCode(melvinix.PubClass.PMyDefaultWH);
+                }
+                Paymentrecord = MiraLin.Classes.History.GetPayment(Receiptnumber);
+                bsPayment.DataSource = Paymentrecord;
+                // These boxes are only preset here. Staff may untick tenders to refund only part
+                // of the payment.
+                chkBT.Checked = Paymentrecord.BankTransfer > 0 ? true : false;
+                chkCash.Checked = Paymentrecord.Cash > 0 ? true : false;
+                chkCheque.Checked = Paymentrecord.Cheque > 0 ? true : false;
+                chkCreditCard.Checked = Paymentrecord.CreditCard > 0 ? true : false;
+                chkGiftCard.Checked = Paymentrecord.Voucher > 0 ? true : false;
+                chkLoyalty.Checked = Paymentrecord.Loyalty > 0 ? true : false;
+                lblLoyalty.Visible = Paymentrecord.Loyalty > 0 ? true : false;
+                txtLoyaltyCard.Visible = Paymentrecord.Loyalty > 0 ? true : false;
+                txtLoyaltyAmount.Visible = Paymentrecord.Loyalty > 0 ? true : false;
+                txtAvailableUnits.Visible = Paymentrecord.Loyalty > 0 ? true : false;
+                txtAvailableRands.Visible = Paymentrecord.Loyalty > 0 ? true : false;
+                lblMB1.Visible = Paymentrecord.Loyalty > 0 ? true : false;
+                lblMB2.Visible = Paymentrecord.Loyalty > 0 ? true : false;
+                // MBTrans and MBTransREDs are filled only here. They stay empty unless the payment
+                // used loyalty.
+                if (Paymentrecord.Loyalty > 0)
+                {
+                    MBTrans = new MelvinixMyBonus.MBTransaction();
+                    MBTrans = MBDB.MBTransactions.Where(x => x.InvoiceNumber.Trim().ToUpper() == Receiptnumber.Trim().ToUpper()).FirstOrDefault();
+                    if (MBTrans != null)
+                    {
+                        txtLoyaltyCard.Text = MBTrans.CardNumber;
+                        // MBTransaction.Amount is held in cents. For example, 2550 is shown as
+                        // 25.50.
+                        txtLoyaltyAmount.Text = ((double)MBTrans.Amount / 100).ToString("N2");
+                        var Balance = new MelvinixMyBonus.LoadTransactionsService.BalanceData();
+                        string[] Response;
+                        Balance = MelvinixMyBonus.clsLoadTransaction.BalanceEnquiry(MBTrans.CardNumber, out Response);
+                        // MembershipNumber stays empty unless the balance enquiry returns an
+                        // account. It is later passed to the refund calls as is.
+                        if (Balance.MPAcc != null)
+                        {
+                            MembershipNumber = Balance.MPAcc.ToString();
+                            txtAvailableUnits.Text = Balance.AvailUnits.ToString();
+                            txtAvailableRands.Text = Balance.AvailRands.ToString();
+                        }
+                    }
+                    // The first character of the receipt number is dropped. Redemption rows are
+                    // then matched by substring on the invoice number, so more than one row can be
+                    // returned.
+                    var Reference = Receiptnumber.Substring(1, Receiptnumber.Length - 1).Trim();
+                    MBTransREDs = new System.Collections.Generic.List<MelvinixMyBonus.MBTransaction>();
+                    MBTransREDs = MBDB.MBTransactions.Where(x => x.InvoiceNumber.Contains(Reference) && x.TransactionType == "Redemption").ToList();
+                }
+            }
+            catch (Exception Ex)
+            {
+            }
         }
 
         private void btnClose_Click(object sender, EventArgs e)

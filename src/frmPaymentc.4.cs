@@ -9,15 +9,15 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 
-using FeroxPrinting.Classes;
+using MelvinixPrinting.Classes;
 using MiraLin.Classes;
 using System.Drawing.Printing;
-using FeroxDataLib;
-using FeroxGC.GC;
-using FeroxMyBonus;
-using ferox;
-using static FeroxMyBonus.clsClientRegistration;
-using static FeroxMyBonus.clsLoadTransaction;
+using MelvinixDataLib;
+using static MelvinixGC.GC;
+using MelvinixMyBonus;
+using melvinix;
+using static MelvinixMyBonus.clsClientRegistration;
+using static MelvinixMyBonus.clsLoadTransaction;
 
 
 
@@ -99,7 +99,7 @@ namespace MiraLin
 
         private void DeductGCPayment()
         {
-            FeroxGC.frmCardSales CardSales = new FeroxGC.frmCardSales();
+            MelvinixGC.frmCardSales CardSales = new MelvinixGC.frmCardSales();
             CardSales.NoOfCards = NoOfCards;
             CardSales.Amount = Convert.ToDecimal(txtVoucher.Text.Trim());
             CardSales.CustCell = CustomerCommDL.GetCustCell(CustomerNumber);
@@ -434,7 +434,7 @@ namespace MiraLin
                     // Bonus of 5 or less loads nothing.
                     if (BonusTotal > 5)
                     {
-                        if (FeroxMyBonus.clsLoadTransaction.AutomateLoyaltyPoints() && Customers.CustomerHasLoyaltyCard(CustomerNumber))
+                        if (MelvinixMyBonus.clsLoadTransaction.AutomateLoyaltyPoints() && Customers.CustomerHasLoyaltyCard(CustomerNumber))
                         {
                             // A community name other than the three listed leaves Comm holding its
                             // previous value.
@@ -480,7 +480,7 @@ namespace MiraLin
                             DialogResult dr = XtraMessageBox.Show("Does Client have a Loyalty Card??", "MyBonus", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
                             if (dr == DialogResult.Yes)
                             {
-                                FeroxMyBonus.frmScanLoyaltyCard frmScrdsfsdLB = new FeroxMyBonus.frmScanLoyaltyCard();
+                                MelvinixMyBonus.frmScanLoyaltyCard frmScrdsfsdLB = new MelvinixMyBonus.frmScanLoyaltyCard();
                                 frmScrdsfsdLB.ShowDialog();
                                 if (frmScrdsfsdLB.DialogResult == DialogResult.OK)
                                 {
@@ -517,7 +517,7 @@ namespace MiraLin
         /// </summary>
         private void SendLoyaltySMS(double[] OpeningBalances, double[] ClosingBalances)
         {
-            if (FeroxMyBonus.clsLoadTransaction.AllowLoyaltySMS())
+            if (MelvinixMyBonus.clsLoadTransaction.AllowLoyaltySMS())
             {
 
                 string Text = "Dear {0} \r\nYour Loyalty points have been loaded onto your card.\r\nPoints Earned: {1} \r\nRands Available: {2} \r\nThank you for your support." +
@@ -528,7 +528,7 @@ namespace MiraLin
                 // CUST must be loaded already, or the name and cell number read here are not
                 // available.
                 string Message = string.Format(Text, CUST.Title + " " + CUST.CustomertFirstName + " " + CUST.CustomerName, EarnedPoints.ToString(), RandsBalance.ToString("0.00"));
-                FeroxSMS.Classes.clsAuthenticate.QuickSend(Message, FeroxDataLib.General.FormatMobileNumber(FeroxDataLib.General.FormatMobileNumber(CUST.TelCellNumber)), PubClass.PUserName);
+                MelvinixSMS.Classes.clsAuthenticate.QuickSend(Message, MelvinixDataLib.General.FormatMobileNumber(MelvinixDataLib.General.FormatMobileNumber(CUST.TelCellNumber)), PubClass.PUserName);
             }
         }
 
@@ -582,7 +582,7 @@ namespace MiraLin
             // cheque field.
             if (PubClass.VouchersPaymentM)
             {
-                FeroxVouchers.frmVoucherBalancePayment vbp = new FeroxVouchers.frmVoucherBalancePayment();
+                MelvinixVouchers.frmVoucherBalancePayment vbp = new MelvinixVouchers.frmVoucherBalancePayment();
                 vbp.AmountDue = Convert.ToDouble(lblAmountDue.Text);
                 vbp.Redeemer = CustomerNumber;
                 vbp.ShowDialog();
@@ -660,7 +660,7 @@ namespace MiraLin
             txtGCBalance.Text = "";
             TotalGCBalance = 0;
 
-            FeroxGC.frmScanBarcodeN frmcard = new FeroxGC.frmScanBarcodeN();
+            MelvinixGC.frmScanBarcodeN frmcard = new MelvinixGC.frmScanBarcodeN();
             frmcard.AmountDue = Convert.ToDouble(lblAmountDue.Text);
             frmcard.ShowDialog();
             if (frmcard.CardsScanned)
@@ -724,7 +724,7 @@ namespace MiraLin
 
                 LoyaltyPayment = true;
 
-                FeroxMyBonus.frmScanLoyaltyCard frmScrddB = new FeroxMyBonus.frmScanLoyaltyCard();
+                MelvinixMyBonus.frmScanLoyaltyCard frmScrddB = new MelvinixMyBonus.frmScanLoyaltyCard();
                 frmScrddB.ShowDialog();
 
                 if (frmScrddB.DialogResult == DialogResult.OK)

@@ -11,7 +11,6 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using MelvinixDataLib;
-using MelvinixDataLib.Fleet;
 using Microsoft.VisualBasic;
 using System;
 using System.Collections.Generic;

@@ -17,7 +17,6 @@ using System.Data.SqlClient;
 using System.Data.Linq;
 using System.Windows.Forms;
 using MelvinixDataLib;
-using MelvinixCommon;
 using MelvinixPrinting.Classes;
 using SupplierStatement = MelvinixPrinting.Classes.SupplierStatement;
 using DevExpress.XtraEditors;

@@ -9,17 +9,12 @@
  * line's quantity or appending a new line. Changing the supplier copies the chosen supplier's
  * details onto OH, saves them and reloads the order.
  */
-using DevExpress.LookAndFeel.Helpers;
-using DevExpress.XtraBars.Docking2010.Customization;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraPrinting.InternalItems;
-using MelvinixCommon.Functions;
 using MiraLin.Classes;
 using MelvinixDataLib;
-using MelvinixShared.Classes;
 using Microsoft.SqlServer.Server;
 using System;
 using System.Collections.Generic;
@@ -30,11 +25,8 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using static DevExpress.XtraEditors.Mask.MaskSettings;
-using static MelvinixDataLib.Receiving;
-using static MelvinixDataLib.Settings;
-using static MelvinixDataLib.SupplierDL;
 using static MelvinixDataLib.SupplierLINQ;
-using static Inventories;
+using static MiraLin.Inventories;
 
 namespace MiraLin
 {
@@ -413,7 +405,7 @@ namespace MiraLin
         /// </summary>
         private void LoadFromPayments()
         {
-            foreach (GRVListItem Line in GRVPOItems)
+            foreach (clsSupplierPayments.GRVListItem Line in GRVPOItems)
             {
                 object obj = new object();
                 //See if the order table has this line already

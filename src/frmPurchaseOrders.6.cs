@@ -12,19 +12,11 @@ using DevExpress.Utils;
 
 using MelvinixDataLib;
 
-using MiraLin.Business_Objects;
-using MiraLin.DAL;
-using MiraLin.EmailTools;
 using MiraLin.Reports;
 
 using EASendMail;
 using Ninject;
-using MiraLin.UI_Objects;
-using DevExpress.CodeParser;
 using System.Data.Linq;
-using MiraLin.Interfaces;
-using DevExpress.Office.Crypto;
-using DevExpress.Utils.DPI;
 
 namespace MiraLin
 {

@@ -133,7 +133,7 @@ namespace MiraLin
         private List<MelvinixDataLib.Users.WarehouseList> WHList = new List<MelvinixDataLib.Users.WarehouseList>();
         private List<Inventories.InventoryAliasList> InvAliases = new List<Inventories.InventoryAliasList>();
         private List<Inventories.IBTToPO> IBTToPOLines = new List<Inventories.IBTToPO>();
-        public List<MiraLin.Classes.GRVListItem> GRVPOItems = new List<MiraLin.Classes.GRVListItem>();
+        public List<Classes.clsSupplierPayments.GRVListItem> GRVPOItems = new List<Classes.clsSupplierPayments.GRVListItem>();
         /// <summary>
         /// Starts true and is set false by ExistingOrder when the saved order is international.
         /// </summary>

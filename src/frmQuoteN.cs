@@ -9,6 +9,7 @@
  * lock, renumbering a new quote whose number is already taken; accept, reject and invoice change
  * the status with conditional updates and reload the quote so the screen follows the database.
  */
+using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -822,7 +823,7 @@ namespace MiraLin
 			// password.
 			if (IsLocked)
 			{
-				frmSupervisorPassword frmSupervisorPassword = new frmSupervisorPassword();
+				MelvinixAccount.frmSupervisorPassword frmSupervisorPassword = new MelvinixAccount.frmSupervisorPassword();
 				frmSupervisorPassword.ShowDialog(this);
 				if (frmSupervisorPassword.DialogResult == DialogResult.OK)
 				{

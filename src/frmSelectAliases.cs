@@ -1,5 +1,5 @@
 using DevExpress.XtraEditors;
-using Inventories;
+using static MiraLin.Inventories;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -62,7 +62,7 @@ namespace MiraLin
         {
             // Replaces the list with a fresh one for ItemCode and Description, so both must be set
             // before the form loads.
-            InvAliases = Inventories.Inventories.GetAliasList(ItemCode, Description);
+            InvAliases = Inventories.GetAliasList(ItemCode, Description);
             bsInventoryAliasList.DataSource = InvAliases;
         }
 

@@ -10,7 +10,6 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using MelvinixAccount.Classes.TaxTypes;
 using MiraLin.Classes;
 using MiraLin.UserControls;
 using MelvinixDataLib;

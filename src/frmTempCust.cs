@@ -1,7 +1,7 @@
 using DevExpress.Spreadsheet;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using FeroxDataLib;
+using MelvinixDataLib;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -231,7 +231,7 @@ namespace MiraLin
                     }
                 } else if (IsSerail)
                 {
-                    StockTransferLine RowItem = bsData.List.OfType<StockTransferLine>().ToList().Find(f => f.SerialNumber.ToUpper() == Line.Serialnumber.ToUpper());
+                    RowItem = bsData.List.OfType<StockTransferLine>().ToList().Find(f => f.SerialNumber.ToUpper() == Line.Serialnumber.ToUpper());
                     int RowPos2 = bsData.IndexOf(RowItem);
                     if ((RowItem != null) && (RowPos2 > -1))
                     {

@@ -8,8 +8,6 @@ using System.Data.SqlClient;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
-using MelvinixCommon;
-using MelvinixDataBase;
 using MelvinixFAC;
 using MelvinixShared;
 

@@ -11,8 +11,6 @@ using DevExpress.XtraGrid.Columns;
 using System.Data;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.DXErrorProvider;
-using SigPlusNET;
 using System.Data.Linq;
 using MiraLin.FormsCode;
 

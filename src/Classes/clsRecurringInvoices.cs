@@ -3,7 +3,6 @@
  */
 using System.Windows.Forms;
 
-using MelvinixDataBase;
 
 namespace MiraLin.Classes
 {

@@ -8,10 +8,8 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Layout;
 
-using MelvinixDataBase;
 using DevExpress.XtraEditors;
 using DevExpress.XtraReports.UI;
-using MelvinixCommon;
 using DevExpress.XtraGrid;
 
 namespace MiraLin.Classes

@@ -11,7 +11,7 @@ namespace MiraLin.Classes
         public enum GRVType
         {
             New,
-            Existing
+            Existing, eGRV, Invoice, SUPPLIER, GRV, Stock, receiving
         }
 
         public enum MailType
@@ -22,7 +22,7 @@ namespace MiraLin.Classes
             Support,
             CustomerDocs,
             FirearmsGuardian,
-            FATriggerMail
+            FATriggerMail, None
         }
 
         public enum PdfViewType

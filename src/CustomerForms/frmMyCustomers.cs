@@ -1,13 +1,11 @@
 using DevExpress.Data;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using MiraLin.Classes;
-using MiraLin.LookupForms;
 using MelvinixDataLib;
 using System;
 using System.Collections.Generic;

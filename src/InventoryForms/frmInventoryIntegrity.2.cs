@@ -12,7 +12,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using MelvinixDataLib;
-using MelvinixDataLib.DashBoardModel;
 using static MelvinixDataLib.InventoryDLLINQ;
 using System;
 using System.Collections.Generic;

@@ -480,7 +480,7 @@ namespace MiraLin.InventoryForms
                                 // same iteration, before any of the moves above.
                                 if (clsDashBoard.IsBranchInventoryEnabled())
                                 {
-                                    InventoryItemB = new MelvinixDataLib.DashBoardModel.BranchInventoryWG();
+                                    InventoryItemB = new BranchInventoryWG();
                                     InventoryItemB = clsDashBoard.GetBranchInvItem(item.AltPartNumber);
                                     if (InventoryItemB == null)
                                     {

@@ -1,13 +1,10 @@
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using AccImportExport;
 using DevExpress.Xpo.DB;
 using DevExpress.XtraEditors;
 using MelvinixDataAccess;
 using MelvinixDataLib;
-using MelvinixDataLib.DAL;
 using melvinix;
-using melvinix.Inventory;
 
 namespace MiraLin.InventoryForms
 {

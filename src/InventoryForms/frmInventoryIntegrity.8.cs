@@ -98,12 +98,6 @@ namespace MiraLin.InventoryForms
         #endregion
 
         #region enums 
-        /// <summary>
-        /// Remove deletes the alias warehouse; Change re-points it to the selected master
-        /// warehouse.
-        /// </summary>
-        public enum RemoveOrChangeWH { Remove, Change }
-
         RemoveOrChangeWH RORC = RemoveOrChangeWH.Change;
 
         Inventories.CostORSelling costOrSelling = CostORSelling.Cost;

@@ -3,7 +3,6 @@ using MiraLin;
 using MelvinixFAC;
 using MelvinixDataLib;
 using DevExpress.XtraEditors;
-using MelvinixDataLib.BLL;
 using MelvinixFinance;
 using System;
 using System.Collections.Generic;

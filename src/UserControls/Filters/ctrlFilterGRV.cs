@@ -658,7 +658,7 @@ namespace MiraLin.UserControls.Filters
                 switch (rg.SelectedIndex)
                 {
                     case 0: // No Branches
-                        grvFilterOption = GRVFilterOptions.NoBranches;
+                        grvFilterOption = GRVFilterOptions.NonBranches;
                         ReportType = "Branches Excluded";
                         break;
 

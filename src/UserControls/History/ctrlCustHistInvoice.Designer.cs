@@ -116,7 +116,7 @@ namespace MiraLin.UserControls.History
             // 
             // bsCustInvoiceHist
             // 
-            this.bsCustInvoiceHist.DataSource = typeof(MelvinixDataLib.HistoryModel.CustInvoiceHist);
+            this.bsCustInvoiceHist.DataSource = typeof(CustInvoiceHist);
             // 
             // gvInvHistory
             // 

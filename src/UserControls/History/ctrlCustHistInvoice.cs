@@ -11,8 +11,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using System.Linq;
-using MelvinixDataLib.HistoryModel;
-using MelvinixDataLib.POSModel;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;

@@ -117,7 +117,7 @@ namespace MiraLin.UserControls.History
             // 
             // bsTransfersIBTHeaderHist
             // 
-            this.bsTransfersIBTHeaderHist.DataSource = typeof(MelvinixDataLib.HistoryModel.TransfersIBTHeaderHist);
+            this.bsTransfersIBTHeaderHist.DataSource = typeof(TransfersIBTHeaderHist);
             // 
             // gvIBTHistory
             // 

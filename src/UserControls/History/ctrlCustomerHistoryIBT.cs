@@ -13,7 +13,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
 using MiraLin.Classes;
-using MelvinixDataLib.HistoryModel;
 
 namespace MiraLin.UserControls.History
 {

@@ -13,8 +13,6 @@ namespace DevExpress.Utils
     public enum VertAlignment { Default, Top, Center, Bottom }
     public enum WordWrap { Default, Wrap, NoWrap }
     public enum Trimming { Default, None, Character, Word, EllipsisCharacter, EllipsisWord, EllipsisPath }
-    public enum HKeyPrefix { Default, None, Show, Hide }
-    public enum Locations { Default, Top, Bottom, Left, Right }
     public enum ToolTipType { Default, Standard, SuperTip, Flyout }
 
     public class AppearanceOptions
@@ -33,7 +31,6 @@ namespace DevExpress.Utils
         public VertAlignment VAlignment { get; set; }
         public WordWrap WordWrap { get; set; }
         public Trimming Trimming { get; set; }
-        public HKeyPrefix HotkeyPrefix { get; set; }
     }
 
     /// <summary>Colours and font of an element; owners apply what Windows Forms has.</summary>
@@ -52,6 +49,7 @@ namespace DevExpress.Utils
         public Color BorderColor { get; set; }
         public System.Drawing.Drawing2D.LinearGradientMode GradientMode { get; set; }
         public Image Image { get; set; }
+        public FontStyle FontStyleDelta { get; set; }
         public HorzAlignment HAlignment { get { return TextOptions.HAlignment; } set { TextOptions.HAlignment = value; } }
         public void Assign(AppearanceObject source)
         {
@@ -65,18 +63,16 @@ namespace DevExpress.Utils
             OnChanged();
         }
         public void Reset() { backColor = foreColor = Color.Empty; font = null; Options.UseBackColor = Options.UseForeColor = Options.UseFont = false; OnChanged(); }
-        public Font GetFont() { return font ?? System.Windows.Forms.Control.DefaultFont; }
-        public Color GetForeColor() { return foreColor.IsEmpty ? SystemColors.ControlText : foreColor; }
-        public Color GetBackColor() { return backColor.IsEmpty ? SystemColors.Window : backColor; }
         protected virtual void OnChanged() { Changed?.Invoke(this, EventArgs.Empty); }
 
         /// <summary>Puts the colours and font that are set on a Windows Forms control.</summary>
         public void ApplyTo(System.Windows.Forms.Control c)
         {
             if (c == null) return;
-            if (!backColor.IsEmpty) c.BackColor = backColor;
+            if (!backColor.IsEmpty) { try { c.BackColor = backColor; } catch (ArgumentException) { } }
             if (!foreColor.IsEmpty) c.ForeColor = foreColor;
             if (font != null) c.Font = font;
+            if (FontStyleDelta != FontStyle.Regular) c.Font = new Font(c.Font, c.Font.Style | FontStyleDelta);
         }
     }
 
@@ -126,6 +122,7 @@ namespace DevExpress.Utils
         public string Text { get; set; }
         public Image Image { get; set; }
         public bool AllowHtmlText { get; set; }
+        public int LeftIndent { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
     public class ToolTipTitleItem : ToolTipItem { }
@@ -138,7 +135,6 @@ namespace DevExpress.Utils
         public ToolTipItemCollection Items { get; } = new ToolTipItemCollection();
         public DefaultBoolean AllowHtmlText { get; set; }
         public int MaxWidth { get; set; }
-        public bool FixedTooltipWidth { get; set; }
         public bool IsEmpty => Items.Count == 0;
         public override string ToString() { return string.Join(Environment.NewLine, Items.ConvertAll(i => i.Text)); }
     }
@@ -152,23 +148,15 @@ namespace DevExpress.Utils
         readonly System.Windows.Forms.ToolTip tip = new System.Windows.Forms.ToolTip();
         public ToolTipController() { }
         public ToolTipController(IContainer container) : this() { container?.Add(this); }
-        public static ToolTipController DefaultController { get; } = new ToolTipController();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceTitle { get; } = new AppearanceObject();
         public bool AllowHtmlText { get; set; }
-        public bool Rounded { get; set; }
-        public bool ShowBeak { get; set; }
-        public bool KeepWhileHovered { get; set; }
         public ToolTipType ToolTipType { get; set; }
         public ToolTipLocation ToolTipLocation { get; set; }
-        public ToolTipIconType IconType { get; set; }
         public int InitialDelay { get { return tip.InitialDelay; } set { tip.InitialDelay = value; } }
         public int AutoPopDelay { get { return tip.AutoPopDelay; } set { tip.AutoPopDelay = value; } }
         public int ReshowDelay { get { return tip.ReshowDelay; } set { tip.ReshowDelay = value; } }
         public bool Active { get { return tip.Active; } set { tip.Active = value; } }
         public void SetToolTip(System.Windows.Forms.Control c, string text) { tip.SetToolTip(c, text); }
-        public void SetTitle(System.Windows.Forms.Control c, string title) { tip.ToolTipTitle = title; }
-        public void SetSuperTip(System.Windows.Forms.Control c, SuperToolTip s) { tip.SetToolTip(c, s?.ToString()); }
         public void ShowHint(string text) { ShowHint(text, System.Windows.Forms.Cursor.Position); }
         public void ShowHint(string text, Point screenPoint)
         {
@@ -176,7 +164,20 @@ namespace DevExpress.Utils
             if (f != null) tip.Show(text, f, f.PointToClient(screenPoint), 3000);
         }
         public void ShowHint(string text, string title) { tip.ToolTipTitle = title; ShowHint(text); }
-        public void HideHint() { var f = System.Windows.Forms.Form.ActiveForm; if (f != null) tip.Hide(f); }
         protected override void Dispose(bool disposing) { if (disposing) tip.Dispose(); base.Dispose(disposing); }
+    }
+}
+
+namespace DevExpress.Utils
+{
+    public struct PointFloat
+    {
+        public PointFloat(float x, float y) { X = x; Y = y; }
+        public PointFloat(PointF p) : this(p.X, p.Y) { }
+        public float X { get; set; }
+        public float Y { get; set; }
+        public static implicit operator PointF(PointFloat p) { return new PointF(p.X, p.Y); }
+        public static implicit operator PointFloat(PointF p) { return new PointFloat(p.X, p.Y); }
+        public override string ToString() { return X + ", " + Y; }
     }
 }

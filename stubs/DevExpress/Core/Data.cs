@@ -7,10 +7,8 @@ namespace DevExpress.Data
     public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
     public enum ColumnSortOrder { None, Ascending, Descending }
     public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
-    public enum SummaryMode { Mixed, AllRows, Selection }
     public enum CustomSummaryProcess { Start, Calculate, Finalize }
     public enum SelectionChangedAction { Add, Remove, Refresh }
-    public enum UnboundColumnDataEventKind { }
 
     public class CustomSummaryEventArgs : EventArgs
     {
@@ -23,11 +21,8 @@ namespace DevExpress.Data
         public object Row { get; set; }
         public CustomSummaryProcess SummaryProcess { get; set; }
         public object TotalValue { get; set; }
-        public bool TotalValueReady { get; set; }
         public bool IsTotalSummary { get; set; } = true;
-        public bool IsGroupSummary => !IsTotalSummary;
         public int GroupRowHandle { get; set; }
-        public int GroupLevel { get; set; }
     }
     public delegate void CustomSummaryEventHandler(object sender, CustomSummaryEventArgs e);
 
@@ -63,7 +58,6 @@ namespace DevExpress.Data.Filtering
             return new CriteriaOperator(t);
         }
         public static string ToString(CriteriaOperator c) { return c?.ToString() ?? ""; }
-        public static bool ReferenceEqualsNull(CriteriaOperator c) { return ReferenceEquals(c, null); }
         internal static string ToLiteral(object p)
         {
             if (p == null) return "null";
@@ -77,9 +71,9 @@ namespace DevExpress.Data.Filtering
         public static CriteriaOperator operator |(CriteriaOperator a, CriteriaOperator b) { return GroupOperator.Combine(GroupOperatorType.Or, a, b); }
     }
 
+    public enum FilterCondition { Default, Contains, Equals, Like, StartsWith }
     public enum BinaryOperatorType { Equal, NotEqual, Greater, Less, LessOrEqual, GreaterOrEqual, Like }
     public enum GroupOperatorType { And, Or }
-    public enum FunctionOperatorType { Contains, StartsWith, EndsWith }
 
     public class OperandProperty : CriteriaOperator
     {

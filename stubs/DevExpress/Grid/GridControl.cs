@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Base;
 
@@ -83,9 +84,8 @@ namespace DevExpress.XtraGrid
             get { return dataSource; }
             set
             {
-                if (dataSource is IBindingList oldList) oldList.ListChanged -= OnListChanged;
                 dataSource = value;
-                if (ResolvedList() is IBindingList list) list.ListChanged += OnListChanged;
+                Subscribe();
                 mainView?.OnDataSourceChanged();
             }
         }
@@ -93,13 +93,22 @@ namespace DevExpress.XtraGrid
         public string DataMember
         {
             get { return dataMember; }
-            set { dataMember = value ?? ""; mainView?.OnDataSourceChanged(); }
+            set { dataMember = value ?? ""; Subscribe(); mainView?.OnDataSourceChanged(); }
+        }
+
+        IBindingList subscribed;
+
+        void Subscribe()
+        {
+            if (subscribed != null) subscribed.ListChanged -= OnListChanged;
+            subscribed = ResolvedList() as IBindingList;
+            if (subscribed != null) subscribed.ListChanged += OnListChanged;
         }
 
         internal object ResolvedList()
         {
             object src = dataSource;
-            if (src is DataSet ds) return string.IsNullOrEmpty(dataMember) ? (ds.Tables.Count > 0 ? ds.Tables[0].DefaultView : null) : ds.Tables[dataMember]?.DefaultView;
+            if (src is System.Data.DataSet ds) return string.IsNullOrEmpty(dataMember) ? (ds.Tables.Count > 0 ? ds.Tables[0].DefaultView : null) : ds.Tables[dataMember]?.DefaultView;
             if (src is System.Data.DataTable dt) return dt.DefaultView;
             if (src is IListSource ls) return ls.GetList();
             return src;
@@ -107,7 +116,12 @@ namespace DevExpress.XtraGrid
 
         void OnListChanged(object sender, ListChangedEventArgs e)
         {
-            if (mainView is ColumnView cv && !cv.Updating) cv.RefreshData();
+            if (!(mainView is ColumnView cv) || cv.Updating) return;
+            if (e.ListChangedType == ListChangedType.Reset || e.ListChangedType == ListChangedType.PropertyDescriptorAdded
+                || e.ListChangedType == ListChangedType.PropertyDescriptorChanged || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted)
+                cv.OnDataSourceChanged();
+            else if (e.ListChangedType == ListChangedType.ItemChanged) cv.OnItemChanged();
+            else cv.RefreshData();
         }
 
         public void RefreshDataSource() { mainView?.OnDataSourceChanged(); }
@@ -129,6 +143,62 @@ namespace DevExpress.XtraGrid
         public void ExportToPdf(string path) { (mainView as ColumnView)?.ExportToPdf(path); }
         public void ExportToHtml(string path) { (mainView as ColumnView)?.ExportToHtml(path); }
 
+        // Detail levels (LevelTree): the focused master row's child lists, one tab per relation, each in a grid of its
+        // own whose view is the level's template view (a detail of a detail is shown by that grid in the same way).
+        TabControl detailTabs;
+        readonly List<KeyValuePair<GridLevelNode, GridControl>> details = new List<KeyValuePair<GridLevelNode, GridControl>>();
+
+        internal void UpdateDetail(ColumnView master)
+        {
+            if (master != mainView) return;
+            var nodes = LevelTree.Nodes.Where(n => n.LevelTemplate is ColumnView && n.LevelTemplate != mainView).ToList();
+            object row = master.GetFocusedRow();
+            if (nodes.Count == 0 || row == null && detailTabs == null) return;
+            if (detailTabs == null)
+            {
+                detailTabs = new TabControl { Dock = DockStyle.Bottom, Height = Math.Max(120, Height * 2 / 5) };
+                foreach (var n in nodes)
+                {
+                    var g = new GridControl { Dock = DockStyle.Fill };
+                    g.LevelTree.Nodes.AddRange(n.Nodes);
+                    var page = new TabPage(string.IsNullOrEmpty(n.LevelTemplate.ViewCaption) ? n.RelationName : n.LevelTemplate.ViewCaption);
+                    page.Controls.Add(g);
+                    detailTabs.TabPages.Add(page);
+                    details.Add(new KeyValuePair<GridLevelNode, GridControl>(n, g));
+                }
+                Controls.Add(new Splitter { Dock = DockStyle.Bottom });
+                Controls.Add(detailTabs);
+            }
+            for (int i = 0; i < details.Count; i++)
+            {
+                // The designer also sets the template's GridControl to this grid: it is taken back for the detail grid.
+                if (details[i].Value.MainView != details[i].Key.LevelTemplate || details[i].Key.LevelTemplate.GridControl != details[i].Value)
+                    details[i].Value.MainView = details[i].Key.LevelTemplate;
+                details[i].Value.DataSource = row == null ? null : master.GetChildList(master.FocusedRowHandle, row, details[i].Key.RelationName, i);
+            }
+        }
+
+        /// <summary>The detail view shown for a relation of the focused master row, else null (the row is not expanded).</summary>
+        internal BaseView GetDetailView(ColumnView master, int rowHandle, int relationIndex)
+        {
+            if (master != mainView || rowHandle != master.FocusedRowHandle || relationIndex < 0 || relationIndex >= details.Count) return null;
+            return details[relationIndex].Value.MainView;
+        }
+
+        // The hosted grid takes the mouse, keys and drops; the GridControl's own events are raised for them too.
+        internal void RaiseClick(EventArgs e) { OnClick(e); }
+        internal void RaiseDoubleClick(EventArgs e) { OnDoubleClick(e); }
+        internal void RaiseMouse(int kind, MouseEventArgs e) { if (kind == 0) OnMouseDown(e); else if (kind == 1) OnMouseUp(e); else OnMouseMove(e); }
+        internal void RaiseKeyDown(KeyEventArgs e) { OnKeyDown(e); }
+        internal void RaiseKeyUp(KeyEventArgs e) { OnKeyUp(e); }
+        internal void RaiseKeyPress(KeyPressEventArgs e) { OnKeyPress(e); }
+        internal void RaiseDrag(int kind, DragEventArgs e) { if (kind == 0) OnDragEnter(e); else if (kind == 1) OnDragOver(e); else OnDragDrop(e); }
+        internal void RaiseDragLeave(EventArgs e) { OnDragLeave(e); }
+
+        public override bool AllowDrop { get { return base.AllowDrop; } set { base.AllowDrop = value; if (Grid != null) Grid.AllowDrop = value; } }
+
+        protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); if (Grid != null && !Grid.Focused) Grid.Focus(); }
+
         /// <summary>Returns the view whose rows are shown at the point (the main view).</summary>
         public BaseView GetViewAt(Point p) { return mainView; }
     }
@@ -138,6 +208,8 @@ namespace DevExpress.XtraGrid
     {
         public NavigatorButtons Buttons { get; } = new NavigatorButtons();
         public string TextStringFormat { get; set; }
+        public Padding Margin { get; set; }
+        public DevExpress.XtraEditors.Controls.BorderStyles ButtonStyle { get; set; }
         public event EventHandler<NavigatorButtonClickEventArgs> ButtonClick;
     }
 

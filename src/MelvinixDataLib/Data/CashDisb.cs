@@ -1,0 +1,13 @@
+using System.Data.Linq.Mapping;
+
+namespace MelvinixDataLib
+{
+    [Table(Name = "dbo.CashDisb")]
+    public partial class CashDisb
+    {
+        [Column] public double? DisbAmount { get; set; }
+        [Column] public string DisbursementNo { get; set; }
+        [Column(IsPrimaryKey = true, IsDbGenerated = true)] public int ID { get; set; }
+        [Column] public string SupplierNumber { get; set; }
+    }
+}

@@ -1,0 +1,256 @@
+/*
+ * The colour/size variants (aliases) of one item, opened from ctrlInventoryDetails with the item's
+ * code, description, selling price and last received cost. Create makes an alias, with a new
+ * barcode, for every colour and size pair of the item that has none yet, costed and priced as the
+ * item; the grid edits the aliases' barcodes, cost and selling; Delete removes an alias that
+ * holds no stock and was never sold.
+ */
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using MelvinixDataLib;
+
+namespace MiraLin
+{
+    public class frmEditAliases : DevExpress.XtraEditors.XtraForm
+    {
+        public string ItemCode = "";
+        public string Description = "";
+        public double Selling = 0;
+        public double LRC = 0;
+
+        MelvinixDataContext db;
+        List<InventoryAlia> AliasList = new List<InventoryAlia>();
+
+        private IContainer components = null;
+        private LabelControl lblItem;
+        private GridControl gcAliases;
+        private GridView gvAliases;
+        private BindingSource bsAliases;
+        private PanelControl pnlButtons;
+        public SimpleButton btnCreate;
+        public SimpleButton btnSave;
+        public SimpleButton btnDelete;
+        public SimpleButton btnClose;
+
+        public frmEditAliases()
+        {
+            InitializeComponent();
+        }
+
+        private void frmEditAliases_Load(object sender, EventArgs e)
+        {
+            lblItem.Text = ItemCode + "  " + Description;
+            LoadAliases();
+        }
+
+        private void LoadAliases()
+        {
+            db = new MelvinixDataContext();
+            AliasList = db.InventoryAlias.Where(x => x.Itemcode == ItemCode).OrderBy(x => x.Colour).ThenBy(x => x.Size).ToList();
+            bsAliases.DataSource = AliasList;
+        }
+
+        private void btnCreate_Click(object sender, EventArgs e)
+        {
+            List<string> Colours = db.InventoryColours.Where(x => x.Itemcode == ItemCode).Select(x => x.ColourCode).ToList();
+            List<string> Sizes = db.InventorySizes.Where(x => x.Itemcode == ItemCode).Select(x => x.Size).ToList();
+            if (Colours.Count == 0 && Sizes.Count == 0)
+            {
+                XtraMessageBox.Show("Add the item's colours or sizes first.", "Aliases", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            if (Colours.Count == 0) Colours.Add("NA");
+            if (Sizes.Count == 0) Sizes.Add("NA");
+
+            List<InventoryAlia> Added = new List<InventoryAlia>();
+            foreach (string Colour in Colours.Select(x => x.Trim().ToUpper()).Distinct())
+            {
+                foreach (string Size in Sizes.Select(x => x.Trim().ToUpper()).Distinct())
+                {
+                    if (AliasList.Any(x => (x.Colour ?? "").Trim().ToUpper() == Colour && (x.Size ?? "").Trim().ToUpper() == Size))
+                    {
+                        continue;
+                    }
+                    InventoryAlia IA = new InventoryAlia();
+                    IA.Alias = ItemCode.Trim() + "-" + Colour + "-" + Size;
+                    IA.Itemcode = ItemCode;
+                    IA.PartNumber = ItemCode;
+                    IA.Colour = Colour;
+                    IA.Size = Size;
+                    IA.AliasBarcode = "";
+                    IA.AltCost = LRC;
+                    IA.AltSelling = Selling;
+                    IA.LastReceivedDate = DateTime.Now;
+                    IA.LastSellingDate = DateTime.Now;
+                    db.InventoryAlias.InsertOnSubmit(IA);
+                    Added.Add(IA);
+                }
+            }
+            if (Added.Count == 0)
+            {
+                XtraMessageBox.Show("Every colour and size of the item already has an alias.", "Aliases", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            db.SubmitChanges();
+            foreach (InventoryAlia IA in Added)
+            {
+                CreateBarcodes.GenerateAliasBarcode(IA.Itemcode, IA.Colour, IA.Size);
+            }
+            Inventories.UpdateInventoryIsAlias(ItemCode, 1);
+            LoadAliases();
+        }
+
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            gvAliases.PostEditor();
+            gvAliases.UpdateCurrentRow();
+            bsAliases.EndEdit();
+            foreach (InventoryAlia IA in AliasList)
+            {
+                string Barcode = (IA.AliasBarcode ?? "").Trim();
+                IA.AliasBarcode = Barcode;
+                string InUse = Barcode == "" ? null : InventoryDLLINQ.FindCodeInUse(Barcode, "", IA.ID);
+                if (InUse != null)
+                {
+                    XtraMessageBox.Show("The barcode " + Barcode + " of " + IA.Alias + " is already " + InUse + ".", "Aliases", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
+            }
+            db.SubmitChanges();
+            LoadAliases();
+        }
+
+        private void btnDelete_Click(object sender, EventArgs e)
+        {
+            InventoryAlia IA = bsAliases.Current as InventoryAlia;
+            if (IA == null)
+            {
+                return;
+            }
+            if (IA.OnHandQty != 0 || IA.ConsOnHandQty != 0 || IA.OnOrderQty != 0 || InventoryAliasDL.AliasEverSold(ItemCode, IA.Alias, ""))
+            {
+                XtraMessageBox.Show("The alias " + IA.Alias + " has stock or sales and cannot be deleted.", "Aliases", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            if (XtraMessageBox.Show("Delete the alias " + IA.Alias + "?", "Aliases", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+            {
+                return;
+            }
+            db.InventoryAliasWarehouses.DeleteAllOnSubmit(db.InventoryAliasWarehouses.Where(x => x.Alias == IA.Alias).ToList());
+            db.InventoryAlias.DeleteOnSubmit(IA);
+            db.SubmitChanges();
+            if (!db.InventoryAlias.Any(x => x.Itemcode == ItemCode))
+            {
+                Inventories.UpdateInventoryIsAlias(ItemCode, 0);
+            }
+            LoadAliases();
+        }
+
+        private void btnClose_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private static GridColumn NewColumn(string FieldName, string Caption, int Index, bool Editable)
+        {
+            GridColumn col = new GridColumn();
+            col.FieldName = FieldName;
+            col.Name = "col" + FieldName;
+            col.Caption = Caption;
+            col.OptionsColumn.AllowEdit = Editable;
+            col.Visible = true;
+            col.VisibleIndex = Index;
+            return col;
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new Container();
+            this.lblItem = new LabelControl();
+            this.gcAliases = new GridControl();
+            this.gvAliases = new GridView();
+            this.bsAliases = new BindingSource(this.components);
+            this.pnlButtons = new PanelControl();
+            this.btnCreate = new SimpleButton();
+            this.btnSave = new SimpleButton();
+            this.btnDelete = new SimpleButton();
+            this.btnClose = new SimpleButton();
+            ((ISupportInitialize)(this.gcAliases)).BeginInit();
+            ((ISupportInitialize)(this.gvAliases)).BeginInit();
+            ((ISupportInitialize)(this.bsAliases)).BeginInit();
+            this.SuspendLayout();
+            this.lblItem.Dock = DockStyle.Top;
+            this.lblItem.Name = "lblItem";
+            this.lblItem.Padding = new Padding(6);
+            this.gvAliases.Columns.AddRange(new GridColumn[] {
+                NewColumn("Alias", "Alias", 0, false),
+                NewColumn("Colour", "Colour", 1, false),
+                NewColumn("Size", "Size", 2, false),
+                NewColumn("AliasBarcode", "Barcode", 3, true),
+                NewColumn("AltCost", "Cost", 4, true),
+                NewColumn("AltSelling", "Selling", 5, true),
+                NewColumn("OnHandQty", "On Hand", 6, false),
+                NewColumn("ConsOnHandQty", "Cons On Hand", 7, false)});
+            this.gvAliases.GridControl = this.gcAliases;
+            this.gvAliases.Name = "gvAliases";
+            this.gcAliases.DataSource = this.bsAliases;
+            this.gcAliases.Dock = DockStyle.Fill;
+            this.gcAliases.MainView = this.gvAliases;
+            this.gcAliases.Name = "gcAliases";
+            this.gcAliases.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gvAliases });
+            this.btnCreate.Location = new Point(6, 6);
+            this.btnCreate.Name = "btnCreate";
+            this.btnCreate.Size = new Size(130, 26);
+            this.btnCreate.Text = "Create Missing Aliases";
+            this.btnCreate.Click += new EventHandler(this.btnCreate_Click);
+            this.btnSave.Location = new Point(142, 6);
+            this.btnSave.Name = "btnSave";
+            this.btnSave.Size = new Size(80, 26);
+            this.btnSave.Text = "Save";
+            this.btnSave.Click += new EventHandler(this.btnSave_Click);
+            this.btnDelete.Location = new Point(228, 6);
+            this.btnDelete.Name = "btnDelete";
+            this.btnDelete.Size = new Size(80, 26);
+            this.btnDelete.Text = "Delete";
+            this.btnDelete.Click += new EventHandler(this.btnDelete_Click);
+            this.btnClose.Location = new Point(314, 6);
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Size = new Size(80, 26);
+            this.btnClose.Text = "Close";
+            this.btnClose.Click += new EventHandler(this.btnClose_Click);
+            this.pnlButtons.Controls.AddRange(new Control[] { this.btnCreate, this.btnSave, this.btnDelete, this.btnClose });
+            this.pnlButtons.Dock = DockStyle.Bottom;
+            this.pnlButtons.Name = "pnlButtons";
+            this.pnlButtons.Size = new Size(640, 38);
+            this.ClientSize = new Size(640, 360);
+            this.Controls.Add(this.gcAliases);
+            this.Controls.Add(this.pnlButtons);
+            this.Controls.Add(this.lblItem);
+            this.Name = "frmEditAliases";
+            this.StartPosition = FormStartPosition.CenterParent;
+            this.Text = "Item Aliases";
+            this.Load += new EventHandler(this.frmEditAliases_Load);
+            ((ISupportInitialize)(this.gcAliases)).EndInit();
+            ((ISupportInitialize)(this.gvAliases)).EndInit();
+            ((ISupportInitialize)(this.bsAliases)).EndInit();
+            this.ResumeLayout(false);
+        }
+    }
+}

@@ -1,0 +1,156 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using MelvinixDataLib.Mail;
+using MiraLin.Classes;
+using Xunit;
+
+namespace MiraLin.Tests
+{
+    /// <summary>
+    /// Mail through the program's own classes: SendMail (EASendMail stand-in, System.Net.Mail) into
+    /// the local sink's SMTP side, and ReceiveMail (EAGetMail stand-in, MailKit) from its POP3 side.
+    /// Each test has its own sink on free ports and its own folder.
+    /// </summary>
+    public class MailTests : IDisposable
+    {
+        readonly MailSink.Sink sink;
+
+        public MailTests()
+        {
+            sink = new MailSink.Sink(Path.Combine(Path.GetTempPath(), "miralin-mailtests-" + Guid.NewGuid().ToString("N")), 0, 0);
+            sink.Start();
+            // SendMail reads its server from appSettings on every send: point it at this sink.
+            SetAppSetting("BulkMailSMTPServer", "127.0.0.1");
+            SetAppSetting("BulkMailSMTPServerPort", sink.SmtpPort.ToString());
+            SetAppSetting("BulkMailSMTPrequireAuth", "false");
+            SetAppSetting("BulkMailSMTPUser", "");
+            SetAppSetting("BulkMailSMTPPassword", "");
+            SetAppSetting("BulkMailSMTPSSL", "false");
+            // Without the server setting SendMail would open its settings dialog and wait.
+            Assert.Equal(sink.SmtpPort.ToString(), ConfigurationManager.AppSettings["BulkMailSMTPServerPort"]);
+        }
+
+        public void Dispose()
+        {
+            sink.Dispose();
+            try { Directory.Delete(sink.Folder, true); } catch (Exception) { }
+        }
+
+        /// <summary>Sets one appSetting for this run, in memory.</summary>
+        static void SetAppSetting(string key, string value)
+        {
+            // Mono builds AppSettings anew from one Configuration on every read: change that one.
+            object system = typeof(ConfigurationManager).GetProperty("ConfigurationSystem", BindingFlags.NonPublic | BindingFlags.Static)?.GetValue(null, null);
+            var config = system?.GetType().GetProperty("Configuration", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(system, null) as Configuration;
+            if (config != null)
+            {
+                config.AppSettings.Settings.Remove(key);
+                config.AppSettings.Settings.Add(key, value);
+                return;
+            }
+            // The .NET Framework hands out one read-only collection.
+            NameValueCollection settings = ConfigurationManager.AppSettings;
+            typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(settings, false, null);
+            settings[key] = value;
+        }
+
+        MailAccount Pop3Account()
+        {
+            return new MailAccount
+            {
+                Id = 1,
+                UserName = "admin",
+                EmailAddress = "customer@example.com",
+                LoginName = "customer@example.com",
+                Password = "any",
+                Protocol = "POP3",
+                Server = "127.0.0.1",
+                Port = sink.Pop3Port,
+                UseSsl = false,
+                Enabled = true
+            };
+        }
+
+        [Fact]
+        public void SentMailReachesTheSmtpSink()
+        {
+            string err;
+            SendMail.SendSimpleEMail(new EASendMail.SmtpClient(), "shop@example.com", "Your statement",
+                "customer@example.com", "accounts@example.com", new ArrayList(), "Balance due: R 100.00", out err);
+
+            Assert.Equal("", err);
+            string message = File.ReadAllText(sink.Messages().Single());
+            Assert.Contains("Subject: Your statement", message);
+            Assert.Contains("To: customer@example.com", message);
+            Assert.Contains("Cc: accounts@example.com", message);
+        }
+
+        [Fact]
+        public void SendingToAClosedPortReportsAnError()
+        {
+            SetAppSetting("BulkMailSMTPServerPort", "1");
+            string err;
+            SendMail.SendSimpleEMail(new EASendMail.SmtpClient(), "shop@example.com", "Lost",
+                "customer@example.com", "", new ArrayList(), "text", out err);
+            Assert.StartsWith("Exception:", err);
+            Assert.Empty(sink.Messages());
+        }
+
+        [Fact]
+        public void ReceivedMailIsFetchedFromThePop3Sink()
+        {
+            string err;
+            SendMail.SendSimpleEMail(new EASendMail.SmtpClient(), "supplier@example.com", "Price list",
+                "customer@example.com", "", new ArrayList(), "New prices attached.", out err);
+            Assert.Equal("", err);
+
+            var stored = new List<MailRecord>();
+            ReceiveMail.ReadNew(Pop3Account(), "any", new HashSet<string>(), uid => { }, stored.Add);
+
+            MailRecord record = Assert.Single(stored);
+            Assert.Equal("In", record.Direction);
+            Assert.Equal("Price list", record.Subject);
+            Assert.Equal("supplier@example.com", record.FromAddress);
+            Assert.Equal("customer@example.com", record.ToAddress);
+            Assert.Contains("New prices attached.", record.BodyText);
+            Assert.False(string.IsNullOrEmpty(record.Uidl));
+
+            // A UIDL already stored is not fetched again.
+            var again = new List<MailRecord>();
+            ReceiveMail.ReadNew(Pop3Account(), "any", new HashSet<string> { record.Uidl }, uid => { }, again.Add);
+            Assert.Empty(again);
+        }
+
+        [Fact]
+        public void MailFromBeforeTheFetchFromDateIsSkipped()
+        {
+            string err;
+            SendMail.SendSimpleEMail(new EASendMail.SmtpClient(), "old@example.com", "Old news",
+                "customer@example.com", "", new ArrayList(), "text", out err);
+            Assert.Equal("", err);
+
+            MailAccount account = Pop3Account();
+            account.FetchFrom = DateTime.Now.AddDays(1);
+            var skipped = new List<string>();
+            var stored = new List<MailRecord>();
+            ReceiveMail.ReadNew(account, "any", new HashSet<string>(), skipped.Add, stored.Add);
+
+            Assert.Single(skipped);
+            Assert.Empty(stored);
+        }
+
+        [Fact]
+        public void TestLogsInAndCountsTheMailbox()
+        {
+            string err;
+            SendMail.SendSimpleEMail(new EASendMail.SmtpClient(), "a@example.com", "One", "customer@example.com", "", new ArrayList(), "1", out err);
+            Assert.Equal("Connected to 127.0.0.1. The mailbox holds 1 mail.", ReceiveMail.Test(Pop3Account(), "any"));
+        }
+    }
+}
