@@ -7,5 +7,7 @@ CREATE TABLE [dbo].[FileMetaData] (
 );
 CREATE TABLE [dbo].[Files] (
     [Id] uniqueidentifier NOT NULL PRIMARY KEY,
-    [EntityNumber] nvarchar(255) NULL
+    [EntityNumber] nvarchar(255) NULL,
+    [OriginalName] nvarchar(255) NULL,
+    [FileData] varbinary(max) NULL
 );

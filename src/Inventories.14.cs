@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Xpo.DB;
-using DevExpress.Xpo.DB.Helpers;
 using DevExpress.Xpo;
 
 namespace MiraLin

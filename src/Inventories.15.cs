@@ -1,4 +1,3 @@
-using DevExpress.XtraSpreadsheet.Commands;
 using MelvinixDataLib;
 using System;
 using System.Collections.Generic;

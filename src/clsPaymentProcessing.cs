@@ -15,7 +15,7 @@ namespace MiraLin
         /// </summary>
         public enum PaymentTypePayment
         {
-            Invoice, AccPayment, LegalPayment, WebAccount, PeerFin, GCSale, LayBy, Deposit, Account = AccPayment, Legal = LegalPayment, Cash = Invoice, FOLLOWINVOICE = Invoice
+            Invoice, AccPayment, LegalPayment, WebAccount, PeerFin, GCSale, LayBy, Deposit, Account = AccPayment, Legal = LegalPayment, Cash = Invoice, FOLLOWINVOICE = Invoice, CustomerPayment = AccPayment
         }
         public enum PaymentMethodPayment
         {
@@ -23,11 +23,11 @@ namespace MiraLin
         }
         public enum InvoiceTypePayment
         {
-            Cash, Account, Terms, WebAccount, GCSale, Deposit, ProFormaInvoice, Invoice = Cash, CASH = Cash, ACCOUNT = Account, TERMS = Terms, GiftCard = GCSale
+            Cash, Account, Terms, WebAccount, GCSale, Deposit, ProFormaInvoice, Invoice = Cash, GiftCard = GCSale, payCredit
         }
         public enum PaymentFrom
         {
-            Invoice, CustomerProfle, PeerFin, GCSale, LayBy, Account = CustomerProfle, GiftCardSale = GCSale, fPosInvoice = Invoice, InvoiceCash = Invoice, PAY = Invoice
+            Invoice, CustomerProfle, PeerFin, GCSale, LayBy, Account = CustomerProfle, GiftCardSale = GCSale, fPosInvoice = Invoice, InvoiceCash = Invoice, PAY = Invoice, Customer = CustomerProfle
         }
     }
 }

@@ -26,7 +26,7 @@ namespace MiraLin
         protected IContainer components = null;
         protected GridControl gcHistory;
         protected GridView gvHistory;
-        protected BindingSource bsHistory;
+        public BindingSource bsHistory;
         protected PanelControl pnlButtons;
         public SimpleButton btnPrintHistory;
 

@@ -18,7 +18,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using MelvinixDataLib;
 using MiraLin.UserControls;
-using DevExpress.XtraTreeList;
 using System.Drawing;
 using MiraLin.InventoryForms;
 using MelvinixLabel;

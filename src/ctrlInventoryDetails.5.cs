@@ -23,13 +23,11 @@ using System.Transactions;
 
 
 using System.Windows.Forms.Layout;
-using DevExpress.XtraCharts.Native;
 using System.Security.Cryptography.X509Certificates;
 using System.Net.NetworkInformation;
 using EASendMail;
 using DevExpress;
 using DevExpress.XtraBars;
-using DevExpress.DataAccess.Native.Excel;
 using System.Security.Policy;
 using DevExpress.XtraCharts;
 using System.Runtime.InteropServices.ComTypes;

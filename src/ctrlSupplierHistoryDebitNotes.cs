@@ -3,15 +3,12 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Repository;
 using DevExpress.XtraGrid.Views.Grid;
 using MiraLin.SupplierDocuments;
 using MelvinixDataLib;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraSpreadsheet;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraSpreadsheet.Model;
-using DevExpress.XtraSpreadsheet.Services;
 
 namespace MiraLin
 {

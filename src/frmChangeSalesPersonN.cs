@@ -53,6 +53,21 @@ namespace MiraLin
                 Close();
                 return;
             }
+            if (!SaveSalesPerson(NewSalesPerson))
+            {
+                XtraMessageBox.Show("The document " + TransactionNumber + " was not found.", "Change Salesperson", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
+            }
+            DialogResult = DialogResult.OK;
+            Close();
+        }
+
+        /// <summary>
+        /// Writes the salesman to the invoice or credit note header; false when no document has
+        /// TransactionNumber. On success CurrentSalesPerson becomes the new salesman.
+        /// </summary>
+        public bool SaveSalesPerson(string NewSalesPerson)
+        {
             using (MelvinixDataContext db = new MelvinixDataContext())
             {
                 int rows = IsInvoice
@@ -60,13 +75,11 @@ namespace MiraLin
                     : db.ExecuteCommand("UPDATE CreditNoteHeader SET Salesman = {0} WHERE CreditNoteNumber = {1}", NewSalesPerson, TransactionNumber);
                 if (rows == 0)
                 {
-                    XtraMessageBox.Show("The document " + TransactionNumber + " was not found.", "Change Salesperson", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                    return;
+                    return false;
                 }
             }
             CurrentSalesPerson = NewSalesPerson;
-            DialogResult = DialogResult.OK;
-            Close();
+            return true;
         }
 
         private void btnCancel_Click(object sender, EventArgs e)

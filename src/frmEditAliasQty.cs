@@ -31,7 +31,7 @@ namespace MiraLin
         private LabelControl lblAlias;
         private GridControl gcWarehouses;
         private GridView gvWarehouses;
-        private BindingSource bsWarehouses;
+        public BindingSource bsWarehouses;
         private PanelControl pnlButtons;
         private LabelControl lblReason;
         public TextEdit txtReason;

@@ -33,7 +33,7 @@ namespace MiraLin
         private LabelControl lblItem;
         private GridControl gcAliases;
         private GridView gvAliases;
-        private BindingSource bsAliases;
+        public BindingSource bsAliases;
         private PanelControl pnlButtons;
         public SimpleButton btnCreate;
         public SimpleButton btnSave;

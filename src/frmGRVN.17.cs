@@ -121,7 +121,7 @@ namespace MiraLin
                                 // Saves the tracked GVH and order header edits; the raw commands
                                 // above have already run on FDB.
                                 FDB.SubmitChanges();
-                            }, cmdTimeout: 120);
+                            }, connTimeout: 120);
 
                             // The form's flag changes only after the transaction succeeds.
                             IsInternational = ThisSupp.IsInternational;

@@ -146,7 +146,7 @@ namespace MiraLin
                             {
                                 MelvinixDataLib.InventoryDL.RecalcOnOrder(p, conn);
                             }
-                        }, cmdTimeout: 120);
+                        }, connTimeout: 120);
                     }
                     catch (Exception ex)
                     {

@@ -28,7 +28,6 @@ using static MiraLin.Inventories;
 using static MelvinixDataLib.InventoryDLLINQ;
 using System.Data.SqlClient;
 using Newtonsoft.Json.Linq;
-using DevExpress.XtraSpreadsheet.Reporting;
 using MelvinixGC;
 
 namespace MiraLin

@@ -22,7 +22,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraPdfViewer;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraSpreadsheet.Commands;
 using MiraLin.Classes;
 using melvinix;
 using MelvinixDataLib;

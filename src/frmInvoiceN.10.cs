@@ -211,7 +211,7 @@ namespace MiraLin
 		{
 			if (!IsSaved)
 			{
-				if (InvType == InvoiceType.NewInvoice)
+				if (InvType == (int)InvoiceType.NewInvoice)
 				{
 					if (XtraMessageBox.Show("New Invoice not saved! Do you want to cancel this Invoice?",
 							"Save", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)

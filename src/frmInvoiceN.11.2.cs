@@ -9,7 +9,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using MelvinixDataLib;
 using DevExpress.XtraBars;
-using MelvinixResources;
 using DevExpress.XtraReports.UI;
 
 namespace MiraLin

@@ -490,7 +490,7 @@ namespace MiraLin
             // the account invoice topic. The help file path is built from the executable's folder.
             switch (IType)
             {
-                case InvoiceType.Cash:
+                case InvoiceType.CashInvoice:
                     {
                         string CurrentPath = System.IO.Path.GetDirectoryName(Application.ExecutablePath);
                         Help.ShowHelp(this, "file://" + CurrentPath + "\\MELVINIX USER MANUAL.chm", HelpNavigator.Topic, "2222CashInvoice.htm");

@@ -30,7 +30,6 @@ using MelvinixPrinting;
 using MelvinixSMS.Classes;
 using Microsoft.VisualBasic;
 using Ninject;
-using Report_Viewer_Module;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -45,7 +44,6 @@ using System.Net.Mail;
 using System.Transactions;
 using System.Windows.Forms;
 using static MiraLin.Classes.InvoiceClass;
-using DataSelectionEnum = MelvinixDataLib.PublicStatic.DataSelectionEnum;
 using System.Net.Http;
 using Newtonsoft.Json;
 
@@ -536,7 +534,7 @@ namespace MiraLin
                 paymentForm.CustomerNumber = IVH.CustomerNumber;
                 // Maps the header's payment type text to the payment enum. "Cash", "Account" and
                 // "Terms" map directly, and any other text, including null, falls back to CASH.
-                paymentForm.InvoicePaymentType = IVH.PaymentType == "Cash" ? clsPaymentProcessing.InvoiceTypePayment.CASH : (IVH.PaymentType == "Account" ? clsPaymentProcessing.InvoiceTypePayment.ACCOUNT : (IVH.PaymentType == "Terms" ? clsPaymentProcessing.InvoiceTypePayment.TERMS : clsPaymentProcessing.InvoiceTypePayment.CASH));
+                paymentForm.InvoicePaymentType = IVH.PaymentType == "Cash" ? clsPaymentProcessing.InvoiceTypePayment.Cash : (IVH.PaymentType == "Account" ? clsPaymentProcessing.InvoiceTypePayment.Account : (IVH.PaymentType == "Terms" ? clsPaymentProcessing.InvoiceTypePayment.Terms : clsPaymentProcessing.InvoiceTypePayment.Cash));
                 paymentForm.PType = clsPaymentProcessing.PaymentTypePayment.FOLLOWINVOICE;
                 paymentForm.IsDeposit = true;
                 paymentForm.RequiredDeposit = RequiredDeposit;

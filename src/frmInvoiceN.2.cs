@@ -24,15 +24,12 @@ namespace MiraLin {
     using DevExpress.XtraGrid.Columns;
     using MelvinixDataLib;
     using MiraLin.UserControls;
-    using MiraLin.Datasets;
     using MelvinixShared;
     using System.Transactions;
     using MelvinixPrinting;
     using DevExpress.XtraPrinting;
     using DevExpress.XtraGrid;
     using MelvinixMyBonus;
-    using GC;
-    using MyBonus;
     using MelvinixLayBy;
     using MelvinixRifleSure;
 
@@ -57,7 +54,8 @@ namespace MiraLin {
             TempCustInvoice,
             RecurringInvoice,
             TrainingInvoice,
-            TransportInvoice
+            TransportInvoice,
+            NewInvoice = CashInvoice
         }
         #endregion
 

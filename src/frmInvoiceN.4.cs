@@ -27,8 +27,6 @@ using System.Net.Http.Headers;
 using System.Windows.Forms;
 using Convert = System.Convert;
 using File = System.IO.File;
-using MiraLin.BusinessLogic;
-using MiraLin.Models;
 
 namespace MiraLin
 {

@@ -26,7 +26,6 @@ using DevExpress.XtraBars;
 using MiraLin.UserControls;
 using MelvinixAccount;
 using MelvinixFinance;
-using MiraLin.Helpers;
 
 namespace MiraLin
 {

@@ -27,7 +27,7 @@ using static MelvinixDataLib.InventoryDLLINQ;
 using MelvinixFAC;
 using MelvinixFAC.Classes;
 using MelvinixLabel;
-using Inventories;
+using static MiraLin.Inventories;
 
 namespace MiraLin
 {

@@ -5,7 +5,6 @@ using System.Management;
 using System.Net.Mail;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraPrinting.Drawing;
 using MiraLin;
 using MelvinixDataLib;
 using MelvinixPrinting.Classes;

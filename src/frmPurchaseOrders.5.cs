@@ -12,7 +12,6 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraPrinting.InternalItems;
 using MiraLin.Classes;
 using MelvinixDataLib;
 using Microsoft.SqlServer.Server;

@@ -5,7 +5,6 @@
  */
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using DevExpress.XtraRichEdit.API.Word;
 
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;

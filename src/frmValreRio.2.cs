@@ -6,7 +6,6 @@
  */
 using DevExpress.Data;
 using DevExpress.XtraCharts;
-using DevExpress.XtraGrid.Blending;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;

@@ -1,6 +1,5 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraSpreadsheet;
-using DevExpress.XtraSpreadsheet.Model;
 using System.IO;
 
 namespace MiraLin

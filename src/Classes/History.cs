@@ -1,4 +1,3 @@
-using DevExpress.XtraPrinting.Native;
 using MelvinixDataLib;
 using System;
 using System.Collections.Generic;

@@ -8,7 +8,7 @@ using System.Threading.Tasks;
 
 namespace MiraLin.Classes
 {
-    public static class LookupLists
+    public static partial class LookupLists
     {
         #region Classes
         public class CustList

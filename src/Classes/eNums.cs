@@ -22,7 +22,7 @@ namespace MiraLin.Classes
             Support,
             CustomerDocs,
             FirearmsGuardian,
-            FATriggerMail, None
+            FATriggerMail, None, Statement_for_Period
         }
 
         public enum PdfViewType

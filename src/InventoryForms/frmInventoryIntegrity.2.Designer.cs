@@ -7,7 +7,6 @@ using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.Designer;
 using MelvinixInventoryMan.InventoryForms.Dashboard;
 using System.Drawing;
 using static MelvinixDataLib.InventoryDLLINQ;

@@ -22,6 +22,13 @@ namespace MiraLin
         [Column(IsPrimaryKey = true, IsDbGenerated = true)] public int ID { get; set; }
         [Column] public string CustomerNumber { get; set; }
         [Column] public DateTime? CommDate { get; set; }
+        [Column] public string TelCellNumber { get; set; }
+        [Column] public string EmailAddress { get; set; }
+        [Column] public bool TypeSMS { get; set; }
+        [Column] public bool TypeMAIL { get; set; }
+        [Column] public string Subject { get; set; }
+        [Column] public string Message { get; set; }
+        [Column] public string Sender { get; set; }
     }
 
     [Table(Name = "dbo.SupplierCommunication")]
@@ -30,6 +37,13 @@ namespace MiraLin
         [Column(IsPrimaryKey = true, IsDbGenerated = true)] public int ID { get; set; }
         [Column] public string SupplierNumber { get; set; }
         [Column] public DateTime? CommDate { get; set; }
+        [Column] public string TelCellNumber { get; set; }
+        [Column] public string EmailAddress { get; set; }
+        [Column] public bool TypeSMS { get; set; }
+        [Column] public bool TypeMAIL { get; set; }
+        [Column] public string Subject { get; set; }
+        [Column] public string Message { get; set; }
+        [Column] public string Sender { get; set; }
     }
 
     [Table(Name = "dbo.ToDoTable")]

@@ -127,7 +127,7 @@ namespace MiraLin
                 // Sales on invoices dated on or after the GRV date (cancelled invoices left out).
                 var sold = (from l in InvoiceLinesOf(db, isAlias, isAlias ? alias : part)
                             join hd in db.InvoiceHeaders on l.InvoiceNumber equals hd.InvoiceNumber
-                            where hd.InvoiceDate >= GRVDate && hd.Cancelled != true
+                            where hd.InvoiceDate >= GRVDate && (hd.Cancelled == null || hd.Cancelled == false)
                             select new { l.Quantity, l.Total }).ToList();
                 double soldQty = sold.Sum(x => x.Quantity ?? 0);
                 double soldValue = sold.Sum(x => x.Total ?? 0);
@@ -218,7 +218,7 @@ namespace MiraLin
                             IsLicensed = inv != null && !string.IsNullOrEmpty(inv.FAType),
                             LastInvoiceDate = (from l in InvoiceLinesOf(db, c.IsAlias, code)
                                                join hd in db.InvoiceHeaders on l.InvoiceNumber equals hd.InvoiceNumber
-                                               where hd.Cancelled != true
+                                               where (hd.Cancelled == null || hd.Cancelled == false)
                                                select hd.InvoiceDate).ToList().Max(),
                             LastIBTDate = (from l in IBTLinesOf(db, c.IsAlias, code)
                                            join hd in db.TransfersIBTHeaders on l.IBTNumber equals hd.IBTNumber

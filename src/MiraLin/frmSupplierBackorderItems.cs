@@ -22,9 +22,9 @@ namespace MiraLin
         public string SupplierName { get; set; } = "";
 
         internal readonly Label lblSupplier = new Label();
-        internal readonly DataGridView gridBOLines = new DataGridView();
+        public readonly DataGridView gridBOLines = new DataGridView();
         internal readonly CheckBox chkAll = new CheckBox();
-        internal readonly Button btnOK = new Button();
+        public readonly Button btnOK = new Button();
         internal readonly Button btnCancel = new Button();
 
         public frmSupplierBackorderItems()

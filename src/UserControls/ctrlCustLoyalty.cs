@@ -5,7 +5,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using melvinix;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.Layout.Events;
 namespace MiraLin.UserControls
 {
     public partial class ctrlCustLoyalty : DevExpress.XtraEditors.XtraUserControl

@@ -1,3 +1,4 @@
+using System;
 using System.Data.Linq.Mapping;
 
 namespace MelvinixDataLib
@@ -43,5 +44,35 @@ namespace MelvinixDataLib
         [Column] public bool AllowLoyalty { get; set; }
         [Column] public bool LegalActionTaken { get; set; }
         [Column] public string PINQuestion { get; set; }
+        [Column] public string AccountHolder { get; set; }
+        [Column] public string AccountType { get; set; }
+        [Column] public bool AllowMarketing { get; set; }
+        [Column] public string Bank { get; set; }
+        [Column] public string BankAccountNumber { get; set; }
+        [Column] public string BranchCode { get; set; }
+        [Column] public bool ChargeInterest { get; set; }
+        [Column] public string City { get; set; }
+        [Column] public string CreateDate { get; set; }
+        [Column] public bool EMNotify { get; set; }
+        [Column] public bool EnforceCreditLimit { get; set; }
+        [Column] public DateTime? InterestDate { get; set; }
+        [Column] public bool? IsActive { get; set; }
+        [Column] public bool IsBranch { get; set; }
+        [Column] public double? LastCrAmount { get; set; }
+        [Column] public double? LegalActionAmount { get; set; }
+        [Column] public DateTime? LegalActionDate { get; set; }
+        [Column] public string LegalActionStatus { get; set; }
+        [Column] public DateTime? LegalDocExpiryDate { get; set; }
+        [Column] public bool LegalDocsRequired { get; set; }
+        [Column] public int? PaymentTerms { get; set; }
+        [Column] public bool PrintProformaSerials { get; set; }
+        [Column] public bool PrintStatement { get; set; }
+        [Column] public string Province { get; set; }
+        [Column] public bool SMSNotify { get; set; }
+        [Column] public string Salesman { get; set; }
+        [Column] public int? SettlementTerms { get; set; }
+        [Column] public string SignPIN { get; set; }
+        [Column] public string StatementStatus { get; set; }
+        [Column] public string Suburb { get; set; }
     }
 }

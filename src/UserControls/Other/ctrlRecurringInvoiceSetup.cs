@@ -118,11 +118,14 @@ namespace MiraLin.UserControls.Other
                 XtraMessageBox.Show("Please select the invoice to repeat.", "Recurring Invoices", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
-            var frm = new frmInvoiceN();
-            frm.IType = frmInvoiceN.InvoiceType.RecurringInvoice;
-            frm.sCustomerNumber = txtCustomerNumber.Text.Trim();
-            frm.RecurringInvoiceNumber = t.InvoiceNumber;
-            frm.Show();
+            try
+            {
+                RecurringInvoiceForm.Create(txtCustomerNumber.Text.Trim(), t.InvoiceNumber).Show();
+            }
+            catch (InvalidOperationException ex)
+            {
+                XtraMessageBox.Show(ex.Message, "Recurring Invoices", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            }
         }
 
         private void InitializeComponent()
@@ -198,6 +201,33 @@ namespace MiraLin.UserControls.Other
             this.Name = "ctrlRecurringInvoiceSetup";
             this.Size = new System.Drawing.Size(1004, 619);
             this.ResumeLayout(false);
+        }
+    }
+}
+
+namespace MiraLin
+{
+    /// <summary>
+    /// Opens a new invoice that repeats an earlier one of the customer. The invoice screen's own
+    /// part sets the factory, so the set-up panel builds without the invoice screen.
+    /// </summary>
+    public static partial class RecurringInvoiceForm
+    {
+        private static Func<string, string, Form> factory;
+
+        private static bool SetFactory(Func<string, string, Form> create)
+        {
+            factory = create;
+            return true;
+        }
+
+        public static Form Create(string customerNumber, string recurringInvoiceNumber)
+        {
+            if (factory == null)
+            {
+                throw new InvalidOperationException("The Recurring Invoice screen is not available.");
+            }
+            return factory(customerNumber, recurringInvoiceNumber);
         }
     }
 }

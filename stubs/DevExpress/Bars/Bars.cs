@@ -555,7 +555,7 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>A panel shown as a drop-down under a point.</summary>
-    public class PopupControlContainer : Panel
+    public class PopupControlContainer : Panel, ISupportInitialize
     {
         ToolStripDropDown dropDown;
         public PopupControlContainer() { Visible = false; }
@@ -587,5 +587,7 @@ namespace DevExpress.XtraBars
             Popup?.Invoke(this, EventArgs.Empty);
         }
         public void HidePopup() { if (dropDown != null && !dropDown.IsDisposed && dropDown.Visible) dropDown.Close(); }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 }

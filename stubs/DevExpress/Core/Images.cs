@@ -73,6 +73,7 @@ namespace DevExpress.Utils
         public SvgImageCollection() { }
         public SvgImageCollection(IContainer container) { container?.Add(this); }
         public Size ImageSize { get; set; } = new Size(16, 16);
+        public void Add(Svg.SvgImage image) { list.Add(image); }
         public void Add(string key, Svg.SvgImage image) { images[key] = image; list.Add(image); }
         public void Add(string key, string uri) { Add(key, new Svg.SvgImage()); }
         public Svg.SvgImage this[string key] => images.TryGetValue(key, out var i) ? i : null;

@@ -1,0 +1,27 @@
+/*
+ * A plain window for a list/filter panel (the purchase order, GRV and CCV lists of
+ * UserControls/Filters), which are user controls and need a host to open from the main window.
+ */
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+
+namespace MiraLin
+{
+    public class frmFilterHost : XtraForm
+    {
+        /// <summary>The panel shown, docked to fill the window.</summary>
+        public Control Panel { get; private set; }
+
+        public frmFilterHost(string caption, Control panel)
+        {
+            Text = caption;
+            Name = "frmFilterHost";
+            ClientSize = new Size(1100, 650);
+            StartPosition = FormStartPosition.CenterScreen;
+            Panel = panel;
+            panel.Dock = DockStyle.Fill;
+            Controls.Add(panel);
+        }
+    }
+}

@@ -1,0 +1,291 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Windows.Forms;
+using MelvinixDataLib;
+using Xunit;
+
+namespace MiraLin.Tests
+{
+    /// <summary>
+    /// Issue 15, purchasing and receiving, through the classes the screens call: the CCV and GRV
+    /// lists of the filter panels, an IBT brought onto a purchase order, the orders a new GRV can
+    /// receive, alias stock inside a document's transaction, and import costs booked on a GRV.
+    /// Each test makes its own supplier, items and documents under fresh codes.
+    /// </summary>
+    public class PurchasingTests
+    {
+        static string NewCode(string Prefix) { return Prefix + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper(); }
+
+        static void Exec(string sql, params object[] args)
+        {
+            using (MelvinixDataContext db = new MelvinixDataContext())
+                db.ExecuteCommand(sql, args);
+        }
+
+        static string AddSupplier(bool IsBranch = false)
+        {
+            string supp = NewCode("S");
+            Exec("INSERT INTO Supplier (SupplierNumber, SupplierName, IsBranch) VALUES ({0}, {1}, {2})", supp, "Supplier " + supp, IsBranch);
+            return supp;
+        }
+
+        static string AddItem()
+        {
+            string item = NewCode("P");
+            Exec("INSERT INTO Inventory (PartNumber, Description, Barcode, InventoryGroup, InventoryType, InventoryCategory, OnHandQty, ConsOHQty, OnOrderQty, LastReceivedCost, UnitPrice, WebActive) " +
+                 "VALUES ({0}, {1}, {2}, '', 'GEN', '', 0, 0, 0, 10, 20, 0)", item, "Test item " + item, "B" + item);
+            return item;
+        }
+
+        static void AddGRV(string GRVNumber, string Supplier, DateTime Date, string Item, double Qty, double Total)
+        {
+            Exec("INSERT INTO GRVHeader (GRVNumber, SupplierNumber, SupplierName, DeliveryDate, OrderNumber, Exclusive, Inclusive, [User]) VALUES ({0}, {1}, {2}, {3}, '', {4}, {5}, 'test')",
+                 GRVNumber, Supplier, "Supplier " + Supplier, Date, Total, Total * 1.15);
+            Exec("INSERT INTO GRVLine (GRVNumber, PartNumber, Description, InventoryType, Qty, Price, Total, DiscountedTotal, IsAlias) VALUES ({0}, {1}, 'line', 'GEN', {2}, {3}, {4}, {4}, 0)",
+                 GRVNumber, Item, Qty, Total / Qty, Total);
+        }
+
+        [Fact]
+        public void TheCCVListShowsOneSuppliersClaimsOfThePeriod()
+        {
+            string supp = AddSupplier(), other = AddSupplier();
+            string inRange = NewCode("CCV"), tooOld = NewCode("CCV"), otherSupp = NewCode("CCV");
+            Exec("INSERT INTO CCVHeader (CCVNumber, SupplierNumber, SupplierName, CCVDate, CCVType, Inclusive, DISPNotePrinted, TransactionClosed, Processed) VALUES ({0}, {1}, 'A', {2}, 'Stock Return', 115, 1, 1, 0)",
+                 inRange, supp, DateTime.Today.AddDays(-1));
+            Exec("INSERT INTO CCVHeader (CCVNumber, SupplierNumber, SupplierName, CCVDate, Inclusive) VALUES ({0}, {1}, 'A', {2}, 10)", tooOld, supp, DateTime.Today.AddDays(-40));
+            Exec("INSERT INTO CCVHeader (CCVNumber, SupplierNumber, SupplierName, CCVDate, Inclusive) VALUES ({0}, {1}, 'B', {2}, 10)", otherSupp, other, DateTime.Today.AddDays(-1));
+
+            List<Inventories.CCVFilterItem> list = Inventories.GetCCVFilterData(DateTime.Today.AddDays(-7), DateTime.Today.AddDays(1), true, false, supp);
+
+            Inventories.CCVFilterItem ccv = Assert.Single(list);
+            Assert.Equal(inRange, ccv.CCVNumber.Trim());
+            Assert.Equal(115, ccv.Inclusive);
+            // As the CCV screen reads it: a printed dispatch note means cancelled.
+            Assert.True(ccv.Cancelled);
+            Assert.True(ccv.Closed);
+            Assert.Equal(2, Inventories.GetCCVFilterData(DateTime.Today, DateTime.Today, false, false, supp).Count);
+        }
+
+        [Fact]
+        public void TheGRVReportCountsWhatWasSoldAndReturnedSinceTheGRV()
+        {
+            string supp = AddSupplier(), item = AddItem(), grv = NewCode("GRV"), inv = NewCode("INV"), oldInv = NewCode("INV"), ccv = NewCode("CCV");
+            AddGRV(grv, supp, DateTime.Today.AddDays(-5), item, 10, 100);
+            // 4 sold after the GRV, 3 sold before it (not counted), 1 sent back on a CCV against it.
+            Exec("INSERT INTO InvoiceHeader (InvoiceNumber, InvoiceDate) VALUES ({0}, {1})", inv, DateTime.Today.AddDays(-2));
+            Exec("INSERT INTO InvoiceLine (InvoiceNumber, PartNumber, Quantity, Total, IsAlias) VALUES ({0}, {1}, 4, 80, 0)", inv, item);
+            Exec("INSERT INTO InvoiceHeader (InvoiceNumber, InvoiceDate) VALUES ({0}, {1})", oldInv, DateTime.Today.AddDays(-9));
+            Exec("INSERT INTO InvoiceLine (InvoiceNumber, PartNumber, Quantity, Total, IsAlias) VALUES ({0}, {1}, 3, 60, 0)", oldInv, item);
+            Exec("INSERT INTO CCVHeader (CCVNumber, SupplierNumber, GRVNumber, CCVDate) VALUES ({0}, {1}, {2}, {3})", ccv, supp, grv, DateTime.Today);
+            Exec("INSERT INTO CCVLine (CCVNumber, PartNumber, Quantity, Total, IsAlias) VALUES ({0}, {1}, 1, 10, 0)", ccv, item);
+
+            List<Inventories.GRVFilterItem> list = Inventories.GetGRVFilterData(DateTime.Today.AddDays(-7), DateTime.Today, true, false, supp, true, Inventories.GRVFilterOptions.All, false);
+
+            Inventories.GRVFilterItem g = Assert.Single(list);
+            Inventories.GRVCalcItem line = Assert.Single(Assert.Single(g.FilterItems).ItemsDetail);
+            Assert.Equal(4, line.SalesQty);
+            Assert.Equal(1, line.CCVQty);
+            Assert.Equal(5, line.OnHandQty);
+            Assert.Equal(40, line.SalesPerc);
+            Assert.Equal(40, g.TotalSalesPerc);
+
+            // The returns export keeps the items with stock left, costed at the GRV's unit cost.
+            Inventories.GRVExportItem left = Assert.Single(Inventories.GetGRVExportReport(list, false, true));
+            Assert.Equal(50, left.TotalReturnCost);
+            // Without detail loaded, the export works it out itself.
+            List<Inventories.GRVFilterItem> plain = Inventories.GetGRVFilterData(DateTime.Today.AddDays(-7), DateTime.Today, true, false, supp, false, Inventories.GRVFilterOptions.All, false);
+            Assert.Equal(4, Assert.Single(Inventories.GetGRVExportReport(plain, false, false)).SalesQty);
+        }
+
+        [Fact]
+        public void TheBranchOptionSplitsBranchSuppliersFromTheOthers()
+        {
+            string branch = AddSupplier(true), item = AddItem(), grv = NewCode("GRV");
+            AddGRV(grv, branch, DateTime.Today, item, 2, 20);
+
+            Assert.Empty(Inventories.GetGRVFilterData(DateTime.Today.AddDays(-1), DateTime.Today.AddDays(1), true, false, branch, false, Inventories.GRVFilterOptions.NonBranches, false));
+            Assert.Single(Inventories.GetGRVFilterData(DateTime.Today.AddDays(-1), DateTime.Today.AddDays(1), true, false, branch, false, Inventories.GRVFilterOptions.Branches, false));
+            Assert.False(Inventories.IsSupplierAllowIncrementalPayments(branch));
+            Exec("INSERT INTO SuppIncrementalPaymentsHeader (SupplierNumber) VALUES ({0})", branch);
+            Assert.True(Inventories.IsSupplierAllowIncrementalPayments(branch));
+        }
+
+        [Fact]
+        public void AnIBTIsMatchedToLocalItemsForAPurchaseOrder()
+        {
+            string item = AddItem(), ibt = NewCode("IBT"), cancelled = NewCode("IBT");
+            Exec("INSERT INTO TransfersIBTHeader (IBTNumber, IBTDate, TransactionCancelled) VALUES ({0}, {1}, 0)", ibt, DateTime.Today);
+            Exec("INSERT INTO TransfersIBTLines (IBTNumber, PartNumber, Description, OHTransQty, ConsTransQty, UnitCost, TAX, Warehouse, IsAlias) VALUES ({0}, {1}, 'known', 3, 0, 12.5, 15, 'WHX', 0)", ibt, item);
+            Exec("INSERT INTO TransfersIBTLines (IBTNumber, PartNumber, Description, OHTransQty, UnitCost, TAX, Warehouse, IsAlias) VALUES ({0}, 'NOSUCHITEM', 'unknown', 1, 5, 15, 'WHX', 0)", ibt);
+            Exec("INSERT INTO TransfersIBTHeader (IBTNumber, IBTDate, TransactionCancelled) VALUES ({0}, {1}, 1)", cancelled, DateTime.Today);
+
+            List<Inventories.IBTToPO> lines = SupplierDocuments.frmImportIBT.LoadIBTLines(ibt, "MAIN");
+
+            Assert.Equal(2, lines.Count);
+            Assert.True(lines[0].ItemFound);
+            Assert.Equal(item, lines[0].LocalItemCode);
+            Assert.Equal(3, lines[0].Qty);
+            Assert.Equal(12.5, lines[0].Cost);
+            Assert.Equal("MAIN", lines[0].Warehouse);
+            Assert.False(lines[1].ItemFound);
+            Assert.Null(SupplierDocuments.frmImportIBT.LoadIBTLines(cancelled, "MAIN"));
+            Assert.Null(SupplierDocuments.frmImportIBT.LoadIBTLines(NewCode("IBT"), "MAIN"));
+        }
+
+        [Fact]
+        public void BackOrderLinesTickedGoOnTheOrder()
+        {
+            var lines = new List<InventoryBackOrderLine>
+            {
+                new InventoryBackOrderLine { BONumber = "BO1", PartNumber = "P1", Description = "one", RequiredQty = 2 },
+                new InventoryBackOrderLine { BONumber = "BO2", PartNumber = "P2", Description = "two", RequiredQty = 3 }
+            };
+            using (var frm = new frmSupplierBackorderItems { BOLinesNO = lines, SupplierName = "Acme" })
+            {
+                List<string> boxes = new List<string>();
+                var timer = new Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                        if (open != frm && open.Modal) { boxes.Add(open.Text); open.Close(); }
+                };
+                frm.Show();
+                timer.Start();
+                // Nothing ticked: the form says so and stays open.
+                frm.btnOK.PerformClick();
+                Assert.Single(boxes);
+                Assert.NotEqual(DialogResult.OK, frm.DialogResult);
+                frm.gridBOLines.Rows[1].Cells["colOrder"].Value = true;
+                frm.btnOK.PerformClick();
+                timer.Stop();
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+                Assert.Equal("P2", Assert.Single(frm.BOLinesToOrder).PartNumber);
+            }
+        }
+
+        /// <summary>Answers the prompt windows as a user would: the reason box gets answer (or is cancelled when null), message boxes are closed.</summary>
+        static List<string> Answering(Func<string> ask, string answer, out string result)
+        {
+            List<string> seen = new List<string>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!open.Modal) continue;
+                    seen.Add(open.Text);
+                    ComboBox reason = open.Controls.OfType<ComboBox>().FirstOrDefault();
+                    if (reason != null && answer != null)
+                    {
+                        reason.Text = answer;
+                        open.DialogResult = DialogResult.OK;
+                    }
+                    else open.Close();
+                }
+            };
+            timer.Start();
+            result = ask();
+            timer.Stop();
+            return seen;
+        }
+
+        [Fact]
+        public void AnOverReceiveNeedsASupervisorAndAReason()
+        {
+            string result;
+            // The supervisor cancels: not approved, and the user is told why.
+            Answering(() => SupervisorPrompt.Ask(null, "Stock at Zero Cost", "The GRV was not approved and not saved."), null, out result);
+            Assert.Null(result);
+            // A reason picked is handed back; an empty one is refused.
+            Answering(() => ReasonPrompt.Ask(null, "Stock at Zero Cost", new[] { "Free stock", "Sample" }, "A reason is needed."), "Sample", out result);
+            Assert.Equal("Sample", result);
+            List<string> seen = Answering(() => ReasonPrompt.Ask(null, "Stock at Zero Cost", new[] { "Free stock" }, "A reason is needed."), null, out result);
+            Assert.Null(result);
+            Assert.Equal(2, seen.Count);
+        }
+
+        [Fact]
+        public void ANewGRVOffersOnlyTheOrdersThatCanStillBeReceived()
+        {
+            string supp = AddSupplier(), open = NewCode("PO"), done = NewCode("PO"), cancelled = NewCode("PO");
+            Exec("INSERT INTO OrderHeader (OrderNumber, SupplierNumber, OrderDate, Completed, Cancelled, Inclusive) VALUES ({0}, {1}, {2}, 0, 0, 50)", open, supp, DateTime.Today);
+            Exec("INSERT INTO OrderHeader (OrderNumber, SupplierNumber, OrderDate, Completed, Cancelled, Inclusive) VALUES ({0}, {1}, {2}, 1, 0, 50)", done, supp, DateTime.Today);
+            Exec("INSERT INTO OrderHeader (OrderNumber, SupplierNumber, OrderDate, Completed, Cancelled, Inclusive) VALUES ({0}, {1}, {2}, 0, 1, 50)", cancelled, supp, DateTime.Today);
+
+            var orders = UserControls.Other.ctrlGRVPOPick.GetOpenOrders(supp);
+
+            Assert.Equal(open, Assert.Single(orders).OrderNumber);
+        }
+
+        [Fact]
+        public void AliasOnOrderMovesOnlyWhenTheOrderCommits()
+        {
+            string alias = NewCode("AL");
+            Exec("INSERT INTO InventoryAlias (Alias, PartNumber, OnOrderQty, OnHandQty, ConsOnHandQty) VALUES ({0}, 'X', 0, 0, 0)", alias);
+            Func<double> onOrder = () => { using (MelvinixDataContext db = new MelvinixDataContext()) return db.InventoryAlias.Where(x => x.Alias == alias).Select(x => x.OnOrderQty).First(); };
+
+            using (MelvinixDataContext db = new MelvinixDataContext())
+                Assert.Throws<InvalidOperationException>(() => SharedTransaction.Run(db, conn =>
+                {
+                    Inventories.UpdateAliasOnOrder(alias, 3, conn);
+                    throw new InvalidOperationException("save failed");
+                }));
+            Assert.Equal(0, onOrder());
+
+            using (MelvinixDataContext db = new MelvinixDataContext())
+                SharedTransaction.Run(db, conn => Inventories.UpdateAliasOnOrder(alias, 3, conn));
+            Assert.Equal(3, onOrder());
+        }
+
+        [Fact]
+        public void ImportCostsAreBookedOnTheAgentsAccountAndMarkTheGRV()
+        {
+            string supp = AddSupplier(), agent = AddSupplier(), item = AddItem(), grv = NewCode("GRV");
+            AddGRV(grv, supp, DateTime.Today, item, 1, 1000);
+            melvinix.PubClass.PUserName = "test";
+
+            Form frm = AppForms.Require<AppForms.ImportCostFactory>(AppForms.ImportCost, "Import Cost").Invoke(true, 1, 0, grv, "", DateTime.Today.ToShortDateString(), 1000);
+            var costs = (melvinix.frmImportCost)frm;
+            List<string> boxes = new List<string>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                    if (open != frm && open.Modal)
+                    {
+                        boxes.Add(open.Text);
+                        open.Close();
+                    }
+            };
+            frm.Show();
+            DataGridView grid = costs.gridCosts;
+            // Saving with nothing entered is refused.
+            timer.Start();
+            costs.btnSave.PerformClick();
+            Application.DoEvents();
+            Assert.True(frm.Visible);
+            int row = grid.Rows.Add();
+            grid.Rows[row].Cells["colSupplier"].Value = agent;
+            grid.Rows[row].Cells["colInvNo"].Value = "CLR-1";
+            grid.Rows[row].Cells["colInvDate"].Value = DateTime.Today;
+            grid.Rows[row].Cells["colDueDate"].Value = DateTime.Today;
+            grid.Rows[row].Cells["colExcl"].Value = 200d;
+            grid.Rows[row].Cells["colVAT"].Value = 30d;
+            costs.btnSave.PerformClick();
+            timer.Stop();
+
+            Assert.Equal(2, boxes.Count);
+            using (MelvinixDataContext db = new MelvinixDataContext())
+            {
+                AccountsPayable ap = Assert.Single(db.AccountsPayables.Where(x => x.GRVNumber == grv));
+                Assert.True(ap.IsImportCost);
+                Assert.Equal(agent, ap.SupplierNumber.Trim());
+                Assert.Equal(230m, ap.SupInvTotal);
+                Assert.Equal(-230d, db.SupplierJournals.Where(x => x.Supplier == agent).Sum(x => x.Amount ?? 0));
+                Assert.True(db.GRVHeaders.First(x => x.GRVNumber == grv).ImportCostsDone);
+            }
+        }
+    }
+}
