@@ -45,7 +45,8 @@ CREATE TABLE [dbo].[AuditTrailTA] (
     [Reason] nvarchar(255) NULL,
     [UserName] nvarchar(255) NULL,
     [FunctionType] nvarchar(255) NULL,
-    [Reference] nvarchar(255) NULL
+    [Reference] nvarchar(255) NULL,
+    [Description] nvarchar(max) NULL
 );
 CREATE TABLE [dbo].[CashDisb] (
     [DisbAmount] float NULL,
@@ -422,7 +423,31 @@ CREATE TABLE [dbo].[Customer] (
     [BalanceLast10] float NULL,
     [BalanceLast11] float NULL,
     [BalanceLast12] float NULL,
-    [CurrentBalance] float NOT NULL DEFAULT 0
+    [CurrentBalance] float NOT NULL DEFAULT 0,
+    [SalesThis01] float NULL,
+    [SalesThis02] float NULL,
+    [SalesThis03] float NULL,
+    [SalesThis04] float NULL,
+    [SalesThis05] float NULL,
+    [SalesThis06] float NULL,
+    [SalesThis07] float NULL,
+    [SalesThis08] float NULL,
+    [SalesThis09] float NULL,
+    [SalesThis10] float NULL,
+    [SalesThis11] float NULL,
+    [SalesThis12] float NULL,
+    [SalesLast01] float NULL,
+    [SalesLast02] float NULL,
+    [SalesLast03] float NULL,
+    [SalesLast04] float NULL,
+    [SalesLast05] float NULL,
+    [SalesLast06] float NULL,
+    [SalesLast07] float NULL,
+    [SalesLast08] float NULL,
+    [SalesLast09] float NULL,
+    [SalesLast10] float NULL,
+    [SalesLast11] float NULL,
+    [SalesLast12] float NULL
 );
 CREATE TABLE [dbo].[CustomerCommunication] (
     [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -1864,17 +1889,39 @@ CREATE TABLE [dbo].[SupplierCommunication] (
 CREATE TABLE [dbo].[SupplierDebitNoteHeader] (
     [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [DebitNoteDate] nvarchar(255) NULL,
-    [SupplierNumber] nvarchar(255) NULL
+    [SupplierNumber] nvarchar(255) NULL,
+    [DebitNoteNumber] nvarchar(255) NULL,
+    [Reference] nvarchar(255) NULL,
+    [ByUser] nvarchar(255) NULL,
+    [Exclusive] float NULL,
+    [VAT] float NULL,
+    [Inclusive] float NULL,
+    [Closed] bit NOT NULL DEFAULT 0
 );
 CREATE TABLE [dbo].[SupplierInvoiceHeader] (
     [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [InvoiceDate] nvarchar(255) NULL,
-    [SupplierNumber] nvarchar(255) NULL
+    [SupplierNumber] nvarchar(255) NULL,
+    [SupplierInvoiceNumber] nvarchar(255) NULL,
+    [GRVNumber] nvarchar(255) NULL,
+    [Reference] nvarchar(255) NULL,
+    [ByUser] nvarchar(255) NULL,
+    [Exclusive] float NULL,
+    [VAT] float NULL,
+    [Inclusive] float NULL,
+    [Closed] bit NOT NULL DEFAULT 0,
+    [Paid] bit NOT NULL DEFAULT 0
 );
 CREATE TABLE [dbo].[SupplierInvoiceLines] (
     [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [PartNumber] nvarchar(255) NULL,
-    [WareHouse] nvarchar(255) NULL
+    [WareHouse] nvarchar(255) NULL,
+    [SupplierInvoiceNumber] nvarchar(255) NULL,
+    [SupplierNumber] nvarchar(255) NULL,
+    [Description] nvarchar(255) NULL,
+    [Quantity] float NULL,
+    [UnitCost] float NULL,
+    [LineTotal] float NULL
 );
 CREATE TABLE [dbo].[SupplierJournal] (
     [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -2384,3 +2431,5 @@ CREATE TABLE [dbo].[MailSetting] (
     [SettingName] nvarchar(100) NOT NULL PRIMARY KEY,
     [SettingValue] nvarchar(max) NULL
 );
+-- Sales: vehicle details captured on an invoice by ctrlVehicleInfo.
+CREATE TABLE [dbo].[InvoiceVehicleInfo] ([InvoiceNumber] nvarchar(50) NOT NULL PRIMARY KEY, [RegNo] nvarchar(20), [Make] nvarchar(50), [Model] nvarchar(50), [Milage] nvarchar(20), [Phone] nvarchar(30), [EMail] nvarchar(100));

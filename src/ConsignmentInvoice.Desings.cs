@@ -263,7 +263,7 @@ namespace MiraLin
 
 
                 double dQty = CSH.TransQty;
-                double dVat = CSH.UnitCostPrice;
+                double dVat = CSH.UnitCostPrice ?? 0;
                 double dTot = CSH.TransTotal;
 
 

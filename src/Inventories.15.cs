@@ -23,7 +23,7 @@ namespace MiraLin
                 var query = from T in db.CCVLines
                            join B in db.CCVHeaders on T.CCVNumber equals B.CCVNumber
                            where T.PartNumber == Partnumber && B.CCVDate >= FromDate && B.TransactionClosed == true && B.DISPNotePrinted == false
-                           select new ItemAnalysis { TransType = "CCV", TransDate = (DateTime)B.CCVDate, TransNo = T.CCVNumber, CustSuppNo = B.SupplierNumber, Consignment = (bool)B.IsConsignment, PartNumber = T.PartNumber, Description = T.Description, Division = T.WareHouse.Trim(), Qty1 = T.Quantity, Qty2 = 0, Qty3 = 0, OHQty = 0, ConsOHQty = 0 };
+                           select new ItemAnalysis { TransType = "CCV", TransDate = (DateTime)B.CCVDate, TransNo = T.CCVNumber, CustSuppNo = B.SupplierNumber, Consignment = (bool)B.IsConsignment, PartNumber = T.PartNumber, Description = T.Description, Division = T.WareHouse.Trim(), Qty1 = T.Quantity ?? 0, Qty2 = 0, Qty3 = 0, OHQty = 0, ConsOHQty = 0 };
 
 
                 // The query runs here, inside the using block; enumerating it after the context is
@@ -48,7 +48,7 @@ namespace MiraLin
                 var query = from T in db.CCVLines
                            join B in db.CCVHeaders on T.CCVNumber equals B.CCVNumber
                            where T.PartNumber == Partnumber && B.CCVDate >= FromDate && B.TransactionClosed == true && B.DISPNotePrinted == false
-                           select new ItemAnalysis { TransType = "CCV", TransDate = (DateTime)B.CCVDate, TransNo = T.CCVNumber, CustSuppNo = B.SupplierNumber, Consignment = (bool)B.IsConsignment, PartNumber = T.PartNumber, Description = T.Description, Division = T.WareHouse.Trim(), Qty1 = T.Quantity, Qty2 = 0, Qty3 = 0, OHQty = 0, ConsOHQty = 0 };
+                           select new ItemAnalysis { TransType = "CCV", TransDate = (DateTime)B.CCVDate, TransNo = T.CCVNumber, CustSuppNo = B.SupplierNumber, Consignment = (bool)B.IsConsignment, PartNumber = T.PartNumber, Description = T.Description, Division = T.WareHouse.Trim(), Qty1 = T.Quantity ?? 0, Qty2 = 0, Qty3 = 0, OHQty = 0, ConsOHQty = 0 };
 
 
                 model = query.ToList();

@@ -23,7 +23,7 @@ namespace MiraLin
         }
         public enum InvoiceTypePayment
         {
-            Cash, Account, Terms, WebAccount, GCSale, Deposit, ProFormaInvoice, Invoice = Cash, GiftCard = GCSale, payCredit
+            Cash, Account, Terms, WebAccount, GCSale, Deposit, ProFormaInvoice, Invoice = Cash, GiftCard = GCSale, payCredit, Unknown, CashOnly
         }
         public enum PaymentFrom
         {

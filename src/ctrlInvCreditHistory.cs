@@ -8,7 +8,6 @@ using DevExpress .XtraRichEdit ;
 using System ;
 using System .Data ;
 using System .Drawing ;
-using System .Printing ;
 using System .Windows .Forms ;
 using DevExpress .XtraGrid ;
 using DevExpress .XtraGrid .Columns ;

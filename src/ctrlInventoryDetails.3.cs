@@ -213,7 +213,7 @@ namespace MiraLin
                 // SubmitChanges writes all three.
                 invItem.UnitPrice = new double?(sellingPrice2);
                 invItem.SellingChanged = true;
-                invItem.LastActionDate = new DateTime?(DateTime.Now);
+                invItem.LastActionDate = DateTime.Now;
                 this.db.SubmitChanges();
 
                 this.Loging.Log(DateTime.Now, PubClass.PUserName,

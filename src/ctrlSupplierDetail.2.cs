@@ -15,7 +15,6 @@ using DevExpress.XtraGrid.Views.Base;
 using System.Linq.Expressions;
 using MiraLin.Classes;
 using System.Net.Mail;
-using FeroxProcs;
 using DevExpress.Spreadsheet;
 using melvinix;
 using MelvinixReports;

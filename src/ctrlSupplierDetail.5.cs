@@ -1,7 +1,6 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.Utils;
-using FeroxDataAccess;
 using System.Transactions;
 using MelvinixLegallyArmed;
 

@@ -185,7 +185,6 @@ namespace MiraLin
             View.OptionsView.ShowGroupPanel = false;
             View.Columns.AddRange(Columns);
             g.MainView = View;
-            g.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { View });
             g.DataSource = Source;
             g.Dock = DockStyle.Fill;
             return g;

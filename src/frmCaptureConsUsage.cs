@@ -8,7 +8,6 @@ using System.Linq;
 using System.Windows.Forms;
 using melvinix;
 using MiraLin;
-using MiraLin.BasicForms;
 using MiraLin.UserControls;
 using MelvinixDataLib;
 using MelvinixPrinting;

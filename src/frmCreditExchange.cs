@@ -22,7 +22,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Data.SqlTypes;
 using MelvinixDataLib;
-using static MelvinixDataLib.Debtors;
 using DevExpress.XtraReports.UI;
 using static MelvinixDataLib.InventoryDLLINQ;
 using static MelvinixDataLib.TransactionsDLLinq;

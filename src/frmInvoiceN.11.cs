@@ -256,7 +256,7 @@ namespace MiraLin
                     // zero, that percentage is first taken off the total. Example: total 10,000,
                     // fee 5, deposit 10 gives (10,000 − 500) × 0.10 = 950.00; without the fee line
                     // the same figures give 1,000.00.
-                    var MinDeposit = Math.Round(((isFinanced && ProcOps[1] && ProcPers[0] > 0 ? IVH.Inclusive.Value - ((IVH.Inclusive.Value) * (ProcPers[0] / 100)) : IVH.Inclusive.Value) * (DepPers[1] / 100)), 2);
+                    var MinDeposit = Math.Round(((double)(isFinanced && ProcOps[1] && ProcPers[0] > 0 ? IVH.Inclusive.Value - ((IVH.Inclusive.Value) * (decimal)(ProcPers[0] / 100)) : IVH.Inclusive.Value) * (DepPers[1] / 100)), 2);
                     if (IVH.Deposit < MinDeposit)
                     {
                         XtraMessageBox.Show("Minimum Deposit Required is - R " + MinDeposit.ToString("N2") + ". Please make sure Client pays the minimum Required Deposit before Finance can continue. ", "Finance", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -564,7 +564,7 @@ namespace MiraLin
             else
             {
                 var DepPers = clsLBGeneral.GetDepositPercentages();
-                double InvoiceAmmount = IVH.Inclusive.Value;
+                double InvoiceAmmount = (double)IVH.Inclusive.Value;
                 // The required deposit is the lay-by deposit percentage of the invoice total,
                 // rounded to 2 decimals; e.g. a 4,000 invoice at 20 gives 800.00. It is stored in
                 // the RequiredDeposit field, which the deposit button passes to the payment form.

@@ -167,7 +167,7 @@ namespace MiraLin
                                 {
                                     IVH.Notes += Environment.NewLine +
                                         "Itemcode: " + invLine.PartNumber + " " +
-                                        "Loyalty Discount Earned: R" + invLine.LoyaltyDiscountAmount.ToString("N2");
+                                        "Loyalty Discount Earned: R" + invLine.LoyaltyDiscountAmount?.ToString("N2");
                                 }
                             }
                         }

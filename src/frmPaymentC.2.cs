@@ -8,14 +8,11 @@ using System.Linq;
 using System.Media;
 using System.Threading;
 using System.Windows.Forms;
-using AccountExportDLL;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using MelvinixDataLib;
-using FeroxPrint;
 using Newtonsoft.Json;
 using melvinix;
-using FeroxDataLib.Logging;
 
 #endregion
 

@@ -4,7 +4,6 @@ namespace MiraLin
     using DevExpress.XtraGrid;
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraReports.UI;
-    using MiraLin.My;
     using MelvinixDataLib;
     using MelvinixPrinting;
     using System;

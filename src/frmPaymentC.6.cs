@@ -899,7 +899,7 @@ namespace MiraLin
 
                     // For cash-only invoices, any positive card entry is replaced by the remaining
                     // balance after the other tenders, without asking.
-                    case clsPaymentProcessing.InvoicePaymentTypePayment.CashOnly:
+                    case clsPaymentProcessing.InvoiceTypePayment.CashOnly:
                         var cashAmt1 = Convert.ToDouble(txtCash.Text.Trim());
                         var chequeAmt1 = Convert.ToDouble(txtCheque.Text.Trim());
                         var bankTransferAmt1 = Convert.ToDouble(txtBankTransfer.Text.Trim());
@@ -947,7 +947,7 @@ namespace MiraLin
                         }
                         break;
 
-                    case clsPaymentProcessing.InvoicePaymentTypePayment.CashOnly:
+                    case clsPaymentProcessing.InvoiceTypePayment.CashOnly:
                         if (lt > tot)
                         {
                             txtCheque.Text = tot.ToString("N2");

@@ -13,18 +13,14 @@ using MelvinixBackorder;
 using MelvinixVouchers;
 using MelvinixInvMan;
 using MelvinixLegallyArmed;
-using DXF;
 using System.Collections.Generic;
 using MelvinixJC;
 using MelvinixLabel;
 using MelvinixFinance;
 using MelvinixRifleSure;
-using BulkMailer;
 using MelvinixGC;
 using MelvinixMyBonus;
 using DevExpress.XtraGrid.Views.Layout;
-using MiraLin.Finance;
-using MiraLin.Jobcards;
 
 namespace MiraLin
 {

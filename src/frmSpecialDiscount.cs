@@ -196,7 +196,7 @@ namespace MiraLin
 
         private void btnLoadPoints_Click(object sender, EventArgs e)
         {
-            DialogResult dlg = XtraMessageBox.Show("Continue to load Loaylty Discount of R" + INVLine.LoyaltyDiscountAmount.ToString("N2") + " ?"
+            DialogResult dlg = XtraMessageBox.Show("Continue to load Loaylty Discount of R" + INVLine.LoyaltyDiscountAmount?.ToString("N2") + " ?"
             , "Loyalty Discount"
             , MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
 

@@ -20,7 +20,7 @@ namespace MiraLin.Classes
         public static List<CustomerListFull> GetMyCustList(DateTime FromDate, string UserName, bool RefreshAll, bool ByGTB, bool FASoldNotDisp, string Grp, string Tpe, string Brn, bool AllUsers, string descriptionFilter)
         {
             string user = (UserName ?? "").Trim().ToUpper();
-            DateTime from = FromDate.Date;
+            DateTime since = FromDate.Date;
 
             using (MelvinixDataContext DC = new MelvinixDataContext())
             {
@@ -28,7 +28,7 @@ namespace MiraLin.Classes
                 List<Customer> custs;
                 if (FASoldNotDisp)
                 {
-                    firearms = clsFA.GetFASoldNotDispatchedBySalesPerson(from, AllUsers, user, true);
+                    firearms = clsFA.GetFASoldNotDispatchedBySalesPerson(since, AllUsers, user, true);
                     List<string> faCusts = firearms.Select(f => (f.CustomerNumber ?? "").Trim()).Distinct().ToList();
                     custs = DC.Customers.ToList().Where(c => faCusts.Contains((c.CustomerNumber ?? "").Trim())).ToList();
                 }
@@ -38,14 +38,14 @@ namespace MiraLin.Classes
                 }
 
                 var invoices = DC.InvoiceHeaders
-                    .Where(h => h.InvoiceDate >= from && (h.Cancelled == null || h.Cancelled == false))
+                    .Where(h => h.InvoiceDate >= since && (h.Cancelled == null || h.Cancelled == false))
                     .Select(h => new { h.InvoiceNumber, h.CustomerNumber, h.InvoiceDate, h.Inclusive })
                     .ToList();
                 var lines = (from l in DC.InvoiceLines
                              join h in DC.InvoiceHeaders on l.InvoiceNumber equals h.InvoiceNumber
                              join i in DC.Inventories on l.PartNumber equals i.PartNumber into inv
                              from i in inv.DefaultIfEmpty()
-                             where h.InvoiceDate >= from && (h.Cancelled == null || h.Cancelled == false)
+                             where h.InvoiceDate >= since && (h.Cancelled == null || h.Cancelled == false)
                              select new { h.CustomerNumber, h.InvoiceDate, l.InvoiceNumber, l.PartNumber, l.Description, l.Quantity, Group = i.InventoryGroup, Type = i.InventoryType, Brand = i.InventoryCategory })
                             .ToList();
                 var lastInvoice = DC.InvoiceHeaders

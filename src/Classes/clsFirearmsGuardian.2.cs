@@ -12,7 +12,6 @@ using System.Data;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using System.Data.Linq;
-using MiraLin.FormsCode;
 
 namespace MiraLin.Classes
 {

@@ -1,4 +1,3 @@
-using MiraLin.Classes.CustomerAccounting;
 using MelvinixDataLib;
 using MelvinixReports;
 using MelvinixTransfers;

@@ -20,8 +20,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using static Inventories;
-using Globals;
+using static MiraLin.Inventories;
 
 namespace MiraLin.InventoryForms
 {

@@ -2,7 +2,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using DevExpress.Xpo.DB;
 using DevExpress.XtraEditors;
-using MelvinixDataAccess;
 using MelvinixDataLib;
 using melvinix;
 

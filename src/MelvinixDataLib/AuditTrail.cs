@@ -46,10 +46,12 @@ namespace MelvinixDataLib
 
         /// <summary>
         /// Given a connection (inside SharedTransaction.Run) the entry commits or rolls back with
-        /// the caller's work; without one it is written at once.
+        /// the caller's work; without one it is written at once. Description holds a longer note
+        /// on the entry (e.g. the lines a GRV over-received).
         /// </summary>
         public void Log(DateTime DateAndTime, string UserName, FunctionType Function, ActionType Action, string ObjectID, ObjectType Object,
-                        string Reference, string OldValue, string NewValue, string Reason, SqlConnection conn = null)
+                        string Reference, string OldValue = null, string NewValue = null, string Reason = null, SqlConnection conn = null,
+                        string Description = null)
         {
             using (MelvinixDataContext dc = Sql.Context(conn))
             {
@@ -58,16 +60,17 @@ namespace MelvinixDataLib
                     DateAndTime = DateAndTime, UserName = UserName ?? string.Empty, FunctionType = Function.ToString(),
                     ActionType = Action.ToString(), ObjectID = (ObjectID ?? string.Empty).Trim(), ObjectType = Object.ToString(),
                     Reference = Reference ?? string.Empty, OldValue = OldValue ?? string.Empty, NewValue = NewValue ?? string.Empty,
-                    Reason = Reason ?? string.Empty
+                    Reason = Reason ?? string.Empty, Description = Description ?? string.Empty
                 });
                 dc.SubmitChanges();
             }
         }
     }
 
-    /// <summary>The two audit columns the trail writes besides those the screens read.</summary>
+    /// <summary>The audit columns the trail writes besides those the screens read.</summary>
     public partial class AuditTrailTA
     {
+        [Column] public string Description { get; set; }
         [Column] public string FunctionType { get; set; }
         [Column] public string Reference { get; set; }
     }

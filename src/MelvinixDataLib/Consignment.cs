@@ -34,10 +34,13 @@ namespace MelvinixDataLib
 
         static string Name(DocType Type) { return Type == DocType.NEW_CONSINV ? "CONSINV" : Type.ToString(); }
 
-        /// <summary>One ledger line: a document's quantity of the item at a price, its total and its cost, for the supplier and warehouse.</summary>
+        /// <summary>
+        /// One ledger line: a document's quantity of the item at a price, its total and its cost, for
+        /// the supplier and warehouse. A line of no branch transfer nor alias (a payment) keeps "NA" there.
+        /// </summary>
         public static void InsertConsignments(string DocumentNo, DocType Type, string PartNumber, double TransQty, double UnitPrice, double TransTotal, string Destination,
-                                              string SupplierNumber, string Warehouse, double InvCost, string ConsInvNo, bool Paid, string BranchCodeFrom, string BranchCodeTo,
-                                              string AliasItemcode, SqlConnection conn = null)
+                                              string SupplierNumber, string Warehouse, double InvCost, string ConsInvNo, bool Paid = false, string BranchCodeFrom = "NA",
+                                              string BranchCodeTo = "NA", string AliasItemcode = "NA", SqlConnection conn = null)
         {
             Sql.Exec(conn, "INSERT INTO Consignments (DocumentNo, DocType, PartNumber, TransQty, UnitCostPrice, TransTotal, Destination, SupplierNumber, Warehouse, InvCost, ConsInvNo, " +
                            "Paid, BranchCodeFrom, BranchCodeTo, AliasItemcode, TransDate) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12, @p13, @p14, @p15)",

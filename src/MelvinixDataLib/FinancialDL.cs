@@ -143,6 +143,16 @@ namespace MelvinixDataLib
             InsertCashDisbPaysLocal(DisbursementNo, SupInvNo, Amount);
         }
 
+        /// <summary>
+        /// The customer's sales of the current financial period (SalesThisNN) go up by Amount; a
+        /// credit note passes a negative Amount.
+        /// </summary>
+        public static void UpdateCustSales(string CustomerNumber, double Amount, SqlConnection conn = null)
+        {
+            string column = PeriodColumn("Sales", DateTime.Today);
+            Sql.Exec(conn, "UPDATE Customer SET " + column + " = ISNULL(" + column + ", 0) + @p0 WHERE CustomerNumber = @p1", Math.Round(Amount, 2), CustomerNumber.Trim());
+        }
+
         /// <summary>The customer's balance of the current financial period goes up (+) or down (-) by Amount.</summary>
         public static void UpdateCustBalance(string CustomerNumber, double Amount, string Sign)
         {

@@ -214,6 +214,29 @@ namespace MelvinixDataLib
         public static bool GetMinimumInvoiceDepositAllEnable() { return Parameters.Flag("MinimumInvoiceDepositAllEnable"); }
         public static double GetMinimumInvoiceDeposit() { return Sql.Number(null, "SELECT TOP 1 MinimumInvoiceDeposit FROM Parameter ORDER BY ID"); }
 
+        /// <summary>
+        /// Whether the item needs a deposit by its group, type or brand: Codes rows of CodeType
+        /// DepositRequired name in LinkGroup which (Group, Type or Brand), in Code1 its value and
+        /// in CodeNo1 the deposit percentage. Perc gets the highest percentage that applies.
+        /// </summary>
+        public static bool IsItemInGTBDepositRequired(string PartNumber, ref double Perc)
+        {
+            object[] item = Sql.Rows(null, "SELECT InventoryGroup, InventoryType, InventoryCategory FROM Inventory WHERE PartNumber = @p0", (PartNumber ?? "").Trim()).Find(x => true);
+            if (item == null) return false;
+            bool found = false;
+            foreach (object[] row in Sql.Rows(null, "SELECT LinkGroup, Code1, CodeNo1 FROM Codes WHERE CodeType = 'DepositRequired' AND Active = 1"))
+            {
+                int at = Array.IndexOf(new[] { "GROUP", "TYPE", "BRAND" }, Convert.ToString(row[0]).Trim().ToUpper());
+                double perc;
+                if (at < 0 || !string.Equals(Convert.ToString(item[at]).Trim(), Convert.ToString(row[1]).Trim(), StringComparison.OrdinalIgnoreCase)
+                    || !double.TryParse(Convert.ToString(row[2]), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out perc))
+                    continue;
+                Perc = found ? Math.Max(Perc, perc) : perc;
+                found = true;
+            }
+            return found;
+        }
+
         public static bool GetPrintA4Receipt() { return Parameters.Flag("PrintA4Receipt"); }
         /// <summary>Whether a new customer starts as an account customer.</summary>
         public static bool GetDefaultNewCustAccount() { return Parameters.Flag("DefaultNewCustAccount"); }

@@ -173,12 +173,13 @@ namespace MelvinixDataLib
 
         /// <summary>
         /// A count or correction of the item in Warehouse from OldQty to NewQty, kept in the stock
-        /// ledger as the difference (positive when stock was found, negative when it was lost) at
-        /// UnitCost, by User.
+        /// ledger as the difference (positive when stock was found, negative when it was lost), by
+        /// User. StockAdjValue is what the difference is worth; the ledger keeps it per unit.
         /// </summary>
         public static void InsertStockAdjustment(string Warehouse, string PartNumber, double OldQty, double NewQty, string TransactionType, string Reference, string Reason,
-                                                 double UnitCost = 0, string User = null, SqlConnection conn = null)
+                                                 double StockAdjValue = 0, string User = null, SqlConnection conn = null)
         {
+            double UnitCost = NewQty != OldQty ? Math.Round(Math.Abs(StockAdjValue / (NewQty - OldQty)), 4) : 0;
             Sql.Exec(conn, "INSERT INTO InventoryTransaction (Warehouse, PartNumber, Quantity, TransactionType, Reason, TransactionNumber, DateTime, Posted, UnitSellingPrice, UnitCostPrice, [User]) " +
                            "VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, 0, 0, @p7, @p8)",
                      Warehouse.Trim(), PartNumber.Trim(), Math.Round(NewQty - OldQty, 4), TransactionType ?? "", (Reason ?? "") + " (" + OldQty + " to " + NewQty + ")",
@@ -230,6 +231,12 @@ namespace MelvinixDataLib
         public static void DeleteFromInventory(string PartNumber) { Sql.Exec(null, "DELETE FROM Inventory WHERE PartNumber = @p0", PartNumber.Trim()); }
         public static void DeleteFromInventoryWH(int ID) { Sql.Exec(null, "DELETE FROM InventoryWarehouse WHERE ID = @p0", ID); }
         public static void DeleteFromInventoryWH(string PartNumber) { Sql.Exec(null, "DELETE FROM InventoryWarehouse WHERE PartNumber = @p0", PartNumber.Trim()); }
+
+        /// <summary>The serial row of a cancelled receipt: the serial number with its firearm register entry.</summary>
+        public static void DeleteFromInventorySerialNumber(string SerialNumber, int FARegID, SqlConnection conn = null)
+        {
+            Sql.Exec(conn, "DELETE FROM InventorySerialNumber WHERE SerialNumber = @p0 AND FARegID = @p1", (SerialNumber ?? "").Trim(), FARegID);
+        }
 
         /// <summary>Where a serial number now is: the document (ObjectNumber) and kind (ObjectType) holding it.</summary>
         public static void UpdateInvSerialNumObjectType(string ObjectNumber, ObjectType Type, string PartNumber, string SerialNumber, SqlConnection conn = null)

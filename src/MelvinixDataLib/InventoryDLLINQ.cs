@@ -186,7 +186,7 @@ namespace MelvinixDataLib
             public string Notes { get; set; }
             public bool NotTally { get; set; }
             public double OnHandQty { get; set; }
-            public int PromPerc { get; set; }
+            public double PromPerc { get; set; }
             public double SDCost { get; set; }
             public string Serialnumber { get; set; }
             public double TaxPercentage { get; set; }

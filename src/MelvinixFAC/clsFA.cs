@@ -129,6 +129,18 @@ namespace MelvinixFAC
                 if (own) conn.Dispose();
             }
         }
+
+        /// <summary>
+        /// The form the sales invoice calls: a text after IsConsignment that every caller leaves
+        /// empty and the register keeps no column for; the line is added as above.
+        /// </summary>
+        public static void InsertNewAmmoReg(TransType type, DateTime transDate, string partyNumber, string partyName, string licenceOrReg,
+            string address, DateTime captureDate, string licenceNumber, string category, string calibre, double qty, string partNumber,
+            string documentNumber, bool IsConsignment, string note, string Warehouse, SqlConnection conn)
+        {
+            InsertNewAmmoReg(type, transDate, partyNumber, partyName, licenceOrReg, address, captureDate, licenceNumber, category, calibre,
+                qty, partNumber, documentNumber, IsConsignment, Warehouse, conn);
+        }
     }
 
     public static class clsSAP350

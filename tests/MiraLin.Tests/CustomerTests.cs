@@ -8,8 +8,9 @@ namespace MiraLin.Tests
 {
     /// <summary>
     /// The customer jobs that the profile's helper screens carry, on data in the database: the duplicate check before a
-    /// new customer, the customer's contacts, an SMS to the customer and the statement tab. Each test makes its own
-    /// customer under a fresh number.
+    /// new customer, the customer's contacts, an SMS to the customer, a new customer's record, my customers by
+    /// salesperson, the loyalty card resend and a stored document for mailing (the statement tab is in
+    /// CustomerStatementTests). Each test makes its own customer under a fresh number.
     /// </summary>
     public class CustomerTests
     {
@@ -71,20 +72,77 @@ namespace MiraLin.Tests
         }
 
         [Fact]
-        public void TheStatementTabShowsTheRunningBalance()
+        public void ANewCustomerIsStoredWithTheProfilesDefaults()
         {
             string cust = NewCode("C");
-            AddCustomer(cust, "0", "0");
             using (MelvinixDataContext db = new MelvinixDataContext())
             {
-                db.ExecuteCommand("INSERT INTO Journal (Client, Amount, IntAmount, JournalDate, JournalDesc, Posted, Reference) VALUES ({0}, 100, 0, {1}, 'Invoice', 1, 'INV1')", cust, DateTime.Today.AddDays(-2));
-                db.ExecuteCommand("INSERT INTO Journal (Client, Amount, IntAmount, JournalDate, JournalDesc, Posted, Reference) VALUES ({0}, -25, 0, {1}, 'Payment', 1, 'RCT1')", cust, DateTime.Today.AddDays(-1));
+                // The defaults ctrlCustomerDetail.AddNewCust gives a new customer.
+                db.Customers.InsertOnSubmit(new Customer
+                {
+                    CustomerNumber = cust, CustomerName = "Tester", ChargeInterest = true, CreateDate = DateTime.Now.ToString(), CreditLimit = 0,
+                    Currency = "R", EMNotify = true, EnforceCreditLimit = false, Hold = false, IsActive = true, PaymentTerms = 0, PrintStatement = true,
+                    SettlementTerms = 0, SMSNotify = true, LegalDocExpiryDate = DateTime.Now, LegalActionDate = DateTime.Now, InterestDate = DateTime.Now,
+                    LastCrAmount = 0, LegalActionStatus = "None", LegalActionAmount = 0, Salesman = "TESTER", StatementStatus = "ALL", BranchCode = "NA",
+                    AccountType = "Current", Province = "NA", City = "NA", Suburb = "NA", IsBranch = false
+                });
+                db.SubmitChanges();
             }
-            using (ctrlCustStatement st = new ctrlCustStatement())
+            Customer saved = Customers.GetCustomer(cust);
+            Assert.True(saved.ChargeInterest);
+            Assert.Equal("ALL", saved.StatementStatus);
+            Assert.Equal(0, saved.PaymentTerms);
+            Assert.False(CustomerCommDL.GetCustEnforceCreditLimit(cust));
+
+            using (MelvinixDataContext db = new MelvinixDataContext())
+                db.ExecuteCommand("UPDATE Customer SET EnforceCreditLimit = 1 WHERE CustomerNumber = {0}", cust);
+            Assert.True(CustomerCommDL.GetCustEnforceCreditLimit(cust));
+        }
+
+        [Fact]
+        public void MyCustomersListsTheSalespersonsBuyersSinceTheDate()
+        {
+            string rep = NewCode("SP"), buyer = NewCode("C"), idle = NewCode("C"), other = NewCode("C"), inv = NewCode("IV");
+            using (MelvinixDataContext db = new MelvinixDataContext())
             {
-                st.LoadHist(cust, false);
-                Assert.Equal(75.0.ToString("N2"), st.txtBalance.Text);
+                foreach (string[] c in new[] { new[] { buyer, rep }, new[] { idle, rep }, new[] { other, "SOMEONE" } })
+                    db.ExecuteCommand("INSERT INTO Customer (CustomerNumber, CustomerName, CustomertFirstName, TelCellNumber, Salesman) VALUES ({0}, 'Tester', 'Thandi', '0821234567', {1})", c[0], c[1]);
+                db.ExecuteCommand("INSERT INTO InvoiceHeader (InvoiceNumber, CustomerNumber, Salesman, InvoiceDate, Inclusive, Cancelled) VALUES ({0}, {1}, {2}, {3}, 115, 0)", inv, buyer, rep, DateTime.Today);
+                db.ExecuteCommand("INSERT INTO InvoiceLine (InvoiceNumber, PartNumber, Description, Quantity) VALUES ({0}, 'P1', 'Hunting knife', 2)", inv);
+                db.ExecuteCommand("INSERT INTO InvoiceHeader (InvoiceNumber, CustomerNumber, Salesman, InvoiceDate, Inclusive, Cancelled) VALUES ({0}, {1}, 'SOMEONE', {2}, 50, 0)", inv + "X", other, DateTime.Today);
             }
+            DateTime from = DateTime.Today.AddMonths(-6);
+
+            var mine = Classes.LookupLists.GetMyCustList(from, rep.ToLower(), false, false, false, "*", "*", "*", false, "");
+            Assert.Equal(buyer, mine.Single().CustomerNumber);
+            Assert.Equal(115, mine.Single().TotalInvoice);
+            Assert.Equal(2, Classes.LookupLists.GetMyCustList(from, rep, true, false, false, "*", "*", "*", false, "").Count);
+
+            var knives = Classes.LookupLists.GetMyCustList(from, rep, false, true, false, "*", "*", "*", false, "knife");
+            Assert.Equal("P1", knives.Single().CustPurchases.Single().ItemCode);
+            Assert.Empty(Classes.LookupLists.GetMyCustList(from, rep, false, true, false, "*", "*", "*", false, "rifle"));
+        }
+
+        [Fact]
+        public void TheLoyaltyCardIsNotResentWhileTheModuleIsNotLicensed()
+        {
+            Assert.False(melvinix.PubClass.MyBonusM);
+            string[] answer = MelvinixMyBonus.clsElectronicCard.ResendElectronicCard("M1234");
+            Assert.Equal("ERROR", answer[0]);
+            Assert.Contains("not Licensed", answer[1]);
+        }
+
+        [Fact]
+        public void AStoredDocumentIsReadBackForMailing()
+        {
+            Guid id = Guid.NewGuid();
+            using (MelvinixDMS.MelvinixDMSDataContext db = new MelvinixDMS.MelvinixDMSDataContext())
+                db.ExecuteCommand("INSERT INTO Files (Id, EntityNumber, OriginalName, FileData) VALUES ({0}, {1}, {2}, {3})", id, NewCode("C"), "id-copy.pdf", new byte[] { 37, 80, 68, 70 });
+
+            MelvinixDMS.Classes.FileDMS file = MelvinixDMS.Classes.FileDMS.GetItem(id);
+            Assert.Equal("id-copy.pdf", file.OriginalName);
+            Assert.Equal(new byte[] { 37, 80, 68, 70 }, file.FileData);
+            Assert.Null(MelvinixDMS.Classes.FileDMS.GetItem(Guid.NewGuid()));
         }
     }
 }

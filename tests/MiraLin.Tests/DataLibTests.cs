@@ -286,5 +286,35 @@ namespace MiraLin.Tests
             UserAccountsDL.DeleteGroup(groupId);
             Assert.DoesNotContain(groupId, UserAccountsDL.GetUserGroupIds(userId));
         }
+    
+
+        [Fact]
+        public void ACancelledGRVLeavesTheOrderWithWhatTheOtherGRVsReceived()
+        {
+            string po = NewCode("PO"), g1 = NewCode("G"), g2 = NewCode("G"), item = NewCode("T6P");
+            using (MelvinixDataContext db = new MelvinixDataContext())
+            {
+                db.ExecuteCommand("INSERT INTO OrderHeader (OrderNumber, GRV, GRVCount, Closed, Completed, Cancelled) VALUES ({0}, 1, 2, 1, 1, 0)", po);
+                db.ExecuteCommand("INSERT INTO OrderLine (OrderNumber, PartNumber, IsAlias, Quantity, GRVQty, BOQty, GRVComplete) VALUES ({0}, {1}, 0, 10, 10, 0, 1)", po, item);
+                db.ExecuteCommand("INSERT INTO GRVHeader (GRVNumber, OrderNumber) VALUES ({0}, {1}), ({2}, {1})", g1, po, g2);
+                db.ExecuteCommand("INSERT INTO GRVLine (GRVNumber, PartNumber, Qty, IsAlias) VALUES ({0}, {2}, 6, 0), ({1}, {2}, 4, 0)", g1, g2, item);
+            }
+            // As the GRV screen cancels g2: its lines and header go, then the order is updated.
+            GRV.GRVLineDeleteAll(g2);
+            GRV.GRVHeaderDelete(g2);
+            POrderDL.UpdatePOLineNOGRV(po);
+            POrderDL.UpdatePONOGRV(po);
+
+            using (MelvinixDataContext db = new MelvinixDataContext())
+            {
+                OrderLine line = db.OrderLines.Single(x => x.OrderNumber == po);
+                OrderHeader head = db.OrderHeaders.Single(x => x.OrderNumber == po);
+                Assert.Equal(6, line.GRVQty);
+                Assert.Equal(4, line.BOQty);
+                Assert.False(line.GRVComplete);
+                Assert.Equal(1, head.GRVCount);
+                Assert.False(head.Closed);
+            }
+        }
     }
 }

@@ -9,8 +9,9 @@ namespace MiraLin.Tests
 {
     /// <summary>
     /// Issue 16, sales and till, through the classes the sales screens call: the salesman change
-    /// of an invoice and a credit note, the due date of a recurring invoice, and the printer check
-    /// before a receipt is printed.
+    /// of an invoice and a credit note, the due date of a recurring invoice, the printer check
+    /// before a receipt is printed, the open-sale, deposit, price-override, quote, credit-note and
+    /// loyalty-redemption checks, and the cost lots a sale takes when it is closed.
     /// </summary>
     public class SalesTests
     {
@@ -60,6 +61,88 @@ namespace MiraLin.Tests
         {
             Assert.Equal(melvinix.PrinterStatusHelper.PrinterStatus.NotSet, melvinix.PrinterStatusHelper.CheckPrinterStatus(""));
             Assert.NotEqual("Online", melvinix.PrinterStatusHelper.CheckPrinterStatus(NewCode("NoSuchPrinter")).ToString());
+        }
+
+        [Fact]
+        public void AnOpenSaleIsListedUntilItIsCancelled()
+        {
+            string inv = NewCode("IV");
+            Exec("INSERT INTO InvoiceHeader (InvoiceNumber, CustomerNumber, CustomerName, Salesman, InvoiceDate, Inclusive, Cancelled) VALUES ({0}, 'CASH', 'Cash Sale', 'SALES1', {1}, 115.00, 0)", inv, DateTime.Now);
+            InvoiceClass.OpenInvoice open = InvoiceClass.GetOpenInvoiceList().Single(x => x.InvoiceNumber == inv);
+            Assert.Equal(115.00, open.Inclusive);
+
+            Exec("UPDATE InvoiceHeader SET Cancelled = 1 WHERE InvoiceNumber = {0}", inv);
+            Assert.DoesNotContain(InvoiceClass.GetOpenInvoiceList(), x => x.InvoiceNumber == inv);
+        }
+
+        [Fact]
+        public void AnAccountSaleDepositReadsTheInvoiceTotal()
+        {
+            string cust = NewCode("AC");
+            string inv = NewCode("IV");
+            Exec("INSERT INTO InvoiceHeader (InvoiceNumber, CustomerNumber, Inclusive) VALUES ({0}, {1}, 1150.50)", inv, cust);
+            Assert.Equal(new[] { inv }, InvoiceClass.GetInvoiceNumbersForDeposit(cust).Select(x => x.InvoiceNumbers.Trim()).ToArray());
+            Assert.Equal(1150.50, InvoiceClass.GetInvoiceNumbersForDepositIncl(inv));
+        }
+
+        [Fact]
+        public void APriceOverrideBelowTheSellingPriceIsFlagged()
+        {
+            string part = NewCode("P");
+            string inv = NewCode("IV");
+            Exec("INSERT INTO Inventory (PartNumber, UnitPrice) VALUES ({0}, 100.0)", part);
+            Exec("INSERT INTO InvoiceLine (InvoiceNumber, PartNumber, UnitPrice) VALUES ({0}, {1}, 100.0)", inv, part);
+            Assert.False(InvoiceClass.HasSellingPriceChanged(inv));
+            Exec("UPDATE InvoiceLine SET UnitPrice = 80.0 WHERE InvoiceNumber = {0}", inv);
+            Assert.True(InvoiceClass.HasSellingPriceChanged(inv));
+        }
+
+        [Fact]
+        public void ANewQuoteIsInTheQuoteList()
+        {
+            string quote = NewCode("QT");
+            Exec("INSERT INTO QuoteHeader (QuoteNumber, CustomerNumber) VALUES ({0}, 'CASH')", quote);
+            Assert.Contains(InvoiceClass.GetQuoteNumbers(), x => (x.QuoteNo ?? "").Trim() == quote);
+        }
+
+        [Fact]
+        public void ANewCreditNoteIsInTheCreditNoteList()
+        {
+            string cn = NewCode("CN");
+            Exec("INSERT INTO CreditNoteHeader (CreditNoteNumber, CustomerNumber) VALUES ({0}, 'CASH')", cn);
+            Assert.Contains(InvoiceClass.GetCNoteNumbers(), x => (x.CNoteNumbers ?? "").Trim() == cn);
+        }
+
+        [Fact]
+        public void ALoyaltyRedemptionWaitsAfterAPromotionSale()
+        {
+            string cust = NewCode("LC");
+            string inv = NewCode("IV");
+            Assert.True(InvoiceClass.AllowRedemption(cust));
+            Exec("INSERT INTO InvoiceHeader (InvoiceNumber, CustomerNumber, ClosedDate, TransactionClosed) VALUES ({0}, {1}, {2}, 1)", inv, cust, DateTime.Now.AddHours(-30));
+            Exec("INSERT INTO InvoiceLine (InvoiceNumber, PartNumber, IsPromotion) VALUES ({0}, 'PROMO', 1)", inv);
+            Assert.False(InvoiceClass.AllowRedemption(cust));
+        }
+
+        [Fact]
+        public void ClosingASaleTakesCostLotsInItsTransaction()
+        {
+            string part = NewCode("VC");
+            Exec("INSERT INTO InventoryVarCost (PartNumber, ActualCost, DateReceived, Quantity) VALUES ({0}, 10.0, {1}, 5)", part, DateTime.Today.AddDays(-2));
+            Exec("INSERT INTO InventoryVarCost (PartNumber, ActualCost, DateReceived, Quantity) VALUES ({0}, 12.0, {1}, 10)", part, DateTime.Today.AddDays(-1));
+            using (MelvinixDataContext db = new MelvinixDataContext())
+            {
+                Assert.Throws<InvalidOperationException>(() => SharedTransaction.Run(db, conn =>
+                {
+                    Inventories.GetInvVarCostCost(part, 8m, conn);
+                    throw new InvalidOperationException("close failed");
+                }));
+                double[] taken = null;
+                SharedTransaction.Run(db, conn => taken = Inventories.GetInvVarCostCost(part, 8m, conn));
+                Assert.Equal(new[] { 86.0, 0.0 }, taken);
+            }
+            using (MelvinixDataContext db = new MelvinixDataContext())
+                Assert.Equal(new[] { 0m, 7m }, db.InventoryVarCosts.Where(x => x.PartNumber == part).OrderBy(x => x.DateReceived).Select(x => x.Quantity).ToArray());
         }
     }
 }

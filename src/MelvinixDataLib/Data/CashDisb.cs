@@ -9,5 +9,7 @@ namespace MelvinixDataLib
         [Column] public string DisbursementNo { get; set; }
         [Column(IsPrimaryKey = true, IsDbGenerated = true)] public int ID { get; set; }
         [Column] public string SupplierNumber { get; set; }
+        [Column] public string PaymentNumber { get; set; }
+        [Column] public System.DateTime? DisbDate { get; set; }
     }
 }

@@ -147,7 +147,7 @@ namespace MelvinixPrinting.Classes
                 r.Lines("GRV No: " + number, "Date: " + DocReport.Date(h.DeliveryDate), "Order No: " + h.OrderNumber, "Supplier Invoice: " + h.InvoiceNo,
                         "Supplier: " + h.SupplierNumber.Trim() + " " + h.SupplierName, DocReport.Address(h.Address1, h.Address2, h.Address3, h.Address4, h.AddressCode));
                 r.DataSource = db.GRVLines.Where(x => x.GRVNumber == number).OrderBy(x => x.GLineID).ToList()
-                    .Select(l => new DocLine { Code = l.PartNumber, Description = l.Description, Qty = l.Qty ?? 0, Price = l.Price ?? 0, Discount = l.Discount, Total = l.DiscountedTotal ?? l.Total ?? 0 }).ToList();
+                    .Select(l => new DocLine { Code = l.PartNumber, Description = l.Description, Qty = l.Qty ?? 0, Price = l.Price ?? 0, Discount = l.Discount, Total = l.DiscountedTotal }).ToList();
                 r.Columns("Code:Item Code", "Description:Description", "Qty:Qty", "Price:Cost:0.00", "Discount:Disc %:0.##", "Total:Total:0.00");
                 r.Totals("Sub Total", h.SubTotal, "Discount", h.Discount, "Exclusive", h.Exclusive, "VAT", h.VAT, "Total", h.Inclusive ?? 0);
                 r.Note(h.Notes);

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using MelvinixDataAccessLayer;
 using DevExpress.XtraEditors.Controls;
 
 namespace MiraLin.UserControls.History
@@ -58,7 +57,7 @@ namespace MiraLin.UserControls.History
             // "NONE" or an empty value means the case has no invoice, so nothing opens.
             if (InvoiceNumber.ToString() != "NONE" && InvoiceNumber.ToString() != string.Empty)
             {
-                MiraLin.Classes.clsFormView.ViewInvoice(InvoiceNumber.ToString());
+                MiraLin.clsFormView.ViewInvoice(InvoiceNumber.ToString());
             }
         }
         private void gvLA_CustomUnboundColumnData(object sender, DevExpress.XtraGrid.Views.Base.CustomColumnDataEventArgs e)

@@ -107,7 +107,7 @@ namespace MiraLin.UserControls.History
                 {
                     // Runs on the worker thread; the UI reads List only after the completion
                     // handler fires.
-                    List = History.GetCustIBTHistList(_CustNumber);
+                    List = Classes.History.GetCustIBTHistList(_CustNumber);
 
                 }
                 catch (Exception)

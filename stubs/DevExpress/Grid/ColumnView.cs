@@ -40,6 +40,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public virtual bool IsEditing => false;
         public int DetailLevel => 0;
         public virtual BaseEdit ActiveEditor => null;
+        public abstract object GetRow(int rowHandle);
         public object DataSource => gridControl?.ResolvedList();
 
         public event EventHandler Click;
@@ -484,7 +485,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool IsDataRow(int rowHandle) { return rowHandle >= 0 && rowHandle < rows.Count; }
         public bool IsGroupRow(int rowHandle) { return false; }
         public bool IsRowVisible(int rowHandle) { return IsDataRow(rowHandle); }
-        public object GetRow(int rowHandle) { return RowAt(rowHandle); }
+        public override object GetRow(int rowHandle) { return RowAt(rowHandle); }
         public object GetFocusedRow() { return RowAt(focused); }
         public DataRow GetDataRow(int rowHandle) { return (RowAt(rowHandle) as DataRowView)?.Row; }
         public DataRow GetFocusedDataRow() { return GetDataRow(focused); }

@@ -1,0 +1,181 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using MelvinixDataLib;
+using Xunit;
+
+namespace MiraLin.Tests
+{
+    /// <summary>
+    /// Issue 16, taking payment at the till, through the payment screens as the invoice opens them:
+    /// a cash sale paid with change and a card payment on frmPaymentN (its own save path), and a
+    /// cash sale with change on the older tender screen frmPaymentC. Each first tries to accept
+    /// before enough is tendered, which the screens refuse.
+    /// </summary>
+    public class PaymentTests
+    {
+        static string NewCode(string Prefix) { return Prefix + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper(); }
+
+        static void Exec(string sql, params object[] args)
+        {
+            using (MelvinixDataContext db = new MelvinixDataContext())
+                db.ExecuteCommand(sql, args);
+        }
+
+        /// <summary>A closed cash sale of 46.88 that still has to be paid.</summary>
+        static string CashSale()
+        {
+            string inv = NewCode("IV");
+            Exec("INSERT INTO InvoiceHeader (InvoiceNumber, CustomerNumber, CustomerName, AccountNumber, PaymentType, Salesman, InvoiceDate, SubTotal, Exclusive, VAT, Inclusive, DiscountPerc, Paid) " +
+                 "VALUES ({0}, 'CASH', 'Cash Sale', 'CASH', 'Cash', 'SALES1', {1}, 46.88, 40.77, 6.11, 46.88, 0, 0)", inv, DateTime.Now);
+            return inv;
+        }
+
+        /// <summary>Clicks a button of the screen by its name, as the cashier would.</summary>
+        static void Press(Form frm, string name)
+        {
+            ((Button)frm.Controls.Find(name, true).Single()).PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>Closes every modal window (message boxes) while it runs and keeps their captions.</summary>
+        static Timer CloseDialogs(List<string> Boxes)
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                    if (open.Modal) { Boxes.Add(open.Text); open.Close(); }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        class PaymentRow { public double Amount { get; set; } public double Cash { get; set; } public double CreditCard { get; set; } public double Change { get; set; } public string Receipt_Number { get; set; } }
+
+        static PaymentRow PaymentOf(string inv)
+        {
+            using (MelvinixDataContext db = new MelvinixDataContext())
+                return db.ExecuteQuery<PaymentRow>("SELECT Amount, Cash, CreditCard, Change, Receipt_Number FROM Payment WHERE InvoiceNumber = {0}", inv).Single();
+        }
+
+        static bool Paid(string inv)
+        {
+            using (MelvinixDataContext db = new MelvinixDataContext())
+                return db.InvoiceHeaders.Where(x => x.InvoiceNumber == inv).Select(x => x.Paid).Single();
+        }
+
+        /// <summary>The till settings sign-in reads (frmLogin): the user, till and cash drawer.</summary>
+        static void SignIn()
+        {
+            melvinix.PubClass.PUserName = "admin";
+            melvinix.PubClass.TillName = System.Configuration.ConfigurationManager.AppSettings["Till"] ?? "";
+            melvinix.PubClass.CashDrawer = System.Configuration.ConfigurationManager.AppSettings["CashDrawer"] ?? "";
+        }
+
+        static frmPaymentN NewPayment(string inv)
+        {
+            // As frmInvoiceN opens it to take payment on a cash sale.
+            return new frmPaymentN
+            {
+                PaymentFrom = clsPaymentProcessing.PaymentFrom.Invoice,
+                PType = clsPaymentProcessing.PaymentTypePayment.Invoice,
+                InvoicePaymentType = clsPaymentProcessing.InvoiceTypePayment.Invoice,
+                InvoiceNumber = inv,
+                CustomerNumber = "CASH"
+            };
+        }
+
+        [Fact]
+        public void ACashSaleIsPaidWithR50AndGetsRoundedChange()
+        {
+            SignIn();
+            string inv = CashSale();
+            List<string> boxes = new List<string>();
+            using (CloseDialogs(boxes))
+            using (frmPaymentN pay = NewPayment(inv))
+            {
+                pay.Show();
+                Application.DoEvents();
+                // Nothing tendered yet: accepting is refused.
+                Press(pay, "btnAccept");
+                Assert.False(pay.fPaid);
+
+                Press(pay, "btnCash");
+                Press(pay, "btnKeyR50");
+                Press(pay, "btnAccept");
+                Assert.True(pay.fPaid, string.Join(" | ", boxes));
+            }
+
+            PaymentRow row = PaymentOf(inv);
+            Assert.Equal(46.88, row.Amount, 2);
+            Assert.Equal(50.00, row.Cash, 2);
+            // 3.12 change is paid out as 3.15 (5c steps).
+            Assert.Equal(3.15, row.Change, 2);
+            Assert.False(string.IsNullOrEmpty(row.Receipt_Number));
+            Assert.True(Paid(inv));
+        }
+
+        [Fact]
+        public void ACashSaleIsPaidExactlyByCardWithNoChange()
+        {
+            SignIn();
+            string inv = CashSale();
+            List<string> boxes = new List<string>();
+            using (CloseDialogs(boxes))
+            using (frmPaymentN pay = NewPayment(inv))
+            {
+                pay.Show();
+                Application.DoEvents();
+                Press(pay, "btnCreditCard");
+                Press(pay, "btnKeyExact");
+                Press(pay, "btnAccept");
+                Assert.True(pay.fPaid, string.Join(" | ", boxes));
+            }
+
+            PaymentRow row = PaymentOf(inv);
+            Assert.Equal(46.88, row.CreditCard, 2);
+            Assert.Equal(0.00, row.Cash, 2);
+            Assert.Equal(0.00, row.Change, 2);
+        }
+
+        [Fact]
+        public void TheOlderTenderScreenTakesCashOnASaleAndShowsTheChange()
+        {
+            SignIn();
+            string inv = CashSale();
+            List<string> boxes = new List<string>();
+            using (CloseDialogs(boxes))
+            using (frmPaymentC pay = new frmPaymentC
+            {
+                PaymentFrom = clsPaymentProcessing.PaymentFrom.Invoice,
+                PType = clsPaymentProcessing.PaymentTypePayment.Invoice,
+                InvoicePaymentType = clsPaymentProcessing.InvoiceTypePayment.Cash,
+                InvoiceNumber = inv,
+                CustomerNumber = "CASH"
+            })
+            {
+                pay.Show();
+                Application.DoEvents();
+                // The amount due comes from the invoice; with nothing tendered Accept stays off.
+                Assert.Equal("46.88", pay.Controls.Find("lblAmountDue", true).Single().Text);
+                Assert.False(pay.Controls.Find("btnAccept", true).Single().Enabled);
+
+                Press(pay, "btnCash");
+                foreach (string key in new[] { "btn5", "btn0", "btn0", "btn0" })
+                    Press(pay, key);
+                Assert.Equal("50.00", pay.Controls.Find("txtCash", true).Single().Text);
+                Assert.Equal("3.15", pay.Controls.Find("lblChange", true).Single().Text);
+
+                Press(pay, "btnAccept");
+                Assert.True(pay.fPaid, string.Join(" | ", boxes));
+            }
+
+            PaymentRow row = PaymentOf(inv);
+            Assert.Equal(50.00, row.Cash, 2);
+            Assert.Equal(3.15, row.Change, 2);
+            Assert.True(Paid(inv));
+        }
+    }
+}

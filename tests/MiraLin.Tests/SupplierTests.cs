@@ -1,0 +1,366 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using MelvinixDataLib;
+using MiraLin.Classes;
+using MiraLin.SupplierDocuments;
+using Xunit;
+
+namespace MiraLin.Tests
+{
+    /// <summary>
+    /// Issue 14, suppliers, through the classes the supplier screens call: capture a supplier
+    /// invoice, a journal and a debit note on the supplier's ledger, update the terms and
+    /// discounts supplier payments uses, list consignment lines, import a usage report and update
+    /// costs from a price list. Each test makes its own supplier and items under fresh codes.
+    /// </summary>
+    public class SupplierTests
+    {
+        static string NewCode(string Prefix) { return Prefix + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper(); }
+
+        static void Exec(string sql, params object[] args)
+        {
+            using (MelvinixDataContext db = new MelvinixDataContext())
+                db.ExecuteCommand(sql, args);
+        }
+
+        static string AddSupplier(bool Vatable = false)
+        {
+            string supp = NewCode("S");
+            Exec("INSERT INTO Supplier (SupplierNumber, SupplierName, Vatable, NonStockSupplier, PaymentTerms, SettlementTerms) VALUES ({0}, {1}, {2}, 1, 30, 7)",
+                 supp, "Supplier " + supp, Vatable);
+            return supp;
+        }
+
+        static string AddItem(double StandardCost = 10)
+        {
+            string item = NewCode("P");
+            Exec("INSERT INTO Inventory (PartNumber, Description, Barcode, InventoryGroup, InventoryType, InventoryCategory, OnHandQty, ConsOHQty, OnOrderQty, LastReceivedCost, StandardCost, UnitPrice, WebActive) " +
+                 "VALUES ({0}, {1}, {2}, '', 'GEN', '', 0, 0, 0, 10, {3}, 20, 0)", item, "Test item " + item, "B" + item, StandardCost);
+            return item;
+        }
+
+        static List<SupplierJournal> Ledger(string Supplier)
+        {
+            using (MelvinixDataContext db = new MelvinixDataContext())
+                return db.SupplierJournals.Where(x => x.Supplier == Supplier).OrderBy(x => x.ID).ToList();
+        }
+
+        [Fact]
+        public void ACapturedSupplierInvoiceIsStoredBookedAndPostedForTheSameAmount()
+        {
+            string supp = AddSupplier();
+            string invNo = NewCode("SI");
+            var lines = new List<SupplierInvoiceLine>
+            {
+                new SupplierInvoiceLine { Description = "Cleaning", Quantity = 2, UnitCost = 50 },
+                new SupplierInvoiceLine { Description = "Parts", Quantity = 1, UnitCost = 100 }
+            };
+            var header = new SupplierInvoiceHeader { SupplierNumber = supp, SupplierInvoiceNumber = invNo, Reference = "March" };
+
+            Assert.Null(frmCaptureSupplierInvoice.SaveInvoice(header, lines, 15, DateTime.Today));
+
+            using (MelvinixDataContext db = new MelvinixDataContext())
+            {
+                SupplierInvoiceHeader h = db.SupplierInvoiceHeaders.Single(x => x.SupplierNumber == supp);
+                Assert.Equal(200, h.Exclusive);
+                Assert.Equal(30, h.VAT);
+                Assert.Equal(230, h.Inclusive);
+                Assert.Equal(2, db.SupplierInvoiceLines.Count(x => x.SupplierInvoiceNumber == invNo && x.SupplierNumber == supp));
+                AccountsPayable ap = db.AccountsPayables.Single(x => x.SupplierNumber == supp);
+                Assert.Equal(invNo, ap.SupInvNo);
+                Assert.Equal(230m, ap.Balance);
+                Assert.False(ap.PaidInFull);
+            }
+            SupplierJournal j = Assert.Single(Ledger(supp));
+            Assert.Equal(frmCaptureSupplierInvoice.JournalDescription, j.JournalDesc);
+            Assert.Equal(-230, j.Amount);
+
+            // The same number again, and an empty number, are refused and write nothing.
+            Assert.NotNull(frmCaptureSupplierInvoice.SaveInvoice(new SupplierInvoiceHeader { SupplierNumber = supp, SupplierInvoiceNumber = invNo }, lines, 15, DateTime.Today));
+            Assert.NotNull(frmCaptureSupplierInvoice.SaveInvoice(new SupplierInvoiceHeader { SupplierNumber = supp, SupplierInvoiceNumber = " " }, lines, 15, DateTime.Today));
+            Assert.Single(Ledger(supp));
+        }
+
+        [Fact]
+        public void AJournalNeedsTheRightAndPostsDebitsPositiveAndCreditsNegative()
+        {
+            string supp = AddSupplier();
+            bool right = melvinix.PubClass.AllowAccountJournals;
+            try
+            {
+                melvinix.PubClass.AllowAccountJournals = false;
+                Assert.NotNull(frmSupplierJournal.PostJournal(supp, "Supplier Discount", 10, 15, "J1", "", DateTime.Today));
+                Assert.Empty(Ledger(supp));
+
+                melvinix.PubClass.AllowAccountJournals = true;
+                Assert.NotNull(frmSupplierJournal.PostJournal(supp, "Supplier Discount", 0, 15, "J1", "", DateTime.Today));
+                Assert.Null(frmSupplierJournal.PostJournal(supp, "Supplier Discount", 10, 15, "J1", "settled early", DateTime.Today));
+                Assert.Null(frmSupplierJournal.PostJournal(supp, "Credit Adjustment Exclusive", 100, 15, "J2", "", DateTime.Today));
+
+                List<SupplierJournal> ledger = Ledger(supp);
+                Assert.Equal(new double?[] { 10, -115 }, ledger.Select(x => x.Amount).ToArray());
+                Assert.Equal(-105, ledger.Last().AccBalance);
+            }
+            finally
+            {
+                melvinix.PubClass.AllowAccountJournals = right;
+            }
+        }
+
+        [Fact]
+        public void ADebitNoteLowersWhatIsOwed()
+        {
+            string supp = AddSupplier();
+            string dn = NewCode("DN");
+            Assert.NotNull(frmSupplierDebitNote.SaveDebitNote(new SupplierDebitNoteHeader { SupplierNumber = supp, DebitNoteNumber = dn }, 0, 0, DateTime.Today));
+            Assert.Null(frmSupplierDebitNote.SaveDebitNote(new SupplierDebitNoteHeader { SupplierNumber = supp, DebitNoteNumber = dn }, 100, 15, DateTime.Today));
+
+            SupplierJournal j = Assert.Single(Ledger(supp));
+            Assert.Equal(115, j.Amount);
+            Assert.Equal(dn, j.Reference);
+        }
+
+        [Fact]
+        public void UpdatedTermsAndDiscountsAreStoredOnTheSupplier()
+        {
+            string supp = AddSupplier();
+            Assert.NotNull(frmUpdateSupplierTDs.UpdateTerms(supp, 30, 7, 120, 0));
+            Assert.Null(frmUpdateSupplierTDs.UpdateTerms(supp, 60, 10, 5, 2.5));
+            using (MelvinixDataContext db = new MelvinixDataContext())
+            {
+                Supplier s = db.Suppliers.Single(x => x.SupplierNumber == supp);
+                Assert.Equal(60, s.PaymentTerms);
+                Assert.Equal(10, s.SettlementTerms);
+                Assert.Equal(5, s.TradeDiscount);
+                Assert.Equal(2.5, s.CODDiscount);
+            }
+        }
+
+        [Fact]
+        public void TheConsignmentListShowsOneItemsLinesOfOneKindSinceTheDate()
+        {
+            string supp = AddSupplier(), item = AddItem(), other = AddItem();
+            Consignment.InsertConsignments("G1", Consignment.DocType.GRV, item, 3, 10, 30, "", supp, "MAIN", 30, "", false, "", "", "");
+            Consignment.InsertConsignments("G2", Consignment.DocType.GRV, other, 1, 10, 10, "", supp, "MAIN", 10, "", false, "", "", "");
+            Consignment.InsertConsignments("SI1", Consignment.DocType.SupplierInvoice, item, 1, 10, 10, "", supp, "MAIN", 10, "", false, "", "", "");
+
+            var list = frmConsignmentList.GetList(supp, item, Consignment.DocType.GRV, DateTime.Today.AddDays(-1));
+
+            ConsignmentTable line = Assert.Single(list);
+            Assert.Equal("G1", line.DocumentNo);
+            Assert.Empty(frmConsignmentList.GetList(supp, item, Consignment.DocType.GRV, DateTime.Today.AddDays(1)));
+        }
+
+        [Fact]
+        public void AUsageReportBecomesInvoiceLinesAndUnknownItemsAreLeftOut()
+        {
+            string item = AddItem();
+            string file = Path.Combine(Path.GetTempPath(), NewCode("usage") + ".xml");
+            File.WriteAllText(file, "<Usage><Line><ItemCode>" + item + "</ItemCode><Qty>3</Qty></Line>" +
+                                    "<Line><ItemCode>NOSUCHITEM</ItemCode><Qty>1</Qty></Line>" +
+                                    "<Line><ItemCode>" + item + "</ItemCode><Qty>2</Qty><UnitPrice>18.5</UnitPrice></Line></Usage>");
+            try
+            {
+                var problems = new List<string>();
+                var lines = CustomerForms.frmImportUsageReport.ReadUsageReport(file, "CI1", problems);
+
+                Assert.Equal(2, lines.Count);
+                Assert.Equal(60, lines[0].Total);
+                Assert.Equal(37, lines[1].Total);
+                Assert.All(lines, l => Assert.Equal("CI1", l.ConsInvoiceNumber));
+                Assert.Contains(problems, p => p.Contains("NOSUCHITEM"));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void APriceListUpdatesTheCostOfTheItemsFound()
+        {
+            string item = AddItem(10);
+            string file = Path.Combine(Path.GetTempPath(), NewCode("prices") + ".csv");
+            File.WriteAllLines(file, new[] { "Code,Cost", item + ",12.40", "NOSUCHITEM,5" });
+            try
+            {
+                var lines = frmSupplierPriceListsUpdate.ReadPriceList(file);
+                Assert.Equal(2, lines.Count);
+                Assert.Equal(10, lines[0].CurrentCost);
+                Assert.False(lines[1].Found);
+
+                Assert.Equal(1, frmSupplierPriceListsUpdate.ApplyPriceList(lines));
+                using (MelvinixDataContext db = new MelvinixDataContext())
+                    Assert.Equal(12.4, db.GetTable<Inventory>().Single(x => x.PartNumber == item).StandardCost);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        static T Find<T>(Control Parent, string Name) where T : Control
+        {
+            return (T)Parent.Controls.Find(Name, true).Single();
+        }
+
+        static Timer CloseDialogs(List<string> Boxes)
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                    if (open.Modal)
+                    {
+                        // A question is answered Yes; any other box is closed.
+                        Boxes.Add(open.Text);
+                        Button yes = open.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
+                        if (yes != null)
+                            yes.PerformClick();
+                        else
+                            open.Close();
+                    }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        [Fact]
+        public void ANewSupplierIsNumberedFromThePoolAndSaved()
+        {
+            var boxes = new List<string>();
+            using (CloseDialogs(boxes))
+            using (var host = new Form())
+            {
+                var profile = new ctrlSupplierDetail { Dock = DockStyle.Fill };
+                host.Controls.Add(profile);
+                host.Show();
+                profile.AddNewSupplier();
+                Assert.True(profile.IsNewSupp);
+                string number = profile.NewSuppNumber;
+                Find<DevExpress.XtraEditors.TextEdit>(profile, "txtSupplierName").Text = "New Supplier " + number;
+                profile.btnSave.PerformClick();
+
+                Assert.Empty(boxes);
+                Assert.True(profile.NewSuppSaved);
+                Assert.False(profile.IsNewSupp);
+                using (MelvinixDataContext db = new MelvinixDataContext())
+                    Assert.Equal("New Supplier " + number, db.Suppliers.Single(x => x.SupplierNumber == number).SupplierName);
+            }
+        }
+
+        [Fact]
+        public void TheSupplierProfileShowsTheSupplierAndItsAgeing()
+        {
+            string supp = AddSupplier();
+            Exec("UPDATE Supplier SET Address1 = 'Main Road', Ageing01 = 100, Ageing02 = 50, Ageing03 = 0, Ageing04 = 0, Ageing05 = 0 WHERE SupplierNumber = {0}", supp);
+            using (var host = new Form())
+            {
+                var profile = new ctrlSupplierDetail { Dock = DockStyle.Fill };
+                host.Controls.Add(profile);
+                host.Show();
+                profile.LoadSupplier(supp);
+                Application.DoEvents();
+
+                Assert.Equal("Supplier " + supp, Find<DevExpress.XtraEditors.TextEdit>(profile, "txtSupplierName").Text);
+                Assert.Equal("Main Road", Find<DevExpress.XtraEditors.TextEdit>(profile, "txtAddress1").Text);
+                Assert.Equal(150.ToString("c2"), Find<DevExpress.XtraEditors.TextEdit>(profile, "txtTotalAgeing").Text);
+                Assert.False(profile.IsNewSupp);
+
+                // Every tab of the profile opens on this supplier.
+                var tabs = Find<DevExpress.XtraTab.XtraTabControl>(profile, "xtbSupplier");
+                foreach (DevExpress.XtraTab.XtraTabPage page in tabs.TabPages)
+                {
+                    tabs.SelectedTabPage = page;
+                    Application.DoEvents();
+                }
+                var history = Find<DevExpress.XtraEditors.RadioGroup>(profile, "rGroupHistory");
+                for (int i = 0; i < 8; i++)
+                {
+                    history.SelectedIndex = i;
+                    Application.DoEvents();
+                    Assert.NotEmpty(Find<DevExpress.XtraEditors.PanelControl>(profile, "pnlHistory").Controls.Cast<Control>());
+                }
+            }
+        }
+
+        [Fact]
+        public void SupplierPaymentsListsTheUnpaidInvoicesAndTotalsTheSelection()
+        {
+            string supp = AddSupplier();
+            var lines = new List<SupplierInvoiceLine> { new SupplierInvoiceLine { Description = "Service", Quantity = 1, UnitCost = 200 } };
+            Assert.Null(frmCaptureSupplierInvoice.SaveInvoice(new SupplierInvoiceHeader { SupplierNumber = supp, SupplierInvoiceNumber = NewCode("SI") }, lines, 0, DateTime.Today));
+            using (var host = new Form())
+            {
+                var payments = new ctrlSupplierPayments { Dock = DockStyle.Fill };
+                host.Controls.Add(payments);
+                host.Show();
+                payments.LoadSupplierInvoices(supp);
+                var grid = Find<DevExpress.XtraGrid.GridControl>(payments, "gcUPInvoices");
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
+                DateTime until = DateTime.Now.AddSeconds(20);
+                while (view.RowCount == 0 && DateTime.Now < until)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
+                Assert.Equal(1, view.RowCount);
+                view.SelectRow(0);
+                Application.DoEvents();
+                Assert.Equal(200.ToString("N2"), Find<DevExpress.XtraEditors.TextEdit>(payments, "txtPayable").Text);
+                Assert.Equal(200.ToString("N2"), Find<DevExpress.XtraEditors.TextEdit>(payments, "txtAmountPaid").Text);
+
+                // Paid by EFT from the bank account: the invoice is settled and the payment is on
+                // the supplier's ledger.
+                Find<DevExpress.XtraEditors.TextEdit>(payments, "txtRef").Text = "EFT 1";
+                Find<DevExpress.XtraEditors.TextEdit>(payments, "leBankAccount").Text = "BANK1";
+                var boxes = new List<string>();
+                using (CloseDialogs(boxes))
+                    Find<DevExpress.XtraEditors.SimpleButton>(payments, "btnProcessPayment").PerformClick();
+                Assert.True(payments.IsPaid);
+                using (MelvinixDataContext db = new MelvinixDataContext())
+                    Assert.True(db.AccountsPayables.Single(x => x.SupplierNumber == supp).PaidInFull);
+                Assert.Contains(Ledger(supp), j => j.JournalDesc == "Payment" && j.Amount == 200);
+            }
+        }
+
+        [Fact]
+        public void TheSupplierLedgerShowsTheInvoiceAndTheJournalAgainstIt()
+        {
+            string supp = AddSupplier();
+            var lines = new List<SupplierInvoiceLine> { new SupplierInvoiceLine { Description = "Service", Quantity = 1, UnitCost = 300 } };
+            Assert.Null(frmCaptureSupplierInvoice.SaveInvoice(new SupplierInvoiceHeader { SupplierNumber = supp, SupplierInvoiceNumber = NewCode("SI") }, lines, 0, DateTime.Today));
+            bool right = melvinix.PubClass.AllowAccountJournals;
+            melvinix.PubClass.AllowAccountJournals = true;
+            try
+            {
+                Assert.Null(frmSupplierJournal.PostJournal(supp, "Rebate", 50, 0, "R1", "volume rebate", DateTime.Today));
+            }
+            finally
+            {
+                melvinix.PubClass.AllowAccountJournals = right;
+            }
+            using (var host = new Form())
+            {
+                var statement = new ctrlSupplierStatement { Dock = DockStyle.Fill };
+                host.Controls.Add(statement);
+                host.Show();
+                statement.LoadHist(supp, false);
+                Find<DevExpress.XtraEditors.RadioGroup>(statement, "rGroupStatements").SelectedIndex = 1;
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(statement, "gdStatement").MainView;
+                DateTime until = DateTime.Now.AddSeconds(20);
+                while (view.RowCount < 2 && DateTime.Now < until)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
+                var rows = Enumerable.Range(0, view.RowCount).Select(i => (History.SuppStatement)view.GetRow(i)).ToList();
+                Assert.Contains(rows, r => r.JournalDesc == frmCaptureSupplierInvoice.JournalDescription);
+                Assert.Contains(rows, r => r.JournalDesc == "Rebate" && r.Reference == "R1");
+            }
+        }
+    }
+}
