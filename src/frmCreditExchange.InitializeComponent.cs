@@ -268,12 +268,6 @@ namespace MiraLin
             AddAt(this.panelControl3, this.groupControl3, "groupControl3", 4, 2, 992, 186);
             this.groupControl3.Text = "Returned (enter the quantity coming back)";
             AddAt(this.groupControl3, this.grdInvoiceLines, "grdInvoiceLines", 4, 22, 984, 160);
-            this.grdInvoiceLines.DataSource = this.bsCreditExchangeCreditLines;
-            this.grdInvoiceLines.MainView = this.gridView1;
-            this.grdInvoiceLines.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gridView1 });
-            this.gridView1.GridControl = this.grdInvoiceLines;
-            this.gridView1.Name = "gridView1";
-            this.gridView1.OptionsView.ShowGroupPanel = false;
             // the order is the column handle the code reads: Quantity is 5
             this.gridView1.Columns.AddRange(new GridColumn[] {
                 Col(this.colCNLineID, "colCNLineID", "CNLineID", "Line", -1, 50, false),
@@ -292,6 +286,12 @@ namespace MiraLin
                 Col(this.colSize, "colSize", "Size", "Size", -1, 50, false),
                 Col(this.colAliasItemcode, "colAliasItemcode", "AliasItemcode", "Alias Code", -1, 90, false),
                 Col(this.colTAX, "colTAX", "TAX", "Tax %", -1, 50, false) });
+            this.grdInvoiceLines.DataSource = this.bsCreditExchangeCreditLines;
+            this.grdInvoiceLines.MainView = this.gridView1;
+            this.grdInvoiceLines.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gridView1 });
+            this.gridView1.GridControl = this.grdInvoiceLines;
+            this.gridView1.Name = "gridView1";
+            this.gridView1.OptionsView.ShowGroupPanel = false;
 
             // 
             // panelControl4: the scan line and what the customer takes in exchange
@@ -302,12 +302,6 @@ namespace MiraLin
             AddAt(this.panelControl4, this.groupControl4, "groupControl4", 4, 44, 992, 186);
             this.groupControl4.Text = "Exchange (scan what the customer takes)";
             AddAt(this.groupControl4, this.grdCredExcInvLines, "grdCredExcInvLines", 4, 22, 984, 160);
-            this.grdCredExcInvLines.DataSource = this.bsCreditExchangeInvoiceLines;
-            this.grdCredExcInvLines.MainView = this.gridView2;
-            this.grdCredExcInvLines.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gridView2 });
-            this.gridView2.GridControl = this.grdCredExcInvLines;
-            this.gridView2.Name = "gridView2";
-            this.gridView2.OptionsView.ShowGroupPanel = false;
             // the order is the column handle the code reads: Quantity 4, UnitPrice 5, Discount 7
             this.gridView2.Columns.AddRange(new GridColumn[] {
                 Col(this.colILineID, "colILineID", "ILineID", "Line", -1, 50, false),
@@ -330,6 +324,12 @@ namespace MiraLin
                 Col(this.colSize1, "colSize1", "Size", "Size", -1, 50, false),
                 Col(this.colAliasItemcode1, "colAliasItemcode1", "AliasItemcode", "Alias Code", -1, 90, false),
                 Col(this.colTAX1, "colTAX1", "TAX", "Tax %", -1, 50, false) });
+            this.grdCredExcInvLines.DataSource = this.bsCreditExchangeInvoiceLines;
+            this.grdCredExcInvLines.MainView = this.gridView2;
+            this.grdCredExcInvLines.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gridView2 });
+            this.gridView2.GridControl = this.grdCredExcInvLines;
+            this.gridView2.Name = "gridView2";
+            this.gridView2.OptionsView.ShowGroupPanel = false;
 
             // 
             // panelControl5 / groupControl6: totals of both sides and the amount due

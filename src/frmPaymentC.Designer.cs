@@ -217,6 +217,8 @@ namespace MiraLin
             // 
             AddAt(this, this.panelControl2, "panelControl2", 150, 150, 750, 410);
             this.panelControl2.Dock = DockStyle.Fill;
+            // docking runs from the back: bottom and top bars first, then the tender column
+            this.pnlPaymentOptions.BringToFront();
             this.panelControl2.BringToFront();
 
             // grp1: the invoice's totals, read from the invoice header

@@ -114,7 +114,8 @@ namespace DevExpress.XtraEditors
         static bool SameValue(object a, object b)
         {
             if (a == null || a is DBNull) return b == null || b is DBNull;
-            return a.Equals(b) && (b == null || a.GetType() == b.GetType());
+            // decimals of another scale (46.8800 and 46.88) are another value: the text shown follows the one set
+            return a.Equals(b) && (b == null || a.GetType() == b.GetType()) && !(a is decimal && a.ToString() != b.ToString());
         }
         protected virtual void OnEditValueChanged()
         {
@@ -158,6 +159,24 @@ namespace DevExpress.XtraEditors
             if (parentColor) return;
             BackColorSet = true;
             if (Inner != null) Inner.BackColor = BackColor;
+        }
+        /// <summary>Mono's Form.ShowDialog sets Enabled on the other open forms, where Windows disables their windows and raises no
+        /// EnabledChanged; screens read an editor's EnabledChanged as their own cue (scan lines), so that change is not passed on.</summary>
+        protected override void OnParentEnabledChanged(EventArgs e)
+        {
+            if (ByModalLoop()) { Invalidate(); return; }
+            base.OnParentEnabledChanged(e);
+        }
+        static bool ByModalLoop()
+        {
+            foreach (var f in new System.Diagnostics.StackTrace(2).GetFrames() ?? new System.Diagnostics.StackFrame[0])
+            {
+                var m = f.GetMethod();
+                var t = m?.DeclaringType;
+                if (t == null || typeof(Control).IsAssignableFrom(t) && m.Name.Contains("Enabled")) continue;
+                return t == typeof(Form) && m.Name == "ShowDialog" || t == typeof(Application) || t.DeclaringType == typeof(Application);
+            }
+            return false;
         }
         protected override void OnKeyDown(KeyEventArgs e)
         {
