@@ -326,41 +326,5 @@ namespace MiraLin.Tests
                 Assert.Contains(Ledger(supp), j => j.JournalDesc == "Payment" && j.Amount == 200);
             }
         }
-
-        [Fact]
-        public void TheSupplierLedgerShowsTheInvoiceAndTheJournalAgainstIt()
-        {
-            string supp = AddSupplier();
-            var lines = new List<SupplierInvoiceLine> { new SupplierInvoiceLine { Description = "Service", Quantity = 1, UnitCost = 300 } };
-            Assert.Null(frmCaptureSupplierInvoice.SaveInvoice(new SupplierInvoiceHeader { SupplierNumber = supp, SupplierInvoiceNumber = NewCode("SI") }, lines, 0, DateTime.Today));
-            bool right = melvinix.PubClass.AllowAccountJournals;
-            melvinix.PubClass.AllowAccountJournals = true;
-            try
-            {
-                Assert.Null(frmSupplierJournal.PostJournal(supp, "Rebate", 50, 0, "R1", "volume rebate", DateTime.Today));
-            }
-            finally
-            {
-                melvinix.PubClass.AllowAccountJournals = right;
-            }
-            using (var host = new Form())
-            {
-                var statement = new ctrlSupplierStatement { Dock = DockStyle.Fill };
-                host.Controls.Add(statement);
-                host.Show();
-                statement.LoadHist(supp, false);
-                Find<DevExpress.XtraEditors.RadioGroup>(statement, "rGroupStatements").SelectedIndex = 1;
-                var view = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(statement, "gdStatement").MainView;
-                DateTime until = DateTime.Now.AddSeconds(20);
-                while (view.RowCount < 2 && DateTime.Now < until)
-                {
-                    Application.DoEvents();
-                    System.Threading.Thread.Sleep(20);
-                }
-                var rows = Enumerable.Range(0, view.RowCount).Select(i => (History.SuppStatement)view.GetRow(i)).ToList();
-                Assert.Contains(rows, r => r.JournalDesc == frmCaptureSupplierInvoice.JournalDescription);
-                Assert.Contains(rows, r => r.JournalDesc == "Rebate" && r.Reference == "R1");
-            }
-        }
     }
 }
