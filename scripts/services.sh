@@ -7,8 +7,8 @@ build="$repo/build"
 pgbin=/usr/lib/postgresql/15/bin
 [ -x "$pgbin/postgres" ] || pgbin="$(ls -d /usr/lib/postgresql/*/bin | sort -V | tail -1)"
 pgdata="$build/pg"
-pgport=55432
-sqlport=14330
+pgport="${MIRALIN_PG_PORT:-55432}"
+sqlport="${MIRALIN_SQL_PORT:-14330}"
 mkdir -p "$build"
 chmod 755 "$build"
 
