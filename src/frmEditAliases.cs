@@ -7,19 +7,15 @@
  */
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Grid;
 using MelvinixDataLib;
 
 namespace MiraLin
 {
-    public class frmEditAliases : DevExpress.XtraEditors.XtraForm
+    public class frmEditAliases : frmGridDialog
     {
         public string ItemCode = "";
         public string Description = "";
@@ -29,25 +25,29 @@ namespace MiraLin
         MelvinixDataContext db;
         List<InventoryAlia> AliasList = new List<InventoryAlia>();
 
-        private IContainer components = null;
-        private LabelControl lblItem;
-        private GridControl gcAliases;
-        private GridView gvAliases;
-        public BindingSource bsAliases;
-        private PanelControl pnlButtons;
         public SimpleButton btnCreate;
         public SimpleButton btnSave;
         public SimpleButton btnDelete;
-        public SimpleButton btnClose;
+
+        public BindingSource bsAliases { get { return bsRows; } }
 
         public frmEditAliases()
+            : base("lblItem", "Aliases",
+                NewColumn("Alias", "Alias", 0, false),
+                NewColumn("Colour", "Colour", 1, false),
+                NewColumn("Size", "Size", 2, false),
+                NewColumn("AliasBarcode", "Barcode", 3, true),
+                NewColumn("AltCost", "Cost", 4, true),
+                NewColumn("AltSelling", "Selling", 5, true),
+                NewColumn("OnHandQty", "On Hand", 6, false),
+                NewColumn("ConsOnHandQty", "Cons On Hand", 7, false))
         {
             InitializeComponent();
         }
 
         private void frmEditAliases_Load(object sender, EventArgs e)
         {
-            lblItem.Text = ItemCode + "  " + Description;
+            lblTop.Text = ItemCode + "  " + Description;
             LoadAliases();
         }
 
@@ -55,7 +55,7 @@ namespace MiraLin
         {
             db = new MelvinixDataContext();
             AliasList = db.InventoryAlias.Where(x => x.Itemcode == ItemCode).OrderBy(x => x.Colour).ThenBy(x => x.Size).ToList();
-            bsAliases.DataSource = AliasList;
+            bsRows.DataSource = AliasList;
         }
 
         private void btnCreate_Click(object sender, EventArgs e)
@@ -110,9 +110,8 @@ namespace MiraLin
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            gvAliases.PostEditor();
-            gvAliases.UpdateCurrentRow();
-            bsAliases.EndEdit();
+            PostGrid();
+            bsRows.EndEdit();
             foreach (InventoryAlia IA in AliasList)
             {
                 string Barcode = (IA.AliasBarcode ?? "").Trim();
@@ -130,7 +129,7 @@ namespace MiraLin
 
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            InventoryAlia IA = bsAliases.Current as InventoryAlia;
+            InventoryAlia IA = bsRows.Current as InventoryAlia;
             if (IA == null)
             {
                 return;
@@ -154,102 +153,20 @@ namespace MiraLin
             LoadAliases();
         }
 
-        private void btnClose_Click(object sender, EventArgs e)
-        {
-            Close();
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
-        private static GridColumn NewColumn(string FieldName, string Caption, int Index, bool Editable)
-        {
-            GridColumn col = new GridColumn();
-            col.FieldName = FieldName;
-            col.Name = "col" + FieldName;
-            col.Caption = Caption;
-            col.OptionsColumn.AllowEdit = Editable;
-            col.Visible = true;
-            col.VisibleIndex = Index;
-            return col;
-        }
-
         private void InitializeComponent()
         {
-            this.components = new Container();
-            this.lblItem = new LabelControl();
-            this.gcAliases = new GridControl();
-            this.gvAliases = new GridView();
-            this.bsAliases = new BindingSource(this.components);
-            this.pnlButtons = new PanelControl();
-            this.btnCreate = new SimpleButton();
-            this.btnSave = new SimpleButton();
-            this.btnDelete = new SimpleButton();
-            this.btnClose = new SimpleButton();
-            ((ISupportInitialize)(this.gcAliases)).BeginInit();
-            ((ISupportInitialize)(this.gvAliases)).BeginInit();
-            ((ISupportInitialize)(this.bsAliases)).BeginInit();
+            this.btnCreate = NewButton("btnCreate", "Create Missing Aliases", 6, 130, this.btnCreate_Click);
+            this.btnSave = NewButton("btnSave", "Save", 142, 80, this.btnSave_Click);
+            this.btnDelete = NewButton("btnDelete", "Delete", 228, 80, this.btnDelete_Click);
             this.SuspendLayout();
-            this.lblItem.Dock = DockStyle.Top;
-            this.lblItem.Name = "lblItem";
-            this.lblItem.Padding = new Padding(6);
-            this.gvAliases.Columns.AddRange(new GridColumn[] {
-                NewColumn("Alias", "Alias", 0, false),
-                NewColumn("Colour", "Colour", 1, false),
-                NewColumn("Size", "Size", 2, false),
-                NewColumn("AliasBarcode", "Barcode", 3, true),
-                NewColumn("AltCost", "Cost", 4, true),
-                NewColumn("AltSelling", "Selling", 5, true),
-                NewColumn("OnHandQty", "On Hand", 6, false),
-                NewColumn("ConsOnHandQty", "Cons On Hand", 7, false)});
-            this.gvAliases.GridControl = this.gcAliases;
-            this.gvAliases.Name = "gvAliases";
-            this.gcAliases.DataSource = this.bsAliases;
-            this.gcAliases.Dock = DockStyle.Fill;
-            this.gcAliases.MainView = this.gvAliases;
-            this.gcAliases.Name = "gcAliases";
-            this.gcAliases.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gvAliases });
-            this.btnCreate.Location = new Point(6, 6);
-            this.btnCreate.Name = "btnCreate";
-            this.btnCreate.Size = new Size(130, 26);
-            this.btnCreate.Text = "Create Missing Aliases";
-            this.btnCreate.Click += new EventHandler(this.btnCreate_Click);
-            this.btnSave.Location = new Point(142, 6);
-            this.btnSave.Name = "btnSave";
-            this.btnSave.Size = new Size(80, 26);
-            this.btnSave.Text = "Save";
-            this.btnSave.Click += new EventHandler(this.btnSave_Click);
-            this.btnDelete.Location = new Point(228, 6);
-            this.btnDelete.Name = "btnDelete";
-            this.btnDelete.Size = new Size(80, 26);
-            this.btnDelete.Text = "Delete";
-            this.btnDelete.Click += new EventHandler(this.btnDelete_Click);
             this.btnClose.Location = new Point(314, 6);
-            this.btnClose.Name = "btnClose";
             this.btnClose.Size = new Size(80, 26);
-            this.btnClose.Text = "Close";
-            this.btnClose.Click += new EventHandler(this.btnClose_Click);
             this.pnlButtons.Controls.AddRange(new Control[] { this.btnCreate, this.btnSave, this.btnDelete, this.btnClose });
-            this.pnlButtons.Dock = DockStyle.Bottom;
-            this.pnlButtons.Name = "pnlButtons";
-            this.pnlButtons.Size = new Size(640, 38);
             this.ClientSize = new Size(640, 360);
-            this.Controls.Add(this.gcAliases);
-            this.Controls.Add(this.pnlButtons);
-            this.Controls.Add(this.lblItem);
             this.Name = "frmEditAliases";
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "Item Aliases";
             this.Load += new EventHandler(this.frmEditAliases_Load);
-            ((ISupportInitialize)(this.gcAliases)).EndInit();
-            ((ISupportInitialize)(this.gvAliases)).EndInit();
-            ((ISupportInitialize)(this.bsAliases)).EndInit();
             this.ResumeLayout(false);
         }
     }
