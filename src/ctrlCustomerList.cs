@@ -6,35 +6,29 @@
  * true while the list is being rebound, so the host can skip the selection changes that causes.
  * After a check for an existing customer the host sets CustNumber and IsFromCheck and calls
  * FilterList, which brings that customer into view and selects it. A customer just added
- * (IsNewCustomer with NewCustNumber) is selected when the list reloads.
+ * (IsNewCustomer with NewCustNumber) is selected when the list reloads. The search panel, list and
+ * button panel are ctrlMaintainList's.
  */
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
 using MelvinixDataLib;
 
 namespace MiraLin
 {
-    public class ctrlCustomerList : DevExpress.XtraEditors.XtraUserControl
+    public class ctrlCustomerList : ctrlMaintainList
     {
         /// <summary>
-        /// One customer of the list; Display is what the list shows.
+        /// One customer of the list (Number and Name are the customer's number and name).
         /// </summary>
-        public class CustomerListRow
+        public class CustomerListRow : ListRow
         {
-            public string CustomerNumber { get; set; }
-            public string CustomerName { get; set; }
             public string IDNumber { get; set; }
             public string CellNumber { get; set; }
-            public string Display { get; set; }
         }
 
-        public bool IsFiltering;
         public bool IsFromCheck;
         public bool IsNewCustomer;
         public string NewCustNumber = string.Empty;
@@ -43,45 +37,23 @@ namespace MiraLin
         /// Index of the search option: 0 name, 1 customer number, 2 ID number, 3 cell number.
         /// </summary>
         public int OptionIndex;
-        private bool selectRequired;
 
         List<CustomerListRow> CustList = new List<CustomerListRow>();
 
-        private IContainer components = null;
-        private PanelControl pnlSearch;
-        private PanelControl pnlButtons;
-        public TextEdit txtSearch;
-        public RadioGroup rgOptions;
-        public ListBoxControl lstCustomers;
+        public ListBoxControl lstCustomers { get { return lstRows; } }
         public SimpleButton btnAdd;
         public SimpleButton btnCancelAdd;
         public SimpleButton btnSelectCust;
         public SimpleButton btnCloseCustForm;
 
         public ctrlCustomerList()
+            : base("customer", "Customers", "lstCustomers", 266, "rgOptions", DockStyle.Bottom, 262, "Name", "Number", "ID No", "Cell")
         {
             InitializeComponent();
         }
 
-        /// <summary>
-        /// True when the host opened maintenance to pick a customer: the Select button shows.
-        /// </summary>
-        public bool SelectRequired
+        protected override void LoadList()
         {
-            get { return selectRequired; }
-            set
-            {
-                selectRequired = value;
-                btnSelectCust.Visible = value;
-            }
-        }
-
-        private void ctrlCustomerList_Load(object sender, EventArgs e)
-        {
-            if (DesignMode)
-            {
-                return;
-            }
             LoadCustList();
         }
 
@@ -95,30 +67,21 @@ namespace MiraLin
             {
                 using (MelvinixDataContext db = new MelvinixDataContext())
                 {
-                    CustList = db.Customers
+                    CustList = Tidy(db.Customers
                         .OrderBy(x => x.CustomerName)
                         .Select(x => new CustomerListRow
                         {
-                            CustomerNumber = x.CustomerNumber,
-                            CustomerName = x.CustomerName,
+                            Number = x.CustomerNumber,
+                            Name = x.CustomerName,
                             IDNumber = x.IdCoNo,
                             CellNumber = x.TelCellNumber
                         })
-                        .ToList();
-                }
-                foreach (CustomerListRow row in CustList)
-                {
-                    row.CustomerNumber = (row.CustomerNumber ?? string.Empty).Trim();
-                    row.CustomerName = (row.CustomerName ?? string.Empty).Trim();
-                    row.Display = row.CustomerName + " (" + row.CustomerNumber + ")";
+                        .ToList());
                 }
             }
             catch (Exception ex)
             {
-                XtraMessageBox.Show("The customer list could not be loaded - " + ex.Message,
-                    "Customers",
-                    MessageBoxButtons.OK,
-                    MessageBoxIcon.Warning);
+                ShowLoadError(ex.Message);
             }
 
             if (IsNewCustomer && !string.IsNullOrEmpty(NewCustNumber))
@@ -142,26 +105,10 @@ namespace MiraLin
             {
                 txtSearch.EditValue = string.Empty;
             }
-            string search = Convert.ToString(txtSearch.EditValue).Trim().ToUpperInvariant();
-
-            IsFiltering = true;
-            try
-            {
-                List<CustomerListRow> shown = CustList.Where(x => search.Length == 0 || Field(x, OptionIndex).ToUpperInvariant().Contains(search)).ToList();
-                lstCustomers.DataSource = shown;
-                int index = shown.FindIndex(x => string.Equals(x.CustomerNumber, (CustNumber ?? string.Empty).Trim(), StringComparison.OrdinalIgnoreCase));
-                // Nothing is selected when CustNumber is not shown, so a click on any customer,
-                // the first one included, is a selection change the host sees.
-                lstCustomers.SelectedIndex = index;
-                if (index >= 0)
-                {
-                    lstCustomers.TopIndex = index;
-                }
-            }
-            finally
-            {
-                IsFiltering = false;
-            }
+            string search = SearchText();
+            // Nothing is selected when CustNumber is not shown, so a click on any customer,
+            // the first one included, is a selection change the host sees.
+            ShowRows(CustList.Where(x => Holds(Field(x, OptionIndex), search)).ToList(), CustNumber, false);
         }
 
         private static string Field(CustomerListRow row, int option)
@@ -169,17 +116,17 @@ namespace MiraLin
             switch (option)
             {
                 case 1:
-                    return row.CustomerNumber ?? string.Empty;
+                    return row.Number ?? string.Empty;
                 case 2:
                     return row.IDNumber ?? string.Empty;
                 case 3:
                     return row.CellNumber ?? string.Empty;
                 default:
-                    return row.CustomerName ?? string.Empty;
+                    return row.Name ?? string.Empty;
             }
         }
 
-        private void txtSearch_EditValueChanged(object sender, EventArgs e)
+        protected override void Refilter()
         {
             FilterList(OptionIndex);
         }
@@ -192,147 +139,26 @@ namespace MiraLin
         /// <summary>
         /// Remembers the customer picked by the user, so a later filter keeps it selected.
         /// </summary>
-        private void lstCustomers_SelectedIndexChanged(object sender, EventArgs e)
+        protected override void Picked(string Number)
         {
-            if (!IsFiltering && lstCustomers.SelectedValue != null)
-            {
-                CustNumber = lstCustomers.SelectedValue.ToString();
-            }
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
+            CustNumber = Number;
         }
 
         private void InitializeComponent()
         {
-            this.pnlSearch = new PanelControl();
-            this.txtSearch = new TextEdit();
-            this.rgOptions = new RadioGroup();
-            this.lstCustomers = new ListBoxControl();
-            this.pnlButtons = new PanelControl();
-            this.btnAdd = new SimpleButton();
-            this.btnCancelAdd = new SimpleButton();
-            this.btnSelectCust = new SimpleButton();
-            this.btnCloseCustForm = new SimpleButton();
-            ((ISupportInitialize)(this.pnlSearch)).BeginInit();
-            this.pnlSearch.SuspendLayout();
-            ((ISupportInitialize)(this.txtSearch.Properties)).BeginInit();
-            ((ISupportInitialize)(this.rgOptions.Properties)).BeginInit();
-            ((ISupportInitialize)(this.lstCustomers)).BeginInit();
-            ((ISupportInitialize)(this.pnlButtons)).BeginInit();
-            this.pnlButtons.SuspendLayout();
+            this.btnAdd = NewButton("btnAdd", "Add Customer", 4, 4, 0);
+            this.btnCancelAdd = NewButton("btnCancelAdd", "Cancel Add", 4, 4, 1);
+            this.btnSelectCust = NewButton("btnSelectCust", "Select Customer", 135, 4, 2);
+            this.btnCloseCustForm = NewButton("btnCloseCustForm", "Close", 135, 32, 3);
             this.SuspendLayout();
-            // 
-            // txtSearch
-            // 
-            this.txtSearch.Dock = DockStyle.Top;
-            this.txtSearch.EditValue = "";
-            this.txtSearch.Name = "txtSearch";
-            this.txtSearch.TabIndex = 0;
-            this.txtSearch.EditValueChanged += new EventHandler(this.txtSearch_EditValueChanged);
-            // 
-            // rgOptions
-            // 
-            this.rgOptions.Dock = DockStyle.Bottom;
-            this.rgOptions.EditValue = 0;
-            this.rgOptions.Name = "rgOptions";
-            this.rgOptions.Properties.Columns = 4;
-            this.rgOptions.Properties.Items.AddRange(new RadioGroupItem[] {
-                new RadioGroupItem(0, "Name"),
-                new RadioGroupItem(1, "Number"),
-                new RadioGroupItem(2, "ID No"),
-                new RadioGroupItem(3, "Cell")});
-            this.rgOptions.Size = new Size(262, 24);
-            this.rgOptions.TabIndex = 1;
             this.rgOptions.SelectedIndexChanged += new EventHandler(this.rgOptions_SelectedIndexChanged);
-            // 
-            // pnlSearch
-            // 
-            this.pnlSearch.Controls.Add(this.rgOptions);
-            this.pnlSearch.Controls.Add(this.txtSearch);
-            this.pnlSearch.Dock = DockStyle.Top;
-            this.pnlSearch.Name = "pnlSearch";
-            this.pnlSearch.Padding = new Padding(2);
-            this.pnlSearch.Size = new Size(266, 52);
-            this.pnlSearch.TabIndex = 0;
-            // 
-            // lstCustomers
-            // 
-            this.lstCustomers.DisplayMember = "Display";
-            this.lstCustomers.Dock = DockStyle.Fill;
-            this.lstCustomers.Name = "lstCustomers";
-            this.lstCustomers.TabIndex = 1;
-            this.lstCustomers.ValueMember = "CustomerNumber";
-            this.lstCustomers.SelectedIndexChanged += new EventHandler(this.lstCustomers_SelectedIndexChanged);
-            // 
-            // btnAdd
-            // 
-            this.btnAdd.Location = new Point(4, 4);
-            this.btnAdd.Name = "btnAdd";
-            this.btnAdd.Size = new Size(125, 24);
-            this.btnAdd.TabIndex = 0;
-            this.btnAdd.Text = "Add Customer";
-            // 
-            // btnCancelAdd
-            // 
-            this.btnCancelAdd.Location = new Point(4, 4);
-            this.btnCancelAdd.Name = "btnCancelAdd";
-            this.btnCancelAdd.Size = new Size(125, 24);
-            this.btnCancelAdd.TabIndex = 1;
-            this.btnCancelAdd.Text = "Cancel Add";
             this.btnCancelAdd.Visible = false;
-            // 
-            // btnSelectCust
-            // 
-            this.btnSelectCust.Location = new Point(135, 4);
-            this.btnSelectCust.Name = "btnSelectCust";
-            this.btnSelectCust.Size = new Size(125, 24);
-            this.btnSelectCust.TabIndex = 2;
-            this.btnSelectCust.Text = "Select Customer";
             this.btnSelectCust.Visible = false;
-            // 
-            // btnCloseCustForm
-            // 
-            this.btnCloseCustForm.Location = new Point(135, 32);
-            this.btnCloseCustForm.Name = "btnCloseCustForm";
-            this.btnCloseCustForm.Size = new Size(125, 24);
-            this.btnCloseCustForm.TabIndex = 3;
-            this.btnCloseCustForm.Text = "Close";
-            // 
-            // pnlButtons
-            // 
-            this.pnlButtons.Controls.Add(this.btnAdd);
-            this.pnlButtons.Controls.Add(this.btnCancelAdd);
-            this.pnlButtons.Controls.Add(this.btnSelectCust);
-            this.pnlButtons.Controls.Add(this.btnCloseCustForm);
-            this.pnlButtons.Dock = DockStyle.Bottom;
-            this.pnlButtons.Name = "pnlButtons";
-            this.pnlButtons.Size = new Size(266, 60);
-            this.pnlButtons.TabIndex = 2;
-            // 
-            // ctrlCustomerList
-            // 
-            this.AutoScaleDimensions = new SizeF(6F, 13F);
+            this.SelectButton = this.btnSelectCust;
+            this.pnlButtons.Controls.AddRange(new Control[] { this.btnAdd, this.btnCancelAdd, this.btnSelectCust, this.btnCloseCustForm });
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.Controls.Add(this.lstCustomers);
-            this.Controls.Add(this.pnlButtons);
-            this.Controls.Add(this.pnlSearch);
             this.Name = "ctrlCustomerList";
-            this.Size = new Size(266, 577);
-            this.Load += new EventHandler(this.ctrlCustomerList_Load);
-            ((ISupportInitialize)(this.pnlSearch)).EndInit();
-            this.pnlSearch.ResumeLayout(false);
-            ((ISupportInitialize)(this.txtSearch.Properties)).EndInit();
-            ((ISupportInitialize)(this.rgOptions.Properties)).EndInit();
-            ((ISupportInitialize)(this.lstCustomers)).EndInit();
-            ((ISupportInitialize)(this.pnlButtons)).EndInit();
-            this.pnlButtons.ResumeLayout(false);
             this.ResumeLayout(false);
         }
     }

@@ -6,7 +6,8 @@
  * (OptionIndex). The upper panel of splitContainLabour narrows the list to labour items; hosts that
  * have no use for that collapse it. IsLoading is true while LoadInvList runs and IsFiltering while
  * the list is rebound, so the host can tell a user's pick from a reload; PartNumber is the item
- * to select after a filter (the host sets it to an item just saved).
+ * to select after a filter (the host sets it to an item just saved). The search panel, list and
+ * button panel are ctrlMaintainList's.
  */
 using System;
 using System.Collections.Generic;
@@ -15,28 +16,23 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
 using MelvinixDataLib;
 
 namespace MiraLin
 {
-    public class ctrlInventoryList : DevExpress.XtraEditors.XtraUserControl
+    public class ctrlInventoryList : ctrlMaintainList
     {
         /// <summary>
-        /// One item of the list; Display is what the list shows.
+        /// One item of the list (Number and Name are its item code and description).
         /// </summary>
-        public class InventoryListRow
+        public class InventoryListRow : ListRow
         {
-            public string PartNumber { get; set; }
-            public string Description { get; set; }
             public string Barcode { get; set; }
             public bool? LabourItem { get; set; }
-            public string Display { get; set; }
         }
 
         public string Division = "*";
         public string PartNumber = string.Empty;
-        public bool IsFiltering;
         public bool IsFromCheck;
         /// <summary>
         /// Set by the host when the list is opened as inventory maintenance rather than only to
@@ -48,47 +44,25 @@ namespace MiraLin
         /// Index of the search option: 0 description, 1 item code, 2 barcode.
         /// </summary>
         public int OptionIndex;
-        private bool selectRequired;
 
         List<InventoryListRow> InvList = new List<InventoryListRow>();
 
-        private IContainer components = null;
-        private PanelControl pnlSearch;
-        private PanelControl pnlButtons;
-        private TextEdit txtSearch;
-        private RadioGroup rgOptions;
         private CheckEdit chkLabourOnly;
         public SplitContainerControl splitContainLabour;
-        public ListBoxControl lstInventory;
+        public ListBoxControl lstInventory { get { return lstRows; } }
         public SimpleButton btnAdd;
         public SimpleButton btnCancelAdd;
         public SimpleButton btnSelectItem;
         public SimpleButton btnCloseInvForm;
 
         public ctrlInventoryList()
+            : base("item", "Inventory", "lstInventory", 266, "rgOptions", DockStyle.Bottom, 262, "Description", "Item Code", "Barcode")
         {
             InitializeComponent();
         }
 
-        /// <summary>
-        /// True when the host opened the list to pick an item: the Select button shows.
-        /// </summary>
-        public bool SelectRequired
+        protected override void LoadList()
         {
-            get { return selectRequired; }
-            set
-            {
-                selectRequired = value;
-                btnSelectItem.Visible = value;
-            }
-        }
-
-        private void ctrlInventoryList_Load(object sender, EventArgs e)
-        {
-            if (DesignMode)
-            {
-                return;
-            }
             LoadInvList(Division, "*", "*", "*");
         }
 
@@ -118,8 +92,8 @@ namespace MiraLin
                         .OrderBy(x => x.Description)
                         .Select(x => new InventoryListRow
                         {
-                            PartNumber = x.PartNumber,
-                            Description = x.Description,
+                            Number = x.PartNumber,
+                            Name = x.Description,
                             Barcode = x.Barcode,
                             LabourItem = x.LabourItem
                         })
@@ -133,25 +107,15 @@ namespace MiraLin
                             .ToList()
                             .Where(p => p != null)
                             .Select(p => p.Trim().ToUpperInvariant()));
-                        rows = rows.Where(x => x.PartNumber != null && inWarehouse.Contains(x.PartNumber.Trim().ToUpperInvariant())).ToList();
+                        rows = rows.Where(x => x.Number != null && inWarehouse.Contains(x.Number.Trim().ToUpperInvariant())).ToList();
                     }
                 }
-                foreach (InventoryListRow row in rows)
-                {
-                    row.PartNumber = (row.PartNumber ?? string.Empty).Trim();
-                    row.Description = (row.Description ?? string.Empty).Trim();
-                    row.Barcode = (row.Barcode ?? string.Empty).Trim();
-                    row.Display = row.PartNumber + " - " + row.Description;
-                }
-                InvList = rows;
+                InvList = Tidy(rows, true);
             }
             catch (Exception ex)
             {
                 InvList = new List<InventoryListRow>();
-                XtraMessageBox.Show("The item list could not be loaded - " + ex.Message,
-                    "Inventory",
-                    MessageBoxButtons.OK,
-                    MessageBoxIcon.Warning);
+                ShowLoadError(ex.Message);
             }
             FilterList(OptionIndex);
             IsLoading = false;
@@ -170,33 +134,12 @@ namespace MiraLin
             {
                 txtSearch.EditValue = string.Empty;
             }
-            string search = Convert.ToString(txtSearch.EditValue).Trim().ToUpperInvariant();
+            string search = SearchText();
             bool labourOnly = chkLabourOnly.Checked && !splitContainLabour.Collapsed;
-
-            IsFiltering = true;
-            try
-            {
-                List<InventoryListRow> shown = InvList.Where(x => (!labourOnly || x.LabourItem == true)
-                    && (search.Length == 0 || Field(x, OptionIndex).ToUpperInvariant().Contains(search))).ToList();
-                lstInventory.DataSource = shown;
-                int index = shown.FindIndex(x => string.Equals(x.PartNumber, (PartNumber ?? string.Empty).Trim(), StringComparison.OrdinalIgnoreCase));
-                // A load shows the first item when PartNumber is not among them (the host loads
-                // what is selected while IsLoading); a filter then selects nothing, so a click on
-                // any item, the first one included, is a selection change the host sees.
-                if (index < 0 && IsLoading && shown.Count > 0)
-                {
-                    index = 0;
-                }
-                lstInventory.SelectedIndex = index;
-                if (index >= 0)
-                {
-                    lstInventory.TopIndex = index;
-                }
-            }
-            finally
-            {
-                IsFiltering = false;
-            }
+            // A load shows the first item when PartNumber is not among them (the host loads
+            // what is selected while IsLoading); a filter then selects nothing, so a click on
+            // any item, the first one included, is a selection change the host sees.
+            ShowRows(InvList.Where(x => (!labourOnly || x.LabourItem == true) && Holds(Field(x, OptionIndex), search)).ToList(), PartNumber, IsLoading);
         }
 
         private static string Field(InventoryListRow row, int option)
@@ -204,15 +147,15 @@ namespace MiraLin
             switch (option)
             {
                 case 1:
-                    return row.PartNumber;
+                    return row.Number;
                 case 2:
-                    return row.Barcode;
+                    return (row.Barcode ?? string.Empty).Trim();
                 default:
-                    return row.Description;
+                    return row.Name;
             }
         }
 
-        private void txtSearch_EditValueChanged(object sender, EventArgs e)
+        protected override void Refilter()
         {
             FilterList(OptionIndex);
         }
@@ -230,43 +173,15 @@ namespace MiraLin
         /// <summary>
         /// Remembers the item picked by the user, so a later filter keeps it selected.
         /// </summary>
-        private void lstInventory_SelectedIndexChanged(object sender, EventArgs e)
+        protected override void Picked(string Number)
         {
-            if (!IsFiltering && lstInventory.SelectedValue != null)
-            {
-                PartNumber = lstInventory.SelectedValue.ToString();
-            }
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
-        private SimpleButton NewButton(string name, string text, int x, int y, int tab)
-        {
-            SimpleButton btn = new SimpleButton();
-            btn.Location = new Point(x, y);
-            btn.Name = name;
-            btn.Size = new Size(125, 24);
-            btn.TabIndex = tab;
-            btn.Text = text;
-            return btn;
+            PartNumber = Number;
         }
 
         private void InitializeComponent()
         {
             this.splitContainLabour = new SplitContainerControl();
             this.chkLabourOnly = new CheckEdit();
-            this.pnlSearch = new PanelControl();
-            this.txtSearch = new TextEdit();
-            this.rgOptions = new RadioGroup();
-            this.lstInventory = new ListBoxControl();
-            this.pnlButtons = new PanelControl();
             this.btnAdd = NewButton("btnAdd", "Add Item", 4, 4, 0);
             this.btnCancelAdd = NewButton("btnCancelAdd", "Cancel Add", 4, 4, 1);
             this.btnSelectItem = NewButton("btnSelectItem", "Select Item", 135, 4, 2);
@@ -274,14 +189,8 @@ namespace MiraLin
             ((ISupportInitialize)(this.splitContainLabour)).BeginInit();
             this.splitContainLabour.SuspendLayout();
             ((ISupportInitialize)(this.chkLabourOnly.Properties)).BeginInit();
-            ((ISupportInitialize)(this.pnlSearch)).BeginInit();
-            this.pnlSearch.SuspendLayout();
-            ((ISupportInitialize)(this.txtSearch.Properties)).BeginInit();
-            ((ISupportInitialize)(this.rgOptions.Properties)).BeginInit();
-            ((ISupportInitialize)(this.lstInventory)).BeginInit();
-            ((ISupportInitialize)(this.pnlButtons)).BeginInit();
-            this.pnlButtons.SuspendLayout();
             this.SuspendLayout();
+            this.rgOptions.SelectedIndexChanged += new EventHandler(this.rgOptions_SelectedIndexChanged);
             // 
             // chkLabourOnly
             // 
@@ -291,67 +200,20 @@ namespace MiraLin
             this.chkLabourOnly.TabIndex = 0;
             this.chkLabourOnly.CheckedChanged += new EventHandler(this.chkLabourOnly_CheckedChanged);
             // 
-            // txtSearch
-            // 
-            this.txtSearch.Dock = DockStyle.Top;
-            this.txtSearch.EditValue = "";
-            this.txtSearch.Name = "txtSearch";
-            this.txtSearch.TabIndex = 0;
-            this.txtSearch.EditValueChanged += new EventHandler(this.txtSearch_EditValueChanged);
-            // 
-            // rgOptions
-            // 
-            this.rgOptions.Dock = DockStyle.Bottom;
-            this.rgOptions.EditValue = 0;
-            this.rgOptions.Name = "rgOptions";
-            this.rgOptions.Properties.Columns = 3;
-            this.rgOptions.Properties.Items.AddRange(new RadioGroupItem[] {
-                new RadioGroupItem(0, "Description"),
-                new RadioGroupItem(1, "Item Code"),
-                new RadioGroupItem(2, "Barcode")});
-            this.rgOptions.Size = new Size(262, 24);
-            this.rgOptions.TabIndex = 1;
-            this.rgOptions.SelectedIndexChanged += new EventHandler(this.rgOptions_SelectedIndexChanged);
-            // 
-            // pnlSearch
-            // 
-            this.pnlSearch.Controls.Add(this.rgOptions);
-            this.pnlSearch.Controls.Add(this.txtSearch);
-            this.pnlSearch.Dock = DockStyle.Top;
-            this.pnlSearch.Name = "pnlSearch";
-            this.pnlSearch.Padding = new Padding(2);
-            this.pnlSearch.Size = new Size(266, 52);
-            this.pnlSearch.TabIndex = 0;
-            // 
-            // lstInventory
-            // 
-            this.lstInventory.DisplayMember = "Display";
-            this.lstInventory.Dock = DockStyle.Fill;
-            this.lstInventory.Name = "lstInventory";
-            this.lstInventory.TabIndex = 1;
-            this.lstInventory.ValueMember = "PartNumber";
-            this.lstInventory.SelectedIndexChanged += new EventHandler(this.lstInventory_SelectedIndexChanged);
-            // 
             // pnlButtons
             // 
             this.btnCancelAdd.Visible = false;
             this.btnSelectItem.Visible = false;
-            this.pnlButtons.Controls.Add(this.btnAdd);
-            this.pnlButtons.Controls.Add(this.btnCancelAdd);
-            this.pnlButtons.Controls.Add(this.btnSelectItem);
-            this.pnlButtons.Controls.Add(this.btnCloseInvForm);
-            this.pnlButtons.Dock = DockStyle.Bottom;
-            this.pnlButtons.Name = "pnlButtons";
-            this.pnlButtons.Size = new Size(266, 60);
-            this.pnlButtons.TabIndex = 2;
+            this.SelectButton = this.btnSelectItem;
+            this.pnlButtons.Controls.AddRange(new Control[] { this.btnAdd, this.btnCancelAdd, this.btnSelectItem, this.btnCloseInvForm });
             // 
-            // splitContainLabour
+            // splitContainLabour: the labour tick above the search panel and the list
             // 
             this.splitContainLabour.Dock = DockStyle.Fill;
             this.splitContainLabour.Horizontal = false;
             this.splitContainLabour.Name = "splitContainLabour";
             this.splitContainLabour.Panel1.Controls.Add(this.chkLabourOnly);
-            this.splitContainLabour.Panel2.Controls.Add(this.lstInventory);
+            this.splitContainLabour.Panel2.Controls.Add(this.lstRows);
             this.splitContainLabour.Panel2.Controls.Add(this.pnlSearch);
             this.splitContainLabour.Size = new Size(266, 517);
             this.splitContainLabour.SplitterPosition = 26;
@@ -359,21 +221,12 @@ namespace MiraLin
             // 
             // ctrlInventoryList
             // 
+            this.Controls.Add(this.splitContainLabour);
+            this.Controls.SetChildIndex(this.splitContainLabour, 0);
             this.AutoScaleDimensions = new SizeF(6F, 13F);
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.Controls.Add(this.splitContainLabour);
-            this.Controls.Add(this.pnlButtons);
             this.Name = "ctrlInventoryList";
-            this.Size = new Size(266, 577);
-            this.Load += new EventHandler(this.ctrlInventoryList_Load);
             ((ISupportInitialize)(this.chkLabourOnly.Properties)).EndInit();
-            ((ISupportInitialize)(this.pnlSearch)).EndInit();
-            this.pnlSearch.ResumeLayout(false);
-            ((ISupportInitialize)(this.txtSearch.Properties)).EndInit();
-            ((ISupportInitialize)(this.rgOptions.Properties)).EndInit();
-            ((ISupportInitialize)(this.lstInventory)).EndInit();
-            ((ISupportInitialize)(this.pnlButtons)).EndInit();
-            this.pnlButtons.ResumeLayout(false);
             ((ISupportInitialize)(this.splitContainLabour)).EndInit();
             this.splitContainLabour.ResumeLayout(false);
             this.ResumeLayout(false);

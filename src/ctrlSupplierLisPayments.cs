@@ -4,7 +4,8 @@
  * lstSuppliers, whose value is the supplier number, with a search box on the name. The list is
  * read on the worker bgwLoadS while pgpLoading shows; the host runs the worker again when
  * rGroupInternational changes (after setting IsInternational), and listens to
- * lstSuppliers.SelectedIndexChanged and btnCloseSupForm.
+ * lstSuppliers.SelectedIndexChanged and btnCloseSupForm. The search panel, list and button panel
+ * are ctrlMaintainList's (its option group is rGroupInternational here).
  */
 using System;
 using System.Collections.Generic;
@@ -13,52 +14,34 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
 using MelvinixDataLib;
 
 namespace MiraLin
 {
-    public class ctrlSupplierLisPayments : DevExpress.XtraEditors.XtraUserControl
+    public class ctrlSupplierLisPayments : ctrlMaintainList
     {
-        /// <summary>
-        /// One supplier of the list; Display is what the list shows.
-        /// </summary>
-        public class SupplierPaymentRow
-        {
-            public string SupplierNumber { get; set; }
-            public string SupplierName { get; set; }
-            public string Display { get; set; }
-        }
-
         /// <summary>
         /// Read by the worker; false lists the national suppliers.
         /// </summary>
         public bool IsInternational;
 
-        List<SupplierPaymentRow> SuppList = new List<SupplierPaymentRow>();
+        List<ListRow> SuppList = new List<ListRow>();
         private string LoadError;
 
-        private IContainer components = null;
-        private PanelControl pnlSearch;
-        private PanelControl pnlButtons;
-        private TextEdit txtSearch;
-        public RadioGroup rGroupInternational;
-        public ListBoxControl lstSuppliers;
+        public RadioGroup rGroupInternational { get { return rgOptions; } }
+        public ListBoxControl lstSuppliers { get { return lstRows; } }
         public SimpleButton btnCloseSupForm;
         public DevExpress.XtraWaitForm.ProgressPanel pgpLoading;
         public BackgroundWorker bgwLoadS;
 
         public ctrlSupplierLisPayments()
+            : base("supplier", "Suppliers", "lstSuppliers", 230, "rGroupInternational", DockStyle.Bottom, 226, "National", "International")
         {
             InitializeComponent();
         }
 
-        private void ctrlSupplierLisPayments_Load(object sender, EventArgs e)
+        protected override void LoadList()
         {
-            if (DesignMode)
-            {
-                return;
-            }
             if (!bgwLoadS.IsBusy)
             {
                 pgpLoading.Visible = true;
@@ -75,26 +58,18 @@ namespace MiraLin
             LoadError = null;
             try
             {
-                List<SupplierPaymentRow> rows;
                 using (MelvinixDataContext db = new MelvinixDataContext())
                 {
-                    rows = db.Suppliers
+                    SuppList = Tidy(db.Suppliers
                         .Where(x => !x.Deleted && x.IsInternational == international)
                         .OrderBy(x => x.SupplierName)
-                        .Select(x => new SupplierPaymentRow { SupplierNumber = x.SupplierNumber, SupplierName = x.SupplierName })
-                        .ToList();
+                        .Select(x => new ListRow { Number = x.SupplierNumber, Name = x.SupplierName })
+                        .ToList());
                 }
-                foreach (SupplierPaymentRow row in rows)
-                {
-                    row.SupplierNumber = (row.SupplierNumber ?? string.Empty).Trim();
-                    row.SupplierName = (row.SupplierName ?? string.Empty).Trim();
-                    row.Display = row.SupplierName + " (" + row.SupplierNumber + ")";
-                }
-                SuppList = rows;
             }
             catch (Exception ex)
             {
-                SuppList = new List<SupplierPaymentRow>();
+                SuppList = new List<ListRow>();
                 LoadError = ex.Message;
             }
         }
@@ -104,94 +79,27 @@ namespace MiraLin
             pgpLoading.Visible = false;
             if (LoadError != null)
             {
-                XtraMessageBox.Show("The supplier list could not be loaded - " + LoadError,
-                    "Suppliers",
-                    MessageBoxButtons.OK,
-                    MessageBoxIcon.Warning);
+                ShowLoadError(LoadError);
             }
-            FilterList();
+            Refilter();
         }
 
         /// <summary>
         /// Shows the suppliers whose name holds the search text, any case; the list selects the
         /// first of them, which the host then loads.
         /// </summary>
-        private void FilterList()
+        protected override void Refilter()
         {
-            string search = Convert.ToString(txtSearch.EditValue).Trim().ToUpperInvariant();
-            lstSuppliers.DataSource = SuppList.Where(x => search.Length == 0 || x.SupplierName.ToUpperInvariant().Contains(search)).ToList();
-        }
-
-        private void txtSearch_EditValueChanged(object sender, EventArgs e)
-        {
-            FilterList();
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
+            string search = SearchText();
+            lstRows.DataSource = SuppList.Where(x => Holds(x.Name, search)).ToList();
         }
 
         private void InitializeComponent()
         {
-            this.pnlSearch = new PanelControl();
-            this.txtSearch = new TextEdit();
-            this.rGroupInternational = new RadioGroup();
-            this.lstSuppliers = new ListBoxControl();
-            this.pnlButtons = new PanelControl();
-            this.btnCloseSupForm = new SimpleButton();
+            this.btnCloseSupForm = NewButton("btnCloseSupForm", "Close", 4, 4, 0);
             this.pgpLoading = new DevExpress.XtraWaitForm.ProgressPanel();
             this.bgwLoadS = new BackgroundWorker();
-            ((ISupportInitialize)(this.pnlSearch)).BeginInit();
-            this.pnlSearch.SuspendLayout();
-            ((ISupportInitialize)(this.txtSearch.Properties)).BeginInit();
-            ((ISupportInitialize)(this.rGroupInternational.Properties)).BeginInit();
-            ((ISupportInitialize)(this.lstSuppliers)).BeginInit();
-            ((ISupportInitialize)(this.pnlButtons)).BeginInit();
-            this.pnlButtons.SuspendLayout();
             this.SuspendLayout();
-            // 
-            // txtSearch
-            // 
-            this.txtSearch.Dock = DockStyle.Top;
-            this.txtSearch.EditValue = "";
-            this.txtSearch.Name = "txtSearch";
-            this.txtSearch.TabIndex = 0;
-            this.txtSearch.EditValueChanged += new EventHandler(this.txtSearch_EditValueChanged);
-            // 
-            // rGroupInternational
-            // 
-            this.rGroupInternational.Dock = DockStyle.Bottom;
-            this.rGroupInternational.EditValue = 0;
-            this.rGroupInternational.Name = "rGroupInternational";
-            this.rGroupInternational.Properties.Columns = 2;
-            this.rGroupInternational.Properties.Items.AddRange(new RadioGroupItem[] {
-                new RadioGroupItem(0, "National"),
-                new RadioGroupItem(1, "International")});
-            this.rGroupInternational.Size = new Size(226, 24);
-            this.rGroupInternational.TabIndex = 1;
-            // 
-            // pnlSearch
-            // 
-            this.pnlSearch.Controls.Add(this.rGroupInternational);
-            this.pnlSearch.Controls.Add(this.txtSearch);
-            this.pnlSearch.Dock = DockStyle.Top;
-            this.pnlSearch.Name = "pnlSearch";
-            this.pnlSearch.Padding = new Padding(2);
-            this.pnlSearch.Size = new Size(230, 52);
-            this.pnlSearch.TabIndex = 0;
-            // 
-            // lstSuppliers
-            // 
-            this.lstSuppliers.DisplayMember = "Display";
-            this.lstSuppliers.Dock = DockStyle.Fill;
-            this.lstSuppliers.Name = "lstSuppliers";
-            this.lstSuppliers.TabIndex = 1;
-            this.lstSuppliers.ValueMember = "SupplierNumber";
             // 
             // pgpLoading
             // 
@@ -202,21 +110,10 @@ namespace MiraLin
             this.pgpLoading.TabIndex = 3;
             this.pgpLoading.Visible = false;
             // 
-            // btnCloseSupForm
-            // 
-            this.btnCloseSupForm.Location = new Point(4, 4);
-            this.btnCloseSupForm.Name = "btnCloseSupForm";
-            this.btnCloseSupForm.Size = new Size(125, 24);
-            this.btnCloseSupForm.TabIndex = 0;
-            this.btnCloseSupForm.Text = "Close";
-            // 
             // pnlButtons
             // 
             this.pnlButtons.Controls.Add(this.btnCloseSupForm);
-            this.pnlButtons.Dock = DockStyle.Bottom;
-            this.pnlButtons.Name = "pnlButtons";
             this.pnlButtons.Size = new Size(230, 32);
-            this.pnlButtons.TabIndex = 2;
             // 
             // bgwLoadS
             // 
@@ -225,22 +122,10 @@ namespace MiraLin
             // 
             // ctrlSupplierLisPayments
             // 
+            this.Controls.Add(this.pgpLoading);
             this.AutoScaleDimensions = new SizeF(6F, 13F);
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.Controls.Add(this.pgpLoading);
-            this.Controls.Add(this.lstSuppliers);
-            this.Controls.Add(this.pnlButtons);
-            this.Controls.Add(this.pnlSearch);
             this.Name = "ctrlSupplierLisPayments";
-            this.Size = new Size(230, 577);
-            this.Load += new EventHandler(this.ctrlSupplierLisPayments_Load);
-            ((ISupportInitialize)(this.pnlSearch)).EndInit();
-            this.pnlSearch.ResumeLayout(false);
-            ((ISupportInitialize)(this.txtSearch.Properties)).EndInit();
-            ((ISupportInitialize)(this.rGroupInternational.Properties)).EndInit();
-            ((ISupportInitialize)(this.lstSuppliers)).EndInit();
-            ((ISupportInitialize)(this.pnlButtons)).EndInit();
-            this.pnlButtons.ResumeLayout(false);
             this.ResumeLayout(false);
             this.pgpLoading.BringToFront();
         }
