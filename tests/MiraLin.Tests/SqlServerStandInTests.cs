@@ -1,5 +1,5 @@
 // Tests of the SQL Server stand-in (stubs/SqlServer) through LINQ to SQL and System.Data.SqlClient, as the program
-// uses them. scripts/services.sh starts the stand-in on 127.0.0.1:14330 before these run.
+// uses them. scripts/services.sh starts the stand-in before these run; they reach it where the program's settings point.
 using System;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
@@ -52,7 +52,8 @@ namespace MiraLin.Tests
     /// <summary>Creates the two tables of the tests (once) and empties them.</summary>
     public class StandInDatabase
     {
-        public const string ConnectionString = "Data Source=127.0.0.1,14330;Initial Catalog=StandInTests;User ID=sa;Password=miralin;";
+        public static readonly string ConnectionString = new SqlConnectionStringBuilder(System.Configuration.ConfigurationManager
+            .ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString) { InitialCatalog = "StandInTests" }.ConnectionString;
 
         public StandInDatabase()
         {
