@@ -505,7 +505,7 @@ namespace MiraLin
         {
             // EditValue must hold a DateTime when the drop-down closes, because the unboxing cast
             // throws on null or on any other type.
-            DateTime startDate = (DateTime)dtPerStartLast1.EditValue;
+            DateTime startDate = (DateTime)e.Value;
             // GetTheLastDayOfMonth derives PeriodEnd from the start date's month, and each end
             // date is a separate AddMonths offset from that base rather than a chain. AddMonths
             // clamps to the last valid day, so a base of 31 Jan gives 28 or 29 Feb for +1, 31 Mar
@@ -566,6 +566,7 @@ namespace MiraLin
             para.PerEndThis10 = PeriodEnd.AddMonths(21);
             para.PerEndThis11 = PeriodEnd.AddMonths(22);
             para.PerEndThis12 = PeriodEnd.AddMonths(23);
+            this.bsParameter.ResetBindings(false);
         }
         /// <summary>
         /// The main logo is the target until the radio group changes it.

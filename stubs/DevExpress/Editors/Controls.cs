@@ -315,6 +315,8 @@ namespace DevExpress.XtraEditors.Controls
         public void Add(object value, bool isChecked) { base.Add(new CheckedListBoxItem(value, isChecked)); }
         public void Add(object value, string description) { base.Add(new CheckedListBoxItem(value, description)); }
         public void Add(object value, string description, CheckState state, bool enabled) { base.Add(new CheckedListBoxItem(value, description, state, enabled)); }
+        // Declared here beside the value indexer, so that an int index is not taken for a value.
+        public new CheckedListBoxItem this[int index] { get { return base[index]; } set { base[index] = value; } }
         public CheckedListBoxItem this[object value] { get { foreach (var i in this) if (Equals(i.Value, value)) return i; return null; } }
     }
 

@@ -397,6 +397,9 @@ namespace DevExpress.XtraEditors
                 object value = accept ? GetPopupValue() : EditValue;
                 var cu = new CloseUpEventArgs(value, accept, mode);
                 Properties.RaiseCloseUp(this, cu);
+                // Mono's drop-down keeps the keyboard captured after Close (only its internal Dismiss frees it);
+                // a disposed drop-down left holding it fails the next key message of the message loop.
+                typeof(ToolStrip).GetProperty("KeyboardActive", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.SetValue(dd, false, null);
                 dd.Close();
                 dropDown = null;
                 ReleasePopupControl();
