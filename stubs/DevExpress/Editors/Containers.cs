@@ -380,7 +380,7 @@ namespace DevExpress.XtraEditors
             try
             {
                 base.Items.Clear();
-                foreach (var i in Items) base.Items.Add(i, i.CheckState);
+                foreach (var i in Items) { base.Items.Add(i, i.CheckState); i.CheckStateChanged -= ItemStateChanged; i.CheckStateChanged += ItemStateChanged; }
             }
             finally { syncing = false; }
         }
@@ -391,8 +391,16 @@ namespace DevExpress.XtraEditors
             var c = new ItemCheckingEventArgs(ice.Index, ice.NewValue, ice.CurrentValue);
             ItemChecking?.Invoke(this, c);
             if (c.Cancel) { ice.NewValue = ice.CurrentValue; return; }
-            Items[ice.Index].CheckState = ice.NewValue;
+            syncing = true;
+            try { Items[ice.Index].CheckState = ice.NewValue; } finally { syncing = false; }
             BeginInvokeIfHandle(() => ItemCheck?.Invoke(this, new DXItemCheckEventArgs(ice.Index, Items[ice.Index].CheckState)));
+        }
+        void ItemStateChanged(object sender, EventArgs e)
+        {
+            int index = Items.IndexOf((CheckedListBoxItem)sender);
+            if (syncing || index < 0 || index >= base.Items.Count) return;
+            syncing = true;
+            try { base.SetItemCheckState(index, ((CheckedListBoxItem)sender).CheckState); } finally { syncing = false; }
         }
         void BeginInvokeIfHandle(Action a) { if (IsHandleCreated) BeginInvoke(a); else a(); }
         public void SetItemChecked(int index, bool value) { SetItemCheckState(index, value ? CheckState.Checked : CheckState.Unchecked); }

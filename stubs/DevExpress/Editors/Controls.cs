@@ -256,7 +256,10 @@ namespace DevExpress.XtraEditors.Controls
         public CheckedListBoxItem(object value, string description) : base(value, description) { }
         public CheckedListBoxItem(object value, string description, CheckState checkState) : base(value, description) { CheckState = checkState; }
         public CheckedListBoxItem(object value, string description, CheckState checkState, bool enabled) : this(value, description, checkState) { Enabled = enabled; }
-        public CheckState CheckState { get; set; }
+        CheckState checkState;
+        public CheckState CheckState { get { return checkState; } set { if (checkState == value) return; checkState = value; CheckStateChanged?.Invoke(this, EventArgs.Empty); } }
+        /// <summary>Lets the list that shows the item show a state set on the item itself.</summary>
+        internal event EventHandler CheckStateChanged;
     }
 
     public class ImageListBoxItem : ValueDescriptionItem
