@@ -253,7 +253,7 @@ namespace MiraLin
         {
             // While typing a new address, carry the login name along with it.
             if (_loading || (_current != null && _current.Id != 0)) return;
-            if (string.IsNullOrWhiteSpace(txtLogin.Text)) txtLogin.Text = cboEmail.Text.Trim();
+            if (string.IsNullOrWhiteSpace(txtLogin.Text) || cboEmail.Text.Trim().StartsWith(txtLogin.Text.Trim(), StringComparison.OrdinalIgnoreCase)) txtLogin.Text = cboEmail.Text.Trim();
         }
 
         private void btnNew_Click(object sender, EventArgs e) { NewAccount(); }

@@ -472,6 +472,8 @@ namespace DevExpress.XtraEditors
         {
             var tb = (TextBox)base.CreateInner();
             tb.Multiline = true; tb.AcceptsReturn = true; tb.ScrollBars = ScrollBars.Vertical; tb.WordWrap = true;
+            // Mono makes the text box's window one line high (its single-line height from before Multiline); fill the editor again.
+            tb.HandleCreated += (s, e) => { if (tb.Parent != null) tb.Bounds = tb.Parent.ClientRectangle; };
             return tb;
         }
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemMemoEdit(); }

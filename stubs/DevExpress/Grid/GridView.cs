@@ -370,6 +370,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             rowApp.Assign(Appearance.Row);
             if (OptionsView.EnableAppearanceEvenRow && h % 2 == 1) Merge(rowApp, Appearance.EvenRow);
             if (OptionsView.EnableAppearanceOddRow && h % 2 == 0) Merge(rowApp, Appearance.OddRow);
+            // An appearance always has a font to derive from (a bold row is new Font(e.Appearance.Font, ...)).
+            if (rowApp.Font == null) rowApp.Font = e.CellStyle.Font ?? Grid.Font;
             RowStyle?.Invoke(this, new RowStyleEventArgs(h, rowApp, state));
             var a = CellAppearance(h, c, rowApp);
             RowCellStyle?.Invoke(this, new RowCellStyleEventArgs(h, c, GetRowCellValue(h, c), a, state));
