@@ -38,6 +38,7 @@ namespace MiraLin
             MainMenuStrip = MainMenu;
             Controls.Add(MainMenu);
             Load += (s, e) => RefreshButtons();
+            Load += (s, e) => StartNotifyTimer();
 
             AddEntry("Sales", "New cash sale", () => new frmInvoiceN { IType = frmInvoiceN.InvoiceType.CashInvoice }.Show());
             AddEntry("Sales", "New account sale", () => new frmInvoiceN { IType = frmInvoiceN.InvoiceType.AccountInvoice }.Show());
@@ -91,6 +92,17 @@ namespace MiraLin
             TaskCounts t = TaskList.Count(PubClass.PUserName);
             TaskMailPanel.ShowTasks(btnTasks, t.NewTasks, t.Replies, t.Closed);
             TaskMailPanel.ShowMail(btnMail, await TaskMailPanel.CountUnreadMailAsync(PubClass.PUserName));
+        }
+
+        /// <summary>Counts again at the notification interval (minutes) of the system parameters, when notifications are on.</summary>
+        void StartNotifyTimer()
+        {
+            MelvinixDataLib.Parameter p;
+            using (var db = new MelvinixDataLib.MelvinixDataContext()) p = System.Linq.Enumerable.FirstOrDefault(db.Parameters);
+            if (p == null || !p.EnableNotify || p.NotifyInterval <= 0) return;
+            var timer = new Timer { Interval = p.NotifyInterval * 60000 };
+            timer.Tick += (s, e) => RefreshButtons();
+            timer.Start();
         }
 
         /// <summary>Adds an entry under a top menu (made on first use) that runs the given action.</summary>
