@@ -15,7 +15,7 @@ namespace MelvinixDMS.Classes
     {
         public class FileList
         {
-            public Guid FileID { get; set; }
+            public Guid Id { get; set; }
             public string EntityNumber { get; set; }
             public string DocType { get; set; }
         }
@@ -35,7 +35,7 @@ namespace MelvinixDMS.Classes
                 List<FileMetaData> meta = ids.Count == 0 ? new List<FileMetaData>() : db.FileMetaDatas.Where(m => ids.Contains(m.FileID)).ToList();
                 return ids.Select(id => new FileList
                 {
-                    FileID = id,
+                    Id = id,
                     EntityNumber = entityNumber,
                     DocType = meta.Where(m => m.FileID == id).Select(m => m.KeyValue).FirstOrDefault() ?? ""
                 }).ToList();
@@ -45,7 +45,7 @@ namespace MelvinixDMS.Classes
         /// <summary>The file of the entity with that document type, or Guid.Empty when there is none.</summary>
         public static Guid GetFileGUIDByDocTypeANDEntityNumber(string entityNumber, string docType)
         {
-            return GetFileListEntityNumber(entityNumber).Where(f => f.DocType == docType).Select(f => f.FileID).FirstOrDefault();
+            return GetFileListEntityNumber(entityNumber).Where(f => f.DocType == docType).Select(f => f.Id).FirstOrDefault();
         }
 
         /// <summary>Shows a stored document; the module must be licensed.</summary>
