@@ -479,6 +479,7 @@ namespace MiraLin.Tests
             try
             {
                 SaveMailbox();
+                Send("Price list", "New prices.");
                 Send("Quote for 10 safes", "Please quote 10 safes.");
                 using (var host = new Form { Size = new System.Drawing.Size(1000, 600) })
                 {
@@ -487,15 +488,14 @@ namespace MiraLin.Tests
                     host.Show();
                     list.ShowMailbox(MailFolder.Inbox);
                     Click(list, "btnFetch");
-                    WaitFor(() => F<LabelControl>(list, "lblStatus").Text == "1 new mail.");
-                    Assert.Equal("1 new mail.", F<LabelControl>(list, "lblStatus").Text);
-                    // The unread row is painted bold
+                    WaitFor(() => F<LabelControl>(list, "lblStatus").Text == "2 new mails.");
+                    Assert.Equal("2 new mails.", F<LabelControl>(list, "lblStatus").Text);
+                    // The newest mail is focused and read; the other row stays unread and is painted bold
+                    WaitFor(() => TaskMailPanel.CountUnreadMailAsync(user).Result == 1);
+                    Assert.Equal(1, TaskMailPanel.CountUnreadMailAsync(user).Result);
                     host.Refresh();
                     Application.DoEvents();
                     Assert.Empty(errors);
-                    // Reading it (the focused row) marks it read
-                    WaitFor(() => TaskMailPanel.CountUnreadMailAsync(user).Result == 0);
-                    Assert.Equal(0, TaskMailPanel.CountUnreadMailAsync(user).Result);
 
                     var reply = new System.Windows.Forms.Timer { Interval = 100 };
                     reply.Tick += (s, e) =>
