@@ -505,7 +505,7 @@ namespace MiraLin.Tests
                         reply.Stop();
                         Assert.Equal("RE: Quote for 10 safes", F<TextEdit>(f, "txtSubject").Text);
                         MemoEdit body = F<MemoEdit>(f, "memBody");
-                        Assert.True(body.Height > 100);
+                        Assert.True(Descendants(body).OfType<TextBox>().First().Height > 100);   // the body is more than one line high
                         body.Text = "10 safes at R4500 each." + body.Text;
                         Click(f, "btnSend");
                     };
