@@ -256,7 +256,10 @@ namespace DevExpress.XtraEditors.Controls
         public CheckedListBoxItem(object value, string description) : base(value, description) { }
         public CheckedListBoxItem(object value, string description, CheckState checkState) : base(value, description) { CheckState = checkState; }
         public CheckedListBoxItem(object value, string description, CheckState checkState, bool enabled) : this(value, description, checkState) { Enabled = enabled; }
-        public CheckState CheckState { get; set; }
+        CheckState checkState;
+        public CheckState CheckState { get { return checkState; } set { if (checkState == value) return; checkState = value; CheckStateChanged?.Invoke(this, EventArgs.Empty); } }
+        /// <summary>Lets the list that shows the item show a state set on the item itself.</summary>
+        internal event EventHandler CheckStateChanged;
     }
 
     public class ImageListBoxItem : ValueDescriptionItem
@@ -315,6 +318,8 @@ namespace DevExpress.XtraEditors.Controls
         public void Add(object value, bool isChecked) { base.Add(new CheckedListBoxItem(value, isChecked)); }
         public void Add(object value, string description) { base.Add(new CheckedListBoxItem(value, description)); }
         public void Add(object value, string description, CheckState state, bool enabled) { base.Add(new CheckedListBoxItem(value, description, state, enabled)); }
+        // Declared here beside the value indexer, so that an int index is not taken for a value.
+        public new CheckedListBoxItem this[int index] { get { return base[index]; } set { base[index] = value; } }
         public CheckedListBoxItem this[object value] { get { foreach (var i in this) if (Equals(i.Value, value)) return i; return null; } }
     }
 
