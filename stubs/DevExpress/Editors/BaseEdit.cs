@@ -164,7 +164,8 @@ namespace DevExpress.XtraEditors
         /// EnabledChanged; screens read an editor's EnabledChanged as their own cue (scan lines), so that change is not passed on.</summary>
         protected override void OnParentEnabledChanged(EventArgs e)
         {
-            if (ByModalLoop()) { Invalidate(); return; }
+            // (also an editor put on a screen that Mono still holds disabled just after a dialog closed)
+            if (ByModalLoop() || FindForm() is Form f && f.TopLevel && !f.Enabled) { Invalidate(); return; }
             base.OnParentEnabledChanged(e);
         }
         static bool ByModalLoop()
