@@ -1255,12 +1255,6 @@ CREATE TABLE [dbo].[JournalLegal] (
     [RefInv] nvarchar(255) NULL,
     [Reference] nvarchar(255) NULL
 );
-CREATE TABLE [dbo].[LabelSettings] (
-    [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    [Label1Width] int NULL,
-    [Label1Height] int NULL,
-    [LogoLabels] varbinary(max) NULL
-);
 CREATE TABLE [dbo].[LayByAgreement] (
     [CreateDate] nvarchar(255) NULL,
     [CustomerNumber] nvarchar(255) NULL,
@@ -1559,6 +1553,8 @@ CREATE TABLE [dbo].[Parameter] (
     [WarehouseTransferPrefix] nvarchar(50) NULL,
     [WarehouseTransferStart] nvarchar(50) NULL
 );
+-- The label size and logo that label printing reads are the ones the company information screen keeps.
+CREATE VIEW [dbo].[LabelSettings] AS SELECT [ID], [Label1Width], [Label1Height], [LogoLabels] FROM [dbo].[Parameter];
 CREATE TABLE [dbo].[Payment] (
     [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [BankTransfer] float NULL,

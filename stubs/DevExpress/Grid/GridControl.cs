@@ -116,12 +116,21 @@ namespace DevExpress.XtraGrid
 
         void OnListChanged(object sender, ListChangedEventArgs e)
         {
+            // Windows moves a BindingSource to the row its AddNew made (screens then fill bs.Current); Mono's does not.
+            if (e.ListChangedType == ListChangedType.ItemAdded && sender is BindingSource bs && bs.Position != e.NewIndex && InAddNew()) bs.Position = e.NewIndex;
             if (!(mainView is ColumnView cv) || cv.Updating) return;
             if (e.ListChangedType == ListChangedType.Reset || e.ListChangedType == ListChangedType.PropertyDescriptorAdded
                 || e.ListChangedType == ListChangedType.PropertyDescriptorChanged || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted)
                 cv.OnDataSourceChanged();
             else if (e.ListChangedType == ListChangedType.ItemChanged) cv.OnItemChanged();
             else cv.RefreshData();
+        }
+
+        static bool InAddNew()
+        {
+            foreach (var f in new System.Diagnostics.StackTrace(2).GetFrames() ?? new System.Diagnostics.StackFrame[0])
+                if (f.GetMethod()?.DeclaringType == typeof(BindingSource) && f.GetMethod().Name == "AddNew") return true;
+            return false;
         }
 
         public void RefreshDataSource() { mainView?.OnDataSourceChanged(); }
