@@ -162,5 +162,34 @@ namespace MiraLin.Tests
                 Assert.Matches(number + @" .*List Test Supplier .* 200\.00 +230\.00", text);
             }
         }
+
+        /// <summary>The label size saved on the company information screen is what GRV label printing reads (LabelSettings).</summary>
+        [Fact]
+        public void LabelPrintingReadsTheLabelSizeSavedWithTheCompanyInformation()
+        {
+            int width = new Random().Next(30, 90), height = width / 2;
+            using (MiraLin.frmCompanyInformation frm = new MiraLin.frmCompanyInformation())
+            {
+                frm.Show();
+                Application.DoEvents();
+                foreach (var edit in new[] { Tuple.Create("textEdit8", width), Tuple.Create("textEdit9", height) })
+                {
+                    var box = (DevExpress.XtraEditors.TextEdit)frm.Controls.Find(edit.Item1, true).Single();
+                    Control page = box.Parent;
+                    while (!(page is TabPage)) page = page.Parent;
+                    ((TabControl)page.Parent).SelectedTab = (TabPage)page;   // the Company Logo tab
+                    Application.DoEvents();
+                    box.EditValue = edit.Item2;
+                    box.DataBindings[0].WriteValue();       // as when the user leaves the field
+                }
+                ((Button)frm.Controls.Find("btnSave", true).Single()).PerformClick();
+            }
+            using (melvinix.MainLINQDataContext db = new melvinix.MainLINQDataContext())
+            {
+                melvinix.LabelSettings label = db.LabelSettings.First();
+                Assert.Equal(width, label.Label1Width);
+                Assert.Equal(height, label.Label1Height);
+            }
+        }
     }
 }
