@@ -2308,6 +2308,11 @@ INSERT INTO [dbo].[Parameter] (InternalSupplier, PerStartThis01, PerEndThis01, P
 VALUES ('', '2026-01-01', '2026-01-31', '2026-02-01', '2026-02-28', '2026-03-01', '2026-03-31', '2026-04-01', '2026-04-30', '2026-05-01', '2026-05-31', '2026-06-01', '2026-06-30', '2026-07-01', '2026-07-31', '2026-08-01', '2026-08-31', '2026-09-01', '2026-09-30', '2026-10-01', '2026-10-31', '2026-11-01', '2026-11-30', '2026-12-01', '2026-12-31', '2025-01-01', '2025-01-31', '2025-02-01', '2025-02-28', '2025-03-01', '2025-03-31', '2025-04-01', '2025-04-30', '2025-05-01', '2025-05-31', '2025-06-01', '2025-06-30', '2025-07-01', '2025-07-31', '2025-08-01', '2025-08-31', '2025-09-01', '2025-09-30', '2025-10-01', '2025-10-31', '2025-11-01', '2025-11-30', '2025-12-01', '2025-12-31');
 INSERT INTO [dbo].[InventoryParameter] (AllowInterBranch, AllowMasterBranch, AnaliseDateFrom, UserFieldB1, ICVFinalDate, IgnoreICVMessage, InternalCostVariance)
 VALUES (0, 0, '2026-01-01', 0, '2026-01-01', 1, 0);
+-- The cash-sale customer that new cash invoices take (Parameter.CashAccount); totals round to the cent
+-- (Rounding is in cents; the invoice divides by it).
+UPDATE [dbo].[Parameter] SET CashAccount = 'CASH', Rounding = 1;
+INSERT INTO [dbo].[Customer] (CustomerNumber, AccountNumber, CustomerName, Title, Initial, Account, Vatable, IsWholesale, IsInternational, Hold, CreditLimit, Discount, IsActive)
+VALUES ('CASH', 'CASH', 'Cash Sale', '', '', 0, 1, 0, 0, 0, 0, 0, 1);
 -- Tax types.
 INSERT INTO [dbo].[TaxType] (TType, Description, Percentage) VALUES ('S', 'Standard rate', 15);
 INSERT INTO [dbo].[TaxType] (TType, Description, Percentage) VALUES ('Z', 'Zero rated', 0);

@@ -421,6 +421,8 @@ namespace MiraLin {
                 lblVAT.Text = VATable ? "VAT" : "No VAT";
                 IsInternational = IVH.IsInternational.Value;
                 TransClosed = IVH.TransactionClosed;
+                // The header entity raises no change events: the bound editors read it again.
+                bsInvoiceHeader.ResetBindings(false);
             } catch (Exception) {
             }
         }

@@ -560,6 +560,8 @@ namespace MiraLin
                 // the cost check, so earlier lines are not warned about again.
                 int oldCount = bsInvoiceLine.Count;
                 AddNewLine(ISCLine);
+                // The line entities raise no change events: the grid and totals are told here.
+                bsInvoiceLine.ResetCurrentItem();
                 WarnIfBelowCost(bsInvoiceLine.List.OfType<InvoiceLine>().Skip(oldCount).ToList());
                 WarnIfSizeShort();
 

@@ -684,6 +684,7 @@ namespace MiraLin
             // changes.
             ISL.txtScanLine.EnabledChanged += txtScanLine_EnabledChanged;
             bsInvoiceLine.CurrencyManager.ItemChanged += CurrencyManager_ItemChanged;
+            WireLineChanges();
         }
 
         private void frmInvoice_Load(object sender, EventArgs e)

@@ -334,7 +334,8 @@ namespace MelvinixDataLib
         /// <summary>
         /// What a line of the item is sold at and costs: the retail (or, for wholesale customers,
         /// wholesale) price - the current special price when lower -, the last received and
-        /// standard cost, its warehouse and VAT rate (none when NoVat). An alias code (other than
+        /// standard cost, its warehouse and VAT rate (none unless NoVat, which the callers fill with the
+        /// party's Vatable flag, as InvoiceHeader.NoVat holds it). An alias code (other than
         /// "NA") sells at the alias's own price and cost.
         /// </summary>
         public static ItemPriceAndCost GetItemPriceAndCosts(string PartNumber, bool IsWholesale, bool IsCredit, int Qty, int PriceLevel, List<TaxType> TaxTypes, bool NoVat, string AliasItemcode)
@@ -358,7 +359,7 @@ namespace MelvinixDataLib
                 return new ItemPriceAndCost
                 {
                     Description = (i.Description ?? "").Trim(), UnitPrice = price, IntUnitPrice = price, LRCost = cost, SDCost = Convert.ToDouble(i.StandardCost),
-                    ItemWarehouse = GetItemWarehouse(PartNumber), TaxPercentage = NoVat ? 0 : GetItemTAXPercentage(PartNumber, TaxTypes), NotTally = i.NotTally, Units = Convert.ToDouble(i.Units)
+                    ItemWarehouse = GetItemWarehouse(PartNumber), TaxPercentage = NoVat ? GetItemTAXPercentage(PartNumber, TaxTypes) : 0, NotTally = i.NotTally, Units = Convert.ToDouble(i.Units)
                 };
             }
         }
