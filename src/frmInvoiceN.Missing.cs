@@ -18,14 +18,12 @@ namespace MiraLin
         public static AuditTrail Loging = new AuditTrail();
 
         /// <summary>
-        /// The line entities raise no change events and Mono's CurrencyManager raises ItemChanged
-        /// only for whole-list changes, so a changed line (a scan resets its item, a cell edit)
-        /// recalculates the totals here as CurrencyManager_ItemChanged does.
+        /// Mono's CurrencyManager raises ItemChanged only for whole-list changes, so a changed line
+        /// (the binding list's ItemChanged) recalculates the totals here as CurrencyManager_ItemChanged does.
         /// </summary>
         private void WireLineChanges()
         {
             bsInvoiceLine.ListChanged += (s, e) => { if (e.ListChangedType == System.ComponentModel.ListChangedType.ItemChanged) LineChanged(); };
-            gVLineItems.CellValueChanged += (s, e) => LineChanged();
         }
 
         private void LineChanged()
