@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using MelvinixDataLib;
 using MiraLin.Classes;
 using MiraLin.UserControls.Other;
@@ -21,6 +24,58 @@ namespace MiraLin.Tests
         {
             using (MelvinixDataContext db = new MelvinixDataContext())
                 db.ExecuteCommand(sql, args);
+        }
+
+        static Control Find(Control frm, string name) { return frm.Controls.Find(name, true).Single(); }
+
+        /// <summary>Presses Enter in an editor, as the cashier does after typing.</summary>
+        static void Enter(Control edit)
+        {
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(edit, new object[] { new KeyEventArgs(Keys.Enter) });
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void ANewCashSaleTakesTheCashCustomerAScannedLineWithVatAndCapsTheDiscountAtTheUsersLimit()
+        {
+            string part = NewCode("P");
+            Exec("INSERT INTO Inventory (PartNumber, Barcode, Description, InventoryType, UnitPrice, LastReceivedCost, TaxType, Active, OnHandQty, Units) VALUES ({0}, {0}, 'Test torch', 'GEN', 100.0, 60.0, 'S', 1, 10, 1)", part);
+            Exec("INSERT INTO InventoryWarehouse (PartNumber, Warehouse, OnHandQty, Active) VALUES ({0}, 'MAIN', 10, 1)", part);
+            melvinix.PubClass.PUserName = "admin";
+            melvinix.PubClass.InvoiceMax = 10;
+            melvinix.PubClass.InvoiceDiscount = true;
+            using (MelvinixDataContext db = new MelvinixDataContext())
+                melvinix.PubClass.MyTaxTypes = db.TaxTypes.ToList();
+
+            List<string> boxes = new List<string>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) => { foreach (Form open in Application.OpenForms.Cast<Form>().ToList()) if (open.Modal) { boxes.Add(open.Text); open.Close(); } };
+            timer.Start();
+            using (timer)
+            using (frmInvoiceN inv = new frmInvoiceN { IType = frmInvoiceN.InvoiceType.CashInvoice })
+            {
+                inv.Show();
+                Application.DoEvents();
+                // The header shows the new number and the cash customer.
+                Assert.StartsWith("INV", Find(inv, "txtInvoiceNumber").Text);
+                Assert.Equal("Cash Sale", Find(inv, "txtCustName").Text.Trim());
+
+                Control scan = Find(inv, "txtScanLine");
+                scan.Text = part;
+                Enter(scan);
+                Assert.Equal("100.00", Find(inv, "txtSubTotal").Text);
+                Assert.Equal("15.00", Find(inv, "txtVAT").Text);
+                Assert.Equal("115.00", Find(inv, "txtInclusive").Text);
+
+                // 15% is beyond the user's 10%: 10% is given.
+                Control disc = Find(inv, "txtDiscountPerc");
+                disc.Text = "15";
+                Enter(disc);
+                Assert.Equal("10.00", disc.Text);
+                Assert.Equal("90.00", Find(inv, "txtExclusive").Text);
+                Assert.Equal("103.50", Find(inv, "txtInclusive").Text);
+                Assert.Empty(boxes);
+            }
         }
 
         [Fact]
