@@ -397,7 +397,10 @@ namespace DevExpress.XtraEditors
                 object value = accept ? GetPopupValue() : EditValue;
                 var cu = new CloseUpEventArgs(value, accept, mode);
                 Properties.RaiseCloseUp(this, cu);
-                dd.Close();
+                // Mono keeps a shown drop-down as its keyboard capture until it is dismissed, and the next click
+                // reaches a disposed one left there: Mono's own Dismiss closes it and lets the capture go.
+                var dismiss = typeof(ToolStripDropDown).GetMethod("Dismiss", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, new[] { typeof(ToolStripDropDownCloseReason) }, null);
+                if (dismiss != null) dismiss.Invoke(dd, new object[] { ToolStripDropDownCloseReason.CloseCalled }); else dd.Close();
                 dropDown = null;
                 ReleasePopupControl();
                 dd.Dispose();
