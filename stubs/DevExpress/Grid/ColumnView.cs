@@ -772,6 +772,9 @@ namespace DevExpress.XtraGrid.Views.Base
             return ViewEditable && !ViewReadOnly && c != null && c.OptionsColumn.AllowEdit && !c.OptionsColumn.ReadOnly && (c.ColumnEdit == null || !c.ColumnEdit.ReadOnly);
         }
 
+        /// <summary>A read-only cell still opens its editor (its buttons work), as DevExpress does; only AllowEdit keeps it shut.</summary>
+        internal bool CanOpen(GridColumn c) { return ViewEditable && c != null && c.OptionsColumn.AllowEdit; }
+
         internal string GetDisplayText(object row, GridColumn c, int rowHandle)
         {
             object v = GetValue(row, c);
@@ -1039,7 +1042,7 @@ namespace DevExpress.XtraGrid.Views.Base
             var g = Grid;
             if (g == null || editor != null || !IsDataRow(focused)) return;
             var c = FocusedColumn;
-            if (!CanEdit(c) || IsCheckColumn(c, GetColumnType(c))) return;
+            if (!CanOpen(c) || IsCheckColumn(c, GetColumnType(c))) return;
             var ce = new CancelEventArgs();
             ShowingEditor?.Invoke(this, ce);
             if (ce.Cancel) return;
@@ -1110,6 +1113,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 }
                 v = ve.Value;
             }
+            if (!CanEdit(editorColumn)) return true;
             object old = GetValue(RowAt(editorRow), editorColumn);
             if (Equals(Norm(old is DBNull ? null : old), Norm(v)) || (old == null || old is DBNull) && (v == null || v as string == "")) return true;
             try { SetCell(editorRow, editorColumn, v, true); }

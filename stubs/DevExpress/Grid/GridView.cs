@@ -410,7 +410,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 RowCellClick?.Invoke(this, ce);
             }
             RowClick?.Invoke(this, new RowClickEventArgs(me, e.RowIndex, CalcHitInfo(p)));
-            if (e.Button == MouseButtons.Left && e.Clicks == 1 && c != null && CanEdit(c) && Grid.CurrentCell != null
+            if (e.Button == MouseButtons.Left && e.Clicks == 1 && c != null && CanOpen(c) && Grid.CurrentCell != null
                 && Grid.CurrentCell.RowIndex == e.RowIndex && Grid.CurrentCell.ColumnIndex == e.ColumnIndex)
                 ShowEditor();
         }
