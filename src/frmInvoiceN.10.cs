@@ -155,6 +155,7 @@ namespace MiraLin
 					}
 
 					SetUpGrid();
+					bsInvoiceHeader.ResetBindings(false);
 
 					// The editable fields and Save become available only once a customer has
 					// loaded.

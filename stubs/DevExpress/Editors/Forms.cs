@@ -28,6 +28,19 @@ namespace DevExpress.XtraEditors
         public DefaultBoolean AllowFormGlass { get; set; }
         public FormBorderEffect FormBorderEffect { get; set; }
         public FormIconOptions IconOptions { get; }
+        /// <summary>A dialog that disposes itself while it is shown (this.Dispose(); this.Close();) is closed, and disposed
+        /// once its modal loop has ended: under Mono a dialog disposed inside its own loop leaves the other windows disabled.</summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && Modal && Visible && !IsDisposed && IsHandleCreated)
+            {
+                if (DialogResult == DialogResult.None) DialogResult = DialogResult.Cancel;
+                Hide();
+                BeginInvoke(new MethodInvoker(() => Dispose()));
+                return;
+            }
+            base.Dispose(disposing);
+        }
     }
     public class XtraDialogForm : XtraForm { }
 
