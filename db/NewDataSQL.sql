@@ -2311,8 +2311,8 @@ VALUES (0, 0, '2026-01-01', 0, '2026-01-01', 1, 0);
 -- The cash-sale customer that new cash invoices take (Parameter.CashAccount); totals round to the cent
 -- (Rounding is in cents; the invoice divides by it).
 UPDATE [dbo].[Parameter] SET CashAccount = 'CASH', Rounding = 1;
-INSERT INTO [dbo].[Customer] (CustomerNumber, AccountNumber, CustomerName, Title, Initial, Account, Vatable, IsWholesale, IsInternational, Hold, CreditLimit, Discount, IsActive)
-VALUES ('CASH', 'CASH', 'Cash Sale', '', '', 0, 1, 0, 0, 0, 0, 0, 1);
+INSERT INTO [dbo].[Customer] (CustomerNumber, AccountNumber, CustomerName, Title, Initial, Account, Vatable, IsWholesale, IsInternational, Hold, AllowConsignment, CreditLimit, Discount, IsActive)
+VALUES ('CASH', 'CASH', 'Cash Sale', '', '', 0, 1, 0, 0, 0, 0, 0, 0, 1);
 -- Tax types.
 INSERT INTO [dbo].[TaxType] (TType, Description, Percentage) VALUES ('S', 'Standard rate', 15);
 INSERT INTO [dbo].[TaxType] (TType, Description, Percentage) VALUES ('Z', 'Zero rated', 0);

@@ -564,6 +564,7 @@ namespace MiraLin
                     (CredBalance > 0) ? "Account":"Cash" : "Account";
 
                 PT = IVH.PaymentType == "Cash" ? PaymentType.Cash : PaymentType.Account;
+                bsInvoiceHeader.ResetBindings(false);
 
                 CustCell = ThisCust.TelCellNumber;
                 CustMail = ThisCust.EmailAddress;

@@ -393,6 +393,8 @@ namespace MiraLin
 			// edits while a new quote is being built.
 			ISL.txtScanLine.EnabledChanged += txtScanLine_EnabledChanged;
 			bsQuoteLine.CurrencyManager.ItemChanged += CurrencyManager_ItemChanged;
+			// Mono's CurrencyManager raises ItemChanged only for whole-list changes: a changed line reaches the totals here.
+			bsQuoteLine.ListChanged += (s, e) => { if (e.ListChangedType == ListChangedType.ItemChanged && IsNewQuote && !IsClosingQuote) CalcTotals(); };
 		}
 
 		private void frmQuoteN_Load(object sender, EventArgs e)
@@ -576,6 +578,7 @@ namespace MiraLin
 					// when NoVat is true.
 					QH.NoVat = ThisCust.Vatable.Value;
 					QH.VATNumber = ThisCust.VatNumber;
+					bsQuoteHeader.ResetBindings(false);
 					txtDisc.ReadOnly = false;
 					txtNotes.ReadOnly = false;
 					if (ThisCust.IsWholesale.GetValueOrDefault())
@@ -1221,7 +1224,8 @@ namespace MiraLin
 					}
 				}
 				IsSaved = false;
-				
+				// The header entity raises no change events: the bound editors read it again.
+				bsQuoteHeader.ResetBindings(false);
 			}
 			catch (Exception)
 			{
