@@ -179,6 +179,9 @@ namespace MiraLin {
         public frmCreditNoteN() {
             InitializeComponent();
             this.bsCreditNoteLine.CurrencyManager.ItemChanged += CurrencyManager_ItemChanged;
+            // Mono's CurrencyManager raises ItemChanged only for whole-list changes: a changed line reaches the handler here,
+            // and the header totals it sets are shown again.
+            this.bsCreditNoteLine.ListChanged += (s, e) => { if (e.ListChangedType == ListChangedType.ItemChanged) { CurrencyManager_ItemChanged(s, (ItemChangedEventArgs)Activator.CreateInstance(typeof(ItemChangedEventArgs), System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, new object[] { e.NewIndex }, null)); bsCreditNoteHeader.ResetBindings(false); } };
         }
 
         private int SelectedRow;
@@ -1105,6 +1108,8 @@ namespace MiraLin {
                 // Save is enabled and IsSaved cleared for every new note.
                 btnSave.Enabled = true;
                 IsSaved = false;
+                // The header entity raises no change events: the bound editors read it again.
+                bsCreditNoteHeader.ResetBindings(false);
             }
             catch (Exception) { }
         }
@@ -1225,6 +1230,7 @@ namespace MiraLin {
                 } else {
                     lblRetail.Text = "RETAIL";
                 }
+                bsCreditNoteHeader.ResetBindings(false);
             } else {
                 DevExpress.XtraEditors.XtraMessageBox.Show("Invoice Not Found! Please try again.", "Invoice", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
