@@ -19,5 +19,7 @@ namespace MelvinixDataLib
         [Column] public double? Voucher { get; set; }
         [Column] public double? Account { get; set; }
         [Column] public double? AmountDue { get; set; }
+        // The payment type as the refund screen binds it (its designer's name for the PaymentType column).
+        [Column(Name = "PaymentType")] public string Payment_Type { get; set; }
     }
 }
