@@ -49,6 +49,34 @@ namespace MelvinixDataLib
             public double CreditNoteRefundTotal { get; set; }
             public double StatementRefundTotal { get; set; }
             public double TotalRefunds { get; set; }
+            // Refunds of credit notes and exchanges by tender, gift card sales and internet (bank) payments; the
+            // row and column totals of the cash-up sheet (money in less money out, the bank transfers apart).
+            public double RefundsCash { get; set; }
+            public double RefundsCheque { get; set; }
+            public double RefundsCreditCard { get; set; }
+            public double RefundsGiftCard { get; set; }
+            public double RefundsBankTransfer { get; set; }
+            public double GiftcardSalesCash { get; set; }
+            public double GiftcardSalesCheque { get; set; }
+            public double GiftcardSalesCreditCard { get; set; }
+            public double GiftcardSalesBankTransfer { get; set; }
+            public double WebPaymentsBankTransfer { get; set; }
+            public double AccPaymentsBankTransfer { get; set; }
+            public double CashSalesTotalExBT => Math.Round(CashSalesCash + CashSalesCheque + CashSalesCreditCard + CashSalesGiftCard + LoyaltyPaymentCash, 2);
+            public double CashSalesTotal => Math.Round(CashSalesTotalExBT + CashSalesBankTransfer, 2);
+            public double AccPaymentsTotalExBT => Math.Round(AccPaymentsCash + AccPaymentsCheque + AccPaymentsCreditCard + AccPaymentsGiftCard + LoyaltyPaymentAcc, 2);
+            public double AccPaymentsTotal => Math.Round(AccPaymentsTotalExBT + AccPaymentsBankTransfer + WebPaymentsBankTransfer, 2);
+            public double RefundsTotalExBT => Math.Round(RefundsCash + RefundsCheque + RefundsCreditCard + RefundsGiftCard, 2);
+            public double RefundsTotal => Math.Round(RefundsTotalExBT + RefundsBankTransfer, 2);
+            public double GiftcardSalesTotal => Math.Round(GiftcardSalesCash + GiftcardSalesCheque + GiftcardSalesCreditCard + GiftcardSalesBankTransfer, 2);
+            public double TotalCash => Math.Round(CashSalesCash + AccPaymentsCash + GiftcardSalesCash + PFPaymentsCash - RefundsCash - PaymentReversalCash, 2);
+            public double TotalCheque => Math.Round(CashSalesCheque + AccPaymentsCheque + GiftcardSalesCheque - RefundsCheque - PaymentReversalCheque, 2);
+            public double TotalCreditCard => Math.Round(CashSalesCreditCard + AccPaymentsCreditCard + GiftcardSalesCreditCard + PFPaymentsCreditCard - RefundsCreditCard - PaymentReversalCreditCard, 2);
+            public double TotalGiftCard => Math.Round(CashSalesGiftCard + AccPaymentsGiftCard - RefundsGiftCard - PaymentReversalGiftCard, 2);
+            public double TotalExBT => Math.Round(TotalCash + TotalCheque + TotalCreditCard + TotalGiftCard + LoyaltyPaymentTotal, 2);
+            public double TotalBankTransfer => Math.Round(CashSalesBankTransfer + AccPaymentsBankTransfer + GiftcardSalesBankTransfer + PFPaymentsBankTransfer - RefundsBankTransfer - PaymentReversalBankTransfer, 2);
+            public double TotalTotal => WebPaymentsBankTransfer;
+            public double TotalTotals => Math.Round(TotalExBT + TotalBankTransfer + TotalTotal, 2);
         }
 
         public class ValreRioPaymentInfo
@@ -156,11 +184,15 @@ namespace MelvinixDataLib
                       .ToList();
         }
 
-        static bool IsRefund(Pay p) { return p.Type.Contains("REFUND") || p.Amount < 0; }
+        static bool IsRefund(Pay p) { return p.Type.Contains("REFUND") || p.Amount < 0 && !IsCreditNote(p); }
+        static bool IsCreditRefund(Pay p) { return IsRefund(p) && (p.Type.Contains("CREDIT") || p.Type.Contains("EXCH")); }
+        static bool IsReversal(Pay p) { return IsRefund(p) && !IsCreditRefund(p); }
+        static bool IsGiftCardSale(Pay p) { return !IsRefund(p) && p.Type.Contains("GIFT"); }
+        static bool IsWeb(Pay p) { return !IsRefund(p) && p.Type.StartsWith("WEB"); }
         static bool IsCreditNote(Pay p) { return p.Type.Contains("CREDIT NOTE") || p.Type == "CRD EXCH"; }
         static bool IsAccount(Pay p) { return !IsRefund(p) && !IsCreditNote(p) && (p.Type == "ACCOUNT" || p.Type.StartsWith("ACC ")); }
         static bool IsPeerFin(Pay p) { return !IsRefund(p) && (p.Type.StartsWith("PEERFIN") || p.Type.StartsWith("PF ")); }
-        static bool IsCashSale(Pay p) { return !IsRefund(p) && !IsCreditNote(p) && !IsAccount(p) && !IsPeerFin(p); }
+        static bool IsCashSale(Pay p) { return !IsRefund(p) && !IsCreditNote(p) && !IsAccount(p) && !IsPeerFin(p) && !IsGiftCardSale(p) && !IsWeb(p); }
 
         static ValreRioSummary Summary(CashUpScope S)
         {
@@ -173,14 +205,18 @@ namespace MelvinixDataLib
                 AccPaymentsCash = sum(IsAccount, p => p.Cash - p.Change), AccPaymentsCheque = sum(IsAccount, p => p.Cheque), AccPaymentsCreditCard = sum(IsAccount, p => p.Card), AccPaymentsGiftCard = sum(IsAccount, p => p.Gift),
                 LoyaltyPaymentCash = sum(IsCashSale, p => p.Loyalty), LoyaltyPaymentAcc = sum(IsAccount, p => p.Loyalty),
                 PFPaymentsCash = sum(IsPeerFin, p => p.Cash - p.Change), PFPaymentsCreditCard = sum(IsPeerFin, p => p.Card), PFPaymentsBankTransfer = sum(IsPeerFin, p => p.Bank),
-                PaymentReversalCash = -sum(IsRefund, p => p.Cash), PaymentReversalCheque = -sum(IsRefund, p => p.Cheque), PaymentReversalCreditCard = -sum(IsRefund, p => p.Card),
-                PaymentReversalGiftCard = -sum(IsRefund, p => p.Gift), PaymentReversalBankTransfer = -sum(IsRefund, p => p.Bank),
+                PaymentReversalCash = -sum(IsReversal, p => p.Cash), PaymentReversalCheque = -sum(IsReversal, p => p.Cheque), PaymentReversalCreditCard = -sum(IsReversal, p => p.Card),
+                PaymentReversalGiftCard = -sum(IsReversal, p => p.Gift), PaymentReversalBankTransfer = -sum(IsReversal, p => p.Bank),
+                RefundsCash = -sum(IsCreditRefund, p => p.Cash), RefundsCheque = -sum(IsCreditRefund, p => p.Cheque), RefundsCreditCard = -sum(IsCreditRefund, p => p.Card),
+                RefundsGiftCard = -sum(IsCreditRefund, p => p.Gift), RefundsBankTransfer = -sum(IsCreditRefund, p => p.Bank),
+                GiftcardSalesCash = sum(IsGiftCardSale, p => p.Cash - p.Change), GiftcardSalesCheque = sum(IsGiftCardSale, p => p.Cheque), GiftcardSalesCreditCard = sum(IsGiftCardSale, p => p.Card),
+                GiftcardSalesBankTransfer = sum(IsGiftCardSale, p => p.Bank), WebPaymentsBankTransfer = sum(IsWeb, p => p.Bank), AccPaymentsBankTransfer = sum(IsAccount, p => p.Bank),
                 CreditExchangeRefundTotal = -sum(p => IsRefund(p) && p.Type.Contains("EXCH"), p => p.Amount),
                 CreditNoteRefundTotal = -sum(p => IsRefund(p) && p.Type.Contains("CREDIT"), p => p.Amount),
                 StatementRefundTotal = -sum(p => IsRefund(p) && !p.Type.Contains("EXCH") && !p.Type.Contains("CREDIT"), p => p.Amount),
-                CashCreditNotes = sum(p => IsCreditNote(p) && !p.Type.StartsWith("ACC") && p.Type != "CRD EXCH", p => p.Amount),
-                AccCreditNotes = sum(p => IsCreditNote(p) && p.Type.StartsWith("ACC"), p => p.Amount),
-                CreditExchNotes = sum(p => p.Type == "CRD EXCH", p => p.Amount)
+                CashCreditNotes = -sum(p => IsCreditNote(p) && !p.Type.StartsWith("ACC") && p.Type != "CRD EXCH", p => p.Amount),
+                AccCreditNotes = -sum(p => IsCreditNote(p) && p.Type.StartsWith("ACC"), p => p.Amount),
+                CreditExchNotes = -sum(p => p.Type == "CRD EXCH", p => p.Amount)
             };
             v.LoyaltyPaymentTotal = Math.Round(v.LoyaltyPaymentCash + v.LoyaltyPaymentAcc, 2);
             v.PFPaymentsTotal = Math.Round(v.PFPaymentsCash + v.PFPaymentsCreditCard + v.PFPaymentsBankTransfer, 2);
