@@ -177,5 +177,22 @@ namespace MiraLin.Tests
             Assert.Equal(3.15, row.Change, 2);
             Assert.True(Paid(inv));
         }
+
+        [Fact]
+        public void APaymentRefundReadsTheReceiptWithItsPaymentTypeAndTenders()
+        {
+            SignIn();
+            string receipt = NewCode("RC");
+            Exec("INSERT INTO Payment (InvoiceNumber, Receipt_Number, PaymentDate, CustomerNumber, CustomerName, Amount, Cash, Change, CreditCard, PaymentType, TillName, CashDrawer, [User], CashedUp) " +
+                 "VALUES ('IV1', {0}, {1}, 'CASH', 'Cash Sale', 115, 0, 0, 115, 'Cash', 'TILL1', '1', 'admin', 0)", receipt, DateTime.Now);
+            using (frmPaymentRefund frm = new frmPaymentRefund { Receiptnumber = receipt })
+            {
+                frm.Show();
+                Application.DoEvents();
+                Assert.Equal("Cash", frm.Controls.Find("textEdit5", true).Single().Text.Trim());
+                Assert.True(((DevExpress.XtraEditors.CheckEdit)frm.Controls.Find("chkCreditCard", true).Single()).Checked);
+                Assert.False(((DevExpress.XtraEditors.CheckEdit)frm.Controls.Find("chkCash", true).Single()).Checked);
+            }
+        }
     }
 }

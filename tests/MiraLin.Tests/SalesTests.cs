@@ -78,6 +78,157 @@ namespace MiraLin.Tests
             }
         }
 
+        /// <summary>Answers every modal window (message boxes, questions) with Yes while it runs and keeps their captions.</summary>
+        static Timer AnswerYes(List<string> Boxes)
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) => { foreach (Form open in Application.OpenForms.Cast<Form>().ToList()) if (open.Modal) { Boxes.Add(open.Text); open.DialogResult = DialogResult.Yes; } };
+            timer.Start();
+            return timer;
+        }
+
+        static string AccountSaleWithTorch(bool Closed)
+        {
+            string inv = NewCode("IV");
+            Exec("INSERT INTO InvoiceHeader (InvoiceNumber, CustomerNumber, CustomerName, AccountNumber, PaymentType, Salesman, InvoiceDate, ClosedDate, SubTotal, Exclusive, VAT, Inclusive, DiscountPerc, TransactionClosed, Cancelled, NoVat, IsWholesale, IsInternational, ExchangeRate, Batched) " +
+                 "VALUES ({0}, 'CASH', 'Cash Sale', 'CASH', 'Cash', 'admin', {1}, {1}, 100, 100, 15, 115, 0, {2}, 0, 1, 0, 0, 1, 1)", inv, DateTime.Now, Closed);
+            Exec("INSERT INTO InvoiceLine (InvoiceNumber, PartNumber, Description, Quantity, CreditQty, UnitPrice, Total, Discount, Discounted_Total, TAX, Warehouse, Units, UnitQty) " +
+                 "VALUES ({0}, 'TORCH', 'Test torch', 1, 0, 100, 100, 0, 100, 15, 'MAIN', 1, 1)", inv);
+            return inv;
+        }
+
+        [Fact]
+        public void AnOpenInvoiceIsCancelledOnlyWithAReason()
+        {
+            melvinix.PubClass.PUserName = "admin";
+            melvinix.PubClass.AllowInvoiceCancel = true;
+            string inv = AccountSaleWithTorch(false);
+            List<string> boxes = new List<string>();
+            using (AnswerYes(boxes))
+            using (frmInvoiceN frm = new frmInvoiceN { IType = frmInvoiceN.InvoiceType.ExistingInvoice, InvoiceNumber = inv })
+            {
+                frm.Show();
+                Application.DoEvents();
+                Assert.Equal(inv, Find(frm, "txtInvoiceNumber").Text.Trim());
+                Button cancel = (Button)Find(frm, "btnCancelInvoice");
+                Assert.True(cancel.Enabled);
+
+                // No reason in the notes: refused.
+                cancel.PerformClick();
+                Application.DoEvents();
+                Assert.Contains("Invoice Cancel", boxes);
+                using (MelvinixDataContext db = new MelvinixDataContext())
+                    Assert.False(db.InvoiceHeaders.Single(x => x.InvoiceNumber == inv).Cancelled.Value);
+
+                Find(frm, "txtNotes").Text = "Customer changed mind";
+                cancel.PerformClick();
+                Application.DoEvents();
+            }
+            using (MelvinixDataContext db = new MelvinixDataContext())
+            {
+                InvoiceHeader h = db.InvoiceHeaders.Single(x => x.InvoiceNumber == inv);
+                Assert.True(h.Cancelled.Value);
+                Assert.Equal("admin", h.CancelledBy.Trim());
+            }
+        }
+
+        [Fact]
+        public void AnAcceptedQuoteBecomesAnInvoiceWithItsCustomerAndLines()
+        {
+            melvinix.PubClass.PUserName = "admin";
+            string cust = NewCode("QC");
+            string quote = NewCode("QT");
+            Exec("INSERT INTO Customer (CustomerNumber, AccountNumber, CustomerName, Title, Initial, Account, Vatable, IsWholesale, IsInternational, Hold, AllowConsignment, CreditLimit, IsActive) " +
+                 "VALUES ({0}, {0}, 'Smith', 'Mrs', 'J', 1, 1, 0, 0, 0, 0, 5000, 1)", cust);
+            Exec("INSERT INTO QuoteHeader (QuoteNumber, CustomerNumber, CustomerName, Address1, Accepted, Invoiced, TransactionClosed) VALUES ({0}, {1}, 'Mrs J Smith', '1 Main Road', 1, 0, 0)", quote, cust);
+            Exec("INSERT INTO QuoteLine (QuoteNumber, PartNumber, Description, Quantity, UnitPrice, Total, Discount, DiscountedTotal, TAX, Warehouse) " +
+                 "VALUES ({0}, 'TORCH', 'Test torch', 2, 50, 100, 0, 100, 15, 'MAIN')", quote);
+            List<string> boxes = new List<string>();
+            using (AnswerYes(boxes))
+            using (frmInvoiceN frm = new frmInvoiceN { IType = frmInvoiceN.InvoiceType.QuoteInvoice, sCustomerNumber = cust, QuoteNumber = quote })
+            {
+                frm.Show();
+                Application.DoEvents();
+                Assert.Equal("Mrs J Smith", Find(frm, "txtCustName").Text.Trim());
+                Assert.Equal("1 Main Road", Find(frm, "txtAdd1").Text.Trim());
+                // The quote's two at 50 are on the invoice.
+                Assert.Equal("100.00", Find(frm, "txtSubTotal").Text);
+            }
+        }
+
+        [Fact]
+        public void ACreditNoteOnAClosedInvoiceTotalsTheQuantityComingBack()
+        {
+            melvinix.PubClass.PUserName = "admin";
+            string inv = AccountSaleWithTorch(true);
+            List<string> boxes = new List<string>();
+            using (AnswerYes(boxes))
+            using (frmCreditNoteN frm = new frmCreditNoteN { IsNew = true })
+            {
+                frm.Show();
+                Application.DoEvents();
+                Assert.StartsWith("CN", Find(frm, "txtCreditNoteNumber").Text);
+                Find(frm, "txtFindInvoice").Text = inv;
+                ((DevExpress.XtraEditors.SimpleButton)Find(frm, "btnFindInvoice")).PerformClick();
+                Application.DoEvents();
+                Assert.Equal("CASH", Find(frm, "txtCustNumber").Text.Trim());
+
+                var lines = (DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)Find(frm, "gCCreditLines")).MainView;
+                lines.SetRowCellValue(0, "Quantity", 1);
+                Application.DoEvents();
+                // The line is credited at its price (taken as VAT-inclusive on a retail note).
+                Assert.Equal("100.00", Convert.ToDouble(Find(frm, "txtCreditAmount").Text).ToString("N2"));
+                Assert.Equal(100.0, Convert.ToDouble(lines.GetRowCellValue(0, "Total")));
+            }
+        }
+
+        [Fact]
+        public void TheInvoiceListShowsTheClosedCashSalesOfASalesperson()
+        {
+            string inv = AccountSaleWithTorch(true);
+            string seller = NewCode("S");
+            Exec("UPDATE InvoiceHeader SET Salesman = {0} WHERE InvoiceNumber = {1}", seller, inv);
+            Exec("INSERT INTO Users (Username, Password, Active, Salesman) VALUES ({0}, 'x', 1, 1)", seller);
+            using (frmInvoiceList frm = new frmInvoiceList())
+            {
+                frm.Show();
+                Application.DoEvents();
+                var type = (DevExpress.XtraEditors.RadioGroup)Find(frm, "rGroupTransType");
+                type.SelectedIndex = 1; type.SelectedIndex = 0;
+                ((DevExpress.XtraEditors.RadioGroup)Find(frm, "rGroupTransClosed")).SelectedIndex = 1;
+                ((DevExpress.XtraEditors.LookUpEdit)Find(frm, "lueSalesperson")).EditValue = seller;
+                ((DevExpress.XtraEditors.SimpleButton)Find(frm, "btnFilter")).PerformClick();
+                Application.DoEvents();
+                var grid = (DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)Find(frm, "gCInvoices")).MainView;
+                Assert.Contains(Enumerable.Range(0, grid.RowCount), i => (grid.GetRowCellValue(i, "InvoiceNumber") ?? "").ToString().Trim() == inv);
+                Assert.All(Enumerable.Range(0, grid.RowCount), i => Assert.Equal(seller, grid.GetRowCellValue(i, "Salesman").ToString().Trim()));
+            }
+        }
+
+        [Fact]
+        public void TheCashUpNetsRefundsAgainstSalesAndCountsACreditOnce()
+        {
+            // A branch of its own, so that the cash-up of the day holds only these rows.
+            DateTime day = new DateTime(2001, 2, 3, 10, 0, 0);
+            string till = NewCode("T");
+            Exec("INSERT INTO Payment (InvoiceNumber, Receipt_Number, PaymentDate, CustomerNumber, Amount, Cash, Change, CreditCard, PaymentType, TillName, BranchCode, CashDrawer, [User], CashedUp) VALUES ('I1', 'R1', {0}, 'CASH', 97.75, 100, 2.25, 0, 'Cash', {1}, {1}, '1', 'cashier', 0)", day, till);
+            Exec("INSERT INTO Payment (InvoiceNumber, Receipt_Number, PaymentDate, CustomerNumber, Amount, Cash, Change, CreditCard, PaymentType, TillName, BranchCode, CashDrawer, [User], CashedUp) VALUES ('I2', 'R2', {0}, 'CASH', 115, 0, 0, 115, 'Cash', {1}, {1}, '1', 'cashier', 0)", day, till);
+            Exec("INSERT INTO Payment (InvoiceNumber, Receipt_Number, PaymentDate, CustomerNumber, Amount, Cash, Change, CreditCard, PaymentType, TillName, BranchCode, CashDrawer, [User], CashedUp) VALUES ('CN1', 'CN1', {0}, 'CASH', -85, 0, 0, 0, 'Credit Note', {1}, {1}, '1', 'admin', 0)", day, till);
+            Exec("INSERT INTO Payment (InvoiceNumber, Receipt_Number, PaymentDate, CustomerNumber, Amount, Cash, Change, CreditCard, PaymentType, TillName, BranchCode, CashDrawer, [User], CashedUp) VALUES ('CN1', 'I1', {0}, 'CASH', -85, -85, 0, 0, 'CREDIT REFUND', {1}, {1}, '1', 'admin', 0)", day, till);
+            Exec("INSERT INTO Payment (InvoiceNumber, Receipt_Number, PaymentDate, CustomerNumber, Amount, Cash, Change, CreditCard, PaymentType, TillName, BranchCode, CashDrawer, [User], CashedUp) VALUES ('R2', 'R2', {0}, 'CASH', -115, 0, 0, -115, 'REFUND', {1}, {1}, '1', 'admin', 0)", day, till);
+
+            FinancialDLLinq.ValreRioSummary v = FinancialDLLinq.GetValreRioSummaryByDateByBranch(day.Date, day.Date.AddDays(1), new[] { till });
+            Assert.Equal(97.75, v.CashSalesCash, 2);
+            Assert.Equal(85, v.RefundsCash, 2);
+            Assert.Equal(115, v.PaymentReversalCreditCard, 2);
+            Assert.Equal(0, v.PaymentReversalCash, 2);
+            Assert.Equal(12.75, v.TotalCash, 2);
+            Assert.Equal(0, v.TotalCreditCard, 2);
+            Assert.Equal(85, v.CashCreditNotes, 2);
+            Assert.Equal(85, v.CreditNoteRefundTotal, 2);
+            Assert.Equal(12.75, v.TotalTotals, 2);
+        }
+
         [Fact]
         public void ChangeSalesPersonMovesAnInvoiceToTheNewSalesman()
         {
