@@ -98,6 +98,32 @@ namespace MiraLin.Tests
         }
 
         [Fact]
+        public void EachItemScannedOntoASaleKeepsItsOwnLine()
+        {
+            string torch = NewCode("P"), lamp = NewCode("P");
+            foreach (var item in new[] { Tuple.Create(torch, 100.0), Tuple.Create(lamp, 50.0) })
+            {
+                Exec("INSERT INTO Inventory (PartNumber, Barcode, Description, InventoryType, UnitPrice, LastReceivedCost, TaxType, Active, OnHandQty, Units) VALUES ({0}, {0}, {0}, 'GEN', {1}, 10.0, 'S', 1, 10, 1)", item.Item1, item.Item2);
+                Exec("INSERT INTO InventoryWarehouse (PartNumber, Warehouse, OnHandQty, Active) VALUES ({0}, 'MAIN', 10, 1)", item.Item1);
+            }
+            melvinix.PubClass.PUserName = "admin";
+            List<string> boxes = new List<string>();
+            using (AnswerYes(boxes))
+            using (frmInvoiceN inv = new frmInvoiceN { IType = frmInvoiceN.InvoiceType.CashInvoice })
+            {
+                inv.Show();
+                Application.DoEvents();
+                Control scan = Find(inv, "txtScanLine");
+                scan.Text = torch; Enter(scan);
+                scan.Text = lamp; Enter(scan);
+                var lines = (DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)Find(inv, "gridControl1")).MainView;
+                Assert.Equal(2, lines.RowCount);
+                Assert.Equal(new[] { torch, lamp }, Enumerable.Range(0, 2).Select(i => lines.GetRowCellValue(i, "PartNumber").ToString()).ToArray());
+                Assert.Equal("150.00", Find(inv, "txtSubTotal").Text);
+            }
+        }
+
+        [Fact]
         public void AnOpenInvoiceIsCancelledOnlyWithAReason()
         {
             melvinix.PubClass.PUserName = "admin";
