@@ -17,6 +17,25 @@ namespace MiraLin
     {
         public static AuditTrail Loging = new AuditTrail();
 
+        /// <summary>
+        /// Mono's CurrencyManager raises ItemChanged only for whole-list changes, so a changed line
+        /// (the binding list's ItemChanged) recalculates the totals here as CurrencyManager_ItemChanged does.
+        /// </summary>
+        private void WireLineChanges()
+        {
+            bsInvoiceLine.ListChanged += (s, e) => { if (e.ListChangedType == System.ComponentModel.ListChangedType.ItemChanged) LineChanged(); };
+            // Mono's BindingSource.AddNew leaves Position on the first row once the list has one, so Current (which
+            // the form fills in) would be an earlier line: the new line is made current, as AddNew does elsewhere.
+            bsInvoiceLine.ListChanged += (s, e) => { if (e.ListChangedType == System.ComponentModel.ListChangedType.ItemAdded) bsInvoiceLine.Position = e.NewIndex; };
+            bsInvoiceSerials.ListChanged += (s, e) => { if (e.ListChangedType == System.ComponentModel.ListChangedType.ItemAdded) bsInvoiceSerials.Position = e.NewIndex; };
+        }
+
+        private void LineChanged()
+        {
+            if ((IsNewInvoice || !TransClosed) && !IsClosingInvoice)
+                CalcTotals();
+        }
+
         /// <summary>Open until closed; Cancelled wins over both.</summary>
         private enum InvStatus { Open, Closed, Cancelled }
 

@@ -397,10 +397,10 @@ namespace DevExpress.XtraEditors
                 object value = accept ? GetPopupValue() : EditValue;
                 var cu = new CloseUpEventArgs(value, accept, mode);
                 Properties.RaiseCloseUp(this, cu);
-                // Mono's drop-down keeps the keyboard captured after Close (only its internal Dismiss frees it);
-                // a disposed drop-down left holding it fails the next key message of the message loop.
-                typeof(ToolStrip).GetProperty("KeyboardActive", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.SetValue(dd, false, null);
-                dd.Close();
+                // Mono keeps a shown drop-down as its keyboard capture until it is dismissed, and the next click
+                // reaches a disposed one left there: Mono's own Dismiss closes it and lets the capture go.
+                var dismiss = typeof(ToolStripDropDown).GetMethod("Dismiss", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, new[] { typeof(ToolStripDropDownCloseReason) }, null);
+                if (dismiss != null) dismiss.Invoke(dd, new object[] { ToolStripDropDownCloseReason.CloseCalled }); else dd.Close();
                 dropDown = null;
                 ReleasePopupControl();
                 dd.Dispose();
