@@ -404,8 +404,6 @@ namespace MiraLin
             // The header's entity raises no change events, so the boxes bound to it are read again
             // once the invoice has filled it.
             this.txtInvoiceNumber.KeyDown += (s, e) => { if (e.KeyValue == 13) this.bsCreditExchangeHeader.ResetBindings(false); };
-            // Mono's AddNew leaves Position on the first row once the list has one: the new exchange line is made current.
-            this.bsCreditExchangeInvoiceLines.ListChanged += (s, e) => { if (e.ListChangedType == System.ComponentModel.ListChangedType.ItemAdded) this.bsCreditExchangeInvoiceLines.Position = e.NewIndex; };
             this.btnOpenInvoice.Click += new System.EventHandler(this.btnOpenInvoice_Click);
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
             this.btnPrint.Click += new System.EventHandler(this.btnPrint_Click);

@@ -179,9 +179,6 @@ namespace MiraLin {
         public frmCreditNoteN() {
             InitializeComponent();
             this.bsCreditNoteLine.CurrencyManager.ItemChanged += CurrencyManager_ItemChanged;
-            // Mono's AddNew leaves Position on the first row once the list has one: the new line is made current.
-            this.bsCreditNoteLine.ListChanged += (s, e) => { if (e.ListChangedType == ListChangedType.ItemAdded) bsCreditNoteLine.Position = e.NewIndex; };
-            this.bsCreditNoteSerial.ListChanged += (s, e) => { if (e.ListChangedType == ListChangedType.ItemAdded) bsCreditNoteSerial.Position = e.NewIndex; };
             // Mono's CurrencyManager raises ItemChanged only for whole-list changes: a changed line reaches the handler here,
             // and the header totals it sets are shown again.
             this.bsCreditNoteLine.ListChanged += (s, e) => { if (e.ListChangedType == ListChangedType.ItemChanged) { CurrencyManager_ItemChanged(s, (ItemChangedEventArgs)Activator.CreateInstance(typeof(ItemChangedEventArgs), System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, new object[] { e.NewIndex }, null)); bsCreditNoteHeader.ResetBindings(false); } };

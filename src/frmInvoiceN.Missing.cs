@@ -24,10 +24,6 @@ namespace MiraLin
         private void WireLineChanges()
         {
             bsInvoiceLine.ListChanged += (s, e) => { if (e.ListChangedType == System.ComponentModel.ListChangedType.ItemChanged) LineChanged(); };
-            // Mono's BindingSource.AddNew leaves Position on the first row once the list has one, so Current (which
-            // the form fills in) would be an earlier line: the new line is made current, as AddNew does elsewhere.
-            bsInvoiceLine.ListChanged += (s, e) => { if (e.ListChangedType == System.ComponentModel.ListChangedType.ItemAdded) bsInvoiceLine.Position = e.NewIndex; };
-            bsInvoiceSerials.ListChanged += (s, e) => { if (e.ListChangedType == System.ComponentModel.ListChangedType.ItemAdded) bsInvoiceSerials.Position = e.NewIndex; };
         }
 
         private void LineChanged()

@@ -395,8 +395,6 @@ namespace MiraLin
 			bsQuoteLine.CurrencyManager.ItemChanged += CurrencyManager_ItemChanged;
 			// Mono's CurrencyManager raises ItemChanged only for whole-list changes: a changed line reaches the totals here.
 			bsQuoteLine.ListChanged += (s, e) => { if (e.ListChangedType == ListChangedType.ItemChanged && IsNewQuote && !IsClosingQuote) CalcTotals(); };
-			// Mono's AddNew leaves Position on the first row once the list has one: the new line is made current.
-			bsQuoteLine.ListChanged += (s, e) => { if (e.ListChangedType == ListChangedType.ItemAdded) bsQuoteLine.Position = e.NewIndex; };
 		}
 
 		private void frmQuoteN_Load(object sender, EventArgs e)

@@ -101,8 +101,10 @@ namespace DevExpress.XtraGrid
         void Subscribe()
         {
             if (subscribed != null) subscribed.ListChanged -= OnListChanged;
+            if (subscribed is BindingSource old) old.AddingNew -= OnAddingNew;
             subscribed = ResolvedList() as IBindingList;
             if (subscribed != null) subscribed.ListChanged += OnListChanged;
+            if (subscribed is BindingSource bs) bs.AddingNew += OnAddingNew;
         }
 
         internal object ResolvedList()
@@ -117,7 +119,7 @@ namespace DevExpress.XtraGrid
         void OnListChanged(object sender, ListChangedEventArgs e)
         {
             // Windows moves a BindingSource to the row its AddNew made (screens then fill bs.Current); Mono's does not.
-            if (e.ListChangedType == ListChangedType.ItemAdded && sender is BindingSource bs && bs.Position != e.NewIndex && InAddNew()) bs.Position = e.NewIndex;
+            if (e.ListChangedType == ListChangedType.ItemAdded && sender is BindingSource bs && addingNew) { addingNew = false; bs.Position = e.NewIndex; }
             if (!(mainView is ColumnView cv) || cv.Updating) return;
             if (e.ListChangedType == ListChangedType.Reset || e.ListChangedType == ListChangedType.PropertyDescriptorAdded
                 || e.ListChangedType == ListChangedType.PropertyDescriptorChanged || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted)
@@ -126,12 +128,8 @@ namespace DevExpress.XtraGrid
             else cv.RefreshData();
         }
 
-        static bool InAddNew()
-        {
-            foreach (var f in new System.Diagnostics.StackTrace(2).GetFrames() ?? new System.Diagnostics.StackFrame[0])
-                if (f.GetMethod()?.DeclaringType == typeof(BindingSource) && f.GetMethod().Name == "AddNew") return true;
-            return false;
-        }
+        bool addingNew;
+        void OnAddingNew(object sender, AddingNewEventArgs e) { addingNew = true; }
 
         public void RefreshDataSource() { mainView?.OnDataSourceChanged(); }
         public void ForceInitialize() { mainView?.OnDataSourceChanged(); }
