@@ -21,9 +21,9 @@ namespace MelvinixDataLib
             public int ID { get; set; }
             public int LineID { get; set; }
             public string ItemCode { get; set; }
-            public bool IsFA { get; set; }
-            public string SerialNumber { get; set; }
             public string AltSerialNumber { get; set; }
+            public string SerialNumber { get; set; }
+            public bool IsFA { get; set; }
             public string FrameSerialNumber { get; set; }
             public string ReceiverSerialNumber { get; set; }
             public string PINumber { get; set; }

@@ -78,6 +78,34 @@ namespace MiraLin.Tests
             }
         }
 
+        [Fact]
+        public void ALineDiscountTypedInTheGridIsCappedAtTheUsersLimit()
+        {
+            string part = NewCode("P");
+            Exec("INSERT INTO Inventory (PartNumber, Barcode, Description, InventoryType, UnitPrice, LastReceivedCost, TaxType, Active, OnHandQty, Units) VALUES ({0}, {0}, 'Test torch', 'GEN', 100.0, 60.0, 'S', 1, 10, 1)", part);
+            Exec("INSERT INTO InventoryWarehouse (PartNumber, Warehouse, OnHandQty, Active) VALUES ({0}, 'MAIN', 10, 1)", part);
+            melvinix.PubClass.PUserName = "admin";
+            melvinix.PubClass.InvoiceMax = 10;
+            List<string> boxes = new List<string>();
+            using (AnswerYes(boxes))
+            using (frmInvoiceN inv = new frmInvoiceN { IType = frmInvoiceN.InvoiceType.CashInvoice })
+            {
+                inv.Show();
+                Application.DoEvents();
+                Control scan = Find(inv, "txtScanLine");
+                scan.Text = part; Enter(scan);
+                var lines = (DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)Find(inv, "gridControl1")).MainView;
+                // The cashier types 25 into the line's Discount cell; the user's limit is 10.
+                lines.FocusedRowHandle = 0;
+                lines.FocusedColumn = lines.Columns["Discount"];
+                lines.ShowEditor();
+                lines.ActiveEditor.EditValue = "25";
+                Assert.True(lines.CloseEditor());
+                Application.DoEvents();
+                Assert.Equal(10.0, Convert.ToDouble(lines.GetRowCellValue(0, "Discount")));
+            }
+        }
+
         /// <summary>Answers every modal window (message boxes, questions) with Yes while it runs and keeps their captions.</summary>
         static Timer AnswerYes(List<string> Boxes)
         {

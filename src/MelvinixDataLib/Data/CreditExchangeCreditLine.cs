@@ -10,11 +10,11 @@ namespace MelvinixDataLib
         [Column] public string Colour { get; set; }
         [Column] public string CreditExchangeNumber { get; set; }
         [Column] public double CreditQty { get; set; }
+        [Column] public double? Quantity { get; set; }
         [Column] public string Description { get; set; }
         [Column] public double? InvoiceQty { get; set; }
         [Column] public bool IsAlias { get; set; }
         [Column] public string PartNumber { get; set; }
-        [Column] public double? Quantity { get; set; }
         [Column] public string Serialnumber { get; set; }
         [Column] public string Size { get; set; }
         [Column] public double TAX { get; set; }

@@ -9,6 +9,8 @@ namespace MelvinixDataLib
         [Column] public string Colour { get; set; }
         [Column] public double ConsQty { get; set; }
         [Column] public string CreditExchangeNumber { get; set; }
+        [Column] public double? Quantity { get; set; }
+        [Column] public double? UnitPrice { get; set; }
         [Column] public string Description { get; set; }
         [Column] public double? Discount { get; set; }
         [Column] public double? DiscountedTotal { get; set; }
@@ -17,12 +19,10 @@ namespace MelvinixDataLib
         [Column] public bool IsAlias { get; set; }
         [Column] public bool IsConsignment { get; set; }
         [Column] public string PartNumber { get; set; }
-        [Column] public double? Quantity { get; set; }
         [Column] public string Serialnumber { get; set; }
         [Column] public string Size { get; set; }
         [Column] public double TAX { get; set; }
         [Column] public double? Total { get; set; }
-        [Column] public double? UnitPrice { get; set; }
         [Column] public string Warehouse { get; set; }
     }
 }

@@ -14,10 +14,12 @@ namespace MelvinixDataLib
         string _AliasItemcode; [Column(Storage = "_AliasItemcode")] public string AliasItemcode { get { return _AliasItemcode; } set { if (!Equals(_AliasItemcode, value)) { _AliasItemcode = value; Changed("AliasItemcode"); } } }
         string _Colour; [Column(Storage = "_Colour")] public string Colour { get { return _Colour; } set { if (!Equals(_Colour, value)) { _Colour = value; Changed("Colour"); } } }
         double? _ConsQty; [Column(Storage = "_ConsQty")] public double? ConsQty { get { return _ConsQty; } set { if (!Equals(_ConsQty, value)) { _ConsQty = value; Changed("ConsQty"); } } }
+        double? _Quantity; [Column(Storage = "_Quantity")] public double? Quantity { get { return _Quantity; } set { if (!Equals(_Quantity, value)) { _Quantity = value; Changed("Quantity"); } } }
+        double? _UnitPrice; [Column(Storage = "_UnitPrice")] public double? UnitPrice { get { return _UnitPrice; } set { if (!Equals(_UnitPrice, value)) { _UnitPrice = value; Changed("UnitPrice"); } } }
         double? _CostPrice; [Column(Storage = "_CostPrice")] public double? CostPrice { get { return _CostPrice; } set { if (!Equals(_CostPrice, value)) { _CostPrice = value; Changed("CostPrice"); } } }
+        double? _Discount; [Column(Storage = "_Discount")] public double? Discount { get { return _Discount; } set { if (!Equals(_Discount, value)) { _Discount = value; Changed("Discount"); } } }
         double? _CreditQty; [Column(Storage = "_CreditQty")] public double? CreditQty { get { return _CreditQty; } set { if (!Equals(_CreditQty, value)) { _CreditQty = value; Changed("CreditQty"); } } }
         string _Description; [Column(Storage = "_Description")] public string Description { get { return _Description; } set { if (!Equals(_Description, value)) { _Description = value; Changed("Description"); } } }
-        double? _Discount; [Column(Storage = "_Discount")] public double? Discount { get { return _Discount; } set { if (!Equals(_Discount, value)) { _Discount = value; Changed("Discount"); } } }
         double? _Discounted_Total; [Column(Storage = "_Discounted_Total")] public double? Discounted_Total { get { return _Discounted_Total; } set { if (!Equals(_Discounted_Total, value)) { _Discounted_Total = value; Changed("Discounted_Total"); } } }
         int _ILineID; [Column(Storage = "_ILineID", IsPrimaryKey = true, IsDbGenerated = true)] public int ILineID { get { return _ILineID; } set { if (!Equals(_ILineID, value)) { _ILineID = value; Changed("ILineID"); } } }
         double? _IntDiscountedTotal; [Column(Storage = "_IntDiscountedTotal")] public double? IntDiscountedTotal { get { return _IntDiscountedTotal; } set { if (!Equals(_IntDiscountedTotal, value)) { _IntDiscountedTotal = value; Changed("IntDiscountedTotal"); } } }
@@ -29,18 +31,16 @@ namespace MelvinixDataLib
         bool _IsConsignment; [Column(Storage = "_IsConsignment")] public bool IsConsignment { get { return _IsConsignment; } set { if (!Equals(_IsConsignment, value)) { _IsConsignment = value; Changed("IsConsignment"); } } }
         bool _IsLoyaltyDiscount; [Column(Storage = "_IsLoyaltyDiscount")] public bool IsLoyaltyDiscount { get { return _IsLoyaltyDiscount; } set { if (!Equals(_IsLoyaltyDiscount, value)) { _IsLoyaltyDiscount = value; Changed("IsLoyaltyDiscount"); } } }
         bool _IsPromotion; [Column(Storage = "_IsPromotion")] public bool IsPromotion { get { return _IsPromotion; } set { if (!Equals(_IsPromotion, value)) { _IsPromotion = value; Changed("IsPromotion"); } } }
+        double _UnitQty; [Column(Storage = "_UnitQty")] public double UnitQty { get { return _UnitQty; } set { if (!Equals(_UnitQty, value)) { _UnitQty = value; Changed("UnitQty"); } } }
+        double _PriceByUnit; [Column(Storage = "_PriceByUnit")] public double PriceByUnit { get { return _PriceByUnit; } set { if (!Equals(_PriceByUnit, value)) { _PriceByUnit = value; Changed("PriceByUnit"); } } }
         double? _LastReceivedCost; [Column(Storage = "_LastReceivedCost")] public double? LastReceivedCost { get { return _LastReceivedCost; } set { if (!Equals(_LastReceivedCost, value)) { _LastReceivedCost = value; Changed("LastReceivedCost"); } } }
         double? _LoyaltyDiscountAmount; [Column(Storage = "_LoyaltyDiscountAmount")] public double? LoyaltyDiscountAmount { get { return _LoyaltyDiscountAmount; } set { if (!Equals(_LoyaltyDiscountAmount, value)) { _LoyaltyDiscountAmount = value; Changed("LoyaltyDiscountAmount"); } } }
         string _PartNumber; [Column(Storage = "_PartNumber")] public string PartNumber { get { return _PartNumber; } set { if (!Equals(_PartNumber, value)) { _PartNumber = value; Changed("PartNumber"); } } }
-        double _PriceByUnit; [Column(Storage = "_PriceByUnit")] public double PriceByUnit { get { return _PriceByUnit; } set { if (!Equals(_PriceByUnit, value)) { _PriceByUnit = value; Changed("PriceByUnit"); } } }
         double _PromPerc; [Column(Storage = "_PromPerc")] public double PromPerc { get { return _PromPerc; } set { if (!Equals(_PromPerc, value)) { _PromPerc = value; Changed("PromPerc"); } } }
-        double? _Quantity; [Column(Storage = "_Quantity")] public double? Quantity { get { return _Quantity; } set { if (!Equals(_Quantity, value)) { _Quantity = value; Changed("Quantity"); } } }
         string _Serialnumber; [Column(Storage = "_Serialnumber")] public string Serialnumber { get { return _Serialnumber; } set { if (!Equals(_Serialnumber, value)) { _Serialnumber = value; Changed("Serialnumber"); } } }
         string _Size; [Column(Storage = "_Size")] public string Size { get { return _Size; } set { if (!Equals(_Size, value)) { _Size = value; Changed("Size"); } } }
         double _TAX; [Column(Storage = "_TAX")] public double TAX { get { return _TAX; } set { if (!Equals(_TAX, value)) { _TAX = value; Changed("TAX"); } } }
         double? _Total; [Column(Storage = "_Total")] public double? Total { get { return _Total; } set { if (!Equals(_Total, value)) { _Total = value; Changed("Total"); } } }
-        double? _UnitPrice; [Column(Storage = "_UnitPrice")] public double? UnitPrice { get { return _UnitPrice; } set { if (!Equals(_UnitPrice, value)) { _UnitPrice = value; Changed("UnitPrice"); } } }
-        double _UnitQty; [Column(Storage = "_UnitQty")] public double UnitQty { get { return _UnitQty; } set { if (!Equals(_UnitQty, value)) { _UnitQty = value; Changed("UnitQty"); } } }
         double _Units; [Column(Storage = "_Units")] public double Units { get { return _Units; } set { if (!Equals(_Units, value)) { _Units = value; Changed("Units"); } } }
         string _Warehouse; [Column(Storage = "_Warehouse")] public string Warehouse { get { return _Warehouse; } set { if (!Equals(_Warehouse, value)) { _Warehouse = value; Changed("Warehouse"); } } }
         private EntityRef<InvoiceHeader> _InvoiceHeader;

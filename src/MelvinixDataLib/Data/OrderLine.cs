@@ -9,10 +9,12 @@ namespace MelvinixDataLib
         [Column] public string BONumber { get; set; }
         [Column] public double? BOQty { get; set; }
         [Column] public string Colour { get; set; }
+        [Column] public double? Quantity { get; set; }
+        [Column] public double? IntPrice { get; set; }
         [Column] public string Description { get; set; }
+        [Column] public double? Price { get; set; }
         [Column] public bool GRVComplete { get; set; }
         [Column] public double? GRVQty { get; set; }
-        [Column] public double? IntPrice { get; set; }
         [Column] public double? IntTotal { get; set; }
         [Column] public float InvDaysRatio { get; set; }
         [Column] public string InventoryType { get; set; }
@@ -23,8 +25,6 @@ namespace MelvinixDataLib
         [Column] public string OrderNumber { get; set; }
         [Column] public float OverStock { get; set; }
         [Column] public string PartNumber { get; set; }
-        [Column] public double? Price { get; set; }
-        [Column] public double? Quantity { get; set; }
         [Column] public float ROL { get; set; }
         [Column] public float ROQ { get; set; }
         [Column] public float STRatio { get; set; }

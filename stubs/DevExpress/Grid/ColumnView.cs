@@ -414,6 +414,12 @@ namespace DevExpress.XtraGrid.Views.Base
             return props.Find(field, true);
         }
 
+        internal int FieldIndex(string field)
+        {
+            var p = FindProperty(field);
+            return p == null ? -1 : props.IndexOf(p);
+        }
+
         internal int SourceIndex(object row) { return source == null ? -1 : source.IndexOf(row); }
 
         /// <summary>The value of a field of a row object; unbound columns are asked through CustomUnboundColumnData.</summary>

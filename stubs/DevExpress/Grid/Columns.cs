@@ -90,7 +90,8 @@ namespace DevExpress.XtraGrid.Columns
         public int MinWidth { get; set; }
         public int MaxWidth { get; set; }
         public int AbsoluteIndex => View == null ? -1 : View.Columns.IndexOf(this);
-        public int ColumnHandle => AbsoluteIndex;
+        /// <summary>The index of the column's field among the data source's fields (-1 when unbound), as the data controller numbers them.</summary>
+        public int ColumnHandle => View == null || UnboundType != UnboundColumnType.Bound ? -1 : View.FieldIndex(FieldName);
         public DevExpress.XtraGrid.Views.Base.ShowButtonModeEnum ShowButtonMode { get; set; }
         public FixedStyle Fixed { get; set; }
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
