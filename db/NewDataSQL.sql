@@ -1938,15 +1938,10 @@ CREATE TABLE [dbo].[SupplierJournal] (
     [Supplier] nvarchar(255) NULL,
     [PaidInFull] bit NOT NULL DEFAULT 0
 );
-CREATE TABLE [dbo].[SupplierJournalStatementFinal] (
-    [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    [CRAmount] float NULL,
-    [DBAmount] float NULL,
-    [JournalDesc] nvarchar(255) NULL,
-    [REF] nvarchar(255) NULL,
-    [SuppInvDate] datetime NULL,
-    [Supplier] nvarchar(255) NULL
-);
+CREATE VIEW [dbo].[SupplierJournalStatementFinal] AS
+    SELECT [ID], CASE WHEN [Amount] < 0 THEN -[Amount] ELSE 0 END AS [CRAmount], CASE WHEN [Amount] > 0 THEN [Amount] ELSE 0 END AS [DBAmount],
+           [JournalDesc], [Reference] AS [REF], [InvDate] AS [SuppInvDate], [Supplier]
+    FROM [dbo].[SupplierJournal];
 CREATE TABLE [dbo].[SupplierPayable] (
     [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [IsInternational] bit NOT NULL DEFAULT 0,

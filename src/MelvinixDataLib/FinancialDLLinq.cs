@@ -58,9 +58,10 @@ namespace MelvinixDataLib
                                                  SqlConnection conn = null)
         {
             double balance = Math.Round(Sql.Number(conn, "SELECT SUM(Amount) FROM SupplierJournal WHERE Supplier = @p0", Supplier.Trim()) + Amount, 2);
-            Sql.Exec(conn, "INSERT INTO SupplierJournal (Supplier, JournalDesc, Reference, Amount, RefInv, InvDate, Posted, JournalType, Reason, AccBalance) " +
-                           "VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9)",
-                     Supplier.Trim(), JournalDesc ?? "", Reference ?? "", Math.Round(Amount, 2), RefInv ?? "", InvDate, Posted, JournalType ?? "", Reason ?? "", balance);
+            int key = (int)Sql.Number(conn, "SELECT MAX(JournalKey) FROM SupplierJournal") + 1;
+            Sql.Exec(conn, "INSERT INTO SupplierJournal (Supplier, JournalDesc, Reference, Amount, RefInv, InvDate, Posted, JournalType, Reason, AccBalance, JournalKey) " +
+                           "VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10)",
+                     Supplier.Trim(), JournalDesc ?? "", Reference ?? "", Math.Round(Amount, 2), RefInv ?? "", InvDate, Posted, JournalType ?? "", Reason ?? "", balance, key);
         }
         /// <summary>
         /// A supplier document on the creditors' book (AccountsPayable): the invoice (or credit,

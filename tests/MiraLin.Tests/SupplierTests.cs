@@ -326,5 +326,54 @@ namespace MiraLin.Tests
                 Assert.Contains(Ledger(supp), j => j.JournalDesc == "Payment" && j.Amount == 200);
             }
         }
+        static void WaitFor(Func<bool> Done)
+        {
+            DateTime until = DateTime.Now.AddSeconds(20);
+            while (!Done() && DateTime.Now < until)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+
+        [Fact]
+        public void TheSupplierStatementAndLedgerShowTheInvoiceAndTheJournalAgainstIt()
+        {
+            string supp = AddSupplier(), other = AddSupplier();
+            string invNo = NewCode("SI");
+            var lines = new List<SupplierInvoiceLine> { new SupplierInvoiceLine { Description = "Service", Quantity = 1, UnitCost = 200 } };
+            Assert.Null(frmCaptureSupplierInvoice.SaveInvoice(new SupplierInvoiceHeader { SupplierNumber = supp, SupplierInvoiceNumber = invNo }, lines, 0, DateTime.Today));
+            Assert.Null(frmCaptureSupplierInvoice.SaveInvoice(new SupplierInvoiceHeader { SupplierNumber = other, SupplierInvoiceNumber = NewCode("SI") }, lines, 0, DateTime.Today));
+            bool right = melvinix.PubClass.AllowAccountJournals;
+            melvinix.PubClass.AllowAccountJournals = true;
+            try
+            {
+                Assert.Null(frmSupplierJournal.PostJournal(supp, "Supplier Discount", 20, 0, "J" + invNo, "", DateTime.Today.AddSeconds(1)));
+            }
+            finally
+            {
+                melvinix.PubClass.AllowAccountJournals = right;
+            }
+            using (var host = new Form())
+            {
+                var statement = new ctrlSupplierStatement { Dock = DockStyle.Fill };
+                host.Controls.Add(statement);
+                host.Show();
+                statement.LoadHist(supp, false);
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(statement, "gdStatement").MainView;
+                WaitFor(() => view.RowCount == 2);
+                Assert.Equal(2, view.RowCount);
+                Assert.Equal(invNo, view.GetRowCellValue(0, "Reference"));
+                Assert.Equal(200.0, view.GetRowCellValue(0, "Credit"));
+                Assert.Equal(20.0, view.GetRowCellValue(1, "Debit"));
+                Assert.Equal(180.ToString("N2"), Find<DevExpress.XtraEditors.TextEdit>(statement, "txtBalance").Text);
+
+                // The ledger keeps each supplier's own running balance.
+                Find<DevExpress.XtraEditors.RadioGroup>(statement, "rGroupStatements").SelectedIndex = 1;
+                WaitFor(() => view.RowCount == 2 && ((History.SuppStatement)view.GetRow(0)).JournalKey != 0);
+                Assert.Equal(new[] { 200.0, 180.0 }, new[] { (double)view.GetRowCellValue(0, "Balance"), (double)view.GetRowCellValue(1, "Balance") });
+            }
+            Assert.DoesNotContain(Ledger(other), x => x.AccBalance == 180);
+        }
     }
 }
