@@ -346,7 +346,10 @@ namespace MiraLin
         private TextEdit BoundText(string Name, string Field)
         {
             TextEdit t = NewEdit<TextEdit>(Name);
-            t.DataBindings.Add(new Binding("EditValue", this.bsSupplier, Field, true, DataSourceUpdateMode.OnPropertyChanged));
+            Binding b = new Binding("EditValue", this.bsSupplier, Field, true, DataSourceUpdateMode.OnPropertyChanged);
+            // An empty editor gives the row null, not DBNull (Mono's Binding writes DBNull as it is).
+            b.Parse += (s, e) => { if (e.Value is DBNull) e.Value = null; };
+            t.DataBindings.Add(b);
             return t;
         }
 

@@ -370,7 +370,7 @@ namespace MiraLin
         public void AddNewSupplier()
         {
             NewSuppSaved = false;
-            bsSupplier.AddNew();
+            bsSupplier.DataSource = new Supplier();
 
             // The number pool is checked before the next supplier number is taken.
             NumberPool.CheckPool(NumberPool.PrefixField.pCheckSupplier, NumberPool.NumberField.fCheckSupplier, NumberPool.NumberType.ntCheckSupplier);

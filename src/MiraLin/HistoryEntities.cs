@@ -79,6 +79,14 @@ namespace MiraLin
         [Column] public string OrderNumber { get; set; }
         [Column] public string SupplierNumber { get; set; }
         [Column] public DateTime? OrderDate { get; set; }
+        [Column] public DateTime? EDDate { get; set; }
+        [Column] public string User { get; set; }
+        [Column] public double Inclusive { get; set; }
+        [Column] public bool GRV { get; set; }
+        [Column] public bool Closed { get; set; }
+        [Column] public bool Cancelled { get; set; }
+        [Column] public bool Completed { get; set; }
+        [Column] public bool? IsConsignment { get; set; }
     }
 
     [Table(Name = "dbo.JobCard")]

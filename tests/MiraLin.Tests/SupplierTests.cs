@@ -29,7 +29,7 @@ namespace MiraLin.Tests
         static string AddSupplier(bool Vatable = false)
         {
             string supp = NewCode("S");
-            Exec("INSERT INTO Supplier (SupplierNumber, SupplierName, Vatable, NonStockSupplier, PaymentTerms, SettlementTerms) VALUES ({0}, {1}, {2}, 1, 30, 7)",
+            Exec("INSERT INTO Supplier (SupplierNumber, SupplierName, Vatable, NonStockSupplier, PaymentTerms, SettlementTerms, Ageing01, Ageing02, Ageing03, Ageing04, Ageing05) VALUES ({0}, {1}, {2}, 1, 30, 7, 0, 0, 0, 0, 0)",
                  supp, "Supplier " + supp, Vatable);
             return supp;
         }
@@ -238,8 +238,12 @@ namespace MiraLin.Tests
                 var profile = new ctrlSupplierDetail { Dock = DockStyle.Fill };
                 host.Controls.Add(profile);
                 host.Show();
+                // As from the list: a supplier is showing when Add Supplier is pressed.
+                string shown = AddSupplier();
+                profile.LoadSupplier(shown);
                 profile.AddNewSupplier();
                 Assert.True(profile.IsNewSupp);
+                Assert.Equal("", Find<DevExpress.XtraEditors.TextEdit>(profile, "txtSupplierName").Text);
                 string number = profile.NewSuppNumber;
                 Find<DevExpress.XtraEditors.TextEdit>(profile, "txtSupplierName").Text = "New Supplier " + number;
                 profile.btnSave.PerformClick();
@@ -248,7 +252,10 @@ namespace MiraLin.Tests
                 Assert.True(profile.NewSuppSaved);
                 Assert.False(profile.IsNewSupp);
                 using (MelvinixDataContext db = new MelvinixDataContext())
+                {
                     Assert.Equal("New Supplier " + number, db.Suppliers.Single(x => x.SupplierNumber == number).SupplierName);
+                    Assert.Equal("Supplier " + shown, db.Suppliers.Single(x => x.SupplierNumber == shown).SupplierName);
+                }
             }
         }
 
@@ -257,6 +264,8 @@ namespace MiraLin.Tests
         {
             string supp = AddSupplier();
             Exec("UPDATE Supplier SET Address1 = 'Main Road', Ageing01 = 100, Ageing02 = 50, Ageing03 = 0, Ageing04 = 0, Ageing05 = 0 WHERE SupplierNumber = {0}", supp);
+            Exec("INSERT INTO OrderHeader (OrderNumber, SupplierNumber, OrderDate, Inclusive, [User]) VALUES ({0}, {1}, GETDATE(), 115, 'admin')", "PO" + supp, supp);
+            Exec("INSERT INTO GRVHeader (GRVNumber, OrderNumber, SupplierNumber, DeliveryDate, Inclusive, [User]) VALUES ({0}, {1}, {2}, GETDATE(), 115, 'admin')", "GRV" + supp, "PO" + supp, supp);
             using (var host = new Form())
             {
                 var profile = new ctrlSupplierDetail { Dock = DockStyle.Fill };
@@ -284,6 +293,17 @@ namespace MiraLin.Tests
                     Application.DoEvents();
                     Assert.NotEmpty(Find<DevExpress.XtraEditors.PanelControl>(profile, "pnlHistory").Controls.Cast<Control>());
                 }
+                // The PO and GRV tabs list the supplier's documents with their totals.
+                history.SelectedIndex = 0;
+                Application.DoEvents();
+                var po = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(profile, "dgSuppHistPO").MainView;
+                Assert.Equal(1, po.RowCount);
+                Assert.Equal(115.0, po.GetRowCellValue(0, "Inclusive"));
+                Assert.Equal("admin", po.GetRowCellValue(0, "User"));
+                history.SelectedIndex = 1;
+                Application.DoEvents();
+                var grv = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(profile, "gridCHistoryGRV").MainView;
+                Assert.Equal("GRV" + supp, grv.GetRowCellValue(0, "GRVNumber"));
             }
         }
 
