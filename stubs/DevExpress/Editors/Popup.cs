@@ -398,6 +398,10 @@ namespace DevExpress.XtraEditors
                 var cu = new CloseUpEventArgs(value, accept, mode);
                 Properties.RaiseCloseUp(this, cu);
                 dd.Close();
+                // Mono leaves a closed drop-down as the keyboard capture of a modal dialog's loop,
+                // which then sends it the keys (or asks a disposed one for its handle).
+                var capture = typeof(Application).GetProperty("KeyboardCapture", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+                if (capture != null && capture.GetValue(null) == dd) capture.SetValue(null, null);
                 dropDown = null;
                 ReleasePopupControl();
                 dd.Dispose();
