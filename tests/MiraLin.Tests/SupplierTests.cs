@@ -395,5 +395,42 @@ namespace MiraLin.Tests
             }
             Assert.DoesNotContain(Ledger(other), x => x.AccBalance == 180);
         }
+
+        [Fact]
+        public void ADuplicateSupplierIsMergedIntoTheMasterOnlyOnceAMasterIsTicked()
+        {
+            string cell = NewCode("C");
+            string master = AddSupplier(), duplicate = AddSupplier();
+            Exec("UPDATE Supplier SET CellNumber = {0} WHERE SupplierNumber IN ({1}, {2})", cell, master, duplicate);
+            var boxes = new List<string>();
+            bool supervisor = melvinix.PubClass.IsSupervisor;
+            melvinix.PubClass.IsSupervisor = true;
+            using (var form = new frmViewSuppDuplicates { NumberChecked = cell })
+            {
+                form.Show();
+                Application.DoEvents();
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(form, "gridControl1").MainView;
+                Assert.Equal(2, view.RowCount);
+                int m = view.GetRowCellValue(0, "SupplierNumber").Equals(master) ? 0 : 1;
+                var merge = Find<DevExpress.XtraEditors.SimpleButton>(form, "btnMerge");
+
+                view.SetRowCellValue(1 - m, "MergeWith", true);
+                using (CloseDialogs(boxes))
+                    merge.PerformClick();
+                Assert.Contains("Merge", boxes);
+                Assert.False(form.Merged);
+
+                view.SetRowCellValue(m, "IsMaster", true);
+                using (CloseDialogs(boxes))
+                    merge.PerformClick();
+                Assert.True(form.Merged);
+                melvinix.PubClass.IsSupervisor = supervisor;
+            }
+            using (MelvinixDataContext db = new MelvinixDataContext())
+            {
+                Assert.True(db.Suppliers.Any(x => x.SupplierNumber == master));
+                Assert.False(db.Suppliers.Any(x => x.SupplierNumber == duplicate));
+            }
+        }
     }
 }

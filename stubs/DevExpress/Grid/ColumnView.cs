@@ -915,7 +915,16 @@ namespace DevExpress.XtraGrid.Views.Base
             object v = e.Value;
             if (v is bool b && c.ColumnEdit is RepositoryItemCheckEdit ce) v = b ? ce.ValueChecked : ce.ValueUnchecked;
             CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(e.RowIndex, c, v));
-            SetCell(e.RowIndex, c, v, true);
+            pushing = true;
+            try { SetCell(e.RowIndex, c, v, true); } finally { pushing = false; }
+        }
+
+        /// <summary>True while the grid hands a typed or ticked value in; a handler's EndUpdate then rebinds after the grid's commit, which Mono's DataGridView does not survive.</summary>
+        bool pushing;
+        public override void EndUpdate()
+        {
+            if (pushing && initCount == 1 && Grid != null && Grid.IsHandleCreated) { initCount--; Grid.BeginInvoke((Action)OnDataSourceChanged); }
+            else base.EndUpdate();
         }
 
         internal virtual void OnCellFormatting(DataGridViewCellFormattingEventArgs e) { }
