@@ -398,10 +398,12 @@ namespace DevExpress.XtraReports.UI
         public XtraReport Report { get; }
         public PrintingSystemBase PrintingSystem => Report.PrintingSystem;
         public bool AutoShowParametersPanel { get; set; }
-        public System.Windows.Forms.Form PreviewForm { get; private set; }
+        System.Windows.Forms.Form previewForm;
+        /// <summary>The preview window, made on first use: callers set its properties before ShowPreview.</summary>
+        public System.Windows.Forms.Form PreviewForm => previewForm != null && !previewForm.IsDisposed ? previewForm : (previewForm = TableDocument.CreatePreviewForm(Report.GetDocument()));
         public System.Windows.Forms.Form PreviewRibbonForm => PreviewForm;
-        public void ShowPreview() { PreviewForm = TableDocument.CreatePreviewForm(Report.GetDocument()); PreviewForm.Show(); }
-        public void ShowPreviewDialog() { using (var f = TableDocument.CreatePreviewForm(Report.GetDocument())) { PreviewForm = f; f.ShowDialog(); } }
+        public void ShowPreview() { PreviewForm.Show(); }
+        public void ShowPreviewDialog() { using (var f = PreviewForm) { f.ShowDialog(); } previewForm = null; }
         public void ShowPreview(object lookAndFeel) { ShowPreview(); }
         public void ShowPreviewDialog(object lookAndFeel) { ShowPreviewDialog(); }
         public void ShowRibbonPreview() { ShowPreview(); }
