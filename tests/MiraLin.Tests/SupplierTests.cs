@@ -432,5 +432,28 @@ namespace MiraLin.Tests
                 Assert.False(db.Suppliers.Any(x => x.SupplierNumber == duplicate));
             }
         }
+
+        [Fact]
+        public void SalesBySupplierLoadsThenPrintsToAPreview()
+        {
+            string supp = AddSupplier();
+            using (var host = new Form())
+            {
+                var profile = new ctrlSupplierDetail { Dock = DockStyle.Fill };
+                host.Controls.Add(profile);
+                host.Show();
+                profile.LoadSupplier(supp);
+                var tabs = Find<DevExpress.XtraTab.XtraTabControl>(profile, "xtbSupplier");
+                tabs.SelectedTabPage = tabs.TabPages.Cast<DevExpress.XtraTab.XtraTabPage>().Single(p => p.Text == "Sales By Supplier");
+                Application.DoEvents();
+                var print = Find<DevExpress.XtraEditors.SimpleButton>(profile, "simpleButton4");
+                Assert.False(print.Enabled);
+                Find<DevExpress.XtraEditors.SimpleButton>(profile, "btnLoadSalesBySupplier").PerformClick();
+                WaitFor(() => print.Enabled);
+                print.PerformClick();
+                Form preview = Application.OpenForms.Cast<Form>().Single(f => f.Text == "Print Preview - Sales by Supplier");
+                preview.Close();
+            }
+        }
     }
 }
