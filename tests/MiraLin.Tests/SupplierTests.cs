@@ -455,5 +455,36 @@ namespace MiraLin.Tests
                 preview.Close();
             }
         }
+
+        [Fact]
+        public void ASupplierTakesAnOwnNumberThatIsFreeAndItsLedgerMovesWithIt()
+        {
+            string supp = AddSupplier(), taken = AddSupplier(), own = NewCode("N");
+            bool right = melvinix.PubClass.AllowAccountJournals;
+            melvinix.PubClass.AllowAccountJournals = true;
+            Assert.Null(frmSupplierJournal.PostJournal(supp, "Supplier Discount", 10, 0, "J1", "", DateTime.Today));
+            melvinix.PubClass.AllowAccountJournals = right;
+            var boxes = new List<string>();
+            foreach (string number in new[] { taken, own })
+            {
+                var form = new frmChangeCustNumber { SuppNumber = supp, SC = frmChangeCustNumber.SuppOrCust.Supp };
+                form.Show();
+                Application.DoEvents();
+                Find<DevExpress.XtraEditors.CheckEdit>(form, "chkOwnNumber").Checked = true;
+                Find<DevExpress.XtraEditors.TextEdit>(form, "txtNewNumber").Text = number;
+                using (CloseDialogs(boxes))
+                    Find<DevExpress.XtraEditors.SimpleButton>(form, "btnChange").PerformClick();
+                Assert.Equal(number == own, form.IsDisposed);
+                if (!form.IsDisposed)
+                    form.Close();
+            }
+            Assert.Equal(new[] { "Change Number" }, boxes);
+            using (MelvinixDataContext db = new MelvinixDataContext())
+            {
+                Assert.False(db.Suppliers.Any(x => x.SupplierNumber == supp));
+                Assert.True(db.Suppliers.Any(x => x.SupplierNumber == own));
+            }
+            Assert.Single(Ledger(own));
+        }
     }
 }
