@@ -29,7 +29,7 @@ namespace MiraLin.Tests
         static string AddSupplier(bool Vatable = false)
         {
             string supp = NewCode("S");
-            Exec("INSERT INTO Supplier (SupplierNumber, SupplierName, Vatable, NonStockSupplier, PaymentTerms, SettlementTerms) VALUES ({0}, {1}, {2}, 1, 30, 7)",
+            Exec("INSERT INTO Supplier (SupplierNumber, SupplierName, Vatable, NonStockSupplier, PaymentTerms, SettlementTerms, Ageing01, Ageing02, Ageing03, Ageing04, Ageing05) VALUES ({0}, {1}, {2}, 1, 30, 7, 0, 0, 0, 0, 0)",
                  supp, "Supplier " + supp, Vatable);
             return supp;
         }
@@ -238,8 +238,12 @@ namespace MiraLin.Tests
                 var profile = new ctrlSupplierDetail { Dock = DockStyle.Fill };
                 host.Controls.Add(profile);
                 host.Show();
+                // As from the list: a supplier is showing when Add Supplier is pressed.
+                string shown = AddSupplier();
+                profile.LoadSupplier(shown);
                 profile.AddNewSupplier();
                 Assert.True(profile.IsNewSupp);
+                Assert.Equal("", Find<DevExpress.XtraEditors.TextEdit>(profile, "txtSupplierName").Text);
                 string number = profile.NewSuppNumber;
                 Find<DevExpress.XtraEditors.TextEdit>(profile, "txtSupplierName").Text = "New Supplier " + number;
                 profile.btnSave.PerformClick();
@@ -248,7 +252,10 @@ namespace MiraLin.Tests
                 Assert.True(profile.NewSuppSaved);
                 Assert.False(profile.IsNewSupp);
                 using (MelvinixDataContext db = new MelvinixDataContext())
+                {
                     Assert.Equal("New Supplier " + number, db.Suppliers.Single(x => x.SupplierNumber == number).SupplierName);
+                    Assert.Equal("Supplier " + shown, db.Suppliers.Single(x => x.SupplierNumber == shown).SupplierName);
+                }
             }
         }
 
@@ -257,6 +264,8 @@ namespace MiraLin.Tests
         {
             string supp = AddSupplier();
             Exec("UPDATE Supplier SET Address1 = 'Main Road', Ageing01 = 100, Ageing02 = 50, Ageing03 = 0, Ageing04 = 0, Ageing05 = 0 WHERE SupplierNumber = {0}", supp);
+            Exec("INSERT INTO OrderHeader (OrderNumber, SupplierNumber, OrderDate, Inclusive, [User]) VALUES ({0}, {1}, GETDATE(), 115, 'admin')", "PO" + supp, supp);
+            Exec("INSERT INTO GRVHeader (GRVNumber, OrderNumber, SupplierNumber, DeliveryDate, Inclusive, [User]) VALUES ({0}, {1}, {2}, GETDATE(), 115, 'admin')", "GRV" + supp, "PO" + supp, supp);
             using (var host = new Form())
             {
                 var profile = new ctrlSupplierDetail { Dock = DockStyle.Fill };
@@ -284,6 +293,17 @@ namespace MiraLin.Tests
                     Application.DoEvents();
                     Assert.NotEmpty(Find<DevExpress.XtraEditors.PanelControl>(profile, "pnlHistory").Controls.Cast<Control>());
                 }
+                // The PO and GRV tabs list the supplier's documents with their totals.
+                history.SelectedIndex = 0;
+                Application.DoEvents();
+                var po = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(profile, "dgSuppHistPO").MainView;
+                Assert.Equal(1, po.RowCount);
+                Assert.Equal(115.0, po.GetRowCellValue(0, "Inclusive"));
+                Assert.Equal("admin", po.GetRowCellValue(0, "User"));
+                history.SelectedIndex = 1;
+                Application.DoEvents();
+                var grv = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(profile, "gridCHistoryGRV").MainView;
+                Assert.Equal("GRV" + supp, grv.GetRowCellValue(0, "GRVNumber"));
             }
         }
 
@@ -325,6 +345,146 @@ namespace MiraLin.Tests
                     Assert.True(db.AccountsPayables.Single(x => x.SupplierNumber == supp).PaidInFull);
                 Assert.Contains(Ledger(supp), j => j.JournalDesc == "Payment" && j.Amount == 200);
             }
+        }
+        static void WaitFor(Func<bool> Done)
+        {
+            DateTime until = DateTime.Now.AddSeconds(20);
+            while (!Done() && DateTime.Now < until)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+
+        [Fact]
+        public void TheSupplierStatementAndLedgerShowTheInvoiceAndTheJournalAgainstIt()
+        {
+            string supp = AddSupplier(), other = AddSupplier();
+            string invNo = NewCode("SI");
+            var lines = new List<SupplierInvoiceLine> { new SupplierInvoiceLine { Description = "Service", Quantity = 1, UnitCost = 200 } };
+            Assert.Null(frmCaptureSupplierInvoice.SaveInvoice(new SupplierInvoiceHeader { SupplierNumber = supp, SupplierInvoiceNumber = invNo }, lines, 0, DateTime.Today));
+            Assert.Null(frmCaptureSupplierInvoice.SaveInvoice(new SupplierInvoiceHeader { SupplierNumber = other, SupplierInvoiceNumber = NewCode("SI") }, lines, 0, DateTime.Today));
+            bool right = melvinix.PubClass.AllowAccountJournals;
+            melvinix.PubClass.AllowAccountJournals = true;
+            try
+            {
+                Assert.Null(frmSupplierJournal.PostJournal(supp, "Supplier Discount", 20, 0, "J" + invNo, "", DateTime.Today.AddSeconds(1)));
+            }
+            finally
+            {
+                melvinix.PubClass.AllowAccountJournals = right;
+            }
+            using (var host = new Form())
+            {
+                var statement = new ctrlSupplierStatement { Dock = DockStyle.Fill };
+                host.Controls.Add(statement);
+                host.Show();
+                statement.LoadHist(supp, false);
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(statement, "gdStatement").MainView;
+                WaitFor(() => view.RowCount == 2);
+                Assert.Equal(2, view.RowCount);
+                Assert.Equal(invNo, view.GetRowCellValue(0, "Reference"));
+                Assert.Equal(200.0, view.GetRowCellValue(0, "Credit"));
+                Assert.Equal(20.0, view.GetRowCellValue(1, "Debit"));
+                Assert.Equal(180.ToString("N2"), Find<DevExpress.XtraEditors.TextEdit>(statement, "txtBalance").Text);
+
+                // The ledger keeps each supplier's own running balance.
+                Find<DevExpress.XtraEditors.RadioGroup>(statement, "rGroupStatements").SelectedIndex = 1;
+                WaitFor(() => view.RowCount == 2 && ((History.SuppStatement)view.GetRow(0)).JournalKey != 0);
+                Assert.Equal(new[] { 200.0, 180.0 }, new[] { (double)view.GetRowCellValue(0, "Balance"), (double)view.GetRowCellValue(1, "Balance") });
+            }
+            Assert.DoesNotContain(Ledger(other), x => x.AccBalance == 180);
+        }
+
+        [Fact]
+        public void ADuplicateSupplierIsMergedIntoTheMasterOnlyOnceAMasterIsTicked()
+        {
+            string cell = NewCode("C");
+            string master = AddSupplier(), duplicate = AddSupplier();
+            Exec("UPDATE Supplier SET CellNumber = {0} WHERE SupplierNumber IN ({1}, {2})", cell, master, duplicate);
+            var boxes = new List<string>();
+            bool supervisor = melvinix.PubClass.IsSupervisor;
+            melvinix.PubClass.IsSupervisor = true;
+            using (var form = new frmViewSuppDuplicates { NumberChecked = cell })
+            {
+                form.Show();
+                Application.DoEvents();
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(form, "gridControl1").MainView;
+                Assert.Equal(2, view.RowCount);
+                int m = view.GetRowCellValue(0, "SupplierNumber").Equals(master) ? 0 : 1;
+                var merge = Find<DevExpress.XtraEditors.SimpleButton>(form, "btnMerge");
+
+                view.SetRowCellValue(1 - m, "MergeWith", true);
+                using (CloseDialogs(boxes))
+                    merge.PerformClick();
+                Assert.Contains("Merge", boxes);
+                Assert.False(form.Merged);
+
+                view.SetRowCellValue(m, "IsMaster", true);
+                using (CloseDialogs(boxes))
+                    merge.PerformClick();
+                Assert.True(form.Merged);
+                melvinix.PubClass.IsSupervisor = supervisor;
+            }
+            using (MelvinixDataContext db = new MelvinixDataContext())
+            {
+                Assert.True(db.Suppliers.Any(x => x.SupplierNumber == master));
+                Assert.False(db.Suppliers.Any(x => x.SupplierNumber == duplicate));
+            }
+        }
+
+        [Fact]
+        public void SalesBySupplierLoadsThenPrintsToAPreview()
+        {
+            string supp = AddSupplier();
+            using (var host = new Form())
+            {
+                var profile = new ctrlSupplierDetail { Dock = DockStyle.Fill };
+                host.Controls.Add(profile);
+                host.Show();
+                profile.LoadSupplier(supp);
+                var tabs = Find<DevExpress.XtraTab.XtraTabControl>(profile, "xtbSupplier");
+                tabs.SelectedTabPage = tabs.TabPages.Cast<DevExpress.XtraTab.XtraTabPage>().Single(p => p.Text == "Sales By Supplier");
+                Application.DoEvents();
+                var print = Find<DevExpress.XtraEditors.SimpleButton>(profile, "simpleButton4");
+                Assert.False(print.Enabled);
+                Find<DevExpress.XtraEditors.SimpleButton>(profile, "btnLoadSalesBySupplier").PerformClick();
+                WaitFor(() => print.Enabled);
+                print.PerformClick();
+                Form preview = Application.OpenForms.Cast<Form>().Single(f => f.Text == "Print Preview - Sales by Supplier");
+                preview.Close();
+            }
+        }
+
+        [Fact]
+        public void ASupplierTakesAnOwnNumberThatIsFreeAndItsLedgerMovesWithIt()
+        {
+            string supp = AddSupplier(), taken = AddSupplier(), own = NewCode("N");
+            bool right = melvinix.PubClass.AllowAccountJournals;
+            melvinix.PubClass.AllowAccountJournals = true;
+            Assert.Null(frmSupplierJournal.PostJournal(supp, "Supplier Discount", 10, 0, "J1", "", DateTime.Today));
+            melvinix.PubClass.AllowAccountJournals = right;
+            var boxes = new List<string>();
+            foreach (string number in new[] { taken, own })
+            {
+                var form = new frmChangeCustNumber { SuppNumber = supp, SC = frmChangeCustNumber.SuppOrCust.Supp };
+                form.Show();
+                Application.DoEvents();
+                Find<DevExpress.XtraEditors.CheckEdit>(form, "chkOwnNumber").Checked = true;
+                Find<DevExpress.XtraEditors.TextEdit>(form, "txtNewNumber").Text = number;
+                using (CloseDialogs(boxes))
+                    Find<DevExpress.XtraEditors.SimpleButton>(form, "btnChange").PerformClick();
+                Assert.Equal(number == own, form.IsDisposed);
+                if (!form.IsDisposed)
+                    form.Close();
+            }
+            Assert.Equal(new[] { "Change Number" }, boxes);
+            using (MelvinixDataContext db = new MelvinixDataContext())
+            {
+                Assert.False(db.Suppliers.Any(x => x.SupplierNumber == supp));
+                Assert.True(db.Suppliers.Any(x => x.SupplierNumber == own));
+            }
+            Assert.Single(Ledger(own));
         }
     }
 }

@@ -401,6 +401,10 @@ namespace DevExpress.XtraEditors
                 // reaches a disposed one left there: Mono's own Dismiss closes it and lets the capture go.
                 var dismiss = typeof(ToolStripDropDown).GetMethod("Dismiss", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, new[] { typeof(ToolStripDropDownCloseReason) }, null);
                 if (dismiss != null) dismiss.Invoke(dd, new object[] { ToolStripDropDownCloseReason.CloseCalled }); else dd.Close();
+                // Mono leaves a closed drop-down as the keyboard capture of a modal dialog's loop,
+                // which then sends it the keys (or asks a disposed one for its handle).
+                var capture = typeof(Application).GetProperty("KeyboardCapture", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+                if (capture != null && capture.GetValue(null) == dd) capture.SetValue(null, null);
                 dropDown = null;
                 ReleasePopupControl();
                 dd.Dispose();
