@@ -447,7 +447,21 @@ CREATE TABLE [dbo].[Customer] (
     [SalesLast09] float NULL,
     [SalesLast10] float NULL,
     [SalesLast11] float NULL,
-    [SalesLast12] float NULL
+    [SalesLast12] float NULL,
+    [CompanyRegNumber] nvarchar(255) NULL,
+    [LegalActionNotes] nvarchar(255) NULL,
+    [PostalAddress1] nvarchar(255) NULL,
+    [PostalAddress2] nvarchar(255) NULL,
+    [PostalAddress3] nvarchar(255) NULL,
+    [PostalAddress4] nvarchar(255) NULL,
+    [PostalAddressCode] nvarchar(255) NULL,
+    [RefNo] nvarchar(255) NULL,
+    [TelFaxCode] nvarchar(255) NULL,
+    [TelFaxNumber] nvarchar(255) NULL,
+    [TelHomeCode] nvarchar(255) NULL,
+    [TelHomeNumber] nvarchar(255) NULL,
+    [TelWorkCode] nvarchar(255) NULL,
+    [TelWorkNumber] nvarchar(255) NULL
 );
 CREATE TABLE [dbo].[CustomerCommunication] (
     [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,

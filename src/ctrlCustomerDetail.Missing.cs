@@ -386,6 +386,8 @@ namespace MiraLin
         {
             InitializeComponent();
             this.bsCustomer.CurrencyManager.ItemChanged += new ItemChangedEventHandler(this.CurrencyManager_ItemChanged);
+            // LoadCust renews it; a customer added before any is loaded is saved in this one
+            FDB = new MelvinixDataLib.MelvinixDataContext();
         }
 
         private void InitializeComponent()
@@ -720,6 +722,7 @@ namespace MiraLin
             this.txtCustNumber = new DevExpress.XtraEditors.TextEdit();
             this.cmbStatementStatus = new DevExpress.XtraEditors.ComboBoxEdit();
             this.bsCustomer = new System.Windows.Forms.BindingSource(this.components);
+            this.bsCustomer.DataSource = typeof(MelvinixDataLib.Customer);
             this.chkOnHold = new DevExpress.XtraEditors.CheckEdit();
             this.txtCreditBalance = new DevExpress.XtraEditors.TextEdit();
             this.txtCreditLimit = new DevExpress.XtraEditors.TextEdit();
@@ -986,6 +989,7 @@ namespace MiraLin
             this.chkAlert.Properties.Caption = "Alert";
             this.chkAlert.Name = "chkAlert";
             this.chkAlert.DataBindings.Add(new Binding("EditValue", this.bsCustomer, "Alert", true));
+            this.chkAlert.CheckedChanged += new System.EventHandler(this.chkAlert_CheckedChanged);
             AddAt(this.panelControl1, MakeLabel("Currency:"), 356, 37);
             AddAt(this.panelControl1, this.cmbCurrency, 410, 34, 70);
             this.cmbCurrency.Name = "cmbCurrency";

@@ -229,6 +229,9 @@ namespace MiraLin
                 NewCust.AllowMarketing = false;
                 NewCust.AllowConsignment = false;
                 NewCust.IsBranch = false;
+                IsLoadingNewCust = true;
+                bsCustomer.ResetBindings(false);
+                IsLoadingNewCust = false;
                 
                 // Buttons and rights are reapplied after IsNewCust is set to true and the new row
                 // exists.

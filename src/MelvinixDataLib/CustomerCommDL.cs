@@ -41,7 +41,7 @@ namespace MelvinixDataLib
         /// <summary>Replaces the customer's notes.</summary>
         public static void ReplaceCustNotes(string CustomerNumber, string Notes)
         {
-            Sql.Exec(null, "UPDATE Customer SET Notes = @p1 WHERE CustomerNumber = @p0", CustomerNumber.Trim(), Notes ?? "");
+            Sql.Exec(null, "UPDATE Customer SET Notes = @p1 WHERE CustomerNumber = @p0", (CustomerNumber ?? "").Trim(), Notes ?? "");
         }
 
         public static void ReplaceCustLegalNotes(string CustomerNumber, string Notes)

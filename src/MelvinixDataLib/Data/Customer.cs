@@ -74,5 +74,20 @@ namespace MelvinixDataLib
         [Column] public string SignPIN { get; set; }
         [Column] public string StatementStatus { get; set; }
         [Column] public string Suburb { get; set; }
+        [Column] public string LoyaltyCardNumber { get; set; }
+        [Column] public string CompanyRegNumber { get; set; }
+        [Column] public string LegalActionNotes { get; set; }
+        [Column] public string PostalAddress1 { get; set; }
+        [Column] public string PostalAddress2 { get; set; }
+        [Column] public string PostalAddress3 { get; set; }
+        [Column] public string PostalAddress4 { get; set; }
+        [Column] public string PostalAddressCode { get; set; }
+        [Column] public string RefNo { get; set; }
+        [Column] public string TelFaxCode { get; set; }
+        [Column] public string TelFaxNumber { get; set; }
+        [Column] public string TelHomeCode { get; set; }
+        [Column] public string TelHomeNumber { get; set; }
+        [Column] public string TelWorkCode { get; set; }
+        [Column] public string TelWorkNumber { get; set; }
     }
 }

@@ -266,6 +266,8 @@ namespace DevExpress.XtraEditors
         {
             base.OnEditValueChanged();
             if (IsLoading) return;
+            // CheckedChanged follows the check state: a bound null over false leaves it unchecked and raises nothing
+            if (Properties.GetStateByValue(OldEditValue) == CheckState) return;
             if (Checked && Properties.RadioGroupIndex >= 0 && Parent != null)
                 foreach (Control c in Parent.Controls)
                     if (c != this && c is CheckEdit o && o.Properties.RadioGroupIndex == Properties.RadioGroupIndex && o.Checked) o.Checked = false;
@@ -353,7 +355,7 @@ namespace DevExpress.XtraEditors
             {
                 int idx = i;
                 var rb = new RadioButton { Text = items[i].Description, Enabled = items[i].Enabled, AutoCheck = false, AutoEllipsis = true, Dock = DockStyle.Fill, Margin = Padding.Empty, Tag = i, Checked = i == SelectedIndex };
-                rb.Click += (s, e) => { if (!Properties.ReadOnly) SelectedIndex = idx; };
+                rb.Click += (s, e) => { if (!Properties.ReadOnly) SelectedIndex = idx; else UpdateDisplay(); };
                 rb.KeyDown += (s, e) => OnKeyDown(e);
                 Table.Controls.Add(rb, i % cols, i / cols);
             }

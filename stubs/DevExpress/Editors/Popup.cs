@@ -400,9 +400,13 @@ namespace DevExpress.XtraEditors
                 dd.Close();
                 dropDown = null;
                 ReleasePopupControl();
+                // Mono can leave the closed drop-down as the keyboard capture of the message loop; hand it back first
+                typeof(ToolStrip).GetProperty("KeyboardActive", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.SetValue(dd, false);
                 dd.Dispose();
                 if (accept && cu.AcceptValue) { EditValue = cu.Value; IsModified = true; }
                 OnPopupClosed(accept && cu.AcceptValue);
+                // the picked text comes back selected, as callers read it through SelectedText
+                if (accept && cu.AcceptValue) SelectAll();
                 Properties.RaiseClosed(this, new ClosedEventArgs(mode));
                 if (TextBox.CanFocus) TextBox.Focus();
             }
