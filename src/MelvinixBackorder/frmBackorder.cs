@@ -90,7 +90,7 @@ namespace MelvinixBackorder
             db = new MelvinixDataContext();
             if (IsNewBO || string.IsNullOrWhiteSpace(BONumber))
             {
-                header = new InventoryBackOrder { CustomerNumber = (CustomerNumber ?? "").Trim(), BODate = DateTime.Today };
+                header = new InventoryBackOrder { CustomerNumber = (CustomerNumber ?? "").Trim(), BODate = DateTime.Today, User = melvinix.PubClass.PUserName, Warehouse = melvinix.PubClass.PMyDefaultWH };
             }
             else
             {

@@ -13,5 +13,7 @@ namespace MelvinixDataLib
         [Column] public string CustomerName { get; set; }
         [Column] public string CustomerNumber { get; set; }
         [Column] public string OrderNumber { get; set; }
+        [Column] public string User { get; set; }
+        [Column] public string Warehouse { get; set; }
     }
 }

@@ -28,6 +28,24 @@ namespace DevExpress.XtraEditors
         public DefaultBoolean AllowFormGlass { get; set; }
         public FormBorderEffect FormBorderEffect { get; set; }
         public FormIconOptions IconOptions { get; }
+        bool disposeAfterDialog;
+        /// <summary>Mono's modal loop never ends once the dialog's window is destroyed inside it, so a dialog that
+        /// disposes itself is closed first and disposed when ShowDialog has returned.</summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && Modal && IsHandleCreated && !disposeAfterDialog)
+            {
+                disposeAfterDialog = true;
+                if (DialogResult == DialogResult.None) DialogResult = DialogResult.Cancel;
+                return;
+            }
+            base.Dispose(disposing);
+        }
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            base.OnFormClosed(e);
+            if (disposeAfterDialog && IsHandleCreated) BeginInvoke((Action)(() => base.Dispose(true)));
+        }
     }
     public class XtraDialogForm : XtraForm { }
 
