@@ -50,7 +50,7 @@ namespace MiraLin
             this.seRowStart.Name = "seRowStart";
             this.seRowStart.Properties.MinValue = 0;
             this.seRowStart.Properties.MaxValue = 100000;
-            this.seRowStart.Value = 1;
+            this.seRowStart.Value = 0;
             AddRow("First data row:", this.seRowStart, ref y, 22);
             this.cmbMailField.Name = "cmbMailField";
             AddRow("E-mail column:", this.cmbMailField, ref y, 90);

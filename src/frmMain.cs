@@ -58,7 +58,12 @@ namespace MiraLin
             AddEntry("Customers", "Back orders", () => new frmBOFiltercs { CurrentUser = "*" }.Show());
             AddEntry("Customers", "Temporary customers", () => new frmTempCust().Show());
             AddEntry("Customers", "Clean up customers", () => new frmCleanupCustomers().Show());
-            AddEntry("Customers", "Duplicate customers", () => new frmViewCustDuplicates().Show());
+            AddEntry("Customers", "Duplicate customers", () =>
+            {
+                // the form lists the customers sharing one cell number, or one 13-digit ID number
+                string number = Microsoft.VisualBasic.Interaction.InputBox("Cell or ID number", "Duplicate customers").Replace(" ", "");
+                if (number != "") new frmViewCustDuplicates { NumberChecked = number, IsCellNumber = number.Length != 13 }.Show();
+            });
             AddEntry("Customers", "Support requests", () => new frmViewProfile { IsSupport = true }.Show());
 
             AddEntry("Stock", "Inventory", () => new frmMaintain { IsInventory = true }.Show());

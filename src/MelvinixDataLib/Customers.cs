@@ -15,10 +15,10 @@ namespace MelvinixDataLib
             public string InvoiceNumber { get; set; }
         }
 
+        /// <summary>A company whose temporary customers were imported (TemporaryCustomer.ReferenceComp).</summary>
         public class TempCustList
         {
-            public string CustomerNumber { get; set; }
-            public string CustomerName { get; set; }
+            public string RefComp { get; set; }
         }
 
         public class CustFinancials
@@ -155,8 +155,8 @@ namespace MelvinixDataLib
         /// <summary>The companies whose lists of temporary customers are on file, each with how many people it holds.</summary>
         public static List<TempCustList> GetTempCustRef()
         {
-            return Sql.Rows(null, "SELECT ReferenceComp, COUNT(*) FROM TemporaryCustomer GROUP BY ReferenceComp ORDER BY ReferenceComp")
-                      .Select(r => new TempCustList { CustomerNumber = (r[0] ?? "").ToString().Trim(), CustomerName = (r[0] ?? "").ToString().Trim() + " (" + r[1] + ")" }).ToList();
+            return Sql.Rows(null, "SELECT DISTINCT ReferenceComp FROM TemporaryCustomer ORDER BY ReferenceComp")
+                      .Select(r => new TempCustList { RefComp = (r[0] ?? "").ToString().Trim() }).ToList();
         }
 
         /// <summary>A document (quote, invoice, credit note) made out to temporary customer TempID.</summary>

@@ -225,9 +225,17 @@ namespace DevExpress.XtraGrid.Views.Base
             if (!IsLoading && Grid != null) RebuildColumns();
         }
 
+        bool pushing, refreshQueued;
         public override void RefreshData()
         {
             if (IsLoading || Updating) return;
+            // a handler of the value a cell is pushing refreshes after the grid has finished the click (Mono's
+            // check-box cell still works on its row after the push, and a rebuild under it leaves a stale cell)
+            if (pushing && Grid != null && Grid.IsHandleCreated)
+            {
+                if (!refreshQueued) { refreshQueued = true; Grid.BeginInvoke((Action)(() => { refreshQueued = false; RefreshData(); })); }
+                return;
+            }
             CloseEditor();
             object keep = focused >= 0 && focused < rows.Count ? rows[focused] : null;
             rows.Clear();
@@ -914,8 +922,13 @@ namespace DevExpress.XtraGrid.Views.Base
             if (c == null || !IsDataRow(e.RowIndex)) return;
             object v = e.Value;
             if (v is bool b && c.ColumnEdit is RepositoryItemCheckEdit ce) v = b ? ce.ValueChecked : ce.ValueUnchecked;
-            CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(e.RowIndex, c, v));
-            SetCell(e.RowIndex, c, v, true);
+            pushing = true;
+            try
+            {
+                CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(e.RowIndex, c, v));
+                SetCell(e.RowIndex, c, v, true);
+            }
+            finally { pushing = false; }
         }
 
         internal virtual void OnCellFormatting(DataGridViewCellFormattingEventArgs e) { }
