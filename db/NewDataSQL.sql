@@ -481,19 +481,9 @@ CREATE TABLE [dbo].[CustomerEmailAddress] (
     [Designation] nvarchar(255) NULL,
     [EmailAddres] nvarchar(255) NULL
 );
-CREATE TABLE [dbo].[CustomerLookup] (
-    [CustID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    [CustomerName] nvarchar(255) NULL,
-    [CustomerNumber] nvarchar(255) NULL,
-    [CustomertFirstName] nvarchar(255) NULL,
-    [IdCoNo] nvarchar(255) NULL,
-    [Initial] nvarchar(255) NULL,
-    [IsActive] bit NULL,
-    [IsInternational] bit NULL,
-    [IsWholesale] bit NULL,
-    [TelCellNumber] nvarchar(255) NULL,
-    [BranchCode] nvarchar(255) NULL
-);
+CREATE VIEW [dbo].[CustomerLookup] AS
+SELECT [ID] AS [CustID], [CustomerName], [CustomerNumber], [CustomertFirstName], [IdCoNo], [Initial], [IsActive], [IsInternational], [IsWholesale], [TelCellNumber], [BranchCode]
+FROM [dbo].[Customer];
 CREATE TABLE [dbo].[DefaultPrinter] (
     [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [CPUID] nvarchar(255) NULL,

@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using MelvinixDataLib;
 using Xunit;
 
@@ -143,6 +145,253 @@ namespace MiraLin.Tests
             Assert.Equal("id-copy.pdf", file.OriginalName);
             Assert.Equal(new byte[] { 37, 80, 68, 70 }, file.FileData);
             Assert.Null(MelvinixDMS.Classes.FileDMS.GetItem(Guid.NewGuid()));
+        }
+
+        static T Find<T>(Control Parent, string Name) where T : Control
+        {
+            return (T)Parent.Controls.Find(Name, true).Single();
+        }
+
+        /// <summary>Works the modal forms that open while it runs: Act gets each one first (true when it dealt
+        /// with it); any other box is answered Yes or closed, its caption noted in Boxes.</summary>
+        static Timer Dialogs(List<string> Boxes, Func<Form, bool> Act)
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                    if (open.Modal && open.Visible && !Act(open))
+                    {
+                        Boxes.Add(open.Text);
+                        Button yes = open.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
+                        if (yes != null) yes.PerformClick(); else open.Close();
+                    }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>Text typed into a bound editor, which reaches the customer when the editor is left.</summary>
+        static void Type(DevExpress.XtraEditors.TextEdit Editor, string Text)
+        {
+            Editor.Text = Text;
+            Editor.DataBindings[0].WriteValue();
+        }
+
+        static Customer Stored(string Number)
+        {
+            using (MelvinixDataContext db = new MelvinixDataContext())
+                return db.Customers.SingleOrDefault(x => x.CustomerNumber == Number);
+        }
+
+        [Fact]
+        public void ANewCustomerIsAddedAfterTheIdCheckWhichRefusesABadIdFirst()
+        {
+            // Valid ID numbers of random birth dates: the check digit is computed as the ID check expects.
+            Func<string, string> withCheck = b => b + Enumerable.Range(0, 10).Select(d => d.ToString()).First(d => Classes.IdValidationService.IsValid(b + d).IsValid);
+            string id = withCheck("8" + new Random().Next(0, 9) + "0" + new Random().Next(1, 9) + "1" + new Random().Next(1, 9) + "5" + new Random().Next(10000, 99999));
+            var typed = new Queue<string>(new[] { id.Substring(0, 12) + ((id[12] - '0' + 1) % 10), id });
+            var boxes = new List<string>();
+            bool pending = false;
+            using (Dialogs(boxes, f =>
+            {
+                if (!(f is frmCheckCustIDCell)) return false;
+                if (pending || typed.Count == 0) return true;
+                Find<DevExpress.XtraEditors.TextEdit>(f, "txtNumber").Text = typed.Dequeue();
+                // clicked after this tick: the box the check raises is closed by a later one
+                pending = true;
+                f.BeginInvoke((Action)(() => { Find<DevExpress.XtraEditors.SimpleButton>(f, "btnCheck").PerformClick(); pending = false; }));
+                return true;
+            }))
+            using (var host = new Form())
+            {
+                var profile = new ctrlCustomerDetail { Dock = DockStyle.Fill };
+                host.Controls.Add(profile);
+                host.Show();
+                profile.AddNewCust();
+                // The bad number and the cleared one each raise a box: the refusal, then "can be added".
+                Assert.Equal(2, boxes.Count);
+                string number = Find<DevExpress.XtraEditors.TextEdit>(profile, "txtCustNumber").Text;
+                Assert.NotEqual("", number);
+                Type(Find<DevExpress.XtraEditors.TextEdit>(profile, "txtName"), "Mokoena");
+                Find<DevExpress.XtraEditors.SimpleButton>(profile, "btnSave").PerformClick();
+
+                Customer saved = Stored(number);
+                Assert.Equal("Mokoena", saved.CustomerName);
+                Assert.Equal(id, saved.IdCoNo);
+                Assert.Equal(2, boxes.Count);
+            }
+        }
+
+        [Fact]
+        public void AnEditedCustomerIsSavedAndPuttingItOnHoldIsNoted()
+        {
+            string cust = NewCode("C");
+            AddCustomer(cust, NewCode("ID"), "0821234567");
+            var boxes = new List<string>();
+            using (Dialogs(boxes, f => false))
+            using (var host = new Form())
+            {
+                var profile = new ctrlCustomerDetail { Dock = DockStyle.Fill };
+                host.Controls.Add(profile);
+                host.Show();
+                profile.LoadCust(cust);
+                Type(Find<DevExpress.XtraEditors.TextEdit>(profile, "txtFirstname"), "Thabo");
+                Find<DevExpress.XtraEditors.SimpleButton>(profile, "btnUpdate").PerformClick();
+                Assert.Equal("Thabo", Stored(cust).CustomertFirstName);
+
+                Find<DevExpress.XtraEditors.CheckEdit>(profile, "chkOnHold").Checked = true;
+                Customer held = Stored(cust);
+                Assert.True(held.Hold);
+                Assert.True(held.Alert);
+                Assert.Contains("ON HOLD", held.Notes);
+            }
+        }
+
+        [Fact]
+        public void TheNotesTabOpensWithNoCustomerLoaded()
+        {
+            using (var host = new Form())
+            {
+                var profile = new ctrlCustomerDetail { Dock = DockStyle.Fill };
+                host.Controls.Add(profile);
+                host.Show();
+                var tabs = Find<DevExpress.XtraTab.XtraTabControl>(profile, "xtbCust");
+                tabs.SelectedTabPage = tabs.TabPages.Single(t => t.Text == "Notes");
+                Assert.Equal("Notes", tabs.SelectedTabPage.Text);
+            }
+        }
+
+        [Fact]
+        public void ADebitJournalPickedByEntryTypeIsPostedToTheCustomer()
+        {
+            string cust = NewCode("C");
+            AddCustomer(cust, "0", "0");
+            var boxes = new List<string>();
+            using (Dialogs(boxes, f => false))
+            using (var journal = new frmCustomerJournal { CustNumber = cust, IsLegal = false })
+            {
+                journal.Show();
+                var type = Find<DevExpress.XtraEditors.ComboBoxEdit>(journal, "cmbEntryType");
+                type.EditValue = "Debit Adjustment Inclusive";
+                type.ShowPopup();
+                type.ClosePopup();
+                Assert.Equal(1, Find<DevExpress.XtraEditors.RadioGroup>(journal, "rgDC").SelectedIndex);
+                Find<DevExpress.XtraEditors.SpinEdit>(journal, "seAmount").Value = 250;
+                Find<DevExpress.XtraEditors.TextEdit>(journal, "txtReason").Text = "Repair fee";
+                Find<DevExpress.XtraEditors.SimpleButton>(journal, "btnPost").PerformClick();
+            }
+            using (MelvinixDataContext db = new MelvinixDataContext())
+            {
+                var line = db.Journals.Single(x => x.Client == cust);
+                Assert.Equal(250, line.Amount);
+                Assert.Equal("Repair fee", line.Reason);
+            }
+        }
+
+        [Fact]
+        public void AChangedCustomerNumberClosesTheDialogAndRefusesANumberInUse()
+        {
+            string cust = NewCode("C"), taken = NewCode("C"), wanted = NewCode("N");
+            AddCustomer(cust, "0", "0");
+            AddCustomer(taken, "0", "0");
+            var tries = new Queue<string>(new[] { taken, wanted });
+            var boxes = new List<string>();
+            bool pending = false;
+            using (Dialogs(boxes, f =>
+            {
+                if (!(f is frmChangeCustNumber)) return false;
+                if (pending || tries.Count == 0) return true;
+                Find<DevExpress.XtraEditors.CheckEdit>(f, "chkOwnNumber").Checked = true;
+                Find<DevExpress.XtraEditors.TextEdit>(f, "txtNewNumber").Text = tries.Dequeue();
+                pending = true;
+                f.BeginInvoke((Action)(() => { Find<DevExpress.XtraEditors.SimpleButton>(f, "btnChange").PerformClick(); pending = false; }));
+                return true;
+            }))
+            using (var change = new frmChangeCustNumber { CustNumber = cust, SC = frmChangeCustNumber.SuppOrCust.Cust })
+                change.ShowDialog();
+            Assert.Single(boxes);
+            Assert.Null(Stored(cust));
+            Assert.NotNull(Stored(wanted));
+        }
+
+        [Fact]
+        public void ABackOrderIsRegisteredUnderItsUserAndFoundByTheUserFilter()
+        {
+            string cust = NewCode("C"), item = NewCode("P");
+            AddCustomer(cust, "0", "0");
+            using (MelvinixDataContext db = new MelvinixDataContext())
+                db.ExecuteCommand("INSERT INTO Inventory (PartNumber, Description, Deleted) VALUES ({0}, 'Hunting knife', 0)", item);
+            melvinix.PubClass.PUserName = "bo" + cust.ToLower();
+            using (var bo = new MelvinixBackorder.frmBackorder { CustomerNumber = cust, IsNewBO = true, IsFromCust = true })
+            {
+                bo.Show();
+                var line = bo.AddLine();
+                line.PartNumber = item;
+                line.RequiredQty = 2;
+                bo.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+            }
+            var mine = TransactionsDLLinq.FilterbackOrders(DateTime.Today, DateTime.Today, false, "*", "*", "*", "*", "bo" + cust.ToLower());
+            Assert.Equal(cust, mine.Single().CustomerNumber);
+            Assert.Empty(TransactionsDLLinq.FilterbackOrders(DateTime.Today, DateTime.Today, false, "*", "*", "*", "*", "nobody"));
+        }
+
+        [Fact]
+        public void TheFilterDropDownsListCustomersItemsAndUsers()
+        {
+            string cust = NewCode("C");
+            AddCustomer(cust, "0", "0");
+            using (var host = new Form())
+            {
+                var customers = new ctrCustomerList();
+                var users = new ctrUserList();
+                host.Controls.Add(customers);
+                host.Controls.Add(users);
+                host.Show();
+                Assert.Equal("*", customers.sleCustomerList.EditValue);
+                customers.sleCustomerList.EditValue = cust;
+                Assert.Equal("Tester", customers.sleCustomerList.Text);
+                users.sleUserList.EditValue = "admin";
+                Assert.Equal("admin", users.sleUserList.Text);
+            }
+        }
+
+        [Fact]
+        public void ImportedTemporaryCustomersAreListedByTheirCompany()
+        {
+            string company = NewCode("Co");
+            using (MelvinixDataContext db = new MelvinixDataContext())
+                db.ExecuteCommand("INSERT INTO TemporaryCustomer (CustName, CustSurname, CustMail, ReferenceComp, DateAdded, InCustomers) VALUES ('Lerato', 'Nkosi', 'lerato@example.com', {0}, {1}, 0)", company, DateTime.Now);
+            using (var host = new Form())
+            {
+                var companies = new ctrlTempCompList();
+                host.Controls.Add(companies);
+                host.Show();
+                Application.DoEvents();
+                companies.lstCompList.SelectedValue = company;
+                Assert.Equal(company, companies.lstCompList.SelectedValue);
+            }
+        }
+
+        [Fact]
+        public void ADuplicateIsMergedIntoTheMasterAndOnlyDeletableCustomersAreCleanedUp()
+        {
+            string cell = "07" + DateTime.Now.Ticks.ToString().Substring(10, 8);
+            string master = NewCode("C"), twin = NewCode("C");
+            AddCustomer(master, "0", cell);
+            AddCustomer(twin, "0", cell);
+            using (MelvinixDataContext db = new MelvinixDataContext())
+            {
+                db.ExecuteCommand("INSERT INTO Journal (Client, Amount, IntAmount, JournalDate, JournalDesc, Posted, Reference) VALUES ({0}, 10, 0, {1}, 'Journal', 1, 'J1')", twin, DateTime.Today);
+                db.ExecuteCommand("UPDATE Customer SET IsActive = 1, IsWholesale = 0, IsInternational = 0 WHERE CustomerNumber = {0}", master);
+            }
+            Assert.Contains(Classes.LookupLists.GetCustList(true, false, false), c => c.CustomerNumber == master);
+            Assert.True(CustomerCommDL.CanDeleteCust(master));
+
+            Assert.Equal(2, Classes.RecordMerging.GetDuplicateCustomers(cell, true).Count);
+            Assert.True(Classes.RecordMerging.MergeCustomerRecords(master, twin));
+            Assert.Null(Stored(twin));
+            Assert.False(CustomerCommDL.CanDeleteCust(master));
         }
     }
 }
