@@ -388,6 +388,17 @@ namespace MiraLin
             this.bsCustomer.CurrencyManager.ItemChanged += new ItemChangedEventHandler(this.CurrencyManager_ItemChanged);
             // LoadCust renews it; a customer added before any is loaded is saved in this one
             FDB = new MelvinixDataLib.MelvinixDataContext();
+            // Mono's BindingSource.AddNew leaves the position on the customer shown: the new row is left alone in
+            // the list, so it is the current one (as AddNewCust expects) and stays so when LoadCust resets the list;
+            // the check boxes write no notes for the customer it leaves
+            this.bsCustomer.ListChanged += (s, e) =>
+            {
+                if (e.ListChangedType != System.ComponentModel.ListChangedType.ItemAdded || e.NewIndex == 0 || e.NewIndex >= bsCustomer.Count) return;
+                bool loading = IsLoadingNewCust;
+                IsLoadingNewCust = true;
+                for (int i = e.NewIndex - 1; i >= 0; i--) bsCustomer.RemoveAt(i);
+                IsLoadingNewCust = loading;
+            };
         }
 
         private void InitializeComponent()

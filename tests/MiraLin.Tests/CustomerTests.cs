@@ -208,9 +208,14 @@ namespace MiraLin.Tests
                 var profile = new ctrlCustomerDetail { Dock = DockStyle.Fill };
                 host.Controls.Add(profile);
                 host.Show();
+                // Added while another customer is shown, as in the maintenance screen: the new one starts blank.
+                string shown = NewCode("C");
+                AddCustomer(shown, NewCode("ID"), "0");
+                profile.LoadCust(shown);
                 profile.AddNewCust();
+                Assert.Equal("", Find<DevExpress.XtraEditors.TextEdit>(profile, "txtName").Text);
                 // The bad number and the cleared one each raise a box: the refusal, then "can be added".
-                Assert.Equal(2, boxes.Count);
+                Assert.True(boxes.Count == 2, string.Join("|", boxes));
                 string number = Find<DevExpress.XtraEditors.TextEdit>(profile, "txtCustNumber").Text;
                 Assert.NotEqual("", number);
                 Type(Find<DevExpress.XtraEditors.TextEdit>(profile, "txtName"), "Mokoena");
@@ -219,7 +224,7 @@ namespace MiraLin.Tests
                 Customer saved = Stored(number);
                 Assert.Equal("Mokoena", saved.CustomerName);
                 Assert.Equal(id, saved.IdCoNo);
-                Assert.Equal(2, boxes.Count);
+                Assert.True(boxes.Count == 2, string.Join("|", boxes));
             }
         }
 
