@@ -447,7 +447,21 @@ CREATE TABLE [dbo].[Customer] (
     [SalesLast09] float NULL,
     [SalesLast10] float NULL,
     [SalesLast11] float NULL,
-    [SalesLast12] float NULL
+    [SalesLast12] float NULL,
+    [CompanyRegNumber] nvarchar(255) NULL,
+    [LegalActionNotes] nvarchar(255) NULL,
+    [PostalAddress1] nvarchar(255) NULL,
+    [PostalAddress2] nvarchar(255) NULL,
+    [PostalAddress3] nvarchar(255) NULL,
+    [PostalAddress4] nvarchar(255) NULL,
+    [PostalAddressCode] nvarchar(255) NULL,
+    [RefNo] nvarchar(255) NULL,
+    [TelFaxCode] nvarchar(255) NULL,
+    [TelFaxNumber] nvarchar(255) NULL,
+    [TelHomeCode] nvarchar(255) NULL,
+    [TelHomeNumber] nvarchar(255) NULL,
+    [TelWorkCode] nvarchar(255) NULL,
+    [TelWorkNumber] nvarchar(255) NULL
 );
 CREATE TABLE [dbo].[CustomerCommunication] (
     [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -467,19 +481,9 @@ CREATE TABLE [dbo].[CustomerEmailAddress] (
     [Designation] nvarchar(255) NULL,
     [EmailAddres] nvarchar(255) NULL
 );
-CREATE TABLE [dbo].[CustomerLookup] (
-    [CustID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    [CustomerName] nvarchar(255) NULL,
-    [CustomerNumber] nvarchar(255) NULL,
-    [CustomertFirstName] nvarchar(255) NULL,
-    [IdCoNo] nvarchar(255) NULL,
-    [Initial] nvarchar(255) NULL,
-    [IsActive] bit NULL,
-    [IsInternational] bit NULL,
-    [IsWholesale] bit NULL,
-    [TelCellNumber] nvarchar(255) NULL,
-    [BranchCode] nvarchar(255) NULL
-);
+CREATE VIEW [dbo].[CustomerLookup] AS
+SELECT [ID] AS [CustID], [CustomerName], [CustomerNumber], [CustomertFirstName], [IdCoNo], [Initial], [IsActive], [IsInternational], [IsWholesale], [TelCellNumber], [BranchCode]
+FROM [dbo].[Customer];
 CREATE TABLE [dbo].[DefaultPrinter] (
     [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [CPUID] nvarchar(255) NULL,

@@ -386,6 +386,19 @@ namespace MiraLin
         {
             InitializeComponent();
             this.bsCustomer.CurrencyManager.ItemChanged += new ItemChangedEventHandler(this.CurrencyManager_ItemChanged);
+            // LoadCust renews it; a customer added before any is loaded is saved in this one
+            FDB = new MelvinixDataLib.MelvinixDataContext();
+            // Mono's BindingSource.AddNew leaves the position on the customer shown: the new row is left alone in
+            // the list, so it is the current one (as AddNewCust expects) and stays so when LoadCust resets the list;
+            // the check boxes write no notes for the customer it leaves
+            this.bsCustomer.ListChanged += (s, e) =>
+            {
+                if (e.ListChangedType != System.ComponentModel.ListChangedType.ItemAdded || e.NewIndex == 0 || e.NewIndex >= bsCustomer.Count) return;
+                bool loading = IsLoadingNewCust;
+                IsLoadingNewCust = true;
+                for (int i = e.NewIndex - 1; i >= 0; i--) bsCustomer.RemoveAt(i);
+                IsLoadingNewCust = loading;
+            };
         }
 
         private void InitializeComponent()
@@ -720,6 +733,7 @@ namespace MiraLin
             this.txtCustNumber = new DevExpress.XtraEditors.TextEdit();
             this.cmbStatementStatus = new DevExpress.XtraEditors.ComboBoxEdit();
             this.bsCustomer = new System.Windows.Forms.BindingSource(this.components);
+            this.bsCustomer.DataSource = typeof(MelvinixDataLib.Customer);
             this.chkOnHold = new DevExpress.XtraEditors.CheckEdit();
             this.txtCreditBalance = new DevExpress.XtraEditors.TextEdit();
             this.txtCreditLimit = new DevExpress.XtraEditors.TextEdit();
@@ -986,6 +1000,7 @@ namespace MiraLin
             this.chkAlert.Properties.Caption = "Alert";
             this.chkAlert.Name = "chkAlert";
             this.chkAlert.DataBindings.Add(new Binding("EditValue", this.bsCustomer, "Alert", true));
+            this.chkAlert.CheckedChanged += new System.EventHandler(this.chkAlert_CheckedChanged);
             AddAt(this.panelControl1, MakeLabel("Currency:"), 356, 37);
             AddAt(this.panelControl1, this.cmbCurrency, 410, 34, 70);
             this.cmbCurrency.Name = "cmbCurrency";

@@ -28,7 +28,7 @@ namespace MelvinixBackorder
         protected override Control[] ExtraControls => new Control[] { chkCancelled };
         protected override bool IsNewDocument => IsNewBO || string.IsNullOrWhiteSpace(BONumber);
         protected override string DocumentName => "Back order " + BONumber;
-        protected override InventoryBackOrder NewHeader() => new InventoryBackOrder { CustomerNumber = (CustomerNumber ?? "").Trim(), BODate = DateTime.Today };
+        protected override InventoryBackOrder NewHeader() => new InventoryBackOrder { CustomerNumber = (CustomerNumber ?? "").Trim(), BODate = DateTime.Today, User = melvinix.PubClass.PUserName, Warehouse = melvinix.PubClass.PMyDefaultWH };
         protected override InventoryBackOrder FindHeader() => db.InventoryBackOrders.FirstOrDefault(x => x.BONumber == BONumber.Trim());
         protected override IQueryable<InventoryBackOrderLine> FindLines() => db.InventoryBackOrderLines.Where(x => x.BONumber == header.BONumber).OrderBy(x => x.ID);
         protected override int LineID(InventoryBackOrderLine l) => l.ID;
