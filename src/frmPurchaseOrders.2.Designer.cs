@@ -733,6 +733,7 @@ namespace MiraLin
             this.btnSave.Dock = System.Windows.Forms.DockStyle.Right;
             this.btnSave.Image = ((System.Drawing.Image)(resources.GetObject("btnSave.Image")));
             this.btnSave.Location = new System.Drawing.Point(996, 2);
+            this.btnSave.Enabled = false;
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(62, 25);
             this.btnSave.TabIndex = 1;

@@ -447,6 +447,7 @@ namespace MiraLin
                 // The grid footer summaries do not refresh on their own after the bound rows are
                 // edited in code, so they are refreshed here.
                 gridVLineItems.UpdateTotalSummary();
+                bsOrderHeader.ResetBindings(false);
             }
         }
 
@@ -538,6 +539,7 @@ namespace MiraLin
                         // The grid is set up for the currency mode first, then scanning is
                         // prepared, and then backorders for this supplier are checked. All three
                         // depend on the supplier fields set just above.
+                        bsOrderHeader.ResetBindings(false);
                         SetupGrid(IsInternational);
                         LoadScanLine();
                         CheckItemsOnBONotOrdered();

@@ -620,6 +620,7 @@ namespace MiraLin
                     }                    
                     DefaultWarehouse = melvinix.PubClass.PMyDefaultWH;
                     IsSaved = false;
+                    bsOrderHeader.ResetBindings(false);
                 }                
             }
             catch (Exception)

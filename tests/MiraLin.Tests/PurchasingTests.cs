@@ -36,6 +36,7 @@ namespace MiraLin.Tests
             string item = NewCode("P");
             Exec("INSERT INTO Inventory (PartNumber, Description, Barcode, InventoryGroup, InventoryType, InventoryCategory, OnHandQty, ConsOHQty, OnOrderQty, LastReceivedCost, UnitPrice, WebActive) " +
                  "VALUES ({0}, {1}, {2}, '', 'GEN', '', 0, 0, 0, 10, 20, 0)", item, "Test item " + item, "B" + item);
+            Exec("INSERT INTO InventoryWarehouse (PartNumber, Warehouse, OnHandQty, OnOrderQty) VALUES ({0}, 'MAIN', 0, 0)", item);
             return item;
         }
 
@@ -45,6 +46,79 @@ namespace MiraLin.Tests
                  GRVNumber, Supplier, "Supplier " + Supplier, Date, Total, Total * 1.15);
             Exec("INSERT INTO GRVLine (GRVNumber, PartNumber, Description, InventoryType, Qty, Price, Total, DiscountedTotal, IsAlias) VALUES ({0}, {1}, 'line', 'GEN', {2}, {3}, {4}, {4}, 0)",
                  GRVNumber, Item, Qty, Total / Qty, Total);
+        }
+
+        static T Find<T>(Control parent, string name) where T : Control { return (T)parent.Controls.Find(name, true).First(); }
+
+        /// <summary>Answers the dialogs a screen opens while ask runs: message boxes get Yes (or OK), the supplier picker
+        /// picks the supplier given. Returns the captions seen.</summary>
+        static List<string> Answer(Action ask, string supplier = null)
+        {
+            List<string> seen = new List<string>();
+            var timer = new Timer { Interval = 150 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!open.Modal || open.IsDisposed) continue;
+                    seen.Add(open.Text);
+                    if (open is frmMaintain && supplier != null)
+                    {
+                        Find<ListBox>(open, "lstSuppliers").SelectedValue = supplier;
+                        Find<Button>(open, "btnSelectSupplier").PerformClick();
+                        continue;
+                    }
+                    Button yes = AllButtons(open).FirstOrDefault(b => b.Text.Replace("&", "") == "Yes" || b.Text.Replace("&", "") == "OK");
+                    if (yes != null) yes.PerformClick(); else open.Close();
+                }
+            };
+            timer.Start();
+            try { ask(); }
+            finally { timer.Stop(); }
+            return seen;
+        }
+
+        static IEnumerable<Button> AllButtons(Control c)
+        {
+            foreach (Control child in c.Controls)
+            {
+                if (child is Button b) yield return b;
+                foreach (Button inner in AllButtons(child)) yield return inner;
+            }
+        }
+
+        [Fact]
+        public void APurchaseOrderIsSavedForThePickedSupplierWithItsScannedLines()
+        {
+            string supp = AddSupplier(), widget = AddItem(), gadget = AddItem();
+            melvinix.PubClass.PUserName = "test";
+            melvinix.PubClass.PMyDefaultWH = "MAIN";
+            using (var frm = new frmPurchaseOrders { IsNewPO = true })
+            {
+                frm.Show();
+                Button save = Find<Button>(frm, "btnSave");
+                // No supplier yet: the order can't be saved.
+                Assert.False(save.Enabled);
+                Answer(() => Find<Button>(frm, "btnSupplier").PerformClick(), supp);
+                Assert.True(frm.Enabled);
+                Assert.True(save.Enabled);
+                var scan = (UserControls.ctrlItemScanLine)Find<Control>(frm, "txtScanLine").Parent;
+                scan.EnterFromExternal(widget);
+                scan.EnterFromExternal(gadget);
+                scan.EnterFromExternal(widget);
+                Application.DoEvents();
+                Assert.Equal("30.00", Find<Control>(frm, "txtInclusive").Text);
+                Answer(() => save.PerformClick());
+                string po = Find<Control>(frm, "txtPONumber").Text;
+                using (MelvinixDataContext db = new MelvinixDataContext())
+                {
+                    OrderHeader oh = db.OrderHeaders.Single(x => x.OrderNumber == po);
+                    Assert.Equal(supp, oh.SupplierNumber.Trim());
+                    Assert.Equal(30, oh.Inclusive);
+                    Assert.Equal(2, db.OrderLines.Single(x => x.OrderNumber == po && x.PartNumber == widget).Quantity);
+                    Assert.Equal(2, db.Inventories.Single(x => x.PartNumber == widget).OnOrderQty);
+                }
+            }
         }
 
         [Fact]

@@ -28,6 +28,13 @@ namespace DevExpress.XtraEditors
         public DefaultBoolean AllowFormGlass { get; set; }
         public FormBorderEffect FormBorderEffect { get; set; }
         public FormIconOptions IconOptions { get; }
+        /// <summary>Screens end a dialog with Dispose() and then Close(). On Windows that ends ShowDialog and enables the other
+        /// forms again; Mono leaves them disabled unless the dialog is closed before its handle is destroyed, so it is closed first.</summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && Modal && Visible && !IsDisposed) Close();
+            base.Dispose(disposing);
+        }
     }
     public class XtraDialogForm : XtraForm { }
 

@@ -526,7 +526,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (row == null || column == null) return;
             if (rowHandle == GridControl.NewItemRowHandle) rowHandle = rows.IndexOf(row);
             Updating = true;
-            try { SetValue(row, column, value); }
+            try { SetValue(row, column, value); GridControl?.NotifyItemChanged(row); }
             finally { Updating = false; }
             dirtyRows.Add(row);
             if (rowHandle >= 0 && Grid != null && rowHandle < Grid.RowCount) Grid.InvalidateRow(rowHandle);

@@ -122,6 +122,43 @@ namespace DevExpress.XtraGrid
                 cv.OnDataSourceChanged();
             else if (e.ListChangedType == ListChangedType.ItemChanged) cv.OnItemChanged();
             else cv.RefreshData();
+            if (e.ListChangedType == ListChangedType.ItemAdded && dataSource is BindingSource bs && ByAddNew())
+            {
+                bs.Position = e.NewIndex;
+                // the screen fills in the new item next; then the item is reported changed, as items that report their own changes are
+                object item = bs.Current;
+                if (IsHandleCreated && !(item is INotifyPropertyChanged)) BeginInvoke((Action)(() => NotifyItemChanged(item)));
+            }
+        }
+
+        /// <summary>The screens' data objects don't report their own property changes, which the screens count on (a
+        /// BindingSource's CurrencyManager.ItemChanged recalculates totals): a row changed through the grid is reported here.</summary>
+        internal void NotifyItemChanged(object row)
+        {
+            if (!(dataSource is BindingSource bs) || row == null || row is INotifyPropertyChanged) return;
+            int i = bs.IndexOf(row);
+            if (i < 0) return;
+            bs.ResetItem(i);
+            // Mono's CurrencyManager passes an item change on (its ItemChanged, the bound controls) only for IEditableObject items
+            if (Type.GetType("Mono.Runtime") != null && !(row is IEditableObject))
+                typeof(CurrencyManager).GetMethod("OnItemChanged", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    ?.Invoke(bs.CurrencyManager, new[] { Activator.CreateInstance(typeof(ItemChangedEventArgs),
+                        System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, new object[] { i }, null) });
+        }
+
+        /// <summary>The screens call AddNew on a grid's BindingSource and then fill in its Current item. On Windows AddNew makes
+        /// the new item current; Mono's BindingSource leaves the position where it was, so the grid moves it when the item came
+        /// from AddNew.</summary>
+        static bool ByAddNew()
+        {
+            foreach (var f in new System.Diagnostics.StackTrace(2).GetFrames() ?? new System.Diagnostics.StackFrame[0])
+            {
+                var m = f.GetMethod();
+                var t = m?.DeclaringType;
+                if (t == typeof(BindingSource)) { if (m.Name == "AddNew") return true; }
+                else if (t?.Namespace != null && !t.Namespace.StartsWith("System")) return false;
+            }
+            return false;
         }
 
         public void RefreshDataSource() { mainView?.OnDataSourceChanged(); }
