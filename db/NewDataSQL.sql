@@ -2314,6 +2314,7 @@ INSERT INTO [dbo].[TaxType] (TType, Description, Percentage) VALUES ('Z', 'Zero 
 INSERT INTO [dbo].[TaxType] (TType, Description, Percentage) VALUES ('E', 'Exempt', 0);
 -- The default warehouse of the branch.
 INSERT INTO [dbo].[WareHouse] (AccountNumber, Alert, WarehouseShortName) VALUES ('MAIN', 0, 'MAIN');
+INSERT INTO [dbo].[LabelSettings] (Label1Width, Label1Height) VALUES (50, 25);
 -- Document number series that NumberPool draws from.
 INSERT INTO [dbo].[NumberSeries] (NumberType, Prefix, PrefixField, NumberField, NextNumber) VALUES ('INVOICE', 'INV', 'INV', '1', 1);
 INSERT INTO [dbo].[NumberSeries] (NumberType, Prefix, PrefixField, NumberField, NextNumber) VALUES ('QUOTE', 'QT', 'QT', '1', 1);

@@ -269,7 +269,7 @@ namespace MiraLin
             ACCP.IntAmountPaid = 0;
             ACCP.IntBalance = 0;
             ACCP.IsImportCost = false;
-
+            bsACCP.ResetBindings(false);
 
             txtInvoiceNo.Focus();
         }

@@ -363,6 +363,7 @@ namespace MiraLin
 
                     // Cleared before SetButtons and SetUpGrid, which read it.
                     IsSaved = false;
+                    bsGRVHeader.ResetBindings(false);
                 }
             }
             catch (Exception)
@@ -456,7 +457,7 @@ namespace MiraLin
 
                             // GVH was changed directly, so the binding is refreshed to show the
                             // new values in bound controls.
-                            bsGRVHeader.ResetCurrentItem();
+                            bsGRVHeader.ResetBindings(false);
                         }
                         // A prepaid order can be received only when its payable record shows a
                         // positive AmountPaid. A missing payable record leaves hasInvoice false.

@@ -484,6 +484,7 @@ namespace MiraLin
                 }
 
                 gvGRVLines.UpdateTotalSummary();
+                bsGRVHeader.ResetBindings(false);
             }
             catch (Exception)
             {

@@ -823,6 +823,11 @@ namespace MiraLin
             this.Name = "frmGRVN";
             this.Text = "Goods Received Voucher";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            // the binding sources' item types, once the grids have their columns
+            this.bsGRVHeader.DataSource = typeof(MelvinixDataLib.GRVHeader);
+            this.bsGRVLine.DataSource = typeof(MelvinixDataLib.GRVLine);
+            this.bsInventorySerialNumber.DataSource = typeof(MelvinixDataLib.InventorySerialNumber);
+            this.bsOrderLineBO.DataSource = typeof(MelvinixDataLib.OrderLineBO);
             this.ResumeLayout(false);
         }
     }

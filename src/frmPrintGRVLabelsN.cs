@@ -248,12 +248,12 @@ namespace MiraLin
                                 // With Print One Only ticked, each variant gets exactly one label,
                                 // even when Print OH Qty is ticked.
                                 if (OneOnly) { LQty = 1; }
-                                FALabels.PrintAliasLabels(IC, Convert.ToInt32(LQty), chkPrintPrice.Checked, ThisPar.LogoLabels.ToArray(), Convert.ToInt32(ThisPar.Label1Width), Convert.ToInt32(ThisPar.Label1Height), chkSpecialPrice.Checked);
+                                FALabels.PrintAliasLabels(IC, Convert.ToInt32(LQty), chkPrintPrice.Checked, ThisPar.LogoLabels?.ToArray(), Convert.ToInt32(ThisPar.Label1Width), Convert.ToInt32(ThisPar.Label1Height), chkSpecialPrice.Checked);
                             }
                             else
                             {
                                 if (OneOnly) { LQty = 1; }
-                                FALabels.PrintGeneralLabelByBC(BC, LQty, chkPrintPrice.Checked, ThisPar.LogoLabels.ToArray(), Convert.ToInt32(ThisPar.Label1Width), Convert.ToInt32(ThisPar.Label1Height), chkSpecialPrice.Checked);
+                                FALabels.PrintGeneralLabelByBC(BC, LQty, chkPrintPrice.Checked, ThisPar.LogoLabels?.ToArray(), Convert.ToInt32(ThisPar.Label1Width), Convert.ToInt32(ThisPar.Label1Height), chkSpecialPrice.Checked);
                             }
                         }
                         else
@@ -286,11 +286,11 @@ namespace MiraLin
                 // the raw serial text.
                 if ((MelvinixDataLib.General.IsNumeric(FARegID.ToString())) && (FARegID > 0))
                 {
-                    FALabels.PrintSerialLabel(FARegID, ThisPar.LogoLabels.ToArray(), Convert.ToInt32(ThisPar.Label1Width), Convert.ToInt32(ThisPar.Label1Height), chkPrintPrice.Checked, chkSpecialPrice.Checked);
+                    FALabels.PrintSerialLabel(FARegID, ThisPar.LogoLabels?.ToArray(), Convert.ToInt32(ThisPar.Label1Width), Convert.ToInt32(ThisPar.Label1Height), chkPrintPrice.Checked, chkSpecialPrice.Checked);
                 }
                 else
                 {
-                    FALabels.PrintSerialLabelNONFA(RawSerial.Trim(), ThisPar.LogoLabels.ToArray(), Convert.ToInt32(ThisPar.Label1Width), Convert.ToInt32(ThisPar.Label1Height), chkPrintPrice.Checked, chkSpecialPrice.Checked);
+                    FALabels.PrintSerialLabelNONFA(RawSerial.Trim(), ThisPar.LogoLabels?.ToArray(), Convert.ToInt32(ThisPar.Label1Width), Convert.ToInt32(ThisPar.Label1Height), chkPrintPrice.Checked, chkSpecialPrice.Checked);
                 }
             }
         }

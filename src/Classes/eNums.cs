@@ -11,7 +11,10 @@ namespace MiraLin.Classes
         public enum GRVType
         {
             New,
-            Existing, eGRV, Invoice, SUPPLIER, GRV, Stock, receiving
+            Existing,
+            // the other screens' names: a GRV received from a purchase order, or one being received (whose lines the GRV
+            // screen checks), is a new one; opened from a statement, a payment or a CCV it is an existing one
+            eGRV = New, Stock = New, receiving = New, Invoice = Existing, SUPPLIER = Existing, GRV = Existing
         }
 
         public enum MailType

@@ -400,6 +400,8 @@ namespace DevExpress.XtraEditors
                 dd.Close();
                 dropDown = null;
                 ReleasePopupControl();
+                // Mono can keep the closed drop-down as its keyboard capture, which the next click reads: it lets go of it first
+                if (KeyboardCapture != null && KeyboardCapture.GetValue(null) == dd) KeyboardCapture.SetValue(null, null);
                 dd.Dispose();
                 if (accept && cu.AcceptValue) { EditValue = cu.Value; IsModified = true; }
                 OnPopupClosed(accept && cu.AcceptValue);
@@ -408,6 +410,7 @@ namespace DevExpress.XtraEditors
             }
             finally { closing = false; dropDown = null; }
         }
+        static readonly System.Reflection.PropertyInfo KeyboardCapture = typeof(Application).GetProperty("KeyboardCapture", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
         protected virtual void OnPopupClosed(bool accepted) { }
         protected virtual void OnPopupShown() { }
         /// <summary>Takes a control that the popup must not dispose out of it.</summary>
