@@ -239,6 +239,7 @@ namespace MiraLin
                         CCVH.CAddress4 = "";
                         CCVH.CAddressCode = "";
                     }
+                    bsCCVHeader.ResetBindings(false);
                 }
             }
             else

@@ -590,6 +590,7 @@ namespace MiraLin
                     CCVSt = CCVStatus.New;
 
                     IsSaved = false;
+                    bsCCVHeader.ResetBindings(false);
                 }
             }
             catch (Exception)
