@@ -52,8 +52,9 @@ namespace MiraLin.Tests
 
         /// <summary>Answers the dialogs a screen opens while ask runs: message boxes get Yes (or OK), the supplier picker
         /// picks the supplier given. Returns the captions seen.</summary>
-        static List<string> Answer(Action ask, string supplier = null)
+        static List<string> Answer(Action ask, string supplier = null, params string[] answers)
         {
+            Queue<string> next = new Queue<string>(answers);
             List<string> seen = new List<string>();
             var timer = new Timer { Interval = 150 };
             timer.Tick += (s, e) =>
@@ -65,11 +66,18 @@ namespace MiraLin.Tests
                     if (open is frmMaintain && supplier != null)
                     {
                         Find<ListBox>(open, "lstSuppliers").SelectedValue = supplier;
-                        Find<Button>(open, "btnSelectSupplier").PerformClick();
+                        Click(Find<Button>(open, "btnSelectSupplier"));
                         continue;
                     }
-                    Button yes = AllButtons(open).FirstOrDefault(b => b.Text.Replace("&", "") == "Yes" || b.Text.Replace("&", "") == "OK");
-                    if (yes != null) yes.PerformClick(); else open.Close();
+                    if (open is frmAccountsPayableN)
+                    {
+                        Click(Find<Button>(open, "btnSave"));
+                        continue;
+                    }
+                    List<Button> buttons = AllButtons(open).ToList();
+                    string pick = buttons.Any(b => b.Text.Replace("&", "") == "No") && next.Count > 0 ? next.Dequeue() : null;
+                    Button yes = buttons.FirstOrDefault(b => b.Text.Replace("&", "") == (pick ?? "Yes") || pick == null && b.Text.Replace("&", "") == "OK");
+                    if (yes != null) Click(yes); else open.Close();
                 }
             };
             timer.Start();
@@ -77,6 +85,9 @@ namespace MiraLin.Tests
             finally { timer.Stop(); }
             return seen;
         }
+
+        /// <summary>Clicks once the timer's tick is over, so that a box the click opens is answered too.</summary>
+        static void Click(Button b) { b.BeginInvoke((Action)b.PerformClick); }
 
         static IEnumerable<Button> AllButtons(Control c)
         {
@@ -91,6 +102,20 @@ namespace MiraLin.Tests
         public void APurchaseOrderIsSavedForThePickedSupplierWithItsScannedLines()
         {
             string supp = AddSupplier(), widget = AddItem(), gadget = AddItem();
+            string po = NewOrder(supp, widget, gadget, widget);
+            using (MelvinixDataContext db = new MelvinixDataContext())
+            {
+                OrderHeader oh = db.OrderHeaders.Single(x => x.OrderNumber == po);
+                Assert.Equal(supp, oh.SupplierNumber.Trim());
+                Assert.Equal(30, oh.Inclusive);
+                Assert.Equal(2, db.OrderLines.Single(x => x.OrderNumber == po && x.PartNumber == widget).Quantity);
+                Assert.Equal(2, db.Inventories.Single(x => x.PartNumber == widget).OnOrderQty);
+            }
+        }
+
+        /// <summary>A purchase order made on its screen as a user does: pick the supplier, scan the items, save.</summary>
+        static string NewOrder(string supp, params string[] items)
+        {
             melvinix.PubClass.PUserName = "test";
             melvinix.PubClass.PMyDefaultWH = "MAIN";
             using (var frm = new frmPurchaseOrders { IsNewPO = true })
@@ -103,21 +128,52 @@ namespace MiraLin.Tests
                 Assert.True(frm.Enabled);
                 Assert.True(save.Enabled);
                 var scan = (UserControls.ctrlItemScanLine)Find<Control>(frm, "txtScanLine").Parent;
-                scan.EnterFromExternal(widget);
-                scan.EnterFromExternal(gadget);
-                scan.EnterFromExternal(widget);
+                foreach (string item in items) scan.EnterFromExternal(item);
                 Application.DoEvents();
-                Assert.Equal("30.00", Find<Control>(frm, "txtInclusive").Text);
+                Assert.Equal((10 * items.Length).ToString("0.00"), Find<Control>(frm, "txtInclusive").Text);
                 Answer(() => save.PerformClick());
-                string po = Find<Control>(frm, "txtPONumber").Text;
-                using (MelvinixDataContext db = new MelvinixDataContext())
+                return Find<Control>(frm, "txtPONumber").Text;
+            }
+        }
+
+        [Fact]
+        public void AnOrderIsReceivedOnAGRVAndTheSupplierInvoiceBooked()
+        {
+            string supp = AddSupplier(), widget = AddItem(), gadget = AddItem();
+            string po = NewOrder(supp, widget, widget, widget, gadget);
+            using (var grv = new frmGRVN { GType = Classes.eNums.GRVType.eGRV, IsFromExternal = true, SelectedPONumber = po })
+            {
+                grv.Show();
+                Application.DoEvents();
+                Assert.Equal("Supplier " + supp, Find<Control>(grv, "txtSupName").Text);
+                var lines = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(grv, "gcGRVLines").MainView;
+                Assert.Equal(2, lines.RowCount);
+                for (int i = 0; i < lines.RowCount; i++)
                 {
-                    OrderHeader oh = db.OrderHeaders.Single(x => x.OrderNumber == po);
-                    Assert.Equal(supp, oh.SupplierNumber.Trim());
-                    Assert.Equal(30, oh.Inclusive);
-                    Assert.Equal(2, db.OrderLines.Single(x => x.OrderNumber == po && x.PartNumber == widget).Quantity);
-                    Assert.Equal(2, db.Inventories.Single(x => x.PartNumber == widget).OnOrderQty);
+                    lines.FocusedRowHandle = i;
+                    lines.SetRowCellValue(i, "Qty", lines.GetRowCellValue(i, "PartNumber").ToString() == widget ? 2d : 1d);
+                    lines.UpdateCurrentRow();
                 }
+                // No supplier invoice number: not saved.
+                Assert.Contains("Confirmation", Answer(() => Find<Button>(grv, "btnSave").PerformClick()));
+                Assert.True(Find<Button>(grv, "btnSave").Visible);
+                var invoice = (DevExpress.XtraEditors.TextEdit)Find<Control>(grv, "txtInvoiceNumber");
+                invoice.EditValue = "INV-" + po;
+                invoice.DataBindings[0].WriteValue();
+                // Save: yes; the payable is saved; print the GRV: no.
+                Answer(() => Find<Button>(grv, "btnSave").PerformClick(), null, "Yes", "No");
+            }
+            using (MelvinixDataContext db = new MelvinixDataContext())
+            {
+                GRVHeader h = db.GRVHeaders.Single(x => x.OrderNumber == po);
+                Assert.Equal(30, h.Inclusive);
+                AccountsPayable ap = db.AccountsPayables.Single(x => x.GRVNumber == h.GRVNumber);
+                Assert.Equal("INV-" + po, ap.SupInvNo.Trim());
+                Assert.Equal(30m, ap.SupInvTotal);
+                Assert.Equal(-30d, db.SupplierJournals.Where(x => x.Supplier == supp).Sum(x => x.Amount ?? 0));
+                Assert.Equal(2, db.Inventories.Single(x => x.PartNumber == widget).OnHandQty);
+                Assert.Equal(1, db.Inventories.Single(x => x.PartNumber == widget).OnOrderQty);
+                Assert.Equal(2, db.OrderLines.Single(x => x.OrderNumber == po && x.PartNumber == widget).GRVQty);
             }
         }
 

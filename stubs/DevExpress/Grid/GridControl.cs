@@ -138,6 +138,8 @@ namespace DevExpress.XtraGrid
             if (!(dataSource is BindingSource bs) || row == null || row is INotifyPropertyChanged) return;
             int i = bs.IndexOf(row);
             if (i < 0) return;
+            // the grid's focused row is the BindingSource's current item, as the screens' ItemChanged handlers read it
+            if (bs.Position != i) bs.Position = i;
             bs.ResetItem(i);
             // Mono's CurrencyManager passes an item change on (its ItemChanged, the bound controls) only for IEditableObject items
             if (Type.GetType("Mono.Runtime") != null && !(row is IEditableObject))
