@@ -178,6 +178,54 @@ namespace MiraLin.Tests
         }
 
         [Fact]
+        public void AnOrderIsCancelledOnlyWithAReasonAndAnotherClosed()
+        {
+            string supp = AddSupplier(), item = AddItem();
+            string cancel = NewOrder(supp, item, item), close = NewOrder(supp, item);
+            melvinix.PubClass.CancelPurchaseOrder = true;
+            using (var frm = new frmPurchaseOrders { PONumber = cancel })
+            {
+                frm.Show();
+                // Yes, cancel it: refused, there is no reason.
+                Assert.Contains("Purchase Order", Answer(() => Find<Button>(frm, "btnCancel").PerformClick(), null, "Yes"));
+                Find<Control>(frm, "txtCancelReason").Text = "Ordered twice";
+                Answer(() => Find<Button>(frm, "btnCancel").PerformClick(), null, "Yes");
+            }
+            using (var frm = new frmPurchaseOrders { PONumber = close })
+            {
+                frm.Show();
+                Answer(() => Find<Button>(frm, "btnCloseOrder").PerformClick(), null, "Yes");
+            }
+            using (MelvinixDataContext db = new MelvinixDataContext())
+            {
+                OrderHeader c = db.OrderHeaders.Single(x => x.OrderNumber == cancel);
+                Assert.True(c.Cancelled);
+                Assert.Equal("Ordered twice", c.CancelReason.Trim());
+                // The cancelled order no longer counts as on order; the closed one is closed and completed.
+                Assert.Equal(1, db.Inventories.Single(x => x.PartNumber == item).OnOrderQty);
+                OrderHeader d = db.OrderHeaders.Single(x => x.OrderNumber == close);
+                Assert.True(d.Closed && d.Completed);
+            }
+        }
+
+        [Fact]
+        public void TheLabelScreenListsTheGRVsItemsWithTheirSellingPrices()
+        {
+            string supp = AddSupplier(), item = AddItem(), grv = NewCode("GRV");
+            AddGRV(grv, supp, DateTime.Today, item, 3, 30);
+            using (var frm = new frmPrintGRVLabelsN { GRVNumber = grv })
+            {
+                frm.Show();
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(frm, "gcPrintLabels").MainView;
+                for (int i = 0; i < 100 && view.RowCount == 0; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                Assert.Equal(1, view.RowCount);
+                Assert.Equal(item, view.GetRowCellValue(0, "ItemCode").ToString().Trim());
+                Assert.Equal(20d, Convert.ToDouble(view.GetRowCellValue(0, "SellingPrice")));
+                Assert.True(Find<Button>(frm, "btnPrintLabels").Enabled);
+            }
+        }
+
+        [Fact]
         public void TheCCVListShowsOneSuppliersClaimsOfThePeriod()
         {
             string supp = AddSupplier(), other = AddSupplier();
