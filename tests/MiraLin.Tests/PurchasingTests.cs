@@ -36,6 +36,7 @@ namespace MiraLin.Tests
             string item = NewCode("P");
             Exec("INSERT INTO Inventory (PartNumber, Description, Barcode, InventoryGroup, InventoryType, InventoryCategory, OnHandQty, ConsOHQty, OnOrderQty, LastReceivedCost, UnitPrice, WebActive) " +
                  "VALUES ({0}, {1}, {2}, '', 'GEN', '', 0, 0, 0, 10, 20, 0)", item, "Test item " + item, "B" + item);
+            Exec("INSERT INTO InventoryWarehouse (PartNumber, Warehouse, OnHandQty, OnOrderQty) VALUES ({0}, 'MAIN', 0, 0)", item);
             return item;
         }
 
@@ -45,6 +46,183 @@ namespace MiraLin.Tests
                  GRVNumber, Supplier, "Supplier " + Supplier, Date, Total, Total * 1.15);
             Exec("INSERT INTO GRVLine (GRVNumber, PartNumber, Description, InventoryType, Qty, Price, Total, DiscountedTotal, IsAlias) VALUES ({0}, {1}, 'line', 'GEN', {2}, {3}, {4}, {4}, 0)",
                  GRVNumber, Item, Qty, Total / Qty, Total);
+        }
+
+        static T Find<T>(Control parent, string name) where T : Control { return (T)parent.Controls.Find(name, true).First(); }
+
+        /// <summary>Answers the dialogs a screen opens while ask runs: message boxes get Yes (or OK), the supplier picker
+        /// picks the supplier given. Returns the captions seen.</summary>
+        static List<string> Answer(Action ask, string supplier = null, params string[] answers)
+        {
+            Queue<string> next = new Queue<string>(answers);
+            List<string> seen = new List<string>();
+            var timer = new Timer { Interval = 150 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!open.Modal || open.IsDisposed) continue;
+                    seen.Add(open.Text);
+                    if (open is frmMaintain && supplier != null)
+                    {
+                        Find<ListBox>(open, "lstSuppliers").SelectedValue = supplier;
+                        Click(Find<Button>(open, "btnSelectSupplier"));
+                        continue;
+                    }
+                    if (open is frmAccountsPayableN)
+                    {
+                        Click(Find<Button>(open, "btnSave"));
+                        continue;
+                    }
+                    List<Button> buttons = AllButtons(open).ToList();
+                    string pick = buttons.Any(b => b.Text.Replace("&", "") == "No") && next.Count > 0 ? next.Dequeue() : null;
+                    Button yes = buttons.FirstOrDefault(b => b.Text.Replace("&", "") == (pick ?? "Yes") || pick == null && b.Text.Replace("&", "") == "OK");
+                    if (yes != null) Click(yes); else open.Close();
+                }
+            };
+            timer.Start();
+            try { ask(); }
+            finally { timer.Stop(); }
+            return seen;
+        }
+
+        /// <summary>Clicks once the timer's tick is over, so that a box the click opens is answered too.</summary>
+        static void Click(Button b) { b.BeginInvoke((Action)b.PerformClick); }
+
+        static IEnumerable<Button> AllButtons(Control c)
+        {
+            foreach (Control child in c.Controls)
+            {
+                if (child is Button b) yield return b;
+                foreach (Button inner in AllButtons(child)) yield return inner;
+            }
+        }
+
+        [Fact]
+        public void APurchaseOrderIsSavedForThePickedSupplierWithItsScannedLines()
+        {
+            string supp = AddSupplier(), widget = AddItem(), gadget = AddItem();
+            string po = NewOrder(supp, widget, gadget, widget);
+            using (MelvinixDataContext db = new MelvinixDataContext())
+            {
+                OrderHeader oh = db.OrderHeaders.Single(x => x.OrderNumber == po);
+                Assert.Equal(supp, oh.SupplierNumber.Trim());
+                Assert.Equal(30, oh.Inclusive);
+                Assert.Equal(2, db.OrderLines.Single(x => x.OrderNumber == po && x.PartNumber == widget).Quantity);
+                Assert.Equal(2, db.Inventories.Single(x => x.PartNumber == widget).OnOrderQty);
+            }
+        }
+
+        /// <summary>A purchase order made on its screen as a user does: pick the supplier, scan the items, save.</summary>
+        static string NewOrder(string supp, params string[] items)
+        {
+            melvinix.PubClass.PUserName = "test";
+            melvinix.PubClass.PMyDefaultWH = "MAIN";
+            using (var frm = new frmPurchaseOrders { IsNewPO = true })
+            {
+                frm.Show();
+                Button save = Find<Button>(frm, "btnSave");
+                // No supplier yet: the order can't be saved.
+                Assert.False(save.Enabled);
+                Answer(() => Find<Button>(frm, "btnSupplier").PerformClick(), supp);
+                Assert.True(frm.Enabled);
+                Assert.True(save.Enabled);
+                var scan = (UserControls.ctrlItemScanLine)Find<Control>(frm, "txtScanLine").Parent;
+                foreach (string item in items) scan.EnterFromExternal(item);
+                Application.DoEvents();
+                Assert.Equal((10 * items.Length).ToString("0.00"), Find<Control>(frm, "txtInclusive").Text);
+                Answer(() => save.PerformClick());
+                return Find<Control>(frm, "txtPONumber").Text;
+            }
+        }
+
+        [Fact]
+        public void AnOrderIsReceivedOnAGRVAndTheSupplierInvoiceBooked()
+        {
+            string supp = AddSupplier(), widget = AddItem(), gadget = AddItem();
+            string po = NewOrder(supp, widget, widget, widget, gadget);
+            using (var grv = new frmGRVN { GType = Classes.eNums.GRVType.eGRV, IsFromExternal = true, SelectedPONumber = po })
+            {
+                grv.Show();
+                Application.DoEvents();
+                Assert.Equal("Supplier " + supp, Find<Control>(grv, "txtSupName").Text);
+                var lines = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(grv, "gcGRVLines").MainView;
+                Assert.Equal(2, lines.RowCount);
+                for (int i = 0; i < lines.RowCount; i++)
+                {
+                    lines.FocusedRowHandle = i;
+                    lines.SetRowCellValue(i, "Qty", lines.GetRowCellValue(i, "PartNumber").ToString() == widget ? 2d : 1d);
+                    lines.UpdateCurrentRow();
+                }
+                // No supplier invoice number: not saved.
+                Assert.Contains("Confirmation", Answer(() => Find<Button>(grv, "btnSave").PerformClick()));
+                Assert.True(Find<Button>(grv, "btnSave").Visible);
+                var invoice = (DevExpress.XtraEditors.TextEdit)Find<Control>(grv, "txtInvoiceNumber");
+                invoice.EditValue = "INV-" + po;
+                invoice.DataBindings[0].WriteValue();
+                // Save: yes; the payable is saved; print the GRV: no.
+                Answer(() => Find<Button>(grv, "btnSave").PerformClick(), null, "Yes", "No");
+            }
+            using (MelvinixDataContext db = new MelvinixDataContext())
+            {
+                GRVHeader h = db.GRVHeaders.Single(x => x.OrderNumber == po);
+                Assert.Equal(30, h.Inclusive);
+                AccountsPayable ap = db.AccountsPayables.Single(x => x.GRVNumber == h.GRVNumber);
+                Assert.Equal("INV-" + po, ap.SupInvNo.Trim());
+                Assert.Equal(30m, ap.SupInvTotal);
+                Assert.Equal(-30d, db.SupplierJournals.Where(x => x.Supplier == supp).Sum(x => x.Amount ?? 0));
+                Assert.Equal(2, db.Inventories.Single(x => x.PartNumber == widget).OnHandQty);
+                Assert.Equal(1, db.Inventories.Single(x => x.PartNumber == widget).OnOrderQty);
+                Assert.Equal(2, db.OrderLines.Single(x => x.OrderNumber == po && x.PartNumber == widget).GRVQty);
+            }
+        }
+
+        [Fact]
+        public void AnOrderIsCancelledOnlyWithAReasonAndAnotherClosed()
+        {
+            string supp = AddSupplier(), item = AddItem();
+            string cancel = NewOrder(supp, item, item), close = NewOrder(supp, item);
+            melvinix.PubClass.CancelPurchaseOrder = true;
+            using (var frm = new frmPurchaseOrders { PONumber = cancel })
+            {
+                frm.Show();
+                // Yes, cancel it: refused, there is no reason.
+                Assert.Contains("Purchase Order", Answer(() => Find<Button>(frm, "btnCancel").PerformClick(), null, "Yes"));
+                Find<Control>(frm, "txtCancelReason").Text = "Ordered twice";
+                Answer(() => Find<Button>(frm, "btnCancel").PerformClick(), null, "Yes");
+            }
+            using (var frm = new frmPurchaseOrders { PONumber = close })
+            {
+                frm.Show();
+                Answer(() => Find<Button>(frm, "btnCloseOrder").PerformClick(), null, "Yes");
+            }
+            using (MelvinixDataContext db = new MelvinixDataContext())
+            {
+                OrderHeader c = db.OrderHeaders.Single(x => x.OrderNumber == cancel);
+                Assert.True(c.Cancelled);
+                Assert.Equal("Ordered twice", c.CancelReason.Trim());
+                // The cancelled order no longer counts as on order; the closed one is closed and completed.
+                Assert.Equal(1, db.Inventories.Single(x => x.PartNumber == item).OnOrderQty);
+                OrderHeader d = db.OrderHeaders.Single(x => x.OrderNumber == close);
+                Assert.True(d.Closed && d.Completed);
+            }
+        }
+
+        [Fact]
+        public void TheLabelScreenListsTheGRVsItemsWithTheirSellingPrices()
+        {
+            string supp = AddSupplier(), item = AddItem(), grv = NewCode("GRV");
+            AddGRV(grv, supp, DateTime.Today, item, 3, 30);
+            using (var frm = new frmPrintGRVLabelsN { GRVNumber = grv })
+            {
+                frm.Show();
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(frm, "gcPrintLabels").MainView;
+                for (int i = 0; i < 100 && view.RowCount == 0; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                Assert.Equal(1, view.RowCount);
+                Assert.Equal(item, view.GetRowCellValue(0, "ItemCode").ToString().Trim());
+                Assert.Equal(20d, Convert.ToDouble(view.GetRowCellValue(0, "SellingPrice")));
+                Assert.True(Find<Button>(frm, "btnPrintLabels").Enabled);
+            }
         }
 
         [Fact]

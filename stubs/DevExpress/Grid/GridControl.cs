@@ -119,13 +119,37 @@ namespace DevExpress.XtraGrid
         void OnListChanged(object sender, ListChangedEventArgs e)
         {
             // Windows moves a BindingSource to the row its AddNew made (screens then fill bs.Current); Mono's does not.
-            if (e.ListChangedType == ListChangedType.ItemAdded && sender is BindingSource bs && addingNew) { addingNew = false; bs.Position = e.NewIndex; }
+            if (e.ListChangedType == ListChangedType.ItemAdded && sender is BindingSource bs && addingNew)
+            {
+                addingNew = false;
+                bs.Position = e.NewIndex;
+                // the screen fills in the new item next; then the item is reported changed, as items that report their own changes are
+                object item = bs.Current;
+                if (IsHandleCreated && !(item is INotifyPropertyChanged)) BeginInvoke((Action)(() => NotifyItemChanged(item)));
+            }
             if (!(mainView is ColumnView cv) || cv.Updating) return;
             if (e.ListChangedType == ListChangedType.Reset || e.ListChangedType == ListChangedType.PropertyDescriptorAdded
                 || e.ListChangedType == ListChangedType.PropertyDescriptorChanged || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted)
                 cv.OnDataSourceChanged();
             else if (e.ListChangedType == ListChangedType.ItemChanged) cv.OnItemChanged();
             else cv.RefreshData();
+        }
+
+        /// <summary>The screens' data objects don't report their own property changes, which the screens count on (a
+        /// BindingSource's CurrencyManager.ItemChanged recalculates totals): a row changed through the grid is reported here.</summary>
+        internal void NotifyItemChanged(object row)
+        {
+            if (!(dataSource is BindingSource bs) || row == null || row is INotifyPropertyChanged) return;
+            int i = bs.IndexOf(row);
+            if (i < 0) return;
+            // the grid's focused row is the BindingSource's current item, as the screens' ItemChanged handlers read it
+            if (bs.Position != i) bs.Position = i;
+            bs.ResetItem(i);
+            // Mono's CurrencyManager passes an item change on (its ItemChanged, the bound controls) only for IEditableObject items
+            if (Type.GetType("Mono.Runtime") != null && !(row is IEditableObject))
+                typeof(CurrencyManager).GetMethod("OnItemChanged", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    ?.Invoke(bs.CurrencyManager, new[] { Activator.CreateInstance(typeof(ItemChangedEventArgs),
+                        System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, new object[] { i }, null) });
         }
 
         bool addingNew;
