@@ -398,6 +398,9 @@ namespace DevExpress.XtraEditors
                 var cu = new CloseUpEventArgs(value, accept, mode);
                 Properties.RaiseCloseUp(this, cu);
                 dd.Close();
+                // Mono keeps a closed drop-down as the keyboard capture until it is dismissed; release it
+                // so the next click or key does not go to the disposed drop-down.
+                typeof(ToolStrip).GetProperty("KeyboardActive", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.SetValue(dd, false);
                 dropDown = null;
                 ReleasePopupControl();
                 dd.Dispose();
