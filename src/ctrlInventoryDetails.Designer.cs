@@ -31,7 +31,7 @@ namespace MiraLin
         private byte[] ThumbImageData;
         private string _currentFile = "";
 
-        private BindingSource bsDetails;
+        public BindingSource bsDetails;
         private BindingSource bsWarehouse;
         private BindingSource bsItemInvWarehouse;
         private BindingSource bsInventoryAlias;
@@ -49,9 +49,9 @@ namespace MiraLin
 
         private PanelControl pnlHeader;
         private FlowLayoutPanel pnlButtons;
-        private TextEdit txtPartnumber;
+        public TextEdit txtPartnumber;
         private TextEdit txtDescription;
-        private TextEdit txtBarcode;
+        public TextEdit txtBarcode;
         public ComboBoxEdit cmbItemGroup;
         public ComboBoxEdit cmbItemType;
         public ComboBoxEdit cmbItemBrand;

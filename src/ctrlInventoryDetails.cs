@@ -250,6 +250,7 @@ namespace MiraLin
                 // on the not-found return and at the end of a normal load.
                 ItemChanged = false;
                 IsLoadingNewItem = true;
+                bsDetails.Position = 0; bsWarehouse.Position = 0;   // Mono keeps a position past the end of the next list
                 db = new MelvinixDataLib.MelvinixDataContext();
                 if (InventoryByBarcode)
                 {
@@ -456,7 +457,7 @@ namespace MiraLin
             NewWHItem = new MelvinixDataLib.InventoryWarehouse();
             // AddNew appends a row and makes it Current, so the cast below picks up the new row,
             // not the item shown before.
-            bsDetails.AddNew();
+            bsDetails.Position = bsDetails.IndexOf(bsDetails.AddNew());
             NewItemSaved = false;
             IsNew = true;
             NewItem = (MelvinixDataLib.Inventory)bsDetails.Current;
@@ -546,6 +547,7 @@ namespace MiraLin
             NewItem.SellingChanged = false;
             NewItem.ItemcodeChanged = false;
             NewItem.ItemcodeFrom = "";
+            bsDetails.ResetCurrentItem();
             (txtPartnumber.Properties as RepositoryItemTextEdit).ReadOnly = false; ;
             btnSave.Visible = true;
             btnUpdate.Visible = false;
@@ -553,7 +555,7 @@ namespace MiraLin
             btnCreateBarcode.Visible = false;
             // The warehouse row is appended and made current in the same way as the item row. It
             // is placed in Division with zero stock.
-            bsWarehouse.AddNew();
+            bsWarehouse.Position = bsWarehouse.IndexOf(bsWarehouse.AddNew());
             NewWHItem = (MelvinixDataLib.InventoryWarehouse)bsWarehouse.Current;
             NewWHItem.PartNumber = "";
             NewWHItem.WareHouse = Division;
@@ -587,7 +589,7 @@ namespace MiraLin
 
             NewItem = new MelvinixDataLib.Inventory();
             NewWHItem = new MelvinixDataLib.InventoryWarehouse();
-            bsDetails.AddNew();
+            bsDetails.Position = bsDetails.IndexOf(bsDetails.AddNew());
             NewItemSaved = false;
             IsNew = true;
             NewItem = (MelvinixDataLib.Inventory)bsDetails.Current;
@@ -676,12 +678,13 @@ namespace MiraLin
             NewItem.SellingChanged = false;
             NewItem.ItemcodeChanged = false;
             NewItem.ItemcodeFrom = "";
+            bsDetails.ResetCurrentItem();
             (txtPartnumber.Properties as RepositoryItemTextEdit).ReadOnly = false; ;
             btnSave.Visible = true;
             btnUpdate.Visible = false;
             btnDuplicateAddNew.Visible = false;
             btnCreateBarcode.Visible = false;
-            bsWarehouse.AddNew();
+            bsWarehouse.Position = bsWarehouse.IndexOf(bsWarehouse.AddNew());
             NewWHItem = (MelvinixDataLib.InventoryWarehouse)bsWarehouse.Current;
             NewWHItem.PartNumber = Savedinv.PartNumber;
             // The new warehouse row goes to Division, not to the source item's warehouse, and

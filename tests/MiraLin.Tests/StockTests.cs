@@ -168,5 +168,62 @@ namespace MiraLin.Tests
                 Assert.Equal(5, db.ExecuteQuery<double>("SELECT OnHandQty FROM Inventory WHERE PartNumber = {0}", item).Single());
             }
         }
+            /// <summary>
+        /// Answers Yes on every modal window that has a Yes button (else closes it) and keeps their captions.
+        /// </summary>
+        static Timer AnswerYes(List<string> Boxes)
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                    if (open.Modal)
+                    {
+                        Boxes.Add(open.Text + ":" + string.Join(" ", open.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(c.Controls.Cast<Control>())).Select(c => c.Text)));
+                        Button yes = open.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
+                        if (yes != null) yes.PerformClick(); else open.Close();
+                    }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        [Fact]
+        public void AnItemIsEditedAndDuplicatedUnderANewCodeWithItsOwnWarehouseRow()
+        {
+            string item = AddItem(), copy = NewCode("D");
+            Exec("UPDATE Inventory SET InventoryGroup = 'TOOLS', InventoryCategory = 'ACME' WHERE PartNumber = {0}", item);
+            Exec("INSERT INTO InventoryWarehouse (PartNumber, WareHouse, OnHandQty, ConsOHQty, OnOrderQty, Active, Deleted) VALUES ({0}, 'MAIN', 4, 0, 0, 1, 0)", item);
+            List<string> boxes = new List<string>();
+            using (AnswerYes(boxes))
+            using (var host = new Form())
+            {
+                var ctl = new ctrlInventoryDetails { Dock = DockStyle.Fill, Division = "MAIN" };
+                host.Controls.Add(ctl);
+                host.Show();
+                ctl.LoadInvDetail(item);
+                ctl.AddDuplicateItem();
+                Assert.Equal("", ctl.txtBarcode.Text);               // the copy starts without the barcode
+                ctl.btnSave.PerformClick();                          // same item code: refused
+                Assert.False(ctl.Saved);
+                ((Inventory)ctl.bsDetails.Current).PartNumber = copy;
+                ((Inventory)ctl.bsDetails.Current).Barcode = "B" + copy;
+                ctl.btnSave.PerformClick();
+                Assert.True(ctl.Saved, string.Join("|", boxes));
+                Assert.Equal(new[] { "Duplicate Item:OK" }, boxes.Where(b => b.EndsWith(":OK")));
+            }
+            using (MelvinixDataContext db = new MelvinixDataContext())
+            {
+                Inventory source = db.Inventories.Single(x => x.PartNumber == item), made = db.Inventories.Single(x => x.PartNumber == copy);
+                Assert.Equal("B" + item, source.Barcode);
+                Assert.Equal(source.Description, made.Description);
+                Assert.Equal("TOOLS", made.InventoryGroup);
+                Assert.Equal("B" + copy, made.Barcode);
+                InventoryWarehouse wh = db.InventoryWarehouses.Single(x => x.PartNumber == copy);
+                Assert.Equal("MAIN", wh.WareHouse.Trim());
+                Assert.Equal(0, wh.OnHandQty);
+                Assert.Equal(4, db.InventoryWarehouses.Single(x => x.PartNumber == item).OnHandQty);
+            }
+        }
     }
 }
