@@ -141,9 +141,9 @@ namespace MiraLin
         /// <summary>
         /// Both sides are trimmed, so stored warehouse names with trailing spaces still match.
         /// </summary>
-        public static double GetAliasInventoryWHOnHand(string AliasItemcode, string Warehouse)
+        public static double GetAliasInventoryWHOnHand(string AliasItemcode, string Warehouse, System.Data.SqlClient.SqlConnection conn = null)
         {
-            using (FeroxDataContext Data = new FeroxDataContext())
+            using (FeroxDataContext Data = (conn == null ? new FeroxDataContext() : new FeroxDataContext(conn)))
             {
                 return Data.InventoryAliasWarehouses.Where(x => x.Alias == AliasItemcode && x.WareHouse.Trim() == Warehouse.Trim()).Select(x => x.OnHandQty).FirstOrDefault();
             }
@@ -166,9 +166,9 @@ namespace MiraLin
                 return Data.Inventories.Where(x => x.PartNumber == Itemcode).Select(x => (Double)x.ConsOHQty + (Double)x.OnHandQty).FirstOrDefault();
             }
         }
-        public static double GetAliasInventoryWHConsOnHand(string AliasItemcode, string Warehouse)
+        public static double GetAliasInventoryWHConsOnHand(string AliasItemcode, string Warehouse, System.Data.SqlClient.SqlConnection conn = null)
         {
-            using (FeroxDataContext Data = new FeroxDataContext())
+            using (FeroxDataContext Data = (conn == null ? new FeroxDataContext() : new FeroxDataContext(conn)))
             {
                 return Data.InventoryAliasWarehouses.Where(x => x.Alias == AliasItemcode && x.WareHouse.Trim() == Warehouse.Trim()).Select(x => x.ConsOnHandQty).FirstOrDefault();
             }

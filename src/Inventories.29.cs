@@ -293,11 +293,11 @@ namespace MiraLin
         /// Example: lots 5 @ 10.00 and 10 @ 12.00, request 8 gives cost 5*10 + 3*12 = 86, leftover
         /// 0, and the second lot drops to 7.
         /// </summary>
-        public static double[] GetInvVarCostCost(string PartNumber, decimal Quantity)
+        public static double[] GetInvVarCostCost(string PartNumber, decimal Quantity, System.Data.SqlClient.SqlConnection conn = null)
         {
             double[] xReturn = new double[2];
             
-            using (FeroxDataContext db = new FeroxDataContext())
+            using (FeroxDataContext db = (conn == null ? new FeroxDataContext() : new FeroxDataContext(conn)))
             {
                 List<InventoryVarCost> xInvVarCostList = new List<InventoryVarCost>();
 

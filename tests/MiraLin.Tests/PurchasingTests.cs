@@ -165,9 +165,9 @@ namespace MiraLin.Tests
             }
             using (MelvinixDataContext db = new MelvinixDataContext())
             {
-                GRVHeader h = db.GRVHeaders.Single(x => x.OrderNumber == po);
+                GRVHeader h = db.GRVHeaders.Single(x => x.OrderNumber == po && x.SupplierNumber == supp);
                 Assert.Equal(30, h.Inclusive);
-                AccountsPayable ap = db.AccountsPayables.Single(x => x.GRVNumber == h.GRVNumber);
+                AccountsPayable ap = db.AccountsPayables.Single(x => x.GRVNumber == h.GRVNumber && x.SupplierNumber == supp);
                 Assert.Equal("INV-" + po, ap.SupInvNo.Trim());
                 Assert.Equal(30m, ap.SupInvTotal);
                 Assert.Equal(-30d, db.SupplierJournals.Where(x => x.Supplier == supp).Sum(x => x.Amount ?? 0));
