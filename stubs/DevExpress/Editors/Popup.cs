@@ -397,12 +397,9 @@ namespace DevExpress.XtraEditors
                 object value = accept ? GetPopupValue() : EditValue;
                 var cu = new CloseUpEventArgs(value, accept, mode);
                 Properties.RaiseCloseUp(this, cu);
-                // Mono keeps a shown drop-down as its keyboard capture until it is dismissed, and the next click
-                // reaches a disposed one left there: Mono's own Dismiss closes it and lets the capture go.
-                var dismiss = typeof(ToolStripDropDown).GetMethod("Dismiss", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, new[] { typeof(ToolStripDropDownCloseReason) }, null);
-                if (dismiss != null) dismiss.Invoke(dd, new object[] { ToolStripDropDownCloseReason.CloseCalled }); else dd.Close();
-                // Mono leaves a closed drop-down as the keyboard capture of a modal dialog's loop,
-                // which then sends it the keys (or asks a disposed one for its handle).
+                dd.Close();
+                // Mono leaves a closed drop-down as its keyboard capture (in a modal dialog's loop too), which then
+                // gets the keys, and the next click asks the disposed one for its handle: let the capture go.
                 var capture = typeof(Application).GetProperty("KeyboardCapture", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
                 if (capture != null && capture.GetValue(null) == dd) capture.SetValue(null, null);
                 dropDown = null;
