@@ -13,7 +13,7 @@ using MelvinixDataLib;
 
 namespace MiraLin
 {
-    public class frmSupplierDebitNote : XtraForm
+    public class frmSupplierDebitNote : frmFieldsDialog
     {
         public bool IsNew = true;
         public string SupplierNumber = "";
@@ -29,9 +29,8 @@ namespace MiraLin
         private TextEdit txtVAT;
         private TextEdit txtInclusive;
         private SimpleButton btnSave;
-        private SimpleButton btnClose;
 
-        public frmSupplierDebitNote()
+        public frmSupplierDebitNote() : base(130, 220)
         {
             InitializeComponent();
         }
@@ -114,12 +113,6 @@ namespace MiraLin
             }
         }
 
-        private static double Amount(TextEdit t)
-        {
-            double d;
-            return double.TryParse(t.Text, out d) ? d : 0;
-        }
-
         private void btnSave_Click(object sender, EventArgs e)
         {
             SupplierDebitNoteHeader note = new SupplierDebitNoteHeader
@@ -146,17 +139,6 @@ namespace MiraLin
             }
         }
 
-        private static void Place(Control Parent, string Caption, Control Editor, int Row)
-        {
-            LabelControl l = new LabelControl();
-            l.Text = Caption;
-            l.Location = new Point(10, 12 + Row * 28);
-            Parent.Controls.Add(l);
-            Editor.Location = new Point(130, 10 + Row * 28);
-            Editor.Width = 220;
-            Parent.Controls.Add(Editor);
-        }
-
         private void InitializeComponent()
         {
             this.txtSupplier = new TextEdit();
@@ -171,28 +153,14 @@ namespace MiraLin
             EventHandler total = (s, e) => txtInclusive.Text = (Amount(txtExclusive) + Amount(txtVAT)).ToString("N2");
             this.txtExclusive.EditValueChanged += total;
             this.txtVAT.EditValueChanged += total;
-            Place(this, "Supplier", this.txtSupplier, 0);
-            Place(this, "Debit Note No", this.txtDebitNoteNumber, 1);
-            Place(this, "Date", this.deDebitNoteDate, 2);
-            Place(this, "Reference", this.txtReference, 3);
-            Place(this, "Exclusive", this.txtExclusive, 4);
-            Place(this, "VAT", this.txtVAT, 5);
-            Place(this, "Inclusive", this.txtInclusive, 6);
-            this.btnSave = new SimpleButton();
-            this.btnSave.Text = "Save";
-            this.btnSave.Location = new Point(130, 210);
-            this.btnSave.Click += new EventHandler(this.btnSave_Click);
-            this.btnClose = new SimpleButton();
-            this.btnClose.Text = "Close";
-            this.btnClose.Location = new Point(230, 210);
-            this.btnClose.Click += (s, e) => this.Close();
-            this.Controls.Add(this.btnSave);
-            this.Controls.Add(this.btnClose);
-            this.ClientSize = new Size(380, 250);
-            this.StartPosition = FormStartPosition.CenterScreen;
-            this.Name = "frmSupplierDebitNote";
-            this.Text = "Supplier Debit Note";
-            this.Load += new EventHandler(this.frmSupplierDebitNote_Load);
+            Place("Supplier", this.txtSupplier, 0);
+            Place("Debit Note No", this.txtDebitNoteNumber, 1);
+            Place("Date", this.deDebitNoteDate, 2);
+            Place("Reference", this.txtReference, 3);
+            Place("Exclusive", this.txtExclusive, 4);
+            Place("VAT", this.txtVAT, 5);
+            Place("Inclusive", this.txtInclusive, 6);
+            this.btnSave = AddButtons("Save", this.btnSave_Click, 210, new Size(380, 250), "frmSupplierDebitNote", "Supplier Debit Note", this.frmSupplierDebitNote_Load);
         }
     }
 }

@@ -12,7 +12,7 @@ using MelvinixDataLib;
 
 namespace MiraLin
 {
-    public class frmUpdateSupplierTDs : XtraForm
+    public class frmUpdateSupplierTDs : frmFieldsDialog
     {
         public string SupplierNumber = "";
 
@@ -21,10 +21,8 @@ namespace MiraLin
         private TextEdit txtSettlementTerms;
         private TextEdit txtTradeDiscount;
         private TextEdit txtCODDiscount;
-        private SimpleButton btnUpdate;
-        private SimpleButton btnClose;
 
-        public frmUpdateSupplierTDs()
+        public frmUpdateSupplierTDs() : base(150, 220)
         {
             InitializeComponent();
         }
@@ -94,42 +92,15 @@ namespace MiraLin
             this.Close();
         }
 
-        private static TextEdit Place(Control Parent, string Caption, int Row)
-        {
-            LabelControl l = new LabelControl();
-            l.Text = Caption;
-            l.Location = new Point(10, 12 + Row * 28);
-            Parent.Controls.Add(l);
-            TextEdit t = new TextEdit();
-            t.Location = new Point(150, 10 + Row * 28);
-            t.Width = 220;
-            Parent.Controls.Add(t);
-            return t;
-        }
-
         private void InitializeComponent()
         {
-            this.txtSupplier = Place(this, "Supplier", 0);
+            this.txtSupplier = Place("Supplier", new TextEdit(), 0);
             this.txtSupplier.Properties.ReadOnly = true;
-            this.txtPaymentTerms = Place(this, "Payment Terms (days)", 1);
-            this.txtSettlementTerms = Place(this, "Settlement (days)", 2);
-            this.txtTradeDiscount = Place(this, "Trade Discount %", 3);
-            this.txtCODDiscount = Place(this, "COD Discount %", 4);
-            this.btnUpdate = new SimpleButton();
-            this.btnUpdate.Text = "Update";
-            this.btnUpdate.Location = new Point(150, 155);
-            this.btnUpdate.Click += new EventHandler(this.btnUpdate_Click);
-            this.btnClose = new SimpleButton();
-            this.btnClose.Text = "Close";
-            this.btnClose.Location = new Point(250, 155);
-            this.btnClose.Click += (s, e) => this.Close();
-            this.Controls.Add(this.btnUpdate);
-            this.Controls.Add(this.btnClose);
-            this.ClientSize = new Size(390, 195);
-            this.StartPosition = FormStartPosition.CenterScreen;
-            this.Name = "frmUpdateSupplierTDs";
-            this.Text = "Supplier Terms and Discounts";
-            this.Load += new EventHandler(this.frmUpdateSupplierTDs_Load);
+            this.txtPaymentTerms = Place("Payment Terms (days)", new TextEdit(), 1);
+            this.txtSettlementTerms = Place("Settlement (days)", new TextEdit(), 2);
+            this.txtTradeDiscount = Place("Trade Discount %", new TextEdit(), 3);
+            this.txtCODDiscount = Place("COD Discount %", new TextEdit(), 4);
+            AddButtons("Update", this.btnUpdate_Click, 155, new Size(390, 195), "frmUpdateSupplierTDs", "Supplier Terms and Discounts", this.frmUpdateSupplierTDs_Load);
         }
     }
 }

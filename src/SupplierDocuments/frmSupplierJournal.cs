@@ -16,7 +16,7 @@ using MelvinixDataLib;
 
 namespace MiraLin.SupplierDocuments
 {
-    public class frmSupplierJournal : XtraForm
+    public class frmSupplierJournal : frmFieldsDialog
     {
         public string SupplierNumber = "";
         public bool IsInternational = false;
@@ -36,10 +36,9 @@ namespace MiraLin.SupplierDocuments
         private TextEdit txtAmount;
         private TextEdit txtInclusive;
         private SimpleButton btnPost;
-        private SimpleButton btnClose;
         private double VATRate = 0;
 
-        public frmSupplierJournal()
+        public frmSupplierJournal() : base(130, 250)
         {
             InitializeComponent();
         }
@@ -104,8 +103,7 @@ namespace MiraLin.SupplierDocuments
 
         private double Amount()
         {
-            double d;
-            return double.TryParse(txtAmount.Text, out d) ? d : 0;
+            return Amount(txtAmount);
         }
 
         private void ShowInclusive()
@@ -137,17 +135,6 @@ namespace MiraLin.SupplierDocuments
             }
         }
 
-        private static void Place(Control Parent, string Caption, Control Editor, int Row)
-        {
-            LabelControl l = new LabelControl();
-            l.Text = Caption;
-            l.Location = new Point(10, 12 + Row * 28);
-            Parent.Controls.Add(l);
-            Editor.Location = new Point(130, 10 + Row * 28);
-            Editor.Width = 250;
-            Parent.Controls.Add(Editor);
-        }
-
         private void InitializeComponent()
         {
             this.txtSupplier = new TextEdit();
@@ -163,28 +150,14 @@ namespace MiraLin.SupplierDocuments
             this.txtAmount.EditValueChanged += (s, e) => ShowInclusive();
             this.txtInclusive = new TextEdit();
             this.txtInclusive.Properties.ReadOnly = true;
-            Place(this, "Supplier", this.txtSupplier, 0);
-            Place(this, "Journal", this.cmbKind, 1);
-            Place(this, "Date", this.deDate, 2);
-            Place(this, "Reference", this.txtReference, 3);
-            Place(this, "Reason", this.txtReason, 4);
-            Place(this, "Amount", this.txtAmount, 5);
-            Place(this, "Ledger Amount", this.txtInclusive, 6);
-            this.btnPost = new SimpleButton();
-            this.btnPost.Text = "Post";
-            this.btnPost.Location = new Point(130, 210);
-            this.btnPost.Click += new EventHandler(this.btnPost_Click);
-            this.btnClose = new SimpleButton();
-            this.btnClose.Text = "Close";
-            this.btnClose.Location = new Point(230, 210);
-            this.btnClose.Click += (s, e) => this.Close();
-            this.Controls.Add(this.btnPost);
-            this.Controls.Add(this.btnClose);
-            this.ClientSize = new Size(410, 250);
-            this.StartPosition = FormStartPosition.CenterScreen;
-            this.Name = "frmSupplierJournal";
-            this.Text = "Supplier Journal";
-            this.Load += new EventHandler(this.frmSupplierJournal_Load);
+            Place("Supplier", this.txtSupplier, 0);
+            Place("Journal", this.cmbKind, 1);
+            Place("Date", this.deDate, 2);
+            Place("Reference", this.txtReference, 3);
+            Place("Reason", this.txtReason, 4);
+            Place("Amount", this.txtAmount, 5);
+            Place("Ledger Amount", this.txtInclusive, 6);
+            this.btnPost = AddButtons("Post", this.btnPost_Click, 210, new Size(410, 250), "frmSupplierJournal", "Supplier Journal", this.frmSupplierJournal_Load);
         }
     }
 }
