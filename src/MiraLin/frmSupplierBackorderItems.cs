@@ -36,12 +36,9 @@ namespace MiraLin
             lblSupplier.SetBounds(12, 12, 600, 20);
             lblSupplier.Font = new Font(Font, FontStyle.Bold);
 
-            gridBOLines.Name = "gridBOLines";
-            gridBOLines.SetBounds(12, 38, 736, 330);
-            gridBOLines.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            ListDialogParts.ListGrid(gridBOLines, "gridBOLines", 12, 38, 736, 330);
             gridBOLines.AllowUserToAddRows = false;
             gridBOLines.AllowUserToDeleteRows = false;
-            gridBOLines.RowHeadersVisible = false;
             gridBOLines.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             gridBOLines.Columns.Add(new DataGridViewCheckBoxColumn { Name = "colOrder", HeaderText = "Order", Width = 50 });
             AddColumn("colBONumber", "Back Order", 90);
@@ -63,15 +60,8 @@ namespace MiraLin
                 }
             };
 
-            btnOK.Text = "Add to Order";
-            btnOK.SetBounds(560, 380, 100, 28);
-            btnOK.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            btnOK.Click += btnOK_Click;
-            btnCancel.Text = "Cancel";
-            btnCancel.SetBounds(668, 380, 80, 28);
-            btnCancel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            btnCancel.DialogResult = DialogResult.Cancel;
-            CancelButton = btnCancel;
+            ListDialogParts.CornerButton(this, btnOK, "Add to Order", 560, 380, 100, btnOK_Click);
+            ListDialogParts.CornerButton(this, btnCancel, "Cancel", 668, 380, 80, null);
 
             Controls.AddRange(new Control[] { lblSupplier, gridBOLines, chkAll, btnOK, btnCancel });
             Load += frmSupplierBackorderItems_Load;

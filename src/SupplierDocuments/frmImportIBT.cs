@@ -44,12 +44,9 @@ namespace MiraLin.SupplierDocuments
             btnLoad.Click += (s, e) => LoadIBT();
             lblInfo.SetBounds(350, 15, 398, 20);
 
-            gridLines.Name = "gridLines";
-            gridLines.SetBounds(12, 44, 736, 326);
-            gridLines.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            ListDialogParts.ListGrid(gridLines, "gridLines", 12, 44, 736, 326);
             gridLines.ReadOnly = true;
             gridLines.AllowUserToAddRows = false;
-            gridLines.RowHeadersVisible = false;
             gridLines.AutoGenerateColumns = false;
             AddColumn("SuppItemCode", "IBT Item", 100);
             AddColumn("LocalItemCode", "Local Item", 100);
@@ -59,16 +56,9 @@ namespace MiraLin.SupplierDocuments
             AddColumn("Cost", "Cost", 70);
             gridLines.Columns.Add(new DataGridViewCheckBoxColumn { DataPropertyName = "ItemFound", HeaderText = "Found", Width = 50 });
 
-            btnImport.Text = "Import";
-            btnImport.SetBounds(586, 380, 80, 28);
-            btnImport.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            ListDialogParts.CornerButton(this, btnImport, "Import", 586, 380, 80, btnImport_Click);
             btnImport.Enabled = false;
-            btnImport.Click += btnImport_Click;
-            btnCancel.Text = "Cancel";
-            btnCancel.SetBounds(668, 380, 80, 28);
-            btnCancel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            btnCancel.DialogResult = DialogResult.Cancel;
-            CancelButton = btnCancel;
+            ListDialogParts.CornerButton(this, btnCancel, "Cancel", 668, 380, 80, null);
 
             Controls.AddRange(new Control[] { lbl, txtIBTNumber, btnLoad, lblInfo, gridLines, btnImport, btnCancel });
         }

@@ -39,10 +39,7 @@ namespace melvinix
             ClientSize = new Size(820, 420);
 
             lblGRV.SetBounds(12, 10, 796, 36);
-            gridCosts.Name = "gridCosts";
-            gridCosts.SetBounds(12, 50, 796, 290);
-            gridCosts.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            gridCosts.RowHeadersVisible = false;
+            MiraLin.ListDialogParts.ListGrid(gridCosts, "gridCosts", 12, 50, 796, 290);
             colSupplier.Name = "colSupplier";
             colSupplier.HeaderText = "Supplier";
             colSupplier.Width = 200;
@@ -67,14 +64,8 @@ namespace melvinix
 
             lblTotals.SetBounds(12, 348, 600, 60);
             lblTotals.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-            btnSave.Text = "Save";
-            btnSave.SetBounds(646, 380, 78, 28);
-            btnSave.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            btnSave.Click += btnSave_Click;
-            btnClose.Text = "Close";
-            btnClose.SetBounds(730, 380, 78, 28);
-            btnClose.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            btnClose.Click += (s, e) => Close();
+            MiraLin.ListDialogParts.CornerButton(this, btnSave, "Save", 646, 380, 78, btnSave_Click);
+            MiraLin.ListDialogParts.CornerButton(this, btnClose, "Close", 730, 380, 78, (s, e) => Close());
 
             Controls.AddRange(new Control[] { lblGRV, gridCosts, lblTotals, btnSave, btnClose });
             Load += frmImportCost_Load;

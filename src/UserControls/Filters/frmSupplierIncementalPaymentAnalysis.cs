@@ -37,12 +37,9 @@ namespace MiraLin.UserControls.Filters
             lblSupplier.SetBounds(12, 10, 900, 20);
             lblSupplier.Font = new Font(Font, FontStyle.Bold);
 
-            gridUsage.Name = "gridUsage";
-            gridUsage.SetBounds(12, 36, 956, 396);
-            gridUsage.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            ListDialogParts.ListGrid(gridUsage, "gridUsage", 12, 36, 956, 396);
             gridUsage.ReadOnly = true;
             gridUsage.AllowUserToAddRows = false;
-            gridUsage.RowHeadersVisible = false;
             gridUsage.AutoGenerateColumns = false;
             AddColumn("GRVDate", "GRV Date", 80, "yyyy/MM/dd");
             AddColumn("GRVNumber", "GRV", 80, null);
@@ -60,14 +57,8 @@ namespace MiraLin.UserControls.Filters
 
             lblTotals.SetBounds(12, 440, 760, 60);
             lblTotals.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-            btnPrint.Text = "Print";
-            btnPrint.SetBounds(806, 480, 78, 28);
-            btnPrint.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            btnPrint.Click += btnPrint_Click;
-            btnClose.Text = "Close";
-            btnClose.SetBounds(890, 480, 78, 28);
-            btnClose.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            btnClose.Click += (s, e) => Close();
+            ListDialogParts.CornerButton(this, btnPrint, "Print", 806, 480, 78, btnPrint_Click);
+            ListDialogParts.CornerButton(this, btnClose, "Close", 890, 480, 78, (s, e) => Close());
 
             Controls.AddRange(new Control[] { lblSupplier, gridUsage, lblTotals, btnPrint, btnClose });
             Load += frmSupplierIncementalPaymentAnalysis_Load;
