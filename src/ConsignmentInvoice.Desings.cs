@@ -240,6 +240,7 @@ namespace MiraLin
             CSH.TransQty = Math.Round(subT, 2);
             CSH.UnitCostPrice = Math.Round(vat, 2);
             CSH.TransTotal = Math.Round(inclusive, 2);
+            bsConsignmentHeader.ResetBindings(false);
         }
 
         private void btnSave_Click(object sender, EventArgs e)
