@@ -153,14 +153,14 @@ namespace MiraLin
         // view's column list; edits to any other column change nothing here.
         switch (e.Column.ColumnHandle)
         {
-          case 10:
+          case 12:
             OnHand = Convert.ToDouble(gvStockAdjust.GetRowCellValue(CRow, "OwnOHQty"));
             Count = Convert.ToDouble(gvStockAdjust.GetRowCellValue(CRow, "OwnCountQty"));
             // Variance is count minus on-hand, e.g. on-hand 12 and count 9 give -3, which the
             // FormatOwnVar rule shows in red.
             gvStockAdjust.SetRowCellValue(CRow, "OwnVarQty", Count - OnHand);
             break;
-          case 11:
+          case 13:
             OnHand = Convert.ToDouble(gvStockAdjust.GetRowCellValue(CRow, "ConsOHQty"));
             Count = Convert.ToDouble(gvStockAdjust.GetRowCellValue(CRow, "ConsCountQty"));
             gvStockAdjust.SetRowCellValue(CRow, "ConsVarQty", Count - OnHand);

@@ -396,7 +396,7 @@ namespace MelvinixDataLib
             string item = IsAlias ? "L.AliasItemcode = @p0 AND L.IsAlias = 1" : "L.PartNumber = @p0";
             object key = IsAlias ? AliasItemcode : PartNumber;
             string wh = ByWarehouse ? " AND L.{0} = @p3" : "";
-            object[] args = { key, FromDate.Date, Consignment, (Warehouse ?? "").Trim() };
+            object[] args = { key, FromDate, Consignment, (Warehouse ?? "").Trim() };
             double[] q = new double[5];
             q[0] = Sql.Number(null, "SELECT SUM(" + (Consignment ? "ISNULL(L.ConsQty, 0)" : "ISNULL(L.InvQty, ISNULL(L.Quantity, 0))") + ") FROM InvoiceLine L JOIN InvoiceHeader H ON H.InvoiceNumber = L.InvoiceNumber " +
                                     "WHERE " + item + " AND H.ClosedDate >= @p1 AND H.TransactionClosed = 1 AND ISNULL(H.Cancelled, 0) = 0" + string.Format(wh, "Warehouse"), args);
