@@ -20,6 +20,7 @@ namespace MiraLin {
         #region Constructor
         public frmStockAnalysis() {
             InitializeComponent();
+            btnPrint.Click += (s, e) => gridControl1.ShowPrintPreview();
         }
         #endregion
 
