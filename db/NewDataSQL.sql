@@ -2312,6 +2312,8 @@ VALUES ('CASH', 'CASH', 'Cash Sale', '', '', 0, 1, 0, 0, 0, 0, 0, 0, 1);
 INSERT INTO [dbo].[TaxType] (TType, Description, Percentage) VALUES ('S', 'Standard rate', 15);
 INSERT INTO [dbo].[TaxType] (TType, Description, Percentage) VALUES ('Z', 'Zero rated', 0);
 INSERT INTO [dbo].[TaxType] (TType, Description, Percentage) VALUES ('E', 'Exempt', 0);
+INSERT INTO [dbo].[TaxType] (TType, Description, Percentage) VALUES ('VAT', 'Standard rate (new items)', 15);
+INSERT INTO [dbo].[FAConfig] (FirearmsInventoryGroup) VALUES ('FIREARMS');
 -- The default warehouse of the branch.
 INSERT INTO [dbo].[WareHouse] (AccountNumber, Alert, WarehouseShortName) VALUES ('MAIN', 0, 'MAIN');
 -- Document number series that NumberPool draws from.

@@ -580,63 +580,6 @@ namespace MiraLin
             }
         }
         
-        private void btnAddWarehouse_Click(object sender, EventArgs e)
-        {
-            var result = XtraMessageBox.Show("Continue to add a new Warehouse?", "Confirmation", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-            if (result == DialogResult.Yes)
-            {
-                var frm = new frmSelectWareHouse();
-                frm.ShowDialog();
-                if (frm.DialogResult == DialogResult.OK)
-                {
-                    if (InventoryDL.IsItemInInvWH(_Partnumber, frm.SelectedWarehouse))
-                    {
-                        XtraMessageBox.Show("The Item is already in the " + frm.SelectedWarehouse.ToUpper() + " Warehouse. Please select another Warehouse", "Warehouse Add", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    }
-                    else
-                    {
-                        // A new warehouse row starts with quantity 0.
-                        InventoryDL.InventoryWHInsert(_Partnumber, frm.SelectedWarehouse, 0);
-                        //Add Aliases
-                        if (InventoryDLLINQ.IsAliasesEnabled() && CurrentItem.LotSize == true)
-                        {
-                            Inventories.AddAliasesToWarehouse(_Partnumber, frm.SelectedWarehouse);
-                            LoadAliases();
-                        }
-
-                        // For serial items, the transfer dialog decides how many serials move. The
-                        // quantity it leaves in PubClass.SerialItemTransferQty becomes the new
-                        // warehouse's on hand. The item totals are then rebuilt from the warehouse
-                        // rows.
-                        if (InventoryDL.IsSerialInvItem(_Partnumber))
-                        {
-                            var whstransfer = new frmWarehouseSerialTransfer();
-                            whstransfer.ItemCode = _Partnumber;
-                            whstransfer.Warehouse = frm.SelectedWarehouse;
-                            whstransfer.Description = txtDescription.Text.Trim();
-                            whstransfer.StartPosition = FormStartPosition.CenterScreen;
-                            whstransfer.FormBorderStyle = FormBorderStyle.FixedDialog;
-                            whstransfer.BringToFront();
-                            whstransfer.TopMost = false;
-                            whstransfer.ShowDialog();
-                            double SerialTransferQty = ferox.PubClass.SerialItemTransferQty;
-
-                            InventoryDL.UpdateInventoryWarehouseQtyOHNewQty(_Partnumber, SerialTransferQty, frm.SelectedWarehouse);
-                            InventoryDL.UpdateInventoryQtyFromWarehouse(_Partnumber, "Inventory Detail");
-                            InventoryDL.UpdateInventoryOOQtyFromWarehouse(_Partnumber);
-                        }
-
-                        Loging.Log(DateTime.Now, ferox.PubClass.PUserName,
-                            FeroxDataLib.AuditTrail.FunctionType.Inventory, FeroxDataLib.AuditTrail.ActionType.WarehouseAdded,
-                                _Partnumber, FeroxDataLib.AuditTrail.ObjectType.Inventory, _Partnumber, "", frm.SelectedWarehouse, "Inventory Detail");
-
-                        LoadWarehouses();
-                    }
-
-                }
-            }
-        }
-
         private void btnMinimumSelling_Click(object sender, EventArgs e)
         {
             //Fill Pricing 3 textboxes

@@ -164,6 +164,7 @@ namespace MiraLin
         private SimpleButton btnTask;
         private SimpleButton btnHelp;
         private SimpleButton btnUpdateAVGCost;
+        private SimpleButton btnAddWarehouse;
         private SimpleButton btnUpdateLRC;
         private SimpleButton btnUpdateRetailPrice;
         private SimpleButton btnUpdateMargin;
@@ -564,6 +565,8 @@ namespace MiraLin
             this.gvInvWarehouses.RowCellClick += new RowCellClickEventHandler(this.gvInvWarehouses_RowCellClick);
             this.gvInvWarehouses.RowClick += new RowClickEventHandler(this.gvInvWarehouses_RowClick);
             this.tabWarehouse.Controls.Add(this.gcInvWarehouses);
+            this.btnAddWarehouse = NewButton("btnAddWarehouse", "Add Warehouse", this.btnAddWarehouse_Click);
+            this.tabWarehouse.Controls.Add(NewBar(DockStyle.Bottom, this.btnAddWarehouse));
 
             // aliases, colours and sizes
             this.gvAliases = new GridView();

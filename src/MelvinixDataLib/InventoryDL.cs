@@ -218,7 +218,7 @@ namespace MelvinixDataLib
         public static void InventoryWHInsert(string PartNumber, string Warehouse, double Qty, SqlConnection conn = null)
         {
             if (Sql.Number(conn, "SELECT COUNT(*) FROM InventoryWarehouse WHERE PartNumber = @p0 AND WareHouse = @p1", PartNumber.Trim(), Warehouse.Trim()) == 0)
-                Sql.Exec(conn, "INSERT INTO InventoryWarehouse (PartNumber, WareHouse, OnHandQty, ConsOHQty, OnOrderQty) VALUES (@p0, @p1, @p2, 0, 0)", PartNumber.Trim(), Warehouse.Trim(), Qty);
+                Sql.Exec(conn, "INSERT INTO InventoryWarehouse (PartNumber, WareHouse, OnHandQty, ConsOHQty, OnOrderQty, Active, Deleted) VALUES (@p0, @p1, @p2, 0, 0, 1, 0)", PartNumber.Trim(), Warehouse.Trim(), Qty);
         }
 
         /// <summary>Whether the item is a bill of materials (an assembly of other items).</summary>
