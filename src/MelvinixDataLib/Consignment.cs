@@ -32,7 +32,18 @@ namespace MelvinixDataLib
             public double SuggestedRetail { get; set; }
         }
 
-        static string Name(DocType Type) { return Type == DocType.NEW_CONSINV ? "CONSINV" : Type.ToString(); }
+        /// <summary>The DocType text the screens read back: INVOICE, CREDIT, PAYMENT, and CONSINV for the supplier's usage invoices.</summary>
+        static string Name(DocType Type)
+        {
+            switch (Type)
+            {
+                case DocType.NEW_CONSINV: case DocType.SuppInvoice: return "CONSINV";
+                case DocType.DocInvoice: case DocType.Invoice: return "INVOICE";
+                case DocType.Credit: return "CREDIT";
+                case DocType.Payment: return "PAYMENT";
+                default: return Type.ToString();
+            }
+        }
 
         /// <summary>
         /// One ledger line: a document's quantity of the item at a price, its total and its cost, for
@@ -64,7 +75,7 @@ namespace MelvinixDataLib
         /// <summary>Consignment quantity of the item still held for the supplier: received less returned and sold.</summary>
         public static double GetSupplierItemConsQty(string PartNumber, string SupplierNumber)
         {
-            return Sql.Number(null, "SELECT SUM(CASE WHEN DocType IN ('GRV', 'GoodsIn', 'GIN') THEN TransQty WHEN DocType IN ('DocInvoice', 'Invoice', 'CCV') THEN -ABS(TransQty) ELSE 0 END) " +
+            return Sql.Number(null, "SELECT SUM(CASE WHEN DocType IN ('GRV', 'GoodsIn', 'GIN') THEN TransQty WHEN DocType IN ('INVOICE', 'CCV') THEN -ABS(TransQty) ELSE 0 END) " +
                                     "FROM Consignments WHERE PartNumber = @p0 AND SupplierNumber = @p1", PartNumber.Trim(), SupplierNumber.Trim());
         }
 
@@ -91,7 +102,7 @@ namespace MelvinixDataLib
         /// <summary>What of the supplier's consignment stock was sold and not yet invoiced by the supplier, per item.</summary>
         public static List<ConsignmentReport> GetConsignmentUsageInfoNew(string SupplierNumber, DocType Type, bool Paid)
         {
-            return Usage("C.SupplierNumber = @p0 AND C.DocType = 'DocInvoice' AND ISNULL(C.ConsInvNo, '') = '' AND C.Paid = @p1", SupplierNumber.Trim(), Paid);
+            return Usage("C.SupplierNumber = @p0 AND C.DocType = 'INVOICE' AND ISNULL(C.ConsInvNo, '') = '' AND C.Paid = @p1", SupplierNumber.Trim(), Paid);
         }
 
         /// <summary>The supplier's consignment usage invoice (its CONSINV header line).</summary>
@@ -104,13 +115,13 @@ namespace MelvinixDataLib
         /// <summary>The usage (per item) a consignment usage invoice covers.</summary>
         public static List<ConsignmentReport> GetConsignmentUsageInfoLinesNew(string ConsInvNumber)
         {
-            return Usage("C.ConsInvNo = @p0 AND C.DocType = 'DocInvoice'", ConsInvNumber.Trim(), false);
+            return Usage("C.ConsInvNo = @p0 AND C.DocType = 'INVOICE'", ConsInvNumber.Trim(), false);
         }
 
         /// <summary>The supplier's open usage is now on usage invoice ConsInvNumber.</summary>
         public static void UpdateUsageInvPaid(string SupplierNumber, string ConsInvNumber)
         {
-            Sql.Exec(null, "UPDATE Consignments SET ConsInvNo = @p1, ConsInvDate = @p2 WHERE SupplierNumber = @p0 AND DocType = 'DocInvoice' AND ISNULL(ConsInvNo, '') = ''",
+            Sql.Exec(null, "UPDATE Consignments SET ConsInvNo = @p1, ConsInvDate = @p2 WHERE SupplierNumber = @p0 AND DocType = 'INVOICE' AND ISNULL(ConsInvNo, '') = ''",
                      SupplierNumber.Trim(), ConsInvNumber.Trim(), DateTime.Now);
         }
 
