@@ -88,6 +88,7 @@ namespace MiraLin
                 Saved = false;
                 LoadScanLine();
                 NewConsInv();
+                bsInvoiceHeaderCon.ResetBindings(false);
             }
             else
             {
