@@ -89,6 +89,7 @@ namespace MiraLin
                 LoadScanLine();
                 NewConsInv();
                 bsInvoiceHeaderCon.ResetBindings(false);
+                bsInvoiceLineCons.DataSource = IVH.InvoiceLineCons;
             }
             else
             {

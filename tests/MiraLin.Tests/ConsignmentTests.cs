@@ -42,6 +42,59 @@ namespace MiraLin.Tests
             return (T)Parent.Controls.Find(Name, true).Single();
         }
 
+        static Timer CloseDialogs(List<string> Boxes)
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                    if (open.Modal)
+                    {
+                        // A question is answered Yes; any other box is closed. Its caption and buttons are kept.
+                        Boxes.Add(open.Text + ":" + string.Join(" ", open.Controls.OfType<Button>().Select(b => b.Text)));
+                        Button yes = open.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
+                        if (yes != null)
+                            yes.PerformClick();
+                        else
+                            open.Close();
+                    }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        static void WaitFor(Func<bool> Done)
+        {
+            DateTime until = DateTime.Now.AddSeconds(20);
+            while (!Done() && DateTime.Now < until)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+
+        static void Click(Control Form, string Button)
+        {
+            Find<DevExpress.XtraEditors.SimpleButton>(Form, Button).PerformClick();
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void ACustomerUsageInvoiceIsNumberedForTheCustomerAndSaved()
+        {
+            using (var frm = new frmCaptureConsUsage { sCustomerNumber = "CASH", IsNewCons = true })
+            {
+                frm.Show();
+                Application.DoEvents();
+                Assert.Equal(frm.ConsInvoiceNumber, Find<DevExpress.XtraEditors.TextEdit>(frm, "txtInvoiceNumber").Text);
+                var boxes = new List<string>();
+                using (CloseDialogs(boxes))
+                    Click(frm, "btnSave");
+                using (MelvinixDataContext db = new MelvinixDataContext())
+                    Assert.Equal("CASH", db.InvoiceHeaderCons.Single(x => x.ConsInvoiceNumber == frm.ConsInvoiceNumber).CustomerNumber.Trim());
+            }
+        }
+
         [Fact]
         public void ASupplierUsageInvoiceBillsWhatWasSoldAndBooksThePayable()
         {
@@ -52,6 +105,91 @@ namespace MiraLin.Tests
                 Application.DoEvents();
                 Assert.Equal(frm.ConsNum, Find<DevExpress.XtraEditors.TextEdit>(frm, "txtConsNumber").Text);
                 Assert.Equal(120.0, Convert.ToDouble(Find<DevExpress.XtraEditors.TextEdit>(frm, "txtSubTotal").EditValue));
+                var suppInv = Find<DevExpress.XtraEditors.TextEdit>(frm, "txtSuppInvNo");
+                suppInv.EditValue = "SUP-" + item;
+                suppInv.DataBindings[0].WriteValue();
+                var boxes = new List<string>();
+                using (CloseDialogs(boxes))
+                    Click(frm, "btnSave");
+                using (MelvinixDataContext db = new MelvinixDataContext())
+                {
+                    Assert.Equal("SUP-" + item, db.ConsignmentTables.Single(x => x.DocumentNo == frm.ConsNum && x.DocType == "CONSINV").ConsInvNo);
+                    Assert.Equal(frm.ConsNum, db.ConsignmentTables.Single(x => x.DocumentNo == "I" + item).ConsInvNo);
+                    Assert.Equal(Convert.ToDecimal(Find<DevExpress.XtraEditors.TextEdit>(frm, "txtInclusive").EditValue), db.AccountsPayables.Single(x => x.SupplierNumber == supp).Balance);
+                }
+                // Nothing is left to bill: a second invoice has no lines.
+                Assert.Empty(Consignment.GetConsignmentUsageInfoNew(supp, Consignment.DocType.NEW_CONSINV, false));
+            }
+        }
+
+        [Fact]
+        public void AConsignmentCountGivesItsVarianceAndNeedsTheRightToAdjust()
+        {
+            ConsignmentStock(out string supp, out string item, 10, 3);
+            bool right = melvinix.PubClass.ConsignmentStockAdjust;
+            try
+            {
+                using (var frm = new frmConsignmentStockAdjustment { SupplierNumber = supp })
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Click(frm, "btnGetStock");
+                    var view = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(frm, "gcAdjustStock").MainView;
+                    WaitFor(() => view.RowCount > 0);
+                    Assert.Equal(7.0, view.GetRowCellValue(0, "ConsOHQty"));
+                    Assert.Equal(0.0, view.GetRowCellValue(0, "AfterCons"));
+                    view.SetRowCellValue(0, "ConsCountQty", 6.0);
+                    Assert.Equal(-1.0, view.GetRowCellValue(0, "ConsVarQty"));
+
+                    var boxes = new List<string>();
+                    melvinix.PubClass.ConsignmentStockAdjust = false;
+                    using (CloseDialogs(boxes))
+                        Click(frm, "btnAdjustSelectedStock");
+                    Assert.Contains(boxes, b => b == "Access Rights:OK");
+                    melvinix.PubClass.ConsignmentStockAdjust = true;
+                    using (CloseDialogs(boxes))
+                    {
+                        Click(frm, "btnAdjustSelectedStock");
+                        WaitFor(() => !Find<DevExpress.XtraEditors.SimpleButton>(frm, "btnAdjustSelectedStock").Visible);
+                    }
+                }
+                using (MelvinixDataContext db = new MelvinixDataContext())
+                    Assert.Equal(6.0, db.Inventories.Single(x => x.PartNumber == item).ConsOHQty);
+            }
+            finally
+            {
+                melvinix.PubClass.ConsignmentStockAdjust = right;
+            }
+        }
+
+        [Fact]
+        public void TheAnalysisTotalsWhatCameInAndWasSold()
+        {
+            ConsignmentStock(out string supp, out string item, 10, 3);
+            using (var frm = new frmAnalizeConsignment { SupplierNumber = supp })
+            {
+                frm.Show();
+                var invoiced = Find<DevExpress.XtraEditors.TextEdit>(frm, "txtConsTotalInvoiced");
+                WaitFor(() => invoiced.Text == 120.ToString("N2"));
+                Assert.Equal(120.ToString("N2"), invoiced.Text);
+                Assert.Equal(400.ToString("N2"), Find<DevExpress.XtraEditors.TextEdit>(frm, "txtConsTotalReceived").Text);
+                Assert.Equal(280.ToString("N2"), Find<DevExpress.XtraEditors.TextEdit>(frm, "txtConsCurrentValue").Text);
+            }
+        }
+
+        [Fact]
+        public void StockToConsignmentIsNotFinalisedWithoutTheSuppliersCreditNoteNumber()
+        {
+            using (var frm = new frmStockToConsignment { IsNewCCV = true })
+            {
+                frm.Show();
+                Application.DoEvents();
+                var boxes = new List<string>();
+                using (CloseDialogs(boxes))
+                    typeof(frmStockToConsignment).GetMethod("btnUpdate_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(frm, new object[] { frm, EventArgs.Empty });
+                Assert.Contains(boxes, b => b == "Finalise:OK");
+                using (MelvinixDataContext db = new MelvinixDataContext())
+                    Assert.False(db.CCVHeaders.Any(x => x.CCVNumber == frm.CCVNum));
             }
         }
     }
