@@ -88,6 +88,8 @@ namespace MiraLin
                 Saved = false;
                 LoadScanLine();
                 NewConsInv();
+                bsInvoiceHeaderCon.ResetBindings(false);
+                bsInvoiceLineCons.DataSource = IVH.InvoiceLineCons;
             }
             else
             {
