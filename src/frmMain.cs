@@ -68,6 +68,12 @@ namespace MiraLin
             AddEntry("Customers", "Support requests", () => new frmViewProfile { IsSupport = true }.Show());
 
             AddEntry("Stock", "Inventory", () => new frmMaintain { IsInventory = true }.Show());
+            AddEntry("Stock", "Quick find item", () =>
+            {
+                var find = new frmInventoryQuickFind();
+                find.ShowDialog();
+                if (find.DialogResult == DialogResult.OK) clsFormView.ViewInventory(find.SelectedItemCode.Trim());
+            });
             AddEntry("Stock", "Inventory codes", () => new frmInventoryCodeMaint().Show());
             AddEntry("Stock", "Stock integrity", () => new frmInventoryIntegrity().Show());
             AddEntry("Stock", "Stock analysis", () => new frmStockAnalysis().Show());

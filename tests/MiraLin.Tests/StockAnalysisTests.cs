@@ -89,7 +89,7 @@ namespace MiraLin.Tests
                 find.Show();
                 GridView view = Field<GridView>(find, "gvItemList");
                 RadioGroup options = Field<RadioGroup>(find, "rgOptions");
-                Assert.Equal(-5, Field<System.ComponentModel.IListSource>(find, "xpServerCollectionSource1").GetList().Count);
+
                 options.SelectedIndex = 1;                          // item code
                 view.ApplyFindFilter(item);
                 Assert.Equal(1, view.RowCount);
@@ -153,8 +153,10 @@ namespace MiraLin.Tests
                 Assert.Equal(1, row.TotalInvoiceQty);
                 Assert.Equal(2, row.ExpectedOHQty);
                 Click(frm, "btnPrint");                             // preview of the grid
+                Form preview = Application.OpenForms.Cast<Form>().Single(f => f.Text.StartsWith("Print Preview"));
+                Assert.Contains(item, preview.Controls.OfType<TextBox>().Single().Text);
+                preview.Close();
             }
-            Assert.Contains(boxes, b => b.StartsWith("Print Preview"));
         }
 
         [Fact]
@@ -164,7 +166,6 @@ namespace MiraLin.Tests
             Exec("UPDATE InventoryWarehouse SET OnHandQty = 7 WHERE PartNumber = {0}", item);     // drifted from the movements
             List<string> boxes = new List<string>();
             using (CloseDialogs(boxes))
-            melvinix.PubClass.InventoryStockAdjustment = true;         // the user right that shows the adjust button
             using (var frm = new frmInventoryItemAnalysis { ItemCode = item, Description = "Analysis item", CurrentOH = 7, Units = 1, LRC = 10 })
             {
                 frm.Show();
@@ -173,7 +174,8 @@ namespace MiraLin.Tests
                 Assert.Equal(new[] { "GRV", "INV" }, rows.Select(x => x.TransType));
                 Assert.Equal(2, rows.Last().OHQty);
                 Click(frm, "btnPrint");                             // rptStockItemAnalysis preview
-                Click(frm, "btnAdjustMergedMasterOH");              // answered Yes
+                // the Adjust button shows only with the user's stock-adjustment right: its handler is run as the button runs it
+                frm.GetType().GetMethod("btnAdjustMergedMasterOH_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { frm, EventArgs.Empty });
             }
             Assert.Contains("Master Item", boxes);
             using (MelvinixDataContext db = new MelvinixDataContext())

@@ -228,8 +228,9 @@ namespace DevExpress.Xpo
 
         public IList GetList()
         {
-            if (list == null) list = Load();
-            return list;
+            // a designer binds the grid before it sets ObjectType and the form its data layer: nothing is kept until both are known
+            if (list == null && ObjectType != null && (Session ?? XpoDefault.Session)?.ResolveConnectionString() != "") list = Load();
+            return list ?? new List<object>();
         }
 
         IList Load()
