@@ -89,7 +89,6 @@ namespace MiraLin.Tests
                 find.Show();
                 GridView view = Field<GridView>(find, "gvItemList");
                 RadioGroup options = Field<RadioGroup>(find, "rgOptions");
-
                 options.SelectedIndex = 1;                          // item code
                 view.ApplyFindFilter(item);
                 Assert.Equal(1, view.RowCount);
