@@ -104,6 +104,9 @@ namespace MiraLin
             {
                 CreateBarcodes.GenerateAliasBarcode(IA.Itemcode, IA.Colour, IA.Size);
             }
+            // Each new alias gets its row in every warehouse the item is in, so its quantities can be adjusted.
+            foreach (string WH in db.InventoryWarehouses.Where(x => x.PartNumber == ItemCode).Select(x => x.WareHouse).ToList())
+                Inventories.AddAliasesToWarehouse(ItemCode, WH);
             Inventories.UpdateInventoryIsAlias(ItemCode, 1);
             LoadAliases();
         }
