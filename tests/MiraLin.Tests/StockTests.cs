@@ -150,7 +150,6 @@ namespace MiraLin.Tests
                 Assert.True(db.ExecuteQuery<bool>("SELECT LotSize FROM Inventory WHERE PartNumber = {0}", item).Single());
             }
 
-            InventoryAliasDL.EnsureAliasWarehouse(alias, "WH1");
             boxes.Clear();
             using (CloseDialogs(boxes))
             using (var qty = new frmEditAliasQty { ItemCode = item, AliasItemCode = alias })
@@ -168,24 +167,78 @@ namespace MiraLin.Tests
                 Assert.Equal(5, db.ExecuteQuery<double>("SELECT OnHandQty FROM Inventory WHERE PartNumber = {0}", item).Single());
             }
         }
-            /// <summary>
-        /// Answers Yes on every modal window that has a Yes button (else closes it) and keeps their captions.
+        /// <summary>
+        /// Answers Yes on every modal window that has a Yes button (else closes it) and keeps their captions and texts.
         /// </summary>
-        static Timer AnswerYes(List<string> Boxes)
+        static Timer AnswerYes(List<string> Boxes) { return Answer(Boxes, f => false); }
+
+        /// <summary>
+        /// As AnswerYes, but first offers each modal window to Act, which returns true when it has answered the window itself.
+        /// </summary>
+        static Timer Answer(List<string> Boxes, Func<Form, bool> Act)
         {
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
                 foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
-                    if (open.Modal)
+                    if (open.Modal && open.Visible)
                     {
-                        Boxes.Add(open.Text + ":" + string.Join(" ", open.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(c.Controls.Cast<Control>())).Select(c => c.Text)));
+                        Boxes.Add(open.Text + ":" + string.Join(" ", Nested(open).Select(c => c.Text)));
+                        if (Act(open)) continue;
                         Button yes = open.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
                         if (yes != null) yes.PerformClick(); else open.Close();
                     }
             };
             timer.Start();
             return timer;
+        }
+
+        static IEnumerable<Control> Nested(Control Parent)
+        {
+            return Parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Nested(c)));
+        }
+
+        /// <summary>Clicks the button of the given text on a window.</summary>
+        static void Press(Form Window, string Text)
+        {
+            Nested(Window).OfType<Button>().First(b => b.Text.Replace("&", "") == Text).PerformClick();
+        }
+
+        /// <summary>A control's own (non-public) field, as its designer part names it.</summary>
+        static T Field<T>(object Owner, string Name)
+        {
+            return (T)Owner.GetType().GetField(Name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance).GetValue(Owner);
+        }
+
+        /// <summary>Brings the tab page holding a button of the item screen to the front and clicks the button.</summary>
+        static void Click(ctrlInventoryDetails Screen, string Button)
+        {
+            var button = Field<DevExpress.XtraEditors.SimpleButton>(Screen, Button);
+            for (Control c = button; c != null; c = c.Parent)
+                if (c is DevExpress.XtraTab.XtraTabPage page) Field<DevExpress.XtraTab.XtraTabControl>(Screen, "tcInventory").SelectedTabPage = page;
+            // OnClick, as PerformClick does, but also for a button on a tab page not yet laid out
+            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(button, new object[] { EventArgs.Empty });
+        }
+
+        static ctrlInventoryDetails ShowItem(Form Host, string Item)
+        {
+            var ctl = new ctrlInventoryDetails { Dock = DockStyle.Fill, Division = "MAIN" };
+            Host.Controls.Add(ctl);
+            Host.Show();
+            if (Item != null) ctl.LoadInvDetail(Item);
+            return ctl;
+        }
+
+        static string Barcode(string Item)
+        {
+            using (MelvinixDataContext db = new MelvinixDataContext())
+                return db.Inventories.Single(x => x.PartNumber == Item).Barcode;
+        }
+
+        static List<AuditTrailTA> Audit(string Item)
+        {
+            using (MelvinixDataContext db = new MelvinixDataContext())
+                return db.AuditTrailTAs.Where(x => x.ObjectID == Item).OrderBy(x => x.ID).ToList();
         }
 
         [Fact]
@@ -198,10 +251,7 @@ namespace MiraLin.Tests
             using (AnswerYes(boxes))
             using (var host = new Form())
             {
-                var ctl = new ctrlInventoryDetails { Dock = DockStyle.Fill, Division = "MAIN" };
-                host.Controls.Add(ctl);
-                host.Show();
-                ctl.LoadInvDetail(item);
+                var ctl = ShowItem(host, item);
                 ctl.AddDuplicateItem();
                 Assert.Equal("", ctl.txtBarcode.Text);               // the copy starts without the barcode
                 ctl.btnSave.PerformClick();                          // same item code: refused
@@ -223,6 +273,186 @@ namespace MiraLin.Tests
                 Assert.Equal("MAIN", wh.WareHouse.Trim());
                 Assert.Equal(0, wh.OnHandQty);
                 Assert.Equal(4, db.InventoryWarehouses.Single(x => x.PartNumber == item).OnHandQty);
+            }
+        }
+
+        [Fact]
+        public void CostAndSellingPriceChangeNeedAnAmountAndACostReasonAndAreAudited()
+        {
+            string item = AddItem();
+            Exec("UPDATE Inventory SET StandardCost = 10 WHERE PartNumber = {0}", item);
+            List<string> boxes = new List<string>();
+            var amounts = new Queue<decimal?>(new decimal?[] { null, 12.5m, 12.5m, 25m });   // null: the amount dialog is cancelled
+            var reasons = new Queue<string>(new[] { "", "Supplier price changed" });            // "": no reason given
+            using (Answer(boxes, f =>
+            {
+                var amount = Nested(f).OfType<ctrlChangeCosting>().FirstOrDefault();
+                if (amount != null)
+                {
+                    decimal? next = amounts.Dequeue();
+                    if (next == null) { Press(f, "Cancel"); return true; }
+                    amount.spnAmount.Value = next.Value;
+                    Press(f, "OK");
+                    return true;
+                }
+                var reason = Nested(f).OfType<ComboBox>().FirstOrDefault(c => c.Name == "cmbReason");
+                if (reason == null) return false;
+                reason.Text = reasons.Dequeue();
+                Press(f, "OK");
+                return true;
+            }))
+            using (var host = new Form())
+            {
+                var ctl = ShowItem(host, item);
+                Click(ctl, "btnUpdateAVGCost");      // cancelled: nothing changes
+                Click(ctl, "btnUpdateAVGCost");      // no reason: refused
+                Assert.True(2 == boxes.Count(b => b.StartsWith("Cost Change:")), string.Join("|", boxes));   // the reason asked, then refused
+                Click(ctl, "btnUpdateAVGCost");
+                Click(ctl, "btnUpdateRetailPrice");
+                Assert.Equal("12.5", Field<Control>(ctl, "txtStandardCost").Text.Replace(",", "."));
+            }
+            using (MelvinixDataContext db = new MelvinixDataContext())
+            {
+                Inventory i = db.Inventories.Single(x => x.PartNumber == item);
+                Assert.Equal(12.5, i.StandardCost);
+                Assert.Equal(25, i.UnitPrice);
+                Assert.Equal(25, i.WebPrice);
+            }
+            List<AuditTrailTA> log = Audit(item);
+            AuditTrailTA cost = Assert.Single(log, x => x.ActionType == "PriceChanged");
+            Assert.Equal("SC-10.00", cost.OldValue);
+            Assert.Equal("Inventory Detail: Supplier price changed", cost.Reason);
+            Assert.Equal("25.00", Assert.Single(log, x => x.ActionType == "SalePriceChanged").NewValue);
+        }
+
+        [Fact]
+        public void AWarehouseIsAddedToAnItemOnceAndStartsActiveWithNoStock()
+        {
+            string item = AddItem(), warehouse = NewCode("W");
+            Exec("INSERT INTO WareHouse (AccountNumber, Alert, WarehouseShortName) VALUES ({0}, 0, {0})", warehouse);
+            Exec("INSERT INTO InventoryWarehouse (PartNumber, WareHouse, OnHandQty, ConsOHQty, OnOrderQty, Active, Deleted) VALUES ({0}, 'MAIN', 4, 0, 0, 1, 0)", item);
+            List<string> boxes = new List<string>();
+            var picks = new Queue<string>(new[] { "MAIN", warehouse });      // MAIN: the item is already there
+            using (Answer(boxes, f =>
+            {
+                if (!(f is frmSelectWareHouse)) return false;
+                Nested(f).OfType<DevExpress.XtraEditors.ListBoxControl>().Single().SelectedItem = picks.Dequeue();
+                Press(f, "OK");
+                return true;
+            }))
+            using (var host = new Form())
+            {
+                var ctl = ShowItem(host, item);
+                Click(ctl, "btnAddWarehouse");
+                Assert.True(boxes.Contains("Warehouse Add:OK"), string.Join("|", boxes));
+                Click(ctl, "btnAddWarehouse");
+            }
+            using (MelvinixDataContext db = new MelvinixDataContext())
+            {
+                Assert.True(db.InventoryWarehouses.Count(x => x.PartNumber == item) == 2, string.Join("|", boxes));
+                InventoryWarehouse added = db.InventoryWarehouses.Single(x => x.PartNumber == item && x.WareHouse == warehouse);
+                Assert.Equal(1, added.Active);
+                Assert.Equal(0, added.OnHandQty);
+                Assert.Equal(2, db.InventoryWarehouses.Count(x => x.PartNumber == item));
+            }
+            Assert.Equal(warehouse, Assert.Single(Audit(item), x => x.ActionType == "WarehouseAdded").NewValue);
+        }
+
+        [Fact]
+        public void AdjustQuantitiesWritesTheAliasWarehouseCountsAndRollsThemUpToTheItem()
+        {
+            string item = AddItem(), alias = item + "-RED-L";
+            Exec("INSERT INTO InventoryWarehouse (PartNumber, WareHouse, OnHandQty, ConsOHQty, OnOrderQty, Active, Deleted) VALUES ({0}, 'MAIN', 0, 0, 0, 1, 0)", item);
+            Exec("INSERT INTO InventoryAlias (Alias, Itemcode, PartNumber, Colour, Size, AliasBarcode) VALUES ({0}, {1}, {1}, 'RED', 'L', {0})", alias, item);
+            Exec("INSERT INTO InventoryAliasWarehouse (Alias, WareHouse, OnHandQty, ConsOnHandQty) VALUES ({0}, 'MAIN', 0, 0)", alias);
+            List<string> boxes = new List<string>();
+            bool confirm = false;
+            using (Answer(boxes, f =>
+            {
+                if (f.Text != "Update" || !Nested(f).Any(c => c.Text == "No")) return false;
+                Press(f, confirm ? "Yes" : "No");
+                return true;
+            }))
+            using (MelvinixDataContext db = new MelvinixDataContext())
+            using (var adjust = new frmAdjustAliasQty { Item = db.Inventories.Single(x => x.PartNumber == item) })
+            {
+                adjust.Show();
+                InventoryAlia row = Field<BindingSource>(adjust, "bsInventoryAlias").List.Cast<InventoryAlia>().Single();
+                row.InventoryAliasWarehouses.Single().OnHandQty = 3;
+                row.InventoryAliasWarehouses.Single().ConsOnHandQty = 1;
+                var move = Field<DevExpress.XtraEditors.SimpleButton>(adjust, "btnMove");
+                move.PerformClick();                         // answered No: nothing is written
+                Assert.Equal(0, InventoryDL.GetInventoryWHOHQty(item, "MAIN"));
+                confirm = true;
+                move.PerformClick();
+            }
+            Assert.Equal(new[] { "Update:Yes No", "Update:Yes No", "Update:OK" }, boxes);
+            using (MelvinixDataContext db = new MelvinixDataContext())
+            {
+                Assert.Equal(3, db.InventoryAliasWarehouses.Single(x => x.Alias == alias).OnHandQty);
+                Assert.Equal(3, db.InventoryAlias.Single(x => x.Alias == alias).OnHandQty);
+                Assert.Equal(3, db.InventoryWarehouses.Single(x => x.PartNumber == item).OnHandQty);
+                Assert.Equal(1, db.InventoryWarehouses.Single(x => x.PartNumber == item).ConsOHQty);
+                Assert.Equal(3, db.ExecuteQuery<double>("SELECT OnHandQty FROM Inventory WHERE PartNumber = {0}", item).Single());
+            }
+        }
+
+        [Fact]
+        public void ABarcodeChangeRefusesAnotherItemsBarcodeAndWritesANewOne()
+        {
+            string item = AddItem(), other = AddItem(), barcode = NewCode("N");
+            List<string> boxes = new List<string>();
+            using (AnswerYes(boxes))
+            {
+                using (var change = new frmChangeBarcode { ItemCode = item, CurrentBarcode = "B" + item })
+                {
+                    change.Show();
+                    change.btnUpdateBarcode.PerformClick();          // empty: refused
+                    change.txtNewBarcode.Text = "B" + other;
+                    change.btnUpdateBarcode.PerformClick();          // another item's barcode: refused
+                }
+                Assert.Equal(new[] { "Change barcode:OK", "Duplicate Item:OK" }, boxes);
+                Assert.Equal("B" + item, Barcode(item));
+                using (var change = new frmChangeBarcode { ItemCode = item, CurrentBarcode = "B" + item })
+                {
+                    change.Show();
+                    change.txtNewBarcode.Text = barcode;
+                    change.btnUpdateBarcode.PerformClick();
+                }
+            }
+            Assert.Equal(barcode, Barcode(item));
+            Assert.True(new MelvinixDataContext().Inventories.Single(x => x.PartNumber == item).BarcodeChanged);
+            AuditTrailTA log = Assert.Single(Audit(item.ToUpper()), x => x.Reason == "Inventory Barcode");
+            Assert.Equal("B" + item, log.OldValue);
+            Assert.Equal(barcode, log.NewValue);
+        }
+
+        [Fact]
+        public void ANewItemWithNoGroupIsNotSerialisedAndTakesTheStandardVATRate()
+        {
+            string item = NewCode("N");
+            List<string> boxes = new List<string>();
+            using (AnswerYes(boxes))
+            using (var host = new Form())
+            {
+                var ctl = ShowItem(host, null);
+                ctl.AddNewItem();
+                ctl.cmbItemGroup.ShowPopup();
+                ctl.cmbItemGroup.CancelPopup();                      // the empty group list opened and closed
+                var made = (Inventory)ctl.bsDetails.Current;
+                made.PartNumber = item;
+                made.Description = "Hammer " + item;
+                made.Barcode = "B" + item;
+                made.StandardCost = made.LastReceivedCost = 10;
+                made.UnitPrice = 20;
+                ctl.btnSave.PerformClick();
+                Assert.True(ctl.Saved, string.Join("|", boxes));
+            }
+            using (MelvinixDataContext db = new MelvinixDataContext())
+            {
+                Inventory i = db.Inventories.Single(x => x.PartNumber == item);
+                Assert.False(i.Serialised ?? false);
+                Assert.Equal(15, InventoryDLLINQ.GetItemTAXPercentage(item, db.TaxTypes.ToList()));
             }
         }
     }
