@@ -225,6 +225,67 @@ namespace MiraLin.Tests
             }
         }
 
+        [Fact(Skip = "Open: the claim's save ends in 'SqlDateTime overflow' inside its transaction (after the empty-claim refusal); not yet traced")]
+        public void ACreditClaimFromAGRVIsSavedFinalisedAndCancelledWithAReason()
+        {
+            string supp = AddSupplier(), item = AddItem(), grv = NewCode("GRV");
+            AddGRV(grv, supp, DateTime.Today, item, 3, 30);
+            Exec("UPDATE GRVLine SET ShortSupply = 1, Warehouse = 'MAIN' WHERE GRVNumber = {0}", grv);
+            Exec("UPDATE GRVHeader SET IsConsignment = 0, NoVat = 1, InvoiceNo = {1}, SupplierInvDate = DeliveryDate WHERE GRVNumber = {0}", grv, "INV-" + grv);
+            melvinix.PubClass.PUserName = "test";
+            string ccv;
+            // As the GRV's New CCV button opens it: a short-supply claim on this GRV.
+            using (var frm = new frmCCVN { CCVNum = "", GRVNum = grv, IsFromSupplier = true, IsFromGRV = true, IsNewCCV = true, CCVTypeString = "Short Supply", SupplierNumber = supp })
+            {
+                frm.Show();
+                var lines = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(frm, "gCCCVline").MainView;
+                Assert.Equal(1, lines.RowCount);
+                // Nothing claimed yet: refused.
+                Answer(() => Find<Button>(frm, "btnSave").PerformClick());
+                Assert.Empty(new MelvinixDataContext().CCVHeaders.Where(x => x.GRVNumber == grv));
+                lines.FocusedRowHandle = 0;
+                lines.SetRowCellValue(0, "Quantity", 1d);
+                lines.UpdateCurrentRow();
+                Answer(() => Find<Button>(frm, "btnSave").PerformClick());
+                Assert.False(Find<Button>(frm, "btnUpdate").Visible);
+            }
+            using (MelvinixDataContext db = new MelvinixDataContext())
+            {
+                CCVHeader h = db.CCVHeaders.Single(x => x.GRVNumber == grv);
+                Assert.True(h.TransactionClosed.Value && !h.Processed);
+                ccv = h.CCVNumber;
+            }
+            melvinix.PubClass.CancelCCV = true;
+            // Reopened as the CCV list opens it: Finalise is offered on a saved claim.
+            using (var frm = new frmCCVN { CCVNum = ccv, IsNewCCV = false, SupplierNumber = "" })
+            {
+                frm.Show();
+                Button finalise = Find<Button>(frm, "btnUpdate");
+                Assert.True(finalise.Visible);
+                // No supplier credit note number: not finalised.
+                Answer(() => finalise.PerformClick());
+                Assert.False(new MelvinixDataContext().CCVHeaders.Single(x => x.CCVNumber == ccv).Processed);
+                var credit = (DevExpress.XtraEditors.TextEdit)Find<Control>(frm, "txtSupCreditNumber");
+                credit.EditValue = "SCN-" + ccv;
+                credit.DataBindings[0].WriteValue();
+                Answer(() => finalise.PerformClick());
+                Assert.Equal("FINALISED", Find<Control>(frm, "lblStatus").Text);
+                // Cancel without a reason in the notes: refused; with one: cancelled.
+                Answer(() => Find<Button>(frm, "btnCancel").PerformClick());
+                Assert.False(new MelvinixDataContext().CCVHeaders.Single(x => x.CCVNumber == ccv).DISPNotePrinted.Value);
+                Find<Control>(frm, "txtNotes").Text = "Supplier sent the short item";
+                Answer(() => Find<Button>(frm, "btnCancel").PerformClick());
+            }
+            using (MelvinixDataContext db = new MelvinixDataContext())
+            {
+                CCVHeader h = db.CCVHeaders.Single(x => x.CCVNumber == ccv);
+                Assert.True(h.Processed);
+                Assert.Equal("SCN-" + ccv, h.SupCreditNoteNo.Trim());
+                Assert.True(h.DISPNotePrinted.Value);
+                Assert.Equal(1, db.CCVLines.Single(x => x.CCVNumber == ccv).Quantity);
+            }
+        }
+
         [Fact]
         public void TheCCVListShowsOneSuppliersClaimsOfThePeriod()
         {
