@@ -16,6 +16,7 @@ using MiraLin.UserControls.Mail;
 using MelvinixDataLib.Mail;
 using MiraLin.Classes;
 using Xunit;
+using static MiraLin.Tests.TestKit;
 
 namespace MiraLin.Tests
 {
@@ -237,12 +238,6 @@ namespace MiraLin.Tests
         }
 
         static void Click(object form, string button) { F<Button>(form, button).PerformClick(); }
-
-        static void WaitFor(Func<bool> done)
-        {
-            DateTime end = DateTime.Now.AddSeconds(15);
-            while (!done() && DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(20); }
-        }
 
         /// <summary>Answers the boxes that come up while act runs: a button named in answers is clicked, else the box is
         /// closed. Returns the captions and buttons of the boxes seen.</summary>

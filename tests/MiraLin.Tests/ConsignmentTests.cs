@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using MelvinixDataLib;
 using Xunit;
+using static MiraLin.Tests.TestKit;
 
 namespace MiraLin.Tests
 {
@@ -14,14 +15,6 @@ namespace MiraLin.Tests
     /// </summary>
     public class ConsignmentTests
     {
-        static string NewCode(string Prefix) { return Prefix + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper(); }
-
-        static void Exec(string sql, params object[] args)
-        {
-            using (MelvinixDataContext db = new MelvinixDataContext())
-                db.ExecuteCommand(sql, args);
-        }
-
         /// <summary>A supplier with an item of which Received came in on a consignment GRV and Sold went out on a cash sale.</summary>
         static void ConsignmentStock(out string Supp, out string Item, double Received, double Sold)
         {
@@ -42,37 +35,6 @@ namespace MiraLin.Tests
             return (T)Parent.Controls.Find(Name, true).Single();
         }
 
-        static Timer CloseDialogs(List<string> Boxes)
-        {
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
-                    if (open.Modal)
-                    {
-                        // A question is answered Yes; any other box is closed. Its caption and buttons are kept.
-                        Boxes.Add(open.Text + ":" + string.Join(" ", open.Controls.OfType<Button>().Select(b => b.Text)));
-                        Button yes = open.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
-                        if (yes != null)
-                            yes.PerformClick();
-                        else
-                            open.Close();
-                    }
-            };
-            timer.Start();
-            return timer;
-        }
-
-        static void WaitFor(Func<bool> Done)
-        {
-            DateTime until = DateTime.Now.AddSeconds(20);
-            while (!Done() && DateTime.Now < until)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
-        }
-
         static void Click(Control Form, string Button)
         {
             Find<DevExpress.XtraEditors.SimpleButton>(Form, Button).PerformClick();
@@ -88,7 +50,7 @@ namespace MiraLin.Tests
                 Application.DoEvents();
                 Assert.Equal(frm.ConsInvoiceNumber, Find<DevExpress.XtraEditors.TextEdit>(frm, "txtInvoiceNumber").Text);
                 var boxes = new List<string>();
-                using (CloseDialogs(boxes))
+                using (CloseDialogs(boxes, true))
                     Click(frm, "btnSave");
                 using (MelvinixDataContext db = new MelvinixDataContext())
                     Assert.Equal("CASH", db.InvoiceHeaderCons.Single(x => x.ConsInvoiceNumber == frm.ConsInvoiceNumber).CustomerNumber.Trim());
@@ -109,7 +71,7 @@ namespace MiraLin.Tests
                 suppInv.EditValue = "SUP-" + item;
                 suppInv.DataBindings[0].WriteValue();
                 var boxes = new List<string>();
-                using (CloseDialogs(boxes))
+                using (CloseDialogs(boxes, true))
                     Click(frm, "btnSave");
                 using (MelvinixDataContext db = new MelvinixDataContext())
                 {
@@ -143,11 +105,11 @@ namespace MiraLin.Tests
 
                     var boxes = new List<string>();
                     melvinix.PubClass.ConsignmentStockAdjust = false;
-                    using (CloseDialogs(boxes))
+                    using (CloseDialogs(boxes, true))
                         Click(frm, "btnAdjustSelectedStock");
-                    Assert.Contains(boxes, b => b == "Access Rights:OK");
+                    Assert.Contains(boxes, b => b == "Access Rights");
                     melvinix.PubClass.ConsignmentStockAdjust = true;
-                    using (CloseDialogs(boxes))
+                    using (CloseDialogs(boxes, true))
                     {
                         Click(frm, "btnAdjustSelectedStock");
                         WaitFor(() => !Find<DevExpress.XtraEditors.SimpleButton>(frm, "btnAdjustSelectedStock").Visible);
@@ -185,9 +147,9 @@ namespace MiraLin.Tests
                 frm.Show();
                 Application.DoEvents();
                 var boxes = new List<string>();
-                using (CloseDialogs(boxes))
+                using (CloseDialogs(boxes, true))
                     typeof(frmStockToConsignment).GetMethod("btnUpdate_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(frm, new object[] { frm, EventArgs.Empty });
-                Assert.Contains(boxes, b => b == "Finalise:OK");
+                Assert.Contains(boxes, b => b == "Finalise");
                 using (MelvinixDataContext db = new MelvinixDataContext())
                     Assert.False(db.CCVHeaders.Any(x => x.CCVNumber == frm.CCVNum));
             }

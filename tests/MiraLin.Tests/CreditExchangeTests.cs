@@ -7,6 +7,7 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using MelvinixDataLib;
 using Xunit;
+using static MiraLin.Tests.TestKit;
 
 namespace MiraLin.Tests
 {
@@ -17,14 +18,6 @@ namespace MiraLin.Tests
     /// </summary>
     public class CreditExchangeTests
     {
-        static string NewCode(string Prefix) { return Prefix + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper(); }
-
-        static void Exec(string sql, params object[] args)
-        {
-            using (MelvinixDataContext db = new MelvinixDataContext())
-                db.ExecuteCommand(sql, args);
-        }
-
         [Fact]
         public void ANewCreditExchangeOffersTheInvoiceLinesStillToCredit()
         {

@@ -1,14 +1,13 @@
 using System;
 using MelvinixDataLib;
 using Xunit;
+using static MiraLin.Tests.TestKit;
 
 namespace MiraLin.Tests
 {
     /// <summary>The customer profile's statement tab (ctrlCustStatement), on journals in the database.</summary>
     public class CustomerStatementTests
     {
-        static string NewCode(string Prefix) { return Prefix + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper(); }
-
         static void AddCustomer(string Number)
         {
             using (MelvinixDataContext db = new MelvinixDataContext())

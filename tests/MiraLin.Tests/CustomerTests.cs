@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using MelvinixDataLib;
 using Xunit;
+using static MiraLin.Tests.TestKit;
 
 namespace MiraLin.Tests
 {
@@ -16,8 +17,6 @@ namespace MiraLin.Tests
     /// </summary>
     public class CustomerTests
     {
-        static string NewCode(string Prefix) { return Prefix + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper(); }
-
         static void AddCustomer(string Number, string IdNumber, string Cell)
         {
             using (MelvinixDataContext db = new MelvinixDataContext())

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using MelvinixDataLib;
 using Xunit;
+using static MiraLin.Tests.TestKit;
 
 namespace MiraLin.Tests
 {
@@ -12,8 +13,6 @@ namespace MiraLin.Tests
     /// </summary>
     public class DataContextTests
     {
-        static string NewCode(string Prefix) { return Prefix + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper(); }
-
         static InvoiceHeader NewInvoice(string Number, string Customer)
         {
             InvoiceHeader IVH = new InvoiceHeader { InvoiceNumber = Number, CustomerNumber = Customer, CustomerName = "Test customer", InvoiceDate = DateTime.Today, ClosedDate = DateTime.Today, TransactionClosed = true, Cancelled = false, PaymentType = "CASH", Warehouse = "MAIN" };

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using MelvinixDataLib;
 using Xunit;
+using static MiraLin.Tests.TestKit;
 
 namespace MiraLin.Tests
 {
@@ -12,8 +13,6 @@ namespace MiraLin.Tests
     /// </summary>
     public class DataLibTests
     {
-        static string NewCode(string Prefix) { return Prefix + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper(); }
-
         static void AddItem(string PartNumber, string Group)
         {
             using (MelvinixDataContext db = new MelvinixDataContext())

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using MelvinixDataLib;
 using Xunit;
+using static MiraLin.Tests.TestKit;
 
 namespace MiraLin.Tests
 {
@@ -15,14 +16,6 @@ namespace MiraLin.Tests
     /// </summary>
     public class PaymentTests
     {
-        static string NewCode(string Prefix) { return Prefix + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper(); }
-
-        static void Exec(string sql, params object[] args)
-        {
-            using (MelvinixDataContext db = new MelvinixDataContext())
-                db.ExecuteCommand(sql, args);
-        }
-
         /// <summary>A closed cash sale of 46.88 that still has to be paid.</summary>
         static string CashSale()
         {
@@ -37,19 +30,6 @@ namespace MiraLin.Tests
         {
             ((Button)frm.Controls.Find(name, true).Single()).PerformClick();
             Application.DoEvents();
-        }
-
-        /// <summary>Closes every modal window (message boxes) while it runs and keeps their captions.</summary>
-        static Timer CloseDialogs(List<string> Boxes)
-        {
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
-                    if (open.Modal) { Boxes.Add(open.Text); open.Close(); }
-            };
-            timer.Start();
-            return timer;
         }
 
         class PaymentRow { public double Amount { get; set; } public double Cash { get; set; } public double CreditCard { get; set; } public double Change { get; set; } public string Receipt_Number { get; set; } }

@@ -8,6 +8,7 @@ using MelvinixDataLib;
 using MelvinixPrinting;
 using MelvinixPrinting.Classes;
 using Xunit;
+using static MiraLin.Tests.TestKit;
 
 namespace MiraLin.Tests
 {
@@ -18,8 +19,6 @@ namespace MiraLin.Tests
     /// </summary>
     public class PrintingTests
     {
-        static string NewCode(string Prefix) { return Prefix + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper(); }
-
         static string Pdf(DocReport Report)
         {
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".pdf");
@@ -28,12 +27,6 @@ namespace MiraLin.Tests
             File.Delete(file);
             Assert.StartsWith("%PDF", Encoding.ASCII.GetString(bytes, 0, 4));
             return Encoding.GetEncoding("iso-8859-1").GetString(bytes);
-        }
-
-        static void Exec(string sql, params object[] args)
-        {
-            using (MelvinixDataContext db = new MelvinixDataContext())
-                db.ExecuteCommand(sql, args);
         }
 
         static string Money(double Value) { return Value.ToString("0.00"); }

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using MelvinixDataLib;
 using Xunit;
+using static MiraLin.Tests.TestKit;
 
 namespace MiraLin.Tests
 {
@@ -16,14 +17,6 @@ namespace MiraLin.Tests
     /// </summary>
     public class PurchasingTests
     {
-        static string NewCode(string Prefix) { return Prefix + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper(); }
-
-        static void Exec(string sql, params object[] args)
-        {
-            using (MelvinixDataContext db = new MelvinixDataContext())
-                db.ExecuteCommand(sql, args);
-        }
-
         static string AddSupplier(bool IsBranch = false)
         {
             string supp = NewCode("S");

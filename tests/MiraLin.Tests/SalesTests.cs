@@ -7,6 +7,7 @@ using MelvinixDataLib;
 using MiraLin.Classes;
 using MiraLin.UserControls.Other;
 using Xunit;
+using static MiraLin.Tests.TestKit;
 
 namespace MiraLin.Tests
 {
@@ -18,14 +19,6 @@ namespace MiraLin.Tests
     /// </summary>
     public class SalesTests
     {
-        static string NewCode(string Prefix) { return Prefix + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper(); }
-
-        static void Exec(string sql, params object[] args)
-        {
-            using (MelvinixDataContext db = new MelvinixDataContext())
-                db.ExecuteCommand(sql, args);
-        }
-
         static Control Find(Control frm, string name) { return frm.Controls.Find(name, true).Single(); }
 
         /// <summary>Presses Enter in an editor, as the cashier does after typing.</summary>

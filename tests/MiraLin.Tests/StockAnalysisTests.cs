@@ -9,6 +9,7 @@ using MelvinixDataLib;
 using MiraLin.InventoryForms;
 using MiraLin.UserControls;
 using Xunit;
+using static MiraLin.Tests.TestKit;
 
 namespace MiraLin.Tests
 {
@@ -19,14 +20,6 @@ namespace MiraLin.Tests
     /// </summary>
     public class StockAnalysisTests
     {
-        static string NewCode(string Prefix) { return Prefix + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper(); }
-
-        static void Exec(string sql, params object[] args)
-        {
-            using (MelvinixDataContext db = new MelvinixDataContext())
-                db.ExecuteCommand(sql, args);
-        }
-
         /// <summary>An item of its own group in MAIN (on hand 2) with a GRV of 3 and a closed invoice of 1.</summary>
         static string AddItemWithMovements(out string Group)
         {
@@ -45,45 +38,14 @@ namespace MiraLin.Tests
             return item;
         }
 
-        static T Field<T>(object Owner, string Name)
-        {
-            for (Type t = Owner.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(Name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (f != null) return (T)f.GetValue(Owner);
-            }
-            throw new MissingFieldException(Owner.GetType().Name, Name);
-        }
-
         static void Click(object Owner, string Button) { Field<SimpleButton>(Owner, Button).PerformClick(); }
-
-        /// <summary>
-        /// Closes every modal window (message boxes and previews) while it runs, answering Yes where it can,
-        /// and keeps their captions.
-        /// </summary>
-        static Timer CloseDialogs(List<string> Boxes)
-        {
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
-                    if (open.Modal)
-                    {
-                        Boxes.Add(open.Text);
-                        Button yes = open.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
-                        if (yes != null) yes.PerformClick(); else open.Close();
-                    }
-            };
-            timer.Start();
-            return timer;
-        }
 
         [Fact]
         public void QuickFindFindsAnItemByCodeAndByDescriptionAndReturnsIt()
         {
             string item = AddItemWithMovements(out string group);
             List<string> boxes = new List<string>();
-            using (CloseDialogs(boxes))
+            using (CloseDialogs(boxes, true))
             using (var find = new frmInventoryQuickFind())
             {
                 find.Show();
@@ -135,7 +97,7 @@ namespace MiraLin.Tests
         {
             string item = AddItemWithMovements(out string group);
             List<string> boxes = new List<string>();
-            using (CloseDialogs(boxes))
+            using (CloseDialogs(boxes, true))
             using (var frm = new frmStockAnalysis())
             {
                 frm.Show();
@@ -164,7 +126,7 @@ namespace MiraLin.Tests
             string item = AddItemWithMovements(out string group);
             Exec("UPDATE InventoryWarehouse SET OnHandQty = 7 WHERE PartNumber = {0}", item);     // drifted from the movements
             List<string> boxes = new List<string>();
-            using (CloseDialogs(boxes))
+            using (CloseDialogs(boxes, true))
             using (var frm = new frmInventoryItemAnalysis { ItemCode = item, Description = "Analysis item", CurrentOH = 7, Units = 1, LRC = 10 })
             {
                 frm.Show();
@@ -192,7 +154,7 @@ namespace MiraLin.Tests
             string item = NewCode("Q");
             Exec("INSERT INTO Inventory (PartNumber, Description, InventoryType, OnHandQty, ConsOHQty, OnOrderQty, LastReceivedCost, UnitPrice, WebActive) VALUES ({0}, 'Idle', 'GEN', 0, 0, 0, 1, 1, 0)", item);
             List<string> boxes = new List<string>();
-            using (CloseDialogs(boxes))
+            using (CloseDialogs(boxes, true))
             using (var frm = new frmInventoryItemAnalysis { ItemCode = item, Description = "Idle" })
             {
                 frm.Show();
@@ -207,7 +169,7 @@ namespace MiraLin.Tests
         {
             string item = AddItemWithMovements(out string group);
             List<string> boxes = new List<string>();
-            using (CloseDialogs(boxes))
+            using (CloseDialogs(boxes, true))
             using (var host = new Form())
             {
                 var scan = new ctrlItemScanLine { Dock = DockStyle.Fill, ThisWarehouse = "MAIN" };

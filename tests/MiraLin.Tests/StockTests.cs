@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using MelvinixDataLib;
 using Xunit;
+using static MiraLin.Tests.TestKit;
 
 namespace MiraLin.Tests
 {
@@ -14,39 +15,12 @@ namespace MiraLin.Tests
     /// </summary>
     public class StockTests
     {
-        static string NewCode(string Prefix) { return Prefix + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper(); }
-
-        static void Exec(string sql, params object[] args)
-        {
-            using (MelvinixDataContext db = new MelvinixDataContext())
-                db.ExecuteCommand(sql, args);
-        }
-
         static string AddItem()
         {
             string item = NewCode("P");
             Exec("INSERT INTO Inventory (PartNumber, Description, Barcode, InventoryGroup, InventoryType, InventoryCategory, OnHandQty, ConsOHQty, OnOrderQty, LastReceivedCost, UnitPrice, WebActive) " +
                  "VALUES ({0}, {1}, {2}, '', 'GEN', '', 0, 0, 0, 10, 20, 0)", item, "Test item " + item, "B" + item);
             return item;
-        }
-
-        /// <summary>
-        /// Closes every modal window (the message boxes) while it runs and keeps their captions.
-        /// </summary>
-        static Timer CloseDialogs(List<string> Boxes)
-        {
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
-                    if (open.Modal)
-                    {
-                        Boxes.Add(open.Text);
-                        open.Close();
-                    }
-            };
-            timer.Start();
-            return timer;
         }
 
         [Fact]
@@ -202,12 +176,6 @@ namespace MiraLin.Tests
         static void Press(Form Window, string Text)
         {
             Nested(Window).OfType<Button>().First(b => b.Text.Replace("&", "") == Text).PerformClick();
-        }
-
-        /// <summary>A control's own (non-public) field, as its designer part names it.</summary>
-        static T Field<T>(object Owner, string Name)
-        {
-            return (T)Owner.GetType().GetField(Name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance).GetValue(Owner);
         }
 
         /// <summary>Brings the tab page holding a button of the item screen to the front and clicks the button.</summary>

@@ -7,6 +7,7 @@ using MelvinixDataLib;
 using MiraLin.Classes;
 using MiraLin.SupplierDocuments;
 using Xunit;
+using static MiraLin.Tests.TestKit;
 
 namespace MiraLin.Tests
 {
@@ -18,14 +19,6 @@ namespace MiraLin.Tests
     /// </summary>
     public class SupplierTests
     {
-        static string NewCode(string Prefix) { return Prefix + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper(); }
-
-        static void Exec(string sql, params object[] args)
-        {
-            using (MelvinixDataContext db = new MelvinixDataContext())
-                db.ExecuteCommand(sql, args);
-        }
-
         static string AddSupplier(bool Vatable = false)
         {
             string supp = NewCode("S");
@@ -207,32 +200,11 @@ namespace MiraLin.Tests
             return (T)Parent.Controls.Find(Name, true).Single();
         }
 
-        static Timer CloseDialogs(List<string> Boxes)
-        {
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
-                    if (open.Modal)
-                    {
-                        // A question is answered Yes; any other box is closed.
-                        Boxes.Add(open.Text);
-                        Button yes = open.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
-                        if (yes != null)
-                            yes.PerformClick();
-                        else
-                            open.Close();
-                    }
-            };
-            timer.Start();
-            return timer;
-        }
-
         [Fact]
         public void ANewSupplierIsNumberedFromThePoolAndSaved()
         {
             var boxes = new List<string>();
-            using (CloseDialogs(boxes))
+            using (CloseDialogs(boxes, true))
             using (var host = new Form())
             {
                 var profile = new ctrlSupplierDetail { Dock = DockStyle.Fill };
@@ -338,21 +310,12 @@ namespace MiraLin.Tests
                 Find<DevExpress.XtraEditors.TextEdit>(payments, "txtRef").Text = "EFT 1";
                 Find<DevExpress.XtraEditors.TextEdit>(payments, "leBankAccount").Text = "BANK1";
                 var boxes = new List<string>();
-                using (CloseDialogs(boxes))
+                using (CloseDialogs(boxes, true))
                     Find<DevExpress.XtraEditors.SimpleButton>(payments, "btnProcessPayment").PerformClick();
                 Assert.True(payments.IsPaid);
                 using (MelvinixDataContext db = new MelvinixDataContext())
                     Assert.True(db.AccountsPayables.Single(x => x.SupplierNumber == supp).PaidInFull);
                 Assert.Contains(Ledger(supp), j => j.JournalDesc == "Payment" && j.Amount == 200);
-            }
-        }
-        static void WaitFor(Func<bool> Done)
-        {
-            DateTime until = DateTime.Now.AddSeconds(20);
-            while (!Done() && DateTime.Now < until)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
             }
         }
 
@@ -415,13 +378,13 @@ namespace MiraLin.Tests
                 var merge = Find<DevExpress.XtraEditors.SimpleButton>(form, "btnMerge");
 
                 view.SetRowCellValue(1 - m, "MergeWith", true);
-                using (CloseDialogs(boxes))
+                using (CloseDialogs(boxes, true))
                     merge.PerformClick();
                 Assert.Contains("Merge", boxes);
                 Assert.False(form.Merged);
 
                 view.SetRowCellValue(m, "IsMaster", true);
-                using (CloseDialogs(boxes))
+                using (CloseDialogs(boxes, true))
                     merge.PerformClick();
                 Assert.True(form.Merged);
                 melvinix.PubClass.IsSupervisor = supervisor;
@@ -472,7 +435,7 @@ namespace MiraLin.Tests
                 Application.DoEvents();
                 Find<DevExpress.XtraEditors.CheckEdit>(form, "chkOwnNumber").Checked = true;
                 Find<DevExpress.XtraEditors.TextEdit>(form, "txtNewNumber").Text = number;
-                using (CloseDialogs(boxes))
+                using (CloseDialogs(boxes, true))
                     Find<DevExpress.XtraEditors.SimpleButton>(form, "btnChange").PerformClick();
                 Assert.Equal(number == own, form.IsDisposed);
                 if (!form.IsDisposed)

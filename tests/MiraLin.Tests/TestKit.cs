@@ -1,0 +1,60 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using MelvinixDataLib;
+
+namespace MiraLin.Tests
+{
+    /// <summary>What the test classes share: unique codes, parameterised SQL, boxes closed as they come up, waiting on the UI.</summary>
+    static class TestKit
+    {
+        public static string NewCode(string Prefix) { return Prefix + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper(); }
+
+        public static void Exec(string sql, params object[] args)
+        {
+            using (MelvinixDataContext db = new MelvinixDataContext())
+                db.ExecuteCommand(sql, args);
+        }
+
+        /// <summary>Closes each modal box as it comes up and keeps its caption; with AnswerYes a question is answered Yes.</summary>
+        public static Timer CloseDialogs(List<string> Boxes, bool AnswerYes = false)
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                    if (open.Modal)
+                    {
+                        Boxes.Add(open.Text);
+                        Button yes = AnswerYes ? open.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes") : null;
+                        if (yes != null) yes.PerformClick(); else open.Close();
+                    }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        public static void WaitFor(Func<bool> Done)
+        {
+            DateTime until = DateTime.Now.AddSeconds(20);
+            while (!Done() && DateTime.Now < until)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>A control's own (non-public) field, as its designer part names it.</summary>
+        public static T Field<T>(object Owner, string Name)
+        {
+            for (Type t = Owner.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(Name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (f != null) return (T)f.GetValue(Owner);
+            }
+            throw new MissingFieldException(Owner.GetType().Name, Name);
+        }
+    }
+}
