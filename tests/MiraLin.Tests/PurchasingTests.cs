@@ -225,12 +225,12 @@ namespace MiraLin.Tests
             }
         }
 
-        [Fact(Skip = "Open: the claim's save ends in 'SqlDateTime overflow' inside its transaction (after the empty-claim refusal); not yet traced")]
+        [Fact]
         public void ACreditClaimFromAGRVIsSavedFinalisedAndCancelledWithAReason()
         {
             string supp = AddSupplier(), item = AddItem(), grv = NewCode("GRV");
             AddGRV(grv, supp, DateTime.Today, item, 3, 30);
-            Exec("UPDATE GRVLine SET ShortSupply = 1, Warehouse = 'MAIN' WHERE GRVNumber = {0}", grv);
+            Exec("UPDATE GRVLine SET ShortSupply = 1, BackOrder = 0, Warehouse = 'MAIN' WHERE GRVNumber = {0}", grv);
             Exec("UPDATE GRVHeader SET IsConsignment = 0, NoVat = 1, InvoiceNo = {1}, SupplierInvDate = DeliveryDate WHERE GRVNumber = {0}", grv, "INV-" + grv);
             melvinix.PubClass.PUserName = "test";
             string ccv;
