@@ -522,10 +522,6 @@ CREATE TABLE [dbo].[FAType] (
     [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [FAType1] nvarchar(255) NULL
 );
-CREATE TABLE [dbo].[FindduplicatesforInventoryAlia] (
-    [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    [AliasBarcode] nvarchar(255) NULL
-);
 CREATE TABLE [dbo].[FirearmsAll] (
     [FrameSerialNumber] nvarchar(255) NULL,
     [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -671,11 +667,11 @@ CREATE TABLE [dbo].[Inventory] (
     [LabourItem] bit NULL,
     [LabourTime] int NOT NULL DEFAULT 0,
     [LastActionDate] datetime NOT NULL DEFAULT GETDATE(),
-    [LastReceivedCost] float NULL,
+    [LastReceivedCost] float NULL DEFAULT 0,
     [LastReceivedDate] datetime NULL,
     [LastSellingDate] datetime NULL,
     [Location] nvarchar(255) NULL,
-    [LotSize] bit NULL,
+    [LotSize] bit NULL DEFAULT 0,
     [MarkUpPerc] decimal(18,4) NOT NULL DEFAULT 0,
     [Markup] bit NOT NULL DEFAULT 0,
     [MasterAction] bit NOT NULL DEFAULT 0,
@@ -683,7 +679,7 @@ CREATE TABLE [dbo].[Inventory] (
     [NonStockItem] bit NULL,
     [NotTally] bit NOT NULL DEFAULT 0,
     [Notes] nvarchar(max) NULL,
-    [OnHandQty] float NULL,
+    [OnHandQty] float NULL DEFAULT 0,
     [OnOrderQty] float NULL,
     [Other] bit NOT NULL DEFAULT 0,
     [PartNumber] nvarchar(255) NULL,
@@ -707,7 +703,7 @@ CREATE TABLE [dbo].[Inventory] (
     [Thumbnail] varbinary(max) NULL,
     [TransportCostPerc] float NOT NULL DEFAULT 0,
     [Unit] nvarchar(255) NULL,
-    [UnitPrice] float NULL,
+    [UnitPrice] float NULL DEFAULT 0,
     [Units] float NOT NULL DEFAULT 0,
     [WebActive] bit NOT NULL DEFAULT 0,
     [WebPrice] float NOT NULL DEFAULT 0,
@@ -715,6 +711,15 @@ CREATE TABLE [dbo].[Inventory] (
     [Whs] nvarchar(255) NULL,
     [Wood] bit NOT NULL DEFAULT 0
 );
+CREATE VIEW [dbo].[InventoryBarcodeDuplicate] AS
+SELECT MIN([ID]) AS [ID], [Barcode] FROM [dbo].[Inventory] WHERE [Barcode] IS NOT NULL GROUP BY [Barcode] HAVING COUNT(*) > 1;
+CREATE VIEW [dbo].[InventoryPartNumberDuplicate] AS
+SELECT MIN([ID]) AS [ID], [PartNumber] FROM [dbo].[Inventory] WHERE [PartNumber] IS NOT NULL GROUP BY [PartNumber] HAVING COUNT(*) > 1;
+CREATE VIEW [dbo].[InventoryLookup] AS
+SELECT I.[ID], I.[Deleted], CASE WHEN I.[Discontinued] = 1 THEN 1 ELSE 0 END AS [Discontinued],
+       (SELECT MIN(C.[CodeText]) FROM [dbo].[Codes] C WHERE C.[CodeType] = 'InventoryGroup' AND C.[Code1] = I.[InventoryGroup]) AS [InventoryDivision],
+       I.[PartNumber], I.[Description], I.[Barcode]
+FROM [dbo].[Inventory] I;
 CREATE TABLE [dbo].[InventoryAlias] (
     [Alias] nvarchar(255) NULL,
     [AliasBarcode] nvarchar(255) NULL,
@@ -733,6 +738,8 @@ CREATE TABLE [dbo].[InventoryAlias] (
     [BarcodeChanged] bit NOT NULL DEFAULT 0,
     [SellingChanged] bit NOT NULL DEFAULT 0
 );
+CREATE VIEW [dbo].[FindduplicatesforInventoryAlia] AS
+SELECT MIN([ID]) AS [ID], [AliasBarcode] FROM [dbo].[InventoryAlias] WHERE [AliasBarcode] IS NOT NULL GROUP BY [AliasBarcode] HAVING COUNT(*) > 1;
 CREATE TABLE [dbo].[InventoryAliasWarehouse] (
     [Alias] nvarchar(255) NULL,
     [ConsOnHandQty] float NOT NULL DEFAULT 0,
@@ -789,10 +796,6 @@ CREATE TABLE [dbo].[InventoryBackOrderLine] (
     [UnitPrice] float NULL,
     [PONumber] nvarchar(255) NULL
 );
-CREATE TABLE [dbo].[InventoryBarcodeDuplicate] (
-    [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    [Barcode] nvarchar(255) NULL
-);
 CREATE TABLE [dbo].[InventoryColour] (
     [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [ColourCode] nvarchar(255) NULL,
@@ -801,15 +804,6 @@ CREATE TABLE [dbo].[InventoryColour] (
 CREATE TABLE [dbo].[InventoryDetail] (
     [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [PartNumber] nvarchar(255) NULL
-);
-CREATE TABLE [dbo].[InventoryLookup] (
-    [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    [Deleted] bit NOT NULL DEFAULT 0,
-    [Discontinued] int NOT NULL DEFAULT 0,
-    [InventoryDivision] nvarchar(255) NULL,
-    [PartNumber] nvarchar(255) NULL,
-    [Description] nvarchar(max) NULL,
-    [Barcode] nvarchar(255) NULL
 );
 CREATE TABLE [dbo].[InventoryParameter] (
     [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -829,10 +823,6 @@ CREATE TABLE [dbo].[InventoryParameter] (
     [AllowZeroSelling] bit NOT NULL DEFAULT 0,
     [EnableMinGP] bit NOT NULL DEFAULT 0,
     [MinGP] float NOT NULL DEFAULT 0
-);
-CREATE TABLE [dbo].[InventoryPartNumberDuplicate] (
-    [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    [PartNumber] nvarchar(255) NULL
 );
 CREATE TABLE [dbo].[InventorySerialNumber] (
     [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,

@@ -118,12 +118,12 @@ namespace MiraLin.Reports
         }
     }
 
-    /// <summary>Stock moved from one item to others (parameter 0: the item).</summary>
+    /// <summary>Stock moved from the listed items to another item (parameter 0: that item).</summary>
     public class rptStockTransfer : ListReport
     {
         public rptStockTransfer() : base("Stock Transfer", "Item")
         {
-            Lines("From: [Parameters.Item]");
+            Lines("To: [Parameters.Item]");
         }
     }
 }

@@ -398,7 +398,7 @@ namespace MiraLin.UserControls {
                         // Item-code path: a barcode, item code or alias is resolved to a stock
                         // item code.
                         MelvinixDataLib.InventoryDLLINQ.ItemLookup itemdetails = new MelvinixDataLib.InventoryDLLINQ.ItemLookup();
-                        itemdetails = MelvinixDataLib.InventoryDLLINQ.GetItemCode(SearchKey);
+                        itemdetails = MelvinixDataLib.InventoryDLLINQ.GetItemCode(SearchKey) ?? new MelvinixDataLib.InventoryDLLINQ.ItemLookup();
 
                         // For an alias, PartNumber becomes the base item and aliasitemcode keeps
                         // the alias. Price, stock and promotion then use the alias.

@@ -1,0 +1,104 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using MelvinixDataLib;
+using MiraLin.InventoryForms;
+using Xunit;
+using static MiraLin.Tests.TestKit;
+
+namespace MiraLin.Tests
+{
+    /// <summary>
+    /// Issue 12, stock: move stock to another item code and print the transfer, through its screen, on items of its own.
+    /// </summary>
+    public class StockTransferTests
+    {
+        static double OnHand(string Table, string PartNumber)
+        {
+            using (MelvinixDataContext db = new MelvinixDataContext())
+                return db.ExecuteQuery<double>("SELECT SUM(OnHandQty) FROM " + Table + " WHERE PartNumber = {0}", PartNumber).Single();
+        }
+
+        /// <summary>An item with Qty on hand in MAIN.</summary>
+        static void AddItem(string Item, string Barcode, double Qty)
+        {
+            Exec("INSERT INTO Inventory (PartNumber, Description, Barcode, InventoryType, OnHandQty, ConsOHQty, OnOrderQty, LastReceivedCost, StandardCost, UnitPrice, LastReceivedDate) " +
+                 "VALUES ({0}, {1}, {2}, 'GEN', {3}, 0, 0, 10, 10, 20, {4})", Item, "Item " + Item, Barcode, Qty, DateTime.Today);
+            Exec("INSERT INTO InventoryWarehouse (PartNumber, WareHouse, OnHandQty, ConsOHQty, OnOrderQty, Active, Deleted) VALUES ({0}, 'MAIN', {1}, 0, 0, 1, 0)", Item, Qty);
+        }
+
+        /// <summary>Answers Yes on every modal window that has a Yes button (else closes it) and keeps its caption and texts.</summary>
+        static Timer AnswerYes(List<string> Boxes)
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    Boxes.Add(open.Text + ":" + string.Join(" ", open.Controls.Cast<Control>().Select(c => c.Text)));
+                    Button yes = open.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
+                    if (yes != null) yes.PerformClick(); else open.Close();
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        static void WaitFor(Func<bool> Done)
+        {
+            DateTime until = DateTime.Now.AddSeconds(30);
+            while (!Done() && DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+            Assert.True(Done(), "timed out");
+        }
+
+        [Fact]
+        public void StockScannedFromOneItemMovesToTheChosenItemAndThePrintNamesIt()
+        {
+            string from = NewCode("TF"), to = NewCode("TT");
+            AddItem(from, "B" + from, 5);
+            AddItem(to, "B" + to, 0);
+            melvinix.PubClass.PUserName = "admin";
+            using (MelvinixDataContext db = new MelvinixDataContext())
+                melvinix.PubClass.MyTaxTypes = db.TaxTypes.ToList();
+
+            List<string> boxes = new List<string>();
+            using (AnswerYes(boxes))
+            using (var frm = new frmTransferStockToOtherItem())
+            {
+                frm.Show();
+                Application.DoEvents();
+                var scan = Field<UserControls.ctrlItemScanLine>(frm, "ISL");
+                var lines = Field<BindingSource>(frm, "bsData");
+                scan.EnterFromExternal("X" + from);                 // not an item: refused
+                Assert.Equal("ITEM NOT FOUND", Field<DevExpress.XtraEditors.LabelControl>(scan, "lblSerialResult").Text);
+                Assert.Empty(lines.List);
+                scan.EnterFromExternal("B" + from);
+                scan.EnterFromExternal("B" + from);
+                var line = Assert.Single(lines.List.Cast<Inventories.StockTransferLine>());
+                Assert.Equal(2, line.Qty);
+                Assert.Contains(Field<BindingSource>(frm, "bsItemCodes").List.Cast<Inventories.ItemPartnumber>(), x => x.Partnumber == to);
+
+                var target = Field<DevExpress.XtraEditors.LookUpEdit>(frm, "PartNumberLookUpEdit");
+                target.EditValue = to;
+                frm.GetType().GetMethod("PartNumberLookUpEdit_Closed", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { target, null });
+                Field<DevExpress.XtraEditors.SimpleButton>(frm, "btnTransfer").PerformClick();
+                var print = Field<DevExpress.XtraEditors.SimpleButton>(frm, "btnPrint");
+                WaitFor(() => print.Visible);
+                Assert.Contains("Transfer:Yes No", boxes);
+
+                print.PerformClick();
+                Form preview = Application.OpenForms.Cast<Form>().Single(f => f.Text.StartsWith("Print Preview"));
+                string text = preview.Controls.OfType<TextBox>().Single().Text;
+                preview.Close();
+                Assert.Contains("To: " + to + " - Item " + to, text);
+                Assert.Contains(from, text);
+            }
+            Assert.Equal(3, OnHand("Inventory", from));
+            Assert.Equal(3, OnHand("InventoryWarehouse", from));
+            Assert.Equal(2, OnHand("Inventory", to));
+            Assert.Equal(2, OnHand("InventoryWarehouse", to));
+        }
+    }
+}
