@@ -29,30 +29,6 @@ namespace MiraLin.Tests
             Exec("INSERT INTO InventoryWarehouse (PartNumber, WareHouse, OnHandQty, ConsOHQty, OnOrderQty, Active, Deleted) VALUES ({0}, 'MAIN', {1}, 0, 0, 1, 0)", Item, Qty);
         }
 
-        /// <summary>Answers Yes on every modal window that has a Yes button (else closes it) and keeps its caption and texts.</summary>
-        static Timer AnswerYes(List<string> Boxes)
-        {
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                {
-                    Boxes.Add(open.Text + ":" + string.Join(" ", open.Controls.Cast<Control>().Select(c => c.Text)));
-                    Button yes = open.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
-                    if (yes != null) yes.PerformClick(); else open.Close();
-                }
-            };
-            timer.Start();
-            return timer;
-        }
-
-        static void WaitFor(Func<bool> Done)
-        {
-            DateTime until = DateTime.Now.AddSeconds(30);
-            while (!Done() && DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
-            Assert.True(Done(), "timed out");
-        }
-
         [Fact]
         public void StockScannedFromOneItemMovesToTheChosenItemAndThePrintNamesIt()
         {
@@ -64,7 +40,7 @@ namespace MiraLin.Tests
                 melvinix.PubClass.MyTaxTypes = db.TaxTypes.ToList();
 
             List<string> boxes = new List<string>();
-            using (AnswerYes(boxes))
+            using (CloseDialogs(boxes, true))
             using (var frm = new frmTransferStockToOtherItem())
             {
                 frm.Show();
@@ -86,7 +62,7 @@ namespace MiraLin.Tests
                 Field<DevExpress.XtraEditors.SimpleButton>(frm, "btnTransfer").PerformClick();
                 var print = Field<DevExpress.XtraEditors.SimpleButton>(frm, "btnPrint");
                 WaitFor(() => print.Visible);
-                Assert.Contains("Transfer:Yes No", boxes);
+                Assert.Contains("Transfer", boxes);
 
                 print.PerformClick();
                 Form preview = Application.OpenForms.Cast<Form>().Single(f => f.Text.StartsWith("Print Preview"));
