@@ -1089,6 +1089,8 @@ namespace DevExpress.XtraGrid.Views.Base
             editorColumn = c;
             ed.EditValueChanged += (s, a) => { if (editor == ed) CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(editorRow, editorColumn, ed.EditValue)); };
             ed.KeyDown += Editor_KeyDown;
+            // a one-line text box takes no Enter of its own (it goes to the grid as a dialog key): Editor_KeyDown gets it
+            ed.PreviewKeyDown += (s, a) => { if (a.KeyCode == Keys.Enter) a.IsInputKey = true; };
             ed.Leave += (s, a) => { if (editor == ed && !ed.ContainsFocus) PostEditor(); };
             ed.Focus();
             ShownEditor?.Invoke(this, EventArgs.Empty);
