@@ -17,9 +17,6 @@ namespace MiraLin
         {
             Text = caption;
             Name = "frmFilterHost";
-            // scaled as the panels are (designed at 6x13), so that their right-docked parts keep their room
-            AutoScaleDimensions = new SizeF(6F, 13F);
-            AutoScaleMode = AutoScaleMode.Font;
             ClientSize = new Size(1100, 650);
             StartPosition = FormStartPosition.CenterScreen;
             Panel = panel;
