@@ -571,5 +571,25 @@ namespace MiraLin.Tests
                 Assert.Equal(new[] { "SN-A" + po, "SN-B" + po }, saved.Select(x => x.Trim()).OrderBy(x => x));
             }
         }
+            [Fact]
+        public void TheGRVListFilteredByASupplierShowsOnlyThatSuppliersGRVs()
+        {
+            string supp = AddSupplier(), other = AddSupplier(), item = AddItem(), mine = NewCode("GRV");
+            AddGRV(mine, supp, DateTime.Today, item, 1, 10);
+            AddGRV(NewCode("GRV"), other, DateTime.Today, item, 1, 20);
+            using (var host = new frmFilterHost("GRVs", new UserControls.Filters.ctrlFilterGRV()))
+            {
+                host.Show();
+                Application.DoEvents();
+                Find<DevExpress.XtraEditors.SearchLookUpEdit>(host, "sluSuppliers").EditValue = supp;
+                // Unticking All sets the branch option to All.
+                Find<DevExpress.XtraEditors.CheckEdit>(host, "chkALL").Checked = false;
+                Find<Button>(host, "btnProcessGRV").PerformClick();
+                var grid = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(host, "gcGRVList").MainView;
+                for (int i = 0; i < 100 && grid.RowCount == 0; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                Assert.Equal(1, grid.RowCount);
+                Assert.Equal(mine, grid.GetRowCellValue(0, "GRVNumber").ToString());
+            }
+        }
     }
 }
