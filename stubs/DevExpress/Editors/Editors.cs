@@ -226,7 +226,6 @@ namespace DevExpress.XtraEditors
         {
             var b = new CheckBox { AutoCheck = false, AutoEllipsis = true, UseVisualStyleBackColor = true };
             b.Click += (s, e) => Toggle();
-            b.KeyDown += (s, e) => { if (e.KeyCode == Keys.Space) { Toggle(); e.Handled = true; } };
             return b;
         }
         public CheckEdit() { EditValue = Properties.ValueUnchecked; }
