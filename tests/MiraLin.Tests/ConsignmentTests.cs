@@ -30,11 +30,6 @@ namespace MiraLin.Tests
                 Consignment.InsertConsignments("I" + Item, Consignment.DocType.DocInvoice, Item, Sold, 80, Sold * 80, "NONE", Supp, "MAIN", Sold * 40, "");
         }
 
-        static T Find<T>(Control Parent, string Name) where T : Control
-        {
-            return (T)Parent.Controls.Find(Name, true).Single();
-        }
-
         static void Click(Control Form, string Button)
         {
             Find<DevExpress.XtraEditors.SimpleButton>(Form, Button).PerformClick();

@@ -146,11 +146,6 @@ namespace MiraLin.Tests
             Assert.Null(MelvinixDMS.Classes.FileDMS.GetItem(Guid.NewGuid()));
         }
 
-        static T Find<T>(Control Parent, string Name) where T : Control
-        {
-            return (T)Parent.Controls.Find(Name, true).Single();
-        }
-
         /// <summary>Works the modal forms that open while it runs: Act gets each one first (true when it dealt
         /// with it); any other box is answered Yes or closed, its caption noted in Boxes.</summary>
         static Timer Dialogs(List<string> Boxes, Func<Form, bool> Act)

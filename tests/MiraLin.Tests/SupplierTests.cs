@@ -195,11 +195,6 @@ namespace MiraLin.Tests
             }
         }
 
-        static T Find<T>(Control Parent, string Name) where T : Control
-        {
-            return (T)Parent.Controls.Find(Name, true).Single();
-        }
-
         [Fact]
         public void ANewSupplierIsNumberedFromThePoolAndSaved()
         {

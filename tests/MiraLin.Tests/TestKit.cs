@@ -46,6 +46,12 @@ namespace MiraLin.Tests
             }
         }
 
+        /// <summary>The one control of that name on Parent or nested in it.</summary>
+        public static T Find<T>(Control Parent, string Name) where T : Control
+        {
+            return (T)Parent.Controls.Find(Name, true).Single();
+        }
+
         /// <summary>A control's own (non-public) field, as its designer part names it.</summary>
         public static T Field<T>(object Owner, string Name)
         {
