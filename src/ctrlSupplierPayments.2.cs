@@ -30,6 +30,7 @@ namespace MiraLin
                 // OfType skips entries that are not GRVListItem, and only rows with DoCCV set are
                 // kept.
                 GRVCCVItems = ((System.Collections.IEnumerable)bsGRVListItem.List).OfType<clsSupplierPayments.GRVListItem>().Where(x => x.DoCCV == true).ToList();
+                new frmStockToConsignment { GRVCCVItems = GRVCCVItems, IsFromSupplierPayments = true, IsFromSupplier = true, SupplierNumber = SupplierNumber, IsNewCCV = true }.Show();
             }
         }
 

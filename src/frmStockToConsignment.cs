@@ -153,6 +153,7 @@ namespace MiraLin
             if (IsNewCCV)
             {
                 newCCV();
+                bsCCVHeader.ResetBindings(false);
             }
             else
             {

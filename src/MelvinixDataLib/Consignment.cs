@@ -32,13 +32,13 @@ namespace MelvinixDataLib
             public double SuggestedRetail { get; set; }
         }
 
-        /// <summary>The DocType text the screens read back: INVOICE, CREDIT, PAYMENT, and CONSINV for the supplier's usage invoices.</summary>
+        /// <summary>The DocType text the screens read back: INVOICE (also a customer's usage of the stock, SUPP), CREDIT, PAYMENT, and CONSINV for the supplier's usage invoices.</summary>
         static string Name(DocType Type)
         {
             switch (Type)
             {
                 case DocType.NEW_CONSINV: case DocType.SuppInvoice: return "CONSINV";
-                case DocType.DocInvoice: case DocType.Invoice: return "INVOICE";
+                case DocType.DocInvoice: case DocType.Invoice: case DocType.SUPP: return "INVOICE";
                 case DocType.Credit: return "CREDIT";
                 case DocType.Payment: return "PAYMENT";
                 default: return Type.ToString();

@@ -67,7 +67,7 @@ namespace MelvinixDataLib
         /// A supplier document on the creditors' book (AccountsPayable): the invoice (or credit,
         /// order paid up front, refund owed) with its amounts, due dates and what is paid so far.
         /// </summary>
-        public static void InsertAccPayable(string SupplierNumber, string SupInvNo, DateTime SupInvDate, string GRVNumber, DateTime GRVDate, string PONumber, DateTime PODate,
+        public static void InsertAccPayable(string SupplierNumber, string PONumber, DateTime PODate, string GRVNumber, DateTime GRVDate, string SupInvNo, DateTime SupInvDate,
                                             double SupInvExl, double SupInvVAT, double SupInvTotal, DateTime InvDueDate, DateTime DiscountDueDate, DateTime DatePaid,
                                             string PaymentRef, bool Cash, bool Cheque, bool EFT, double AmountPaid, decimal Balance, bool PaidInFull, decimal OtherCredit,
                                             decimal OtherDebit, bool IsInternational, double IntTotal, double ExchRate, double IntAmountPaid, double IntBalance, bool IsImportCost,

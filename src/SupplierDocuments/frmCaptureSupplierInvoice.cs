@@ -144,7 +144,7 @@ namespace MiraLin.SupplierDocuments
                 DateTime due = InvoiceDate.Date.AddDays(supp.PaymentTerms ?? 0);
                 DateTime discountDue = InvoiceDate.Date.AddDays(supp.SettlementTerms ?? 0);
                 string grv = Header.GRVNumber.Length > 0 ? Header.GRVNumber : Header.SupplierInvoiceNumber;
-                FinancialDLLinq.InsertAccPayable(Header.SupplierNumber, Header.SupplierInvoiceNumber, InvoiceDate, grv, InvoiceDate, "", InvoiceDate,
+                FinancialDLLinq.InsertAccPayable(Header.SupplierNumber, "", InvoiceDate, grv, InvoiceDate, Header.SupplierInvoiceNumber, InvoiceDate,
                     exclusive, vat, inclusive, due, discountDue, InvoiceDate, "", false, false, false, 0, (decimal)inclusive, false, 0, 0,
                     supp.IsInternational, 0, 1, 0, 0, false);
                 FinancialDLLinq.InsertSupplierJournal(Header.SupplierNumber, JournalDescription, Header.SupplierInvoiceNumber, -inclusive, grv, InvoiceDate,

@@ -158,7 +158,7 @@ namespace melvinix
                             double vat = Math.Round(Num(r.Cells["colVAT"].Value), 2);
                             double total = Math.Round(excl + vat, 2);
 
-                            FinancialDLLinq.InsertAccPayable(supp, invNo, invDate, iGRVNumber, grvDate, iPONumber, poDate, excl, vat, total, dueDate, dueDate, invDate,
+                            FinancialDLLinq.InsertAccPayable(supp, iPONumber, poDate, iGRVNumber, grvDate, invNo, invDate, excl, vat, total, dueDate, dueDate, invDate,
                                 "", false, false, false, 0, (decimal)total, false, 0, 0, false, 0, iExchangeRate ?? 1, 0, 0, true, conn);
                             FinancialDLLinq.InsertSupplierJournal(supp, "Import Cost", iGRVNumber, -total, invNo, invDate, false, "Supplier Invoice", "Import Cost", 0,
                                 PubClass.PUserName, false, conn);

@@ -74,8 +74,29 @@ namespace MiraLin.Tests
                     Assert.Equal(frm.ConsNum, db.ConsignmentTables.Single(x => x.DocumentNo == "I" + item).ConsInvNo);
                     Assert.Equal(Convert.ToDecimal(Find<DevExpress.XtraEditors.TextEdit>(frm, "txtInclusive").EditValue), db.AccountsPayables.Single(x => x.SupplierNumber == supp).Balance);
                 }
+                // The supplier's invoice number, updated later, reaches the payable booked for this usage invoice.
+                suppInv.EditValue = "SUP2-" + item;
+                suppInv.DataBindings[0].WriteValue();
+                Click(frm, "btnUpdateSupplierInv");
+                using (MelvinixDataContext db = new MelvinixDataContext())
+                    Assert.Equal("SUP2-" + item, db.AccountsPayables.Single(x => x.SupplierNumber == supp).SupInvNo);
                 // Nothing is left to bill: a second invoice has no lines.
                 Assert.Empty(Consignment.GetConsignmentUsageInfoNew(supp, Consignment.DocType.NEW_CONSINV, false));
+            }
+        }
+
+        [Fact]
+        public void ACustomersUsageOfTheStockIsBilledOnTheSuppliersUsageInvoice()
+        {
+            ConsignmentStock(out string supp, out string item, 10, 0);
+            // As frmCaptureConsUsage records the supplier's side of a customer's usage.
+            Consignment.InsertConsignments("U" + item, Consignment.DocType.SUPP, item, 2, 80, 160, "NONE", supp, "MAIN", 80, "");
+            Assert.Equal(8.0, Consignment.GetSupplierItemConsQty(item, supp));
+            using (var frm = new frmConsignmentInvoiceC { SuppNum = supp, fAction = 0 })
+            {
+                frm.Show();
+                Application.DoEvents();
+                Assert.Equal(80.0, Convert.ToDouble(Find<DevExpress.XtraEditors.TextEdit>(frm, "txtSubTotal").EditValue));
             }
         }
 
@@ -131,6 +152,44 @@ namespace MiraLin.Tests
                 Assert.Equal(120.ToString("N2"), invoiced.Text);
                 Assert.Equal(400.ToString("N2"), Find<DevExpress.XtraEditors.TextEdit>(frm, "txtConsTotalReceived").Text);
                 Assert.Equal(280.ToString("N2"), Find<DevExpress.XtraEditors.TextEdit>(frm, "txtConsCurrentValue").Text);
+            }
+        }
+
+        [Fact]
+        public void StockPickedOnSupplierPaymentsOpensAsAStockToConsignmentDocument()
+        {
+            ConsignmentStock(out string supp, out string item, 0, 0);
+            string grv = NewCode("G");
+            Exec("UPDATE InventoryWarehouse SET OnHandQty = 10 WHERE PartNumber = {0}", item);
+            Exec("INSERT INTO GRVHeader (GRVNumber, DeliveryDate, IsConsignment, SupplierNumber) VALUES ({0}, {1}, 0, {2})", grv, DateTime.Today, supp);
+            Exec("INSERT INTO GRVLine (GRVNumber, PartNumber, Description, Qty, Price, Warehouse, InventoryType, IsAlias) VALUES ({0}, {1}, 'Cons item', 10, 40, 'MAIN', 'GEN', 0)", grv, item);
+            FinancialDLLinq.InsertAccPayable(supp, "PO" + grv, DateTime.Today, grv, DateTime.Today, "INV" + grv, DateTime.Today, 400, 60, 460, DateTime.Today, DateTime.Today, DateTime.Today,
+                                             "", false, false, false, 0, 460, false, 0, 0, false, 0, 1, 0, 0, false);
+            using (var host = new Form())
+            {
+                var payments = new ctrlSupplierPayments { Dock = DockStyle.Fill };
+                host.Controls.Add(payments);
+                host.Show();
+                payments.LoadSupplierInvoices(supp);
+                var invoices = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(payments, "gcUPInvoices").MainView;
+                WaitFor(() => invoices.RowCount == 1);
+                invoices.SelectRow(0);
+                var tabs = Find<DevExpress.XtraTab.XtraTabControl>(payments, "xtPayments");
+                tabs.SelectedTabPage = tabs.TabPages[1];
+                var items = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(payments, "gcGRVItems").MainView;
+                WaitFor(() => items.RowCount == 1);
+                items.SetRowCellValue(0, "SuggestedQty", 4.0);
+                items.SetRowCellValue(0, "DoCCV", true);
+                var boxes = new List<string>();
+                using (CloseDialogs(boxes, true))
+                    Click(payments, "btnToConsignment");
+                using (var frm = Application.OpenForms.OfType<frmStockToConsignment>().Single())
+                {
+                    Assert.Equal("Supplier " + supp, Find<DevExpress.XtraEditors.TextEdit>(frm, "txtSuppName").Text);
+                    var line = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(frm, "gCCCVline").MainView;
+                    Assert.Equal(item, line.GetRowCellValue(0, "PartNumber"));
+                    Assert.Equal(160.0, Convert.ToDouble(line.GetRowCellValue(0, "Total")));
+                }
             }
         }
 
