@@ -1116,12 +1116,19 @@ namespace MiraLin.InventoryForms
             this.bgwUpdateAliasMasterOH = new System.ComponentModel.BackgroundWorker();
             this.bgwUpdateLRDate = new System.ComponentModel.BackgroundWorker();
 
+            // The parts bind these grids before they add the views' columns: the views wait for them (BeginInit/EndInit),
+            // as the other grids' views do, so the grid shows the designer's columns rather than one per property as well.
+            System.ComponentModel.ISupportInitialize[] views = { this.gvAliasdetail, this.gvMergeList, this.gvDuplicateBarcodes, this.gvDuplicateItemcodes,
+                this.gvDuplWHMaster, this.gridView7, this.gridView6, this.gridView4, this.gridView3, this.gvNoWareHouses, this.gvInvQtyAnalize,
+                this.gvInvCleanup, this.gridView5, this.gvMergeWarehouse };
+            foreach (var view in views) view.BeginInit();
             this.InitializeComponentPart2();
             this.InitializeComponentPart3();
             this.InitializeComponentPart4();
             this.InitializeComponentPart5();
             this.InitializeComponentPart6();
             this.InitializeComponentPart7();
+            foreach (var view in views) view.EndInit();
 
             // 
             // btnDeleteAliasesNoWareHouse (orphan aliases tab: deletes the aliases listed without a master)

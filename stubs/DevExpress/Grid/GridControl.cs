@@ -187,7 +187,7 @@ namespace DevExpress.XtraGrid
             if (nodes.Count == 0 || row == null && detailTabs == null) return;
             if (detailTabs == null)
             {
-                detailTabs = new TabControl { Dock = DockStyle.Bottom, Height = Math.Max(120, Height * 2 / 5) };
+                detailTabs = new TabControl { Dock = DockStyle.Bottom, Height = Math.Min(Height / 2, Math.Max(120, Height * 2 / 5)) };
                 foreach (var n in nodes)
                 {
                     var g = new GridControl { Dock = DockStyle.Fill };
