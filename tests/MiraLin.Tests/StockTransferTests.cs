@@ -15,14 +15,14 @@ namespace MiraLin.Tests
     /// </summary>
     public class StockTransferTests
     {
-        static double OnHand(string Table, string PartNumber)
+        internal static double OnHand(string Table, string PartNumber)
         {
             using (MelvinixDataContext db = new MelvinixDataContext())
                 return db.ExecuteQuery<double>("SELECT SUM(OnHandQty) FROM " + Table + " WHERE PartNumber = {0}", PartNumber).Single();
         }
 
         /// <summary>An item with Qty on hand in MAIN.</summary>
-        static void AddItem(string Item, string Barcode, double Qty)
+        internal static void AddItem(string Item, string Barcode, double Qty)
         {
             Exec("INSERT INTO Inventory (PartNumber, Description, Barcode, InventoryType, OnHandQty, ConsOHQty, OnOrderQty, LastReceivedCost, StandardCost, UnitPrice, LastReceivedDate) " +
                  "VALUES ({0}, {1}, {2}, 'GEN', {3}, 0, 0, 10, 10, 20, {4})", Item, "Item " + Item, Barcode, Qty, DateTime.Today);

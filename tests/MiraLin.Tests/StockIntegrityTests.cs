@@ -1,0 +1,142 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using MelvinixDataLib;
+using MiraLin.InventoryForms;
+using Xunit;
+using static MiraLin.Tests.TestKit;
+
+namespace MiraLin.Tests
+{
+    /// <summary>
+    /// Issue 12, stock integrity, through frmInventoryIntegrity as Stock > Stock integrity opens it: duplicate barcodes
+    /// merged into the item kept, a merged item's history moved to its master, duplicate item codes and duplicate alias
+    /// barcodes listed. The faulty rows the program refuses to make (a shared barcode or code) are seeded by SQL under
+    /// fresh codes.
+    /// </summary>
+    public class StockIntegrityTests
+    {
+        /// <summary>Opens the tabs that hold the button (a hidden button does not click) and clicks it.</summary>
+        static void Press(frmInventoryIntegrity Frm, string Button)
+        {
+            var button = Field<SimpleButton>(Frm, Button);
+            for (Control c = button; c != null; c = c.Parent)
+                if (c is DevExpress.XtraTab.XtraTabPage page) ((DevExpress.XtraTab.XtraTabControl)page.Parent).SelectedTabPage = page;
+            button.PerformClick();
+        }
+
+        /// <summary>Picks Value in the tool's list box (as a click would) and answers the rows it lists.</summary>
+        static List<T> Pick<T>(frmInventoryIntegrity Frm, string List, string Member, string Value, string Items)
+        {
+            var list = Field<ListBoxControl>(Frm, List);
+            list.SelectedIndex = -1;
+            list.SelectedIndex = ((BindingSource)list.DataSource).List.Cast<object>().ToList()
+                .FindIndex(x => (string)x.GetType().GetProperty(Member).GetValue(x) == Value);
+            return Field<BindingSource>(Frm, Items).List.Cast<T>().ToList();
+        }
+
+        [Fact]
+        public void TwoItemsWithOneBarcodeAreMergedIntoTheKeptItemAndListedAsMerged()
+        {
+            string keep = NewCode("DK"), remove = NewCode("DR"), barcode = NewCode("BC");
+            StockTransferTests.AddItem(keep, barcode, 1);
+            StockTransferTests.AddItem(remove, barcode, 2);
+            List<string> boxes = new List<string>();
+            using (CloseDialogs(boxes, true))
+            using (var frm = new frmInventoryIntegrity())
+            {
+                frm.Show();
+                Press(frm, "btnLoadDuplicateBarcodes");
+                var items = Pick<Inventories.DuplicateItems>(frm, "lstBarcodes", "Barcode", barcode, "bsDuplicateItems");
+                Assert.Equal(new[] { keep, remove }, items.Select(x => x.PartNumber).OrderBy(x => x));
+                items.Single(x => x.PartNumber == keep).Keep = true;
+                items.Single(x => x.PartNumber == remove).Remove = true;
+                Press(frm, "btnRemoveMerge");
+                Assert.DoesNotContain(Field<BindingSource>(frm, "bsDuplicateBarcode").List.Cast<Inventories.DuplicateBarcode>(), x => x.Barcode == barcode);
+
+                Press(frm, "btnLoadMergedList");
+                var merged = Field<BindingSource>(frm, "bsMergedItemMasterList").List.Cast<Inventories.MergedItemMasterList>().Single(x => x.PartNumber == keep);
+                Assert.Equal(remove + " " + barcode, string.Join(",", merged.MItems.Select(x => x.AltPartNumber + " " + x.AltBarcode)));
+            }
+            Assert.Equal(new[] { "Merged Record" }, boxes);
+            Assert.Equal(3, StockTransferTests.OnHand("Inventory", keep));
+            using (MelvinixDataContext db = new MelvinixDataContext())
+                Assert.False(db.Inventories.Any(x => x.PartNumber == remove));
+        }
+
+        [Fact]
+        public void AMergedItemsOrdersMoveToItsMasterWithAWarningAndTheMergeRecordGoes()
+        {
+            string master = NewCode("MM"), merged = NewCode("MI"), order = NewCode("PO");
+            StockTransferTests.AddItem(master, "B" + master, 0);
+            Exec("INSERT INTO InventoryAltNumbers (PartNumber, AltPartNumber, AltBarcode) VALUES ({0}, {1}, {2})", master, merged, "B" + master);
+            Exec("INSERT INTO OrderLine (OrderNumber, PartNumber, Description, Quantity, Price, Total, Warehouse) VALUES ({0}, {1}, 'line', 2, 10, 20, 'MAIN')", order, merged);
+            List<string> boxes = new List<string>();
+            using (CloseDialogs(boxes, true))
+            using (var frm = new frmInventoryIntegrity())
+            {
+                frm.Show();
+                Press(frm, "btnLoadMergedList");
+                var masters = Field<BindingSource>(frm, "bsMergedItemMasterList").List.Cast<Inventories.MergedItemMasterList>().ToList();
+                var list = Field<DevExpress.XtraGrid.Views.Grid.GridView>(frm, "gvMergeList");
+                list.FocusedRowHandle = masters.FindIndex(x => x.PartNumber == master);
+                var items = Field<DevExpress.XtraGrid.Views.Grid.GridView>(frm, "gvMergeItems");
+                foreach (var click in new[] { Tuple.Create("gvMergeList_RowClick", list), Tuple.Create("gvMergeItems_RowClick", items) })
+                    typeof(frmInventoryIntegrity).GetMethod(click.Item1, BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(frm, new object[] { click.Item2, new DevExpress.XtraGrid.Views.Grid.RowClickEventArgs(new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0), click.Item2.FocusedRowHandle, null) });
+                Assert.True(Field<CheckEdit>(frm, "chkBarcodeInInventory").Checked);
+                Assert.False(Field<CheckEdit>(frm, "chkItemInInventory").Checked);
+                Press(frm, "btnChangeAllMergeItemCodes");
+            }
+            Assert.Equal(new[] { "Confirmation", "Merge", "Merge" }, boxes);
+            using (MelvinixDataContext db = new MelvinixDataContext())
+            {
+                Assert.Equal(master, db.ExecuteQuery<string>("SELECT PartNumber FROM OrderLine WHERE OrderNumber = {0}", order).Single());
+                Assert.Equal(0, db.ExecuteQuery<int>("SELECT COUNT(*) FROM InventoryAltNumbers WHERE PartNumber = {0}", master).Single());
+            }
+        }
+
+        [Fact]
+        public void ADuplicateItemCodeIsListedAndTheRecordTickedRemoveGoes()
+        {
+            string code = NewCode("DC");
+            StockTransferTests.AddItem(code, "B1" + code, 2);
+            StockTransferTests.AddItem(code, "B2" + code, 1);
+            List<string> boxes = new List<string>();
+            using (CloseDialogs(boxes, true))
+            using (var frm = new frmInventoryIntegrity())
+            {
+                frm.Show();
+                Press(frm, "btnLoadDuplicateItemcodes");
+                var items = Pick<Inventories.DuplicateItems>(frm, "lstDupItemcodes", "Itemcode", code, "bsDuplicateItemsPartNumber");
+                Assert.Equal(new[] { "B1" + code, "B2" + code }, items.Select(x => x.Barcode).OrderBy(x => x));
+                items.Single(x => x.Barcode == "B1" + code).Keep = true;
+                items.Single(x => x.Barcode == "B2" + code).Remove = true;
+                Press(frm, "btnRemoveDuplicateItem");
+                Assert.DoesNotContain(Field<BindingSource>(frm, "bsDuplicateItemCode").List.Cast<Inventories.DuplicateItemCode>(), x => x.Itemcode == code);
+            }
+            using (MelvinixDataContext db = new MelvinixDataContext())
+                Assert.Equal("B1" + code, db.Inventories.Single(x => x.PartNumber == code).Barcode);
+        }
+
+        [Fact]
+        public void AliasesSharingABarcodeAreListedAndThoseWithoutStockTicked()
+        {
+            string item = NewCode("AL"), barcode = NewCode("AB");
+            StockTransferTests.AddItem(item, "B" + item, 0);
+            Exec("INSERT INTO InventoryAlias (Alias, AliasBarcode, Itemcode, Colour, Size, OnHandQty) VALUES ({0}, {1}, {2}, 'RED', 'M', 2), ({3}, {1}, {2}, 'BLUE', 'M', 0)",
+                 item + "-RED", barcode, item, item + "-BLUE");
+            using (var frm = new frmInventoryIntegrity())
+            {
+                frm.Show();
+                Press(frm, "btnLoadAliasDuplicateBarcodes");
+                var aliases = Pick<Inventories.DuplicateAliasItems>(frm, "lstDuplicateAliasbarcode", "AliasBarcode", barcode, "bsDuplicateAliasItems");
+                Assert.Equal(item + "-BLUE", aliases.Single(x => x.ChangeBarcode).Alias);
+                Assert.Equal(new[] { "Item " + item }, aliases.Select(x => x.Description).Distinct());
+            }
+        }
+    }
+}
