@@ -42,7 +42,7 @@ namespace MiraLin
         /// </summary>
         public DateTime DateTo
         {
-            get { return DayOf(deTo).Date.AddDays(1).AddSeconds(-1); }
+            get { return DayOf(deTo).Date.Add(new TimeSpan(23, 59, 59)); }
         }
 
         private static DateTime DayOf(DateEdit de)

@@ -17,7 +17,8 @@ namespace MiraLin
         {
             Text = caption;
             Name = "frmFilterHost";
-            ClientSize = new Size(1100, 650);
+            // the panel comes already scaled to the font (AutoScaleMode.Font under Mono): fit the window to it
+            ClientSize = new Size(System.Math.Max(1100, panel.Width), System.Math.Max(650, panel.Height));
             StartPosition = FormStartPosition.CenterScreen;
             Panel = panel;
             panel.Dock = DockStyle.Fill;

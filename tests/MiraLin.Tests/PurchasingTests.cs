@@ -122,8 +122,8 @@ namespace MiraLin.Tests
                 Assert.True(frm.Enabled);
                 Assert.True(save.Enabled);
                 var scan = (UserControls.ctrlItemScanLine)Find<Control>(frm, "txtScanLine").Parent;
-                foreach (string item in items) scan.EnterFromExternal(item);
-                Application.DoEvents();
+                // each scan is taken in before the next, as at a user's pace
+                foreach (string item in items) { scan.EnterFromExternal(item); Application.DoEvents(); }
                 Assert.Equal((10 * items.Length).ToString("0.00"), Find<Control>(frm, "txtInclusive").Text);
                 Answer(() => save.PerformClick());
                 return Find<Control>(frm, "txtPONumber").Text;
@@ -539,6 +539,69 @@ namespace MiraLin.Tests
                 for (int i = 0; i < 100 && grid.RowCount == 0; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
                 Assert.Equal(1, grid.RowCount);
                 Assert.Equal(mine, grid.GetRowCellValue(0, "GRVNumber").ToString());
+            }
+        }
+    
+
+        [Fact]
+        public void TheListWindowsShowEveryFilterControlOfTheirPanelUncovered()
+        {
+            foreach (Control panel in new Control[] { new UserControls.Filters.ctrlFilterGRV(), new UserControls.Filters.crtlFilterPO(), new UserControls.Filters.ctrlFilterCCV() })
+                using (var host = new frmFilterHost("List", panel))
+                {
+                    host.Show();
+                    Application.DoEvents();
+                    foreach (Control bar in panel.Controls.Cast<Control>().Where(c => !(c is DevExpress.XtraGrid.GridControl)))
+                    {
+                        List<Control> shown = bar.Controls.Cast<Control>().Where(c => c.Visible && !(c is DevExpress.XtraEditors.LabelControl)).ToList();
+                        foreach (Control c in shown)
+                        {
+                            Assert.True(host.ClientRectangle.Contains(host.RectangleToClient(c.RectangleToScreen(c.ClientRectangle))), c.Name + " is cut off");
+                            Assert.DoesNotContain(shown, o => o != c && o.Bounds.IntersectsWith(c.Bounds));
+                        }
+                    }
+                }
+        }
+
+        [Fact]
+        public void AGRVOpenedFromTheListClosesWithClose()
+        {
+            string supp = AddSupplier(), grv = NewCode("GRV");
+            AddGRV(grv, supp, DateTime.Today, AddItem(), 1, 10);
+            var frm = new frmGRVN { IsNewGRV = false, GRVNum = grv, GType = (Classes.eNums.GRVType)1 };
+            frm.Show();
+            Application.DoEvents();
+            Assert.Equal("Supplier " + supp, Find<Control>(frm, "txtSupName").Text);
+            Find<Button>(frm, "btnClose").PerformClick();
+            Application.DoEvents();
+            Assert.True(frm.IsDisposed);
+        }
+    
+
+        [Fact]
+        public void ScansOfAnItemAlreadyOnTheOrderRaiseItsTotal()
+        {
+            string supp = AddSupplier(), widget = AddItem(), gadget = AddItem();
+            string po = NewOrder(supp, widget, gadget, gadget, gadget);
+            using (MelvinixDataContext db = new MelvinixDataContext())
+                Assert.Equal(40, db.OrderHeaders.Single(x => x.OrderNumber == po).Inclusive);
+        }
+    
+
+        [Fact]
+        public void TheGRVListTakesTheLastDayACalendarHoldsAsItsToDate()
+        {
+            string grv = NewCode("GRV");
+            AddGRV(grv, AddSupplier(), DateTime.Today, AddItem(), 1, 10);
+            using (var host = new frmFilterHost("GRVs", new UserControls.Filters.ctrlFilterGRV()))
+            {
+                host.Show();
+                Application.DoEvents();
+                Find<DevExpress.XtraEditors.DateEdit>(host, "deTo").EditValue = new DateTime(9999, 12, 31);
+                Find<Button>(host, "btnProcessGRV").PerformClick();
+                var grid = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(host, "gcGRVList").MainView;
+                WaitFor(() => Find<Button>(host, "btnPrint").Visible);
+                Assert.Contains(grv, Enumerable.Range(0, grid.RowCount).Select(i => grid.GetRowCellValue(i, "GRVNumber").ToString()));
             }
         }
     }

@@ -193,7 +193,23 @@ namespace DevExpress.XtraEditors
         protected override void OnLeave(EventArgs e) { base.OnLeave(e); properties.RaiseLeave(this); }
         protected override void OnMouseUp(MouseEventArgs e) { base.OnMouseUp(e); properties.RaiseMouseUp(this, e); }
         protected override void OnMouseDown(MouseEventArgs e) { base.OnMouseDown(e); properties.RaiseMouseDown(this, e); }
-        protected override void OnValidating(CancelEventArgs e) { base.OnValidating(e); properties.RaiseValidating(this, e); }
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            // Windows' Binding writes a value back only after it changed; Mono's writes on every validation, and an editor left empty
+            // over an empty (null) member writes DBNull, which a string or number refuses: the validation fails and the form won't close
+            var held = new System.Collections.Generic.List<Binding>();
+            foreach (Binding b in DataBindings)
+                if (b.DataSourceUpdateMode == DataSourceUpdateMode.OnValidation && IsEmpty(editValue) && IsEmpty(SourceValue(b))) held.Add(b);
+            held.ForEach(b => b.DataSourceUpdateMode = DataSourceUpdateMode.Never);
+            try { base.OnValidating(e); } finally { held.ForEach(b => b.DataSourceUpdateMode = DataSourceUpdateMode.OnValidation); }
+            properties.RaiseValidating(this, e);
+        }
+        static bool IsEmpty(object v) { return v == null || v is DBNull; }
+        static object SourceValue(Binding b)
+        {
+            object row = b.BindingManagerBase == null || b.BindingManagerBase.Position < 0 ? null : b.BindingManagerBase.Current;
+            return row == null ? null : TypeDescriptor.GetProperties(row).Find(b.BindingMemberInfo.BindingField, true)?.GetValue(row);
+        }
         protected override Size DefaultSize => new Size(100, 20);
 
         protected override void Dispose(bool disposing)

@@ -127,6 +127,12 @@ namespace DevExpress.XtraGrid
                 object item = bs.Current;
                 if (IsHandleCreated && !(item is INotifyPropertyChanged)) BeginInvoke((Action)(() => NotifyItemChanged(item)));
             }
+            // Mono's CurrencyManager passes an item change on (its ItemChanged, the bound controls) only for IEditableObject items
+            if (e.ListChangedType == ListChangedType.ItemChanged && sender is BindingSource changed && Type.GetType("Mono.Runtime") != null
+                && e.NewIndex >= 0 && e.NewIndex < changed.Count && !(changed[e.NewIndex] is IEditableObject))
+                typeof(CurrencyManager).GetMethod("OnItemChanged", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    ?.Invoke(changed.CurrencyManager, new[] { Activator.CreateInstance(typeof(ItemChangedEventArgs),
+                        System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, new object[] { e.NewIndex }, null) });
             if (!(mainView is ColumnView cv) || cv.Updating) return;
             if (e.ListChangedType == ListChangedType.Reset || e.ListChangedType == ListChangedType.PropertyDescriptorAdded
                 || e.ListChangedType == ListChangedType.PropertyDescriptorChanged || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted)
@@ -145,11 +151,6 @@ namespace DevExpress.XtraGrid
             // the grid's focused row is the BindingSource's current item, as the screens' ItemChanged handlers read it
             if (bs.Position != i) bs.Position = i;
             bs.ResetItem(i);
-            // Mono's CurrencyManager passes an item change on (its ItemChanged, the bound controls) only for IEditableObject items
-            if (Type.GetType("Mono.Runtime") != null && !(row is IEditableObject))
-                typeof(CurrencyManager).GetMethod("OnItemChanged", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                    ?.Invoke(bs.CurrencyManager, new[] { Activator.CreateInstance(typeof(ItemChangedEventArgs),
-                        System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, new object[] { i }, null) });
         }
 
         bool addingNew;
