@@ -604,5 +604,21 @@ namespace MiraLin.Tests
                 Assert.Contains(grv, Enumerable.Range(0, grid.RowCount).Select(i => grid.GetRowCellValue(i, "GRVNumber").ToString()));
             }
         }
+    
+
+        [Fact]
+        public void AScanOnAReopenedOrderRaisesItsTotal()
+        {
+            string widget = AddItem();
+            string po = NewOrder(AddSupplier(), widget);
+            using (var frm = new frmPurchaseOrders { PONumber = po, BONumber = "", IsFromExternal = true, IsNewPO = false })
+            {
+                frm.Show();
+                Application.DoEvents();
+                ((UserControls.ctrlItemScanLine)Find<Control>(frm, "txtScanLine").Parent).EnterFromExternal(widget);
+                Application.DoEvents();
+                Assert.Equal("20.00", Find<Control>(frm, "txtInclusive").Text);
+            }
+        }
     }
 }

@@ -101,11 +101,23 @@ namespace DevExpress.XtraGrid
         void Subscribe()
         {
             if (subscribed != null) subscribed.ListChanged -= OnListChanged;
-            if (subscribed is BindingSource old) old.AddingNew -= OnAddingNew;
+            if (subscribed is BindingSource old) { old.AddingNew -= OnAddingNew; old.CurrentChanged -= HookCurrent; }
             subscribed = ResolvedList() as IBindingList;
             if (subscribed != null) subscribed.ListChanged += OnListChanged;
-            if (subscribed is BindingSource bs) bs.AddingNew += OnAddingNew;
+            if (subscribed is BindingSource bs) { bs.AddingNew += OnAddingNew; bs.CurrentChanged += HookCurrent; }
+            HookCurrent(subscribed, EventArgs.Empty);
         }
+
+        /// <summary>Windows' BindingSource over a plain list reports a change of its current item (one that notifies) as an item
+        /// change at its position; Mono's does not.</summary>
+        INotifyPropertyChanged hooked;
+        void HookCurrent(object sender, EventArgs e)
+        {
+            if (hooked != null) hooked.PropertyChanged -= OnCurrentItemChanged;
+            hooked = sender is BindingSource bs && !(bs.List is IBindingList) && bs.Position >= 0 && bs.Position < bs.Count ? bs.Current as INotifyPropertyChanged : null;
+            if (hooked != null) hooked.PropertyChanged += OnCurrentItemChanged;
+        }
+        void OnCurrentItemChanged(object sender, PropertyChangedEventArgs e) { if (subscribed is BindingSource bs && bs.Current == sender) bs.ResetCurrentItem(); }
 
         internal object ResolvedList()
         {
@@ -118,6 +130,7 @@ namespace DevExpress.XtraGrid
 
         void OnListChanged(object sender, ListChangedEventArgs e)
         {
+            if (e.ListChangedType == ListChangedType.Reset) HookCurrent(sender, e);
             // Windows moves a BindingSource to the row its AddNew made (screens then fill bs.Current); Mono's does not.
             if (e.ListChangedType == ListChangedType.ItemAdded && sender is BindingSource bs && addingNew)
             {
