@@ -101,11 +101,23 @@ namespace DevExpress.XtraGrid
         void Subscribe()
         {
             if (subscribed != null) subscribed.ListChanged -= OnListChanged;
-            if (subscribed is BindingSource old) old.AddingNew -= OnAddingNew;
+            if (subscribed is BindingSource old) { old.AddingNew -= OnAddingNew; old.CurrentChanged -= HookCurrent; }
             subscribed = ResolvedList() as IBindingList;
             if (subscribed != null) subscribed.ListChanged += OnListChanged;
-            if (subscribed is BindingSource bs) bs.AddingNew += OnAddingNew;
+            if (subscribed is BindingSource bs) { bs.AddingNew += OnAddingNew; bs.CurrentChanged += HookCurrent; }
+            HookCurrent(subscribed, EventArgs.Empty);
         }
+
+        /// <summary>Windows' BindingSource over a plain list reports a change of its current item (one that notifies) as an item
+        /// change at its position; Mono's does not.</summary>
+        INotifyPropertyChanged hooked;
+        void HookCurrent(object sender, EventArgs e)
+        {
+            if (hooked != null) hooked.PropertyChanged -= OnCurrentItemChanged;
+            hooked = sender is BindingSource bs && !(bs.List is IBindingList) && bs.Position >= 0 && bs.Position < bs.Count ? bs.Current as INotifyPropertyChanged : null;
+            if (hooked != null) hooked.PropertyChanged += OnCurrentItemChanged;
+        }
+        void OnCurrentItemChanged(object sender, PropertyChangedEventArgs e) { if (subscribed is BindingSource bs && bs.Current == sender) bs.ResetCurrentItem(); }
 
         internal object ResolvedList()
         {
@@ -118,6 +130,7 @@ namespace DevExpress.XtraGrid
 
         void OnListChanged(object sender, ListChangedEventArgs e)
         {
+            if (e.ListChangedType == ListChangedType.Reset) HookCurrent(sender, e);
             // Windows moves a BindingSource to the row its AddNew made (screens then fill bs.Current); Mono's does not.
             if (e.ListChangedType == ListChangedType.ItemAdded && sender is BindingSource bs && addingNew)
             {
@@ -127,6 +140,12 @@ namespace DevExpress.XtraGrid
                 object item = bs.Current;
                 if (IsHandleCreated && !(item is INotifyPropertyChanged)) BeginInvoke((Action)(() => NotifyItemChanged(item)));
             }
+            // Mono's CurrencyManager passes an item change on (its ItemChanged, the bound controls) only for IEditableObject items
+            if (e.ListChangedType == ListChangedType.ItemChanged && sender is BindingSource changed && Type.GetType("Mono.Runtime") != null
+                && e.NewIndex >= 0 && e.NewIndex < changed.Count && !(changed[e.NewIndex] is IEditableObject))
+                typeof(CurrencyManager).GetMethod("OnItemChanged", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    ?.Invoke(changed.CurrencyManager, new[] { Activator.CreateInstance(typeof(ItemChangedEventArgs),
+                        System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, new object[] { e.NewIndex }, null) });
             if (!(mainView is ColumnView cv) || cv.Updating) return;
             if (e.ListChangedType == ListChangedType.Reset || e.ListChangedType == ListChangedType.PropertyDescriptorAdded
                 || e.ListChangedType == ListChangedType.PropertyDescriptorChanged || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted)
@@ -145,11 +164,6 @@ namespace DevExpress.XtraGrid
             // the grid's focused row is the BindingSource's current item, as the screens' ItemChanged handlers read it
             if (bs.Position != i) bs.Position = i;
             bs.ResetItem(i);
-            // Mono's CurrencyManager passes an item change on (its ItemChanged, the bound controls) only for IEditableObject items
-            if (Type.GetType("Mono.Runtime") != null && !(row is IEditableObject))
-                typeof(CurrencyManager).GetMethod("OnItemChanged", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                    ?.Invoke(bs.CurrencyManager, new[] { Activator.CreateInstance(typeof(ItemChangedEventArgs),
-                        System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, new object[] { i }, null) });
         }
 
         bool addingNew;
