@@ -1116,12 +1116,16 @@ namespace MiraLin.InventoryForms
             this.bgwUpdateAliasMasterOH = new System.ComponentModel.BackgroundWorker();
             this.bgwUpdateLRDate = new System.ComponentModel.BackgroundWorker();
 
+            // these views get their data source before their columns in the parts: they load once the columns are in
+            System.ComponentModel.ISupportInitialize[] lateViews = { this.gvInvCleanup, this.gvNoWareHouses, this.gvDuplWHMaster, this.gvInvQtyAnalize, this.gvAliasdetail };
+            foreach (var view in lateViews) view.BeginInit();
             this.InitializeComponentPart2();
             this.InitializeComponentPart3();
             this.InitializeComponentPart4();
             this.InitializeComponentPart5();
             this.InitializeComponentPart6();
             this.InitializeComponentPart7();
+            foreach (var view in lateViews) view.EndInit();
 
             // 
             // btnDeleteAliasesNoWareHouse (orphan aliases tab: deletes the aliases listed without a master)

@@ -796,6 +796,7 @@ static class Translator
         {
             bool tight = prev == null || prev.IsSym(".") || prev.IsSym("(") || prev.IsSym("::") || x.IsSym(".") || x.IsSym(",") || x.IsSym(")") || x.IsSym("::")
                 || (x.IsSym("(") && prev.Kind == K.Word && !IsKeywordBeforeParen(prev));
+            if (x.Is("is") && prev?.Kind == K.Var) sb.Append("::text");     // "@p IS NULL" alone gives PostgreSQL no type for @p
             if (!tight) sb.Append(' ');
             switch (x.Kind)
             {

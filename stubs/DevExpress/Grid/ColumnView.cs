@@ -678,6 +678,8 @@ namespace DevExpress.XtraGrid.Views.Base
             if (prev != handle && prev >= 0 && prev < rows.Count && !ValidateRowCore(prev)) { MoveGridCell(); return; }
             focused = handle;
             if (moveGrid) MoveGridCell();
+            // the BindingSource's current item follows a focus move (handlers read bs.Current; Mono's list reset leaves it stale)
+            if (prev != handle && GridControl?.DataSource is BindingSource bs && RowAt(handle) is object row && bs.IndexOf(row) is int i && i >= 0 && bs.Position != i && bs.Position < bs.Count) bs.Position = i;
             if (prev != handle) FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, handle));
             if (GridControl != null && GridControl.LevelTree.Nodes.Count > 0) GridControl.UpdateDetail(this);
         }
@@ -760,7 +762,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 return g.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).Where(IsDataRow).OrderBy(i => i).ToArray();
             if (g != null && g.SelectedCells.Count > 0)
                 return g.SelectedCells.Cast<DataGridViewCell>().Select(c => c.RowIndex).Where(IsDataRow).Distinct().OrderBy(i => i).ToArray();
-            return IsDataRow(focused) ? new[] { focused } : new int[0];
+            return IsDataRow(focused) && !CheckBoxSelector ? new[] { focused } : new int[0];     // with check boxes only the ticked rows are selected
         }
 
         public bool IsRowSelected(int rowHandle) { return GetSelectedRows().Contains(rowHandle); }
