@@ -25,6 +25,18 @@ namespace MiraLin.Tests
                 Exec("INSERT INTO InventoryWarehouse (PartNumber, WareHouse, OnHandQty, ConsOHQty, OnOrderQty, Active, Deleted) VALUES ({0}, 'MAIN', {1}, 0, 0, 1, 0)", Item, Qty);
         }
 
+        /// <summary>Opens Stock > Stock integrity as the main window does and runs the steps on it; its questions are answered Yes.</summary>
+        static void OnTheScreen(Action<frmInventoryIntegrity, List<string>> Steps)
+        {
+            var boxes = new List<string>();
+            using (CloseDialogs(boxes, true))
+            using (var frm = new frmInventoryIntegrity())
+            {
+                frm.Show();
+                Steps(frm, boxes);
+            }
+        }
+
         /// <summary>Shows the tabs the named button sits on, as a user picks them, and clicks it.</summary>
         static void Click(Form Frm, string Button)
         {
@@ -48,11 +60,8 @@ namespace MiraLin.Tests
         {
             string lone = NewCode("NW");
             AddItem(lone, 3, false);
-            var boxes = new List<string>();
-            using (CloseDialogs(boxes, true))
-            using (var frm = new frmInventoryIntegrity())
+            OnTheScreen((frm, boxes) =>
             {
-                frm.Show();
                 Click(frm, "btnGetItemsNoWareHouse");
                 var items = Field<BindingSource>(frm, "bsNoWarehouseItems");
                 Assert.Equal(3, items.List.Cast<Inventories.NoWarehouseItems>().Single(x => x.PartNumber == lone).OnHandQty);
@@ -60,7 +69,7 @@ namespace MiraLin.Tests
                 Field<LookUpEdit>(frm, "lueDefWarehouse").EditValue = "MAIN";
                 Click(frm, "btnAddWarehouseRecord");
                 Assert.DoesNotContain(items.List.Cast<Inventories.NoWarehouseItems>(), x => x.PartNumber == lone);
-            }
+            });
             using (MelvinixDataContext db = new MelvinixDataContext())
             {
                 InventoryWarehouse added = db.InventoryWarehouses.Single(x => x.PartNumber == lone);
@@ -75,11 +84,8 @@ namespace MiraLin.Tests
             string item = NewCode("DW");
             AddItem(item, 2);
             Exec("INSERT INTO InventoryWarehouse (PartNumber, WareHouse, OnHandQty, ConsOHQty, OnOrderQty, Active, Deleted) VALUES ({0}, 'MAIN', 0, 0, 0, 1, 0)", item);
-            var boxes = new List<string>();
-            using (CloseDialogs(boxes, true))
-            using (var frm = new frmInventoryIntegrity())
+            OnTheScreen((frm, boxes) =>
             {
-                frm.Show();
                 Click(frm, "btnGetDuplicateWH");
                 var master = Field<GridView>(frm, "gvDuplWHMaster");
                 master.FocusedRowHandle = master.LocateByValue("PartNumber", item);
@@ -88,7 +94,7 @@ namespace MiraLin.Tests
                 rows.ClearSelection();
                 rows.SelectRow(rows.LocateByValue("OnHandQty", 0d));
                 Click(frm, "btnRemoveSelectedDuplWarehouses");
-            }
+            });
             using (MelvinixDataContext db = new MelvinixDataContext())
             {
                 Assert.Equal(2, db.InventoryWarehouses.Single(x => x.PartNumber == item).OnHandQty);
@@ -104,11 +110,8 @@ namespace MiraLin.Tests
             AddItem(other, 0);
             AddItem(used, 1);
             InventoryDL.InsertInventoryTransaction("MAIN", used, 1, "STOCK ADJUSTMENT");
-            var boxes = new List<string>();
-            using (CloseDialogs(boxes, true))
-            using (var frm = new frmInventoryIntegrity())
+            OnTheScreen((frm, boxes) =>
             {
-                frm.Show();
                 Click(frm, "btnProcessCanDelete");
                 var list = Field<BindingSource>(frm, "bsCanDelete");
                 WaitFor(() => list.List.Cast<Inventories.CanDelete>().Any(x => x.PartNumber == unused));
@@ -123,7 +126,7 @@ namespace MiraLin.Tests
                 Tick(frm, "gvInvCleanup", unused);
                 Click(frm, "btnDeleteFromInventory");
                 WaitFor(() => boxes.Count(x => x == "Info") == 2);
-            }
+            });
             using (MelvinixDataContext db = new MelvinixDataContext())
             {
                 Assert.False(db.Inventories.Any(x => x.PartNumber == unused) || db.InventoryWarehouses.Any(x => x.PartNumber == unused));
@@ -141,11 +144,8 @@ namespace MiraLin.Tests
                 Exec("INSERT INTO InventoryAlias (Alias, AliasBarcode, Itemcode, PartNumber, OnHandQty) VALUES ({0}, {1}, {2}, {2}, {3})", alias.Code, "B" + alias.Code, item, alias.Qty);
                 Exec("INSERT INTO InventoryAliasWarehouse (Alias, WareHouse, OnHandQty) VALUES ({0}, 'MAIN', {1})", alias.Code, alias.Qty);
             }
-            var boxes = new List<string>();
-            using (CloseDialogs(boxes, true))
-            using (var frm = new frmInventoryIntegrity())
+            OnTheScreen((frm, boxes) =>
             {
-                frm.Show();
                 Click(frm, "btnProcessAliases");
                 var progress = Field<Control>(frm, "pgpProcessInventory");
                 WaitFor(() => !progress.Visible);
@@ -157,7 +157,7 @@ namespace MiraLin.Tests
                 grid.FocusedRowHandle = grid.LocateByValue("PartNumber", item);
                 WaitFor(() => !Field<Control>(frm, "pgpProcessStock").Visible);
                 Click(frm, "btnAdjustMasterQty");
-            }
+            });
             using (MelvinixDataContext db = new MelvinixDataContext())
             {
                 Assert.Equal(7, db.Inventories.Single(x => x.PartNumber == item).OnHandQty);
