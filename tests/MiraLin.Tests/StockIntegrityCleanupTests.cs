@@ -135,6 +135,30 @@ namespace MiraLin.Tests
         }
 
         [Fact]
+        public void AnItemsOnHandIsSetToWhatItsHistoryGives()
+        {
+            string item = NewCode("QA");
+            AddItem(item, 3);
+            OnTheScreen((frm, boxes) =>
+            {
+                Click(frm, "btnProcessItemQty");
+                var progress = Field<Control>(frm, "pgpAnalizeQty");
+                WaitFor(() => !progress.Visible);
+                var row = Field<BindingSource>(frm, "bsItemQtyAnalysis").List.Cast<Inventories.ItemQtyAnalysis>().Single(x => x.PartNumber == item);
+                Assert.Equal(new[] { 3d, 0d }, new[] { row.CurrentOHQty, row.ExpectedOHQty });
+                Tick(frm, "gvInvQtyAnalize", item);
+                Click(frm, "btnUpdateExpectedOHQTy");
+                WaitFor(() => boxes.Contains("Info"));
+            });
+            using (MelvinixDataContext db = new MelvinixDataContext())
+            {
+                Assert.Equal(0, db.Inventories.Single(x => x.PartNumber == item).OnHandQty);
+                Assert.Equal(0, db.InventoryWarehouses.Single(x => x.PartNumber == item).OnHandQty);
+                Assert.Equal(-3, db.InventoryTransactions.Single(x => x.PartNumber == item).Quantity);
+            }
+        }
+
+        [Fact]
         public void TheAliasTotalIsShownAgainstTheMasterAndTheMasterTakesIt()
         {
             string item = NewCode("AM");
