@@ -37,16 +37,6 @@ namespace MiraLin.Tests
             }
         }
 
-        /// <summary>Shows the tabs the named button sits on, as a user picks them, and clicks it.</summary>
-        static void Click(Form Frm, string Button)
-        {
-            var button = Field<SimpleButton>(Frm, Button);
-            for (Control c = button; c != null; c = c.Parent)
-                if (c is DevExpress.XtraTab.XtraTabPage page) ((DevExpress.XtraTab.XtraTabControl)page.Parent).SelectedTabPage = page;
-            Application.DoEvents();
-            button.PerformClick();
-        }
-
         /// <summary>Ticks only the grid row of the item.</summary>
         static void Tick(Form Frm, string Grid, string Item)
         {
@@ -62,12 +52,12 @@ namespace MiraLin.Tests
             AddItem(lone, 3, false);
             OnTheScreen((frm, boxes) =>
             {
-                Click(frm, "btnGetItemsNoWareHouse");
+                ClickOnItsTab(frm, "btnGetItemsNoWareHouse");
                 var items = Field<BindingSource>(frm, "bsNoWarehouseItems");
                 Assert.Equal(3, items.List.Cast<Inventories.NoWarehouseItems>().Single(x => x.PartNumber == lone).OnHandQty);
                 Tick(frm, "gvNoWareHouses", lone);
                 Field<LookUpEdit>(frm, "lueDefWarehouse").EditValue = "MAIN";
-                Click(frm, "btnAddWarehouseRecord");
+                ClickOnItsTab(frm, "btnAddWarehouseRecord");
                 Assert.DoesNotContain(items.List.Cast<Inventories.NoWarehouseItems>(), x => x.PartNumber == lone);
             });
             using (MelvinixDataContext db = new MelvinixDataContext())
@@ -86,14 +76,14 @@ namespace MiraLin.Tests
             Exec("INSERT INTO InventoryWarehouse (PartNumber, WareHouse, OnHandQty, ConsOHQty, OnOrderQty, Active, Deleted) VALUES ({0}, 'MAIN', 0, 0, 0, 1, 0)", item);
             OnTheScreen((frm, boxes) =>
             {
-                Click(frm, "btnGetDuplicateWH");
+                ClickOnItsTab(frm, "btnGetDuplicateWH");
                 var master = Field<GridView>(frm, "gvDuplWHMaster");
                 master.FocusedRowHandle = master.LocateByValue("PartNumber", item);
                 Tick(frm, "gvDuplWHMaster", item);
                 var rows = (GridView)master.GetDetailView(master.FocusedRowHandle, 0);
                 rows.ClearSelection();
                 rows.SelectRow(rows.LocateByValue("OnHandQty", 0d));
-                Click(frm, "btnRemoveSelectedDuplWarehouses");
+                ClickOnItsTab(frm, "btnRemoveSelectedDuplWarehouses");
             });
             using (MelvinixDataContext db = new MelvinixDataContext())
             {
@@ -112,7 +102,7 @@ namespace MiraLin.Tests
             InventoryDL.InsertInventoryTransaction("MAIN", used, 1, "STOCK ADJUSTMENT");
             OnTheScreen((frm, boxes) =>
             {
-                Click(frm, "btnProcessCanDelete");
+                ClickOnItsTab(frm, "btnProcessCanDelete");
                 var list = Field<BindingSource>(frm, "bsCanDelete");
                 WaitFor(() => list.List.Cast<Inventories.CanDelete>().Any(x => x.PartNumber == unused));
                 var codes = list.List.Cast<Inventories.CanDelete>().Select(x => x.PartNumber).ToList();
@@ -121,10 +111,10 @@ namespace MiraLin.Tests
                 Assert.DoesNotContain(used, codes);
 
                 Field<GridView>(frm, "gvInvCleanup").ClearSelection();
-                Click(frm, "btnDeleteFromInventory");                 // nothing ticked: nothing goes
+                ClickOnItsTab(frm, "btnDeleteFromInventory");                 // nothing ticked: nothing goes
                 WaitFor(() => boxes.Count(x => x == "Info") == 1);
                 Tick(frm, "gvInvCleanup", unused);
-                Click(frm, "btnDeleteFromInventory");
+                ClickOnItsTab(frm, "btnDeleteFromInventory");
                 WaitFor(() => boxes.Count(x => x == "Info") == 2);
             });
             using (MelvinixDataContext db = new MelvinixDataContext())
@@ -141,13 +131,13 @@ namespace MiraLin.Tests
             AddItem(item, 3);
             OnTheScreen((frm, boxes) =>
             {
-                Click(frm, "btnProcessItemQty");
+                ClickOnItsTab(frm, "btnProcessItemQty");
                 var progress = Field<Control>(frm, "pgpAnalizeQty");
                 WaitFor(() => !progress.Visible);
                 var row = Field<BindingSource>(frm, "bsItemQtyAnalysis").List.Cast<Inventories.ItemQtyAnalysis>().Single(x => x.PartNumber == item);
                 Assert.Equal(new[] { 3d, 0d }, new[] { row.CurrentOHQty, row.ExpectedOHQty });
                 Tick(frm, "gvInvQtyAnalize", item);
-                Click(frm, "btnUpdateExpectedOHQTy");
+                ClickOnItsTab(frm, "btnUpdateExpectedOHQTy");
                 WaitFor(() => boxes.Contains("Info"));
             });
             using (MelvinixDataContext db = new MelvinixDataContext())
@@ -170,7 +160,7 @@ namespace MiraLin.Tests
             }
             OnTheScreen((frm, boxes) =>
             {
-                Click(frm, "btnProcessAliases");
+                ClickOnItsTab(frm, "btnProcessAliases");
                 var progress = Field<Control>(frm, "pgpProcessInventory");
                 WaitFor(() => !progress.Visible);
                 var master = Field<BindingSource>(frm, "bsAliasItemList").List.Cast<Inventories.AliasItemList>().Single(x => x.PartNumber == item);
@@ -180,7 +170,7 @@ namespace MiraLin.Tests
                 var grid = Field<GridView>(frm, "gvAliasItemList");
                 grid.FocusedRowHandle = grid.LocateByValue("PartNumber", item);
                 WaitFor(() => !Field<Control>(frm, "pgpProcessStock").Visible);
-                Click(frm, "btnAdjustMasterQty");
+                ClickOnItsTab(frm, "btnAdjustMasterQty");
             });
             using (MelvinixDataContext db = new MelvinixDataContext())
             {

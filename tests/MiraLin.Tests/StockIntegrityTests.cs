@@ -19,15 +19,6 @@ namespace MiraLin.Tests
     /// </summary>
     public class StockIntegrityTests
     {
-        /// <summary>Opens the tabs that hold the button (a hidden button does not click) and clicks it.</summary>
-        static void Press(frmInventoryIntegrity Frm, string Button)
-        {
-            var button = Field<SimpleButton>(Frm, Button);
-            for (Control c = button; c != null; c = c.Parent)
-                if (c is DevExpress.XtraTab.XtraTabPage page) ((DevExpress.XtraTab.XtraTabControl)page.Parent).SelectedTabPage = page;
-            button.PerformClick();
-        }
-
         /// <summary>Picks Value in the tool's list box (as a click would) and answers the rows it lists.</summary>
         static List<T> Pick<T>(frmInventoryIntegrity Frm, string List, string Member, string Value, string Items)
         {
@@ -49,15 +40,15 @@ namespace MiraLin.Tests
             using (var frm = new frmInventoryIntegrity())
             {
                 frm.Show();
-                Press(frm, "btnLoadDuplicateBarcodes");
+                ClickOnItsTab(frm, "btnLoadDuplicateBarcodes");
                 var items = Pick<Inventories.DuplicateItems>(frm, "lstBarcodes", "Barcode", barcode, "bsDuplicateItems");
                 Assert.Equal(new[] { keep, remove }, items.Select(x => x.PartNumber).OrderBy(x => x));
                 items.Single(x => x.PartNumber == keep).Keep = true;
                 items.Single(x => x.PartNumber == remove).Remove = true;
-                Press(frm, "btnRemoveMerge");
+                ClickOnItsTab(frm, "btnRemoveMerge");
                 Assert.DoesNotContain(Field<BindingSource>(frm, "bsDuplicateBarcode").List.Cast<Inventories.DuplicateBarcode>(), x => x.Barcode == barcode);
 
-                Press(frm, "btnLoadMergedList");
+                ClickOnItsTab(frm, "btnLoadMergedList");
                 var merged = Field<BindingSource>(frm, "bsMergedItemMasterList").List.Cast<Inventories.MergedItemMasterList>().Single(x => x.PartNumber == keep);
                 Assert.Equal(remove + " " + barcode, string.Join(",", merged.MItems.Select(x => x.AltPartNumber + " " + x.AltBarcode)));
             }
@@ -79,7 +70,7 @@ namespace MiraLin.Tests
             using (var frm = new frmInventoryIntegrity())
             {
                 frm.Show();
-                Press(frm, "btnLoadMergedList");
+                ClickOnItsTab(frm, "btnLoadMergedList");
                 var masters = Field<BindingSource>(frm, "bsMergedItemMasterList").List.Cast<Inventories.MergedItemMasterList>().ToList();
                 var list = Field<DevExpress.XtraGrid.Views.Grid.GridView>(frm, "gvMergeList");
                 list.FocusedRowHandle = masters.FindIndex(x => x.PartNumber == master);
@@ -89,7 +80,7 @@ namespace MiraLin.Tests
                         .Invoke(frm, new object[] { click.Item2, new DevExpress.XtraGrid.Views.Grid.RowClickEventArgs(new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0), click.Item2.FocusedRowHandle, null) });
                 Assert.True(Field<CheckEdit>(frm, "chkBarcodeInInventory").Checked);
                 Assert.False(Field<CheckEdit>(frm, "chkItemInInventory").Checked);
-                Press(frm, "btnChangeAllMergeItemCodes");
+                ClickOnItsTab(frm, "btnChangeAllMergeItemCodes");
             }
             Assert.Equal(new[] { "Confirmation", "Merge", "Merge" }, boxes);
             using (MelvinixDataContext db = new MelvinixDataContext())
@@ -110,12 +101,12 @@ namespace MiraLin.Tests
             using (var frm = new frmInventoryIntegrity())
             {
                 frm.Show();
-                Press(frm, "btnLoadDuplicateItemcodes");
+                ClickOnItsTab(frm, "btnLoadDuplicateItemcodes");
                 var items = Pick<Inventories.DuplicateItems>(frm, "lstDupItemcodes", "Itemcode", code, "bsDuplicateItemsPartNumber");
                 Assert.Equal(new[] { "B1" + code, "B2" + code }, items.Select(x => x.Barcode).OrderBy(x => x));
                 items.Single(x => x.Barcode == "B1" + code).Keep = true;
                 items.Single(x => x.Barcode == "B2" + code).Remove = true;
-                Press(frm, "btnRemoveDuplicateItem");
+                ClickOnItsTab(frm, "btnRemoveDuplicateItem");
                 Assert.DoesNotContain(Field<BindingSource>(frm, "bsDuplicateItemCode").List.Cast<Inventories.DuplicateItemCode>(), x => x.Itemcode == code);
             }
             using (MelvinixDataContext db = new MelvinixDataContext())
@@ -132,7 +123,7 @@ namespace MiraLin.Tests
             using (var frm = new frmInventoryIntegrity())
             {
                 frm.Show();
-                Press(frm, "btnLoadAliasDuplicateBarcodes");
+                ClickOnItsTab(frm, "btnLoadAliasDuplicateBarcodes");
                 var aliases = Pick<Inventories.DuplicateAliasItems>(frm, "lstDuplicateAliasbarcode", "AliasBarcode", barcode, "bsDuplicateAliasItems");
                 Assert.Equal(item + "-BLUE", aliases.Single(x => x.ChangeBarcode).Alias);
                 Assert.Equal(new[] { "Item " + item }, aliases.Select(x => x.Description).Distinct());

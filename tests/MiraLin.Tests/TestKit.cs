@@ -53,6 +53,16 @@ namespace MiraLin.Tests
         }
 
         /// <summary>A control's own (non-public) field, as its designer part names it.</summary>
+        /// <summary>Opens the tabs that hold the named button, as a user picks them (a hidden button does not click), and clicks it.</summary>
+        public static void ClickOnItsTab(Form Frm, string Button)
+        {
+            var button = Field<DevExpress.XtraEditors.SimpleButton>(Frm, Button);
+            for (Control c = button; c != null; c = c.Parent)
+                if (c is DevExpress.XtraTab.XtraTabPage page) ((DevExpress.XtraTab.XtraTabControl)page.Parent).SelectedTabPage = page;
+            Application.DoEvents();
+            button.PerformClick();
+        }
+
         public static T Field<T>(object Owner, string Name)
         {
             for (Type t = Owner.GetType(); t != null; t = t.BaseType)
