@@ -194,6 +194,8 @@ namespace MiraLin
             // the grid shows SNL.
             SNH.SerialNumbers = SNL;
             bsNewSerialNumberHeader.DataSource = SNH;
+            // Mono drops the designer's DataMember while the form initialises: bind the rows to SNL again.
+            bsSerialNumbers.DataMember = "SerialNumbers";
         }
 
         /// <summary>

@@ -62,6 +62,19 @@ namespace MiraLin.Tests
                         Click(Find<Button>(open, "btnSelectSupplier"));
                         continue;
                     }
+                    if (open is frmGRVSerialNumbers)
+                    {
+                        var sn = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(open, "gridControl1").MainView;
+                        string[] typed = Serials;
+                        Serials = null;
+                        if (typed != null) open.BeginInvoke((Action)(() =>
+                        {
+                            for (int i = 0; i < typed.Length; i++) { int row = Math.Min(i, sn.RowCount - 1); sn.FocusedRowHandle = row; sn.SetRowCellValue(row, "SerialNumber", typed[i]); }
+                            Find<Button>(open, "btnSave").PerformClick();
+                            Find<Button>(open, "btnClose").PerformClick();
+                        }));
+                        continue;
+                    }
                     if (open is frmAccountsPayableN)
                     {
                         Click(Find<Button>(open, "btnSave"));
@@ -79,6 +92,8 @@ namespace MiraLin.Tests
             return seen;
         }
 
+        /// <summary>The serial numbers Answer types into the serial capture of a saved GRV, row by row, before its Save.</summary>
+        static string[] Serials;
 
         /// <summary>Clicks once the timer's tick is over, so that a box the click opens is answered too.</summary>
         static void Click(Button b) { b.BeginInvoke((Action)b.PerformClick); }
@@ -518,6 +533,38 @@ namespace MiraLin.Tests
                 Assert.Equal(230m, ap.SupInvTotal);
                 Assert.Equal(-230d, db.SupplierJournals.Where(x => x.Supplier == agent).Sum(x => x.Amount ?? 0));
                 Assert.True(db.GRVHeaders.First(x => x.GRVNumber == grv).ImportCostsDone);
+            }
+        }
+
+        [Fact]
+        public void TheSerialsOfAReceivedSerialisedItemAreWrittenAndARepeatRefused()
+        {
+            string supp = AddSupplier(), item = AddItem();
+            Exec("UPDATE Inventory SET Serialised = 1 WHERE PartNumber = {0}", item);
+            string po = NewOrder(supp, item, item);
+            List<string> seen;
+            using (var grv = new frmGRVN { GType = Classes.eNums.GRVType.eGRV, IsFromExternal = true, SelectedPONumber = po })
+            {
+                grv.Show();
+                Application.DoEvents();
+                var lines = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(grv, "gcGRVLines").MainView;
+                lines.SetRowCellValue(0, "Qty", 2d);
+                lines.UpdateCurrentRow();
+                var invoice = (DevExpress.XtraEditors.TextEdit)Find<Control>(grv, "txtInvoiceNumber");
+                invoice.EditValue = "INV-" + po;
+                invoice.DataBindings[0].WriteValue();
+                // The second serial first repeats the first (refused with a box), then the two distinct ones.
+                Serials = new[] { "SN-A" + po, "SN-A" + po, "SN-B" + po };
+                seen = Answer(() => Find<Button>(grv, "btnSave").PerformClick(), null, "Yes", "Yes", "No");
+            }
+            Assert.Null(Serials);
+            // Asked to save, the repeat refused, saved.
+            Assert.Equal(3, seen.Count(x => x == "Save"));
+            using (MelvinixDataContext db = new MelvinixDataContext())
+            {
+                string grvNumber = db.GRVHeaders.Single(x => x.OrderNumber == po).GRVNumber;
+                List<string> saved = db.InventorySerialNumbers.Where(x => x.PartNumber == item && x.GRVNumber == grvNumber).Select(x => x.SerialNumber).ToList();
+                Assert.Equal(new[] { "SN-A" + po, "SN-B" + po }, saved.Select(x => x.Trim()).OrderBy(x => x));
             }
         }
 
