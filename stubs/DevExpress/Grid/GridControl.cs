@@ -230,6 +230,9 @@ namespace DevExpress.XtraGrid
 
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); if (Grid != null && !Grid.Focused) Grid.Focus(); }
 
+        /// <summary>Focus leaving the grid for a control outside it saves the focused row's edits (RowUpdated), as the grid does.</summary>
+        protected override void OnLeave(EventArgs e) { base.OnLeave(e); (mainView as ColumnView)?.UpdateCurrentRow(); }
+
         /// <summary>Returns the view whose rows are shown at the point (the main view).</summary>
         public BaseView GetViewAt(Point p) { return mainView; }
     }
