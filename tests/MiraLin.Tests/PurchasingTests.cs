@@ -548,9 +548,12 @@ namespace MiraLin.Tests
                 grv.Show();
                 Application.DoEvents();
                 var lines = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(grv, "gcGRVLines").MainView;
+                Find<DevExpress.XtraGrid.GridControl>(grv, "gcGRVLines").Focus();
                 lines.SetRowCellValue(0, "Qty", 2d);
-                lines.UpdateCurrentRow();
                 var invoice = (DevExpress.XtraEditors.TextEdit)Find<Control>(grv, "txtInvoiceNumber");
+                // Leaving the grid for the invoice box saves the line: the totals follow.
+                invoice.Focus();
+                Assert.Equal("20", Find<Control>(grv, "txtInclusive").Text);
                 invoice.EditValue = "INV-" + po;
                 invoice.DataBindings[0].WriteValue();
                 // The second serial first repeats the first (refused with a box), then the two distinct ones.
