@@ -193,7 +193,17 @@ namespace DevExpress.XtraEditors
         protected override void OnLeave(EventArgs e) { base.OnLeave(e); properties.RaiseLeave(this); }
         protected override void OnMouseUp(MouseEventArgs e) { base.OnMouseUp(e); properties.RaiseMouseUp(this, e); }
         protected override void OnMouseDown(MouseEventArgs e) { base.OnMouseDown(e); properties.RaiseMouseDown(this, e); }
-        protected override void OnValidating(CancelEventArgs e) { base.OnValidating(e); properties.RaiseValidating(this, e); }
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            // Mono writes an empty editor back to a string or nullable field as DBNull, which the field refuses, and
+            // the form then won't close (Mono validates every bound editor on close); .NET writes null there.
+            foreach (Binding b in DataBindings)
+                if (b.BindingManagerBase?.GetItemProperties().Find(b.BindingMemberInfo.BindingField, true) is PropertyDescriptor p && p.ComponentType != typeof(System.Data.DataRowView)
+                    && (!p.PropertyType.IsValueType || Nullable.GetUnderlyingType(p.PropertyType) != null))
+                    b.DataSourceNullValue = null;
+            base.OnValidating(e);
+            properties.RaiseValidating(this, e);
+        }
         protected override Size DefaultSize => new Size(100, 20);
 
         protected override void Dispose(bool disposing)
