@@ -547,9 +547,9 @@ namespace MiraLin.Tests
             {
                 grv.Show();
                 Application.DoEvents();
-                var lines = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(grv, "gcGRVLines").MainView;
-                Find<DevExpress.XtraGrid.GridControl>(grv, "gcGRVLines").Focus();
-                lines.SetRowCellValue(0, "Qty", 2d);
+                var grid = Find<DevExpress.XtraGrid.GridControl>(grv, "gcGRVLines");
+                grid.Focus();
+                ((DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView).SetRowCellValue(0, "Qty", 2d);
                 var invoice = (DevExpress.XtraEditors.TextEdit)Find<Control>(grv, "txtInvoiceNumber");
                 // Leaving the grid for the invoice box saves the line: the totals follow.
                 invoice.Focus();
@@ -558,6 +558,7 @@ namespace MiraLin.Tests
                 invoice.DataBindings[0].WriteValue();
                 // The second serial first repeats the first (refused with a box), then the two distinct ones.
                 Serials = new[] { "SN-A" + po, "SN-A" + po, "SN-B" + po };
+                // Save the GRV: yes; save the serials: yes; print the GRV: no.
                 seen = Answer(() => Find<Button>(grv, "btnSave").PerformClick(), null, "Yes", "Yes", "No");
             }
             Assert.Null(Serials);
