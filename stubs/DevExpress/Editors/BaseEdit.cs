@@ -195,14 +195,20 @@ namespace DevExpress.XtraEditors
         protected override void OnMouseDown(MouseEventArgs e) { base.OnMouseDown(e); properties.RaiseMouseDown(this, e); }
         protected override void OnValidating(CancelEventArgs e)
         {
-            // Mono writes an empty editor back to a string or nullable field as DBNull, which the field refuses, and
-            // the form then won't close (Mono validates every bound editor on close); .NET writes null there.
+            // Windows' Binding writes a value back only after it changed; Mono's writes on every validation, and an editor left empty
+            // over an empty (null) member writes DBNull, which a string or number refuses: the validation fails and the form won't close
+            var held = new System.Collections.Generic.List<Binding>();
             foreach (Binding b in DataBindings)
-                if (b.BindingManagerBase?.GetItemProperties().Find(b.BindingMemberInfo.BindingField, true) is PropertyDescriptor p && p.ComponentType != typeof(System.Data.DataRowView)
-                    && (!p.PropertyType.IsValueType || Nullable.GetUnderlyingType(p.PropertyType) != null))
-                    b.DataSourceNullValue = null;
-            base.OnValidating(e);
+                if (b.DataSourceUpdateMode == DataSourceUpdateMode.OnValidation && IsEmpty(editValue) && IsEmpty(SourceValue(b))) held.Add(b);
+            held.ForEach(b => b.DataSourceUpdateMode = DataSourceUpdateMode.Never);
+            try { base.OnValidating(e); } finally { held.ForEach(b => b.DataSourceUpdateMode = DataSourceUpdateMode.OnValidation); }
             properties.RaiseValidating(this, e);
+        }
+        static bool IsEmpty(object v) { return v == null || v is DBNull; }
+        static object SourceValue(Binding b)
+        {
+            object row = b.BindingManagerBase == null || b.BindingManagerBase.Position < 0 ? null : b.BindingManagerBase.Current;
+            return row == null ? null : TypeDescriptor.GetProperties(row).Find(b.BindingMemberInfo.BindingField, true)?.GetValue(row);
         }
         protected override Size DefaultSize => new Size(100, 20);
 
