@@ -415,7 +415,7 @@ namespace MiraLin.InventoryForms
                 if(chkMoveCostAndSelling.Checked)
                     db.ExecuteCommand("Update Inventory set StandardCost = {0}, LastReceivedCost =  {1}, UnitPrice =  {2}  where ID = {3}", Remove.StandardCost, Remove.LastReceivedCost, Remove.UnitPrice, Keep.ID);
 
-                InventoryDL.DeleteFromInventoryWH(Remove.ID);
+                Remove.WHInfo.ForEach(w => InventoryDL.DeleteFromInventoryWH(w.ID));
 
                 InventoryDL.UpdateInventorySerialNumber(Keep.PartNumber, Remove.PartNumber);
                 InventoryDL.UpdateInventoryBackOrder(Keep.PartNumber, Remove.PartNumber);

@@ -55,7 +55,10 @@ namespace MiraLin.Tests
             Assert.Equal(new[] { "Merged Record" }, boxes);
             Assert.Equal(3, StockTransferTests.OnHand("Inventory", keep));
             using (MelvinixDataContext db = new MelvinixDataContext())
+            {
                 Assert.False(db.Inventories.Any(x => x.PartNumber == remove));
+                Assert.False(db.InventoryWarehouses.Any(x => x.PartNumber == remove));
+            }
         }
 
         [Fact]
