@@ -84,7 +84,7 @@ namespace MiraLin
             AddEntry("Purchasing", "Supplier payments", () => new frmMaintain { IsSupplierPayment = true }.Show());
             AddEntry("Purchasing", "Duplicate suppliers", () => new frmViewSuppDuplicates().Show());
             AddEntry("Purchasing", "New purchase order", () => new frmPurchaseOrders { IsNewPO = true }.Show());
-            AddEntry("Purchasing", "New GRV", () => new frmGRVN { IsNewGRV = true, GType = eNums.GRVType.New }.Show());
+            AddEntry("Purchasing", "New GRV", () => new frmGRVN { IsNewGRV = true, IsFromTransactionsNew = true, GType = eNums.GRVType.New }.Show());
             AddEntry("Purchasing", "New credit claim (CCV)", () => new frmCCVN { IsNewCCV = true }.Show());
             AddEntry("Purchasing", "Purchase order list", () => new frmFilterHost("Purchase Orders", new crtlFilterPO()).Show());
             AddEntry("Purchasing", "GRV list", () => new frmFilterHost("GRVs", new ctrlFilterGRV()).Show());
