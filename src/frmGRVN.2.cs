@@ -324,30 +324,7 @@ namespace MiraLin
                     // overwrites them with the order header's values.
                     if (IsFromSupplier || IsFromTransferRequest)
                     {
-                        ThisSupp = new SupplierHeaderInfo();
-                        ThisSupp = SupplierLINQ.GetSupplierHeaderInfo(SupplierNumber);
-
-                        // A supplier that cannot be found only shows a message. The header keeps
-                        // its empty supplier fields, and btnSave is left as it was.
-                        if (ThisSupp != null)
-                        {
-                            GVH.SupplierNumber = ThisSupp.SupplierNumber;
-                            GVH.SupplierName = ThisSupp.SupplierName;
-                            GVH.AccountNumber = ThisSupp.DefaultExpenseAccount;
-                            GVH.Address1 = ThisSupp.Address1;
-                            GVH.Address2 = ThisSupp.Address2;
-                            GVH.Address3 = ThisSupp.Address4;
-                            GVH.Address4 = ThisSupp.Address4;
-                            GVH.AddressCode = ThisSupp.AddressCode;
-                            GVH.NoVat = ThisSupp.Vatable;
-                            GVH.IsInternational = ThisSupp.IsInternational;
-                            IsInternational = ThisSupp.IsInternational;
-                            btnSave.Enabled = true;
-                        }
-                        else
-                        {
-                            DevExpress.XtraEditors.XtraMessageBox.Show("Supplier could not be loaded.", "Purchase Order", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                        }
+                        LoadSupplier();
                     }
                     // The condition matches the guard inside LoadPurchaseOrder, so external calls
                     // load even with an empty order number.
@@ -372,6 +349,38 @@ namespace MiraLin
             }
             SetButtons();
             SetUpGrid();
+        }
+
+        /// <summary>
+        /// Fills the header from the supplier SupplierNumber names: a new GRV from a supplier, or the
+        /// supplier picked beside a new GRV before its items are scanned.
+        /// </summary>
+        private void LoadSupplier()
+        {
+            ThisSupp = new SupplierHeaderInfo();
+            ThisSupp = SupplierLINQ.GetSupplierHeaderInfo(SupplierNumber);
+
+            // A supplier that cannot be found only shows a message. The header keeps
+            // its empty supplier fields, and btnSave is left as it was.
+            if (ThisSupp != null)
+            {
+                GVH.SupplierNumber = ThisSupp.SupplierNumber;
+                GVH.SupplierName = ThisSupp.SupplierName;
+                GVH.AccountNumber = ThisSupp.DefaultExpenseAccount;
+                GVH.Address1 = ThisSupp.Address1;
+                GVH.Address2 = ThisSupp.Address2;
+                GVH.Address3 = ThisSupp.Address4;
+                GVH.Address4 = ThisSupp.Address4;
+                GVH.AddressCode = ThisSupp.AddressCode;
+                GVH.NoVat = ThisSupp.Vatable;
+                GVH.IsInternational = ThisSupp.IsInternational;
+                IsInternational = ThisSupp.IsInternational;
+                btnSave.Enabled = true;
+            }
+            else
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show("Supplier could not be loaded.", "Purchase Order", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
         }
 
         /// <summary>

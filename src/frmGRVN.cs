@@ -356,6 +356,14 @@ namespace MiraLin
         private void leSearch_Closed(object sender, DevExpress.XtraEditors.Controls.ClosedEventArgs e)
         {
             SelectedSupplier = POPick.SelectedSupplier;
+            // A GRV scanned without an order takes the supplier picked here; an order double-clicked
+            // later puts its own supplier on the header.
+            if (SelectedSupplier != "" && GVH != null && GVH.OrderNumber == "")
+            {
+                SupplierNumber = SelectedSupplier;
+                LoadSupplier();
+                bsGRVHeader.ResetBindings(false);
+            }
         }
 
         /// <summary>

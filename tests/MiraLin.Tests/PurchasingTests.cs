@@ -671,5 +671,34 @@ namespace MiraLin.Tests
                 Assert.Equal("20.00", Find<Control>(frm, "txtInclusive").Text);
             }
         }
+
+        [Fact]
+        public void ANewGRVFromTheMainWindowReceivesTheOrderPickedBesideIt()
+        {
+            string supp = AddSupplier(), widget = AddItem(), gadget = AddItem();
+            string po = NewOrder(supp, widget, gadget, widget);
+            using (var main = new frmMain())
+            {
+                main.Show();
+                var purchasing = main.MainMenu.Items.OfType<ToolStripMenuItem>().Single(x => x.Text == "Purchasing");
+                purchasing.DropDownItems.OfType<ToolStripMenuItem>().Single(x => x.Text == "New GRV").PerformClick();
+                using (var grv = Application.OpenForms.OfType<frmGRVN>().Last())
+                {
+                    Application.DoEvents();
+                    var pick = Find<DevExpress.XtraEditors.LookUpEdit>(grv, "leSearch");
+                    pick.EditValue = supp;
+                    pick.ShowPopup();
+                    pick.ClosePopup();
+                    // The supplier picked is the GRV's before any order is chosen (a GRV by scanning takes it).
+                    Assert.Equal("Supplier " + supp, Find<Control>(grv, "txtSupName").Text);
+                    var orders = Find<DevExpress.XtraEditors.ListBoxControl>(grv, "lstPONumbers");
+                    orders.SelectedValue = po;
+                    typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(orders, new object[] { EventArgs.Empty });
+                    var lines = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(grv, "gcGRVLines").MainView;
+                    Assert.Equal(new[] { gadget, widget }.OrderBy(x => x), Enumerable.Range(0, lines.RowCount).Select(i => lines.GetRowCellValue(i, "PartNumber").ToString()).OrderBy(x => x));
+                    Assert.Equal(po, Find<Control>(grv, "txtOrderNumber").Text.Trim());
+                }
+            }
+        }
     }
 }
