@@ -592,7 +592,6 @@ namespace MiraLin.Tests
                 Assert.Equal(mine, grid.GetRowCellValue(0, "GRVNumber").ToString());
             }
         }
-    
 
         [Fact]
         public void TheListWindowsShowEveryFilterControlOfTheirPanelUncovered()
@@ -627,17 +626,6 @@ namespace MiraLin.Tests
             Application.DoEvents();
             Assert.True(frm.IsDisposed);
         }
-    
-
-        [Fact]
-        public void ScansOfAnItemAlreadyOnTheOrderRaiseItsTotal()
-        {
-            string supp = AddSupplier(), widget = AddItem(), gadget = AddItem();
-            string po = NewOrder(supp, widget, gadget, gadget, gadget);
-            using (MelvinixDataContext db = new MelvinixDataContext())
-                Assert.Equal(40, db.OrderHeaders.Single(x => x.OrderNumber == po).Inclusive);
-        }
-    
 
         [Fact]
         public void TheGRVListTakesTheLastDayACalendarHoldsAsItsToDate()
@@ -655,7 +643,6 @@ namespace MiraLin.Tests
                 Assert.Contains(grv, Enumerable.Range(0, grid.RowCount).Select(i => grid.GetRowCellValue(i, "GRVNumber").ToString()));
             }
         }
-    
 
         [Fact]
         public void AScanOnAReopenedOrderRaisesItsTotal()

@@ -19,10 +19,9 @@ namespace MiraLin.Tests
     {
         static void AddItem(string Item, double Qty, bool WithWarehouse = true, bool HasAliases = false)
         {
-            Exec("INSERT INTO Inventory (PartNumber, Description, Barcode, InventoryType, OnHandQty, ConsOHQty, OnOrderQty, LastReceivedCost, StandardCost, UnitPrice, LotSize) " +
-                 "VALUES ({0}, {1}, {2}, 'GEN', {3}, 0, 0, 10, 10, 20, {4})", Item, "Item " + Item, "B" + Item, Qty, HasAliases);
-            if (WithWarehouse)
-                Exec("INSERT INTO InventoryWarehouse (PartNumber, WareHouse, OnHandQty, ConsOHQty, OnOrderQty, Active, Deleted) VALUES ({0}, 'MAIN', {1}, 0, 0, 1, 0)", Item, Qty);
+            StockTransferTests.AddItem(Item, "B" + Item, Qty);
+            if (!WithWarehouse) Exec("DELETE FROM InventoryWarehouse WHERE PartNumber = {0}", Item);
+            if (HasAliases) Exec("UPDATE Inventory SET LotSize = {1} WHERE PartNumber = {0}", Item, true);
         }
 
         /// <summary>Opens Stock > Stock integrity as the main window does and runs the steps on it; its questions are answered Yes.</summary>
