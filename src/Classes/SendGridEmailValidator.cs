@@ -3,6 +3,7 @@ using Newtonsoft.Json.Linq;
 using SendGrid;
 using SendGrid.Helpers.Mail;
 using System;
+using System.Configuration;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Threading.Tasks;
@@ -31,7 +32,7 @@ namespace MiraLin.Classes
             try
             {
                 var _apiKey = "YOUR_SENDGRID_VALIDATION_API_KEY";
-                var client = new SendGridClient(_apiKey);
+                var client = new SendGridClient(_apiKey, ConfigurationManager.AppSettings["SendGridHost"]);
                 var data = new { email = email };
                 string jsonContent = JsonConvert.SerializeObject(data);
                 var response = await client.RequestAsync(method: SendGridClient.Method.POST, urlPath: "validations/email", requestBody: jsonContent);
@@ -77,7 +78,7 @@ namespace MiraLin.Classes
             string MailFrom = (UserMailList.Count > 0) ? UserMailList[0].UserEmail1 : "";
 
             var apiKey = "YOUR_SENDGRID_MAIL_API_KEY";
-            var client = new SendGridClient(apiKey);
+            var client = new SendGridClient(apiKey, ConfigurationManager.AppSettings["SendGridHost"]);
             var from = new EmailAddress(MailFrom, "Melvinix Systems");
             var to = new EmailAddress(toEmail);
             var msg = MailHelper.CreateSingleEmail(from, to, subject, body, body);

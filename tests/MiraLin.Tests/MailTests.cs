@@ -92,6 +92,41 @@ namespace MiraLin.Tests
         }
 
         [Fact]
+        public void CheckEmailOnTheCustomerScreenSendsATestMailToAWellFormedAddressAndCallsAMalformedOneInvalid()
+        {
+            string cust = TestKit.NewCode("C");
+            TestKit.Exec("INSERT INTO Customer (CustomerNumber, CustomerName, EmailAddress) VALUES ({0}, {1}, {2})", cust, "Tester", "thandi@example.com");
+            TestKit.Exec("INSERT INTO UserEmail (UserID, UserEmail) VALUES ({0}, {1})", melvinix.PubClass.PUserID, "shop@example.com");
+            var said = new List<string>();
+            // SendGrid's calls go to the stand-in, which hands the mail on to this test's sink.
+            using (var sendGrid = new SendGridStandIn.Server(0, "127.0.0.1", sink.SmtpPort))
+            using (TestKit.CloseDialogs(said, Note: box => TestKit.Field<string>(box, "msgbox_text")))
+            using (var host = new System.Windows.Forms.Form())
+            {
+                sendGrid.Start();
+                SetAppSetting("SendGridHost", sendGrid.Url);
+                var profile = new ctrlCustomerDetail { Dock = System.Windows.Forms.DockStyle.Fill };
+                host.Controls.Add(profile);
+                host.Show();
+                profile.LoadCust(cust);
+                var check = TestKit.Find<DevExpress.XtraEditors.SimpleButton>(profile, "btnValidate");
+                check.PerformClick();
+                TestKit.WaitFor(() => sink.Messages().Length > 0);
+                Assert.Equal(new[] { "Email is valid and deliverable. Sending email..." }, said);
+                string mail = File.ReadAllText(sink.Messages().Single());
+                Assert.Contains("To: thandi@example.com", mail);
+                Assert.Contains("Subject: Test Email", mail);
+
+                TestKit.Find<DevExpress.XtraEditors.TextEdit>(profile, "txtEMailAddress").Text = "thandi.example.com";
+                check.PerformClick();
+                TestKit.WaitFor(() => said.Count > 1);
+                Assert.Equal("Email is invalid or not deliverable.", said.Last());
+                Assert.Single(sink.Messages());
+            }
+            TestKit.Exec("DELETE FROM UserEmail WHERE UserEmail = {0}", "shop@example.com");
+        }
+
+        [Fact]
         public void SendingToAClosedPortReportsAnError()
         {
             SetAppSetting("BulkMailSMTPServerPort", "1");

@@ -18,8 +18,8 @@ namespace MiraLin.Tests
                 db.ExecuteCommand(sql, args);
         }
 
-        /// <summary>Closes each modal box as it comes up and keeps its caption; with AnswerYes a question is answered Yes.</summary>
-        public static Timer CloseDialogs(List<string> Boxes, bool AnswerYes = false)
+        /// <summary>Closes each modal box as it comes up and keeps its caption (or what Note reads of it); with AnswerYes a question is answered Yes.</summary>
+        public static Timer CloseDialogs(List<string> Boxes, bool AnswerYes = false, Func<Form, string> Note = null)
         {
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
@@ -27,7 +27,7 @@ namespace MiraLin.Tests
                 foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
                     if (open.Modal)
                     {
-                        Boxes.Add(open.Text);
+                        Boxes.Add(Note == null ? open.Text : Note(open));
                         Button yes = AnswerYes ? open.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes") : null;
                         if (yes != null) yes.PerformClick(); else open.Close();
                     }
