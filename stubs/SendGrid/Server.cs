@@ -15,7 +15,6 @@ using System.Net.Mail;
 using System.Net.Sockets;
 using System.Text;
 using System.Text.RegularExpressions;
-using System.Threading;
 using System.Threading.Tasks;
 using Newtonsoft.Json.Linq;
 
@@ -52,7 +51,7 @@ namespace SendGridStandIn
         public void Start()
         {
             http.Start();
-            new Thread(Accept) { IsBackground = true, Name = "SendGrid stand-in" }.Start();
+            http.BeginGetContext(Accept, null);
         }
 
         public void Dispose()
@@ -60,15 +59,14 @@ namespace SendGridStandIn
             http.Close();
         }
 
-        void Accept()
+        void Accept(IAsyncResult accepted)
         {
-            while (http.IsListening)
-            {
-                HttpListenerContext context;
-                try { context = http.GetContext(); }
-                catch (Exception) { if (!http.IsListening) return; continue; }
-                ThreadPool.QueueUserWorkItem(delegate { Serve(context); });
-            }
+            HttpListenerContext context = null;
+            try { context = http.EndGetContext(accepted); }
+            catch (Exception) { }
+            if (!http.IsListening) return;
+            http.BeginGetContext(Accept, null);
+            if (context != null) Serve(context);
         }
 
         void Serve(HttpListenerContext context)

@@ -96,7 +96,8 @@ namespace MiraLin.Tests
         {
             string cust = TestKit.NewCode("C");
             TestKit.Exec("INSERT INTO Customer (CustomerNumber, CustomerName, EmailAddress) VALUES ({0}, {1}, {2})", cust, "Tester", "thandi@example.com");
-            TestKit.Exec("INSERT INTO UserEmail (UserID, UserEmail) VALUES ({0}, {1})", melvinix.PubClass.PUserID, "shop@example.com");
+            string sender = TestKit.NewCode("shop") + "@example.com";
+            TestKit.Exec("INSERT INTO UserEmail (UserID, UserEmail) VALUES ({0}, {1})", melvinix.PubClass.PUserID, sender);
             var said = new List<string>();
             // SendGrid's calls go to the stand-in, which hands the mail on to this test's sink.
             using (var sendGrid = new SendGridStandIn.Server(0, "127.0.0.1", sink.SmtpPort))
@@ -123,7 +124,7 @@ namespace MiraLin.Tests
                 Assert.Equal("Email is invalid or not deliverable.", said.Last());
                 Assert.Single(sink.Messages());
             }
-            TestKit.Exec("DELETE FROM UserEmail WHERE UserEmail = {0}", "shop@example.com");
+            TestKit.Exec("DELETE FROM UserEmail WHERE UserEmail = {0}", sender);
         }
 
         [Fact]
