@@ -547,7 +547,7 @@ namespace MiraLin
             NewItem.SellingChanged = false;
             NewItem.ItemcodeChanged = false;
             NewItem.ItemcodeFrom = "";
-            bsDetails.ResetCurrentItem();
+            bsDetails.ResetBindings(false);
             (txtPartnumber.Properties as RepositoryItemTextEdit).ReadOnly = false; ;
             btnSave.Visible = true;
             btnUpdate.Visible = false;
@@ -678,7 +678,7 @@ namespace MiraLin
             NewItem.SellingChanged = false;
             NewItem.ItemcodeChanged = false;
             NewItem.ItemcodeFrom = "";
-            bsDetails.ResetCurrentItem();
+            bsDetails.ResetBindings(false);
             (txtPartnumber.Properties as RepositoryItemTextEdit).ReadOnly = false; ;
             btnSave.Visible = true;
             btnUpdate.Visible = false;

@@ -222,6 +222,7 @@ namespace MiraLin.Tests
                 var ctl = ShowItem(host, item);
                 ctl.AddDuplicateItem();
                 Assert.Equal("", ctl.txtBarcode.Text);               // the copy starts without the barcode
+                Assert.Equal("Test item " + item, Field<DevExpress.XtraEditors.TextEdit>(ctl, "txtDescription").Text);   // the editors show the copy
                 ctl.btnSave.PerformClick();                          // same item code: refused
                 Assert.False(ctl.Saved);
                 ((Inventory)ctl.bsDetails.Current).PartNumber = copy;
@@ -405,6 +406,7 @@ namespace MiraLin.Tests
             {
                 var ctl = ShowItem(host, null);
                 ctl.AddNewItem();
+                Assert.Equal("VAT", Field<DevExpress.XtraEditors.LookUpEdit>(ctl, "cmbTaxType").EditValue);   // the editors show the new item's defaults
                 ctl.cmbItemGroup.ShowPopup();
                 ctl.cmbItemGroup.CancelPopup();                      // the empty group list opened and closed
                 var made = (Inventory)ctl.bsDetails.Current;
