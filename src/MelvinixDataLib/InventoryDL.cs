@@ -129,12 +129,18 @@ namespace MelvinixDataLib
                 Sql.Exec(conn, "INSERT INTO InventoryWarehouse (PartNumber, WareHouse, OnHandQty, ConsOHQty, OnOrderQty) VALUES (@p0, @p1, 0, 0, 0)", PartNumber.Trim(), Warehouse.Trim());
         }
 
-        /// <summary>One line of the stock ledger (InventoryTransaction) for a movement of Qty in Warehouse.</summary>
+        /// <summary>One line of the stock ledger (InventoryTransaction) for a movement of Qty in Warehouse, by the signed-in user.</summary>
         public static void InsertInventoryTransaction(string Warehouse, string PartNumber, double Qty, string TransactionType, string Reason = "", SqlConnection conn = null, string TransactionNumber = "")
         {
-            Sql.Exec(conn, "INSERT INTO InventoryTransaction (Warehouse, PartNumber, Quantity, TransactionType, Reason, TransactionNumber, DateTime, Posted, UnitSellingPrice) " +
-                           "VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, 0, 0)",
-                     Warehouse.Trim(), PartNumber.Trim(), Qty, TransactionType, Reason ?? "", TransactionNumber ?? "", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+            Sql.Exec(conn, "INSERT INTO InventoryTransaction (Warehouse, PartNumber, Quantity, TransactionType, Reason, TransactionNumber, DateTime, Posted, UnitSellingPrice, [User]) " +
+                           "VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, 0, 0, @p7)",
+                     Warehouse.Trim(), PartNumber.Trim(), Qty, TransactionType, Reason ?? "", TransactionNumber ?? "", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), melvinix.PubClass.PUserName);
+        }
+
+        /// <summary>A stock adjustment to Qty in Warehouse for Reason: the analyses read it under "STOCK ADJUSTMENT" by its reason.</summary>
+        public static void InsertInventoryTransaction(string Warehouse, string PartNumber, double Qty, string Reason)
+        {
+            InsertInventoryTransaction(Warehouse, PartNumber, Qty, "STOCK ADJUSTMENT", Reason);
         }
 
         /// <summary>Where a serial-numbered item is: in stock, on order, on a document or with a guardian.</summary>

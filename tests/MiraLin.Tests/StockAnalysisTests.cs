@@ -137,6 +137,8 @@ namespace MiraLin.Tests
                 Click(frm, "btnPrint");                             // rptStockItemAnalysis preview
                 // the Adjust button shows only with the user's stock-adjustment right: its handler is run as the button runs it
                 frm.GetType().GetMethod("btnAdjustMergedMasterOH_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { frm, EventArgs.Empty });
+                frm.btnAnalize.PerformClick();                      // analysed again: the adjustment sets the on-hand it counted
+                Assert.Equal(2, Field<BindingSource>(frm, "bsItemAnalysis").List.Cast<Inventories.ItemAnalysis>().Last().OHQty);
             }
             Assert.Contains("Master Item", boxes);
             using (MelvinixDataContext db = new MelvinixDataContext())
