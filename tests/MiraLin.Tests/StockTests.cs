@@ -63,6 +63,21 @@ namespace MiraLin.Tests
         }
 
         [Fact]
+        public void TheGroupTypeListPrintsEachGroupWithItsTypes()
+        {
+            string group = NewCode("GG"), type = NewCode("GT");
+            Exec("INSERT INTO CodeLinksGT (InventoryGroup, InventoryType) VALUES ({0}, {1})", group, type);
+            List<string> boxes = new List<string>();
+            using (AnswerYes(boxes))
+            using (var maint = new frmInventoryCodeMaint())
+            {
+                maint.Show();
+                Field<DevExpress.XtraEditors.SimpleButton>(maint, "btnPrintGTList").PerformClick();
+            }
+            Assert.Matches("Types: " + group + @"\s+Type\s+-+\s+" + type, Assert.Single(boxes));
+        }
+
+        [Fact]
         public void TheGRVHistoryTabListsTheItemsReceipts()
         {
             string item = AddItem(), other = AddItem(), grv = NewCode("GRV");

@@ -9,7 +9,15 @@ namespace MelvinixReports.Reports
 
     public class rptBrandsList : ListReport { public rptBrandsList() : base("Inventory Brands") { } }
 
-    public class rptGroupTypeListNew : ListReport { public rptGroupTypeListNew() : base("Inventory Groups and Types") { } }
+    /// <summary>Each group (GroupTypeList) with its types (TypeList) under it.</summary>
+    public class rptGroupTypeListNew : ListReport
+    {
+        public rptGroupTypeListNew() : base("Inventory Groups and Types")
+        {
+            Columns("Group:Group");
+            Nested(this, "Types", null, "TypeList", "Types:Type");
+        }
+    }
 
     /// <summary>Sales of a supplier's items in a period, with the filters and working days the screen passes.</summary>
     public class rptSalesbySupplier : DocReport

@@ -483,13 +483,16 @@ namespace DevExpress.XtraReports.UI
             if (totals.Any(t => !string.IsNullOrEmpty(t))) section.Totals = totals;
             if (extra.Count > 0) doc.Sections.Add(new TableSection { Headings = { string.Join("   ", extra) } });
 
+            // A band of its own data prints once; a band of a list of the outer rows prints each row's list under that row's caption.
             foreach (var sub in owner.Bands.OfType<DetailReportBand>())
             {
                 if (!sub.Visible) continue;
-                var subRows = sub.DataSource != null ? Rows(sub.DataSource, sub.DataMember, null) : rows.SelectMany(r => Rows(Field(r, sub.DataMember), "", null)).ToList();
-                var s = new TableSection { Caption = sub.Name };
-                doc.Sections.Add(s);
-                FillSection(doc, s, report, sub, subRows, false);
+                for (int i = 0; i < (sub.DataSource != null ? 1 : rows.Count); i++)
+                {
+                    var s = new TableSection { Caption = sub.DataSource != null ? sub.Name : sub.Name + ": " + section.Rows[i].FirstOrDefault() };
+                    doc.Sections.Add(s);
+                    FillSection(doc, s, report, sub, sub.DataSource != null ? Rows(sub.DataSource, sub.DataMember, null) : Rows(Field(rows[i], sub.DataMember), "", null), false);
+                }
             }
             foreach (var sr in AllControls(owner).OfType<XRSubreport>())
                 if (sr.Visible && sr.ReportSource != null)
