@@ -461,6 +461,7 @@ namespace MiraLin.Tests
             Exec("INSERT INTO OrderHeader (OrderNumber, SupplierNumber, OrderDate, Completed, Cancelled, Inclusive) VALUES ({0}, {1}, {2}, 0, 0, 50)", open, supp, DateTime.Today);
             Exec("INSERT INTO OrderHeader (OrderNumber, SupplierNumber, OrderDate, Completed, Cancelled, Inclusive) VALUES ({0}, {1}, {2}, 1, 0, 50)", done, supp, DateTime.Today);
             Exec("INSERT INTO OrderHeader (OrderNumber, SupplierNumber, OrderDate, Completed, Cancelled, Inclusive) VALUES ({0}, {1}, {2}, 0, 1, 50)", cancelled, supp, DateTime.Today);
+            GRV.InsertPOrderHeaderCCV(NewCode("CCV"), supp, "Supplier", 0);     // a saved credit claim
 
             var orders = UserControls.Other.ctrlGRVPOPick.GetOpenOrders(supp);
 

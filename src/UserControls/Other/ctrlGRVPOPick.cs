@@ -78,13 +78,13 @@ namespace MiraLin.UserControls.Other
             lstPONumbers.DataSource = GetOpenOrders(SelectedSupplier);
         }
 
-        /// <summary>The supplier's orders that are neither completed nor cancelled, newest first.</summary>
+        /// <summary>The supplier's purchase orders (not the CCVs kept as OrderHeader rows) that are neither completed nor cancelled, newest first.</summary>
         public static List<POPickItem> GetOpenOrders(string SupplierNumber)
         {
             using (MelvinixDataContext db = new MelvinixDataContext())
             {
                 return db.OrderHeaders
-                    .Where(x => x.SupplierNumber == SupplierNumber && !x.Completed && !x.Cancelled)
+                    .Where(x => x.SupplierNumber == SupplierNumber && !x.Completed && !x.Cancelled && (x.Type ?? "") != "CCV")
                     .OrderByDescending(x => x.OrderDate)
                     .Select(x => new POPickItem { OrderNumber = x.OrderNumber.Trim(), OrderDate = x.OrderDate, Inclusive = x.Inclusive })
                     .ToList();
