@@ -2296,6 +2296,9 @@ VALUES (0, 0, '2026-01-01', 0, '2026-01-01', 1, 0);
 -- The cash-sale customer that new cash invoices take (Parameter.CashAccount); totals round to the cent
 -- (Rounding is in cents; the invoice divides by it).
 UPDATE [dbo].[Parameter] SET CashAccount = 'CASH', Rounding = 1;
+-- Items sell under colour/size aliases (EnableAliases, which no screen sets); retail prices include VAT, as the
+-- credit note and credit exchange take a retail invoice's prices.
+UPDATE [dbo].[Parameter] SET EnableAliases = 1, RetailPriceInclusive = 1;
 INSERT INTO [dbo].[Customer] (CustomerNumber, AccountNumber, CustomerName, Title, Initial, Account, Vatable, IsWholesale, IsInternational, Hold, AllowConsignment, CreditLimit, Discount, IsActive)
 VALUES ('CASH', 'CASH', 'Cash Sale', '', '', 0, 1, 0, 0, 0, 0, 0, 0, 1);
 -- Tax types.
@@ -2323,9 +2326,9 @@ INSERT INTO [dbo].[NumberSeries] (NumberType, Prefix, PrefixField, NumberField, 
 INSERT INTO [dbo].[Users] (Username, Password, Active, Firstname, Surname, DefaultWarehouse, IsSupervisor, Salesman, InvoiceAmend, InvoiceDiscount, InvoicePriceOverride, QuoteAllowDiscount, QuotePriceOverride, InvoiceMax)
 VALUES ('admin', 'admin', 1, 'System', 'Administrator', 'MAIN', 1, 1, 1, 1, 1, 1, 1, 0);
 INSERT INTO [dbo].[UserWarehouse] ([User], WarehouseShortName) VALUES ('admin', 'MAIN');
--- A rights group that grants the rights, with admin in it. IsMaster stays off: it marks the master branch.
-INSERT INTO [dbo].[UserRightsGroup] (GroupName, Description, IsSupervisor, Accounting, AllowAccountJournals, AllowBankTransferPayments, AllowCustBlock, AllowInvoiceCancel, AllowLateLoyaltyDiscount, AllowSalesPersonChange, CancelCCV, CancelGRV, CancelPurchaseOrder, ChangeInvoiceDate, ConsignmentStockAdjust, CustomerAccountInfo, CustomerLegal, CustomerStatus, GRVEditCostPrice, InventoryAmendCostPrice, InventoryChangeSellingPrice, InventoryMaintenance, InventoryStockAdjustment, InvoiceAmend, InvoiceDiscount, InvoiceNew, InvoicePriceOverride, Jobcard, MaintainWarehouse, PaymentOverride, QuoteAllowDiscount, QuotePriceOverride, RefundCreditNote, RefundPayment, ReprintReceipt, SupplierDelete, SystemMaintenance, UserMaintenance, ValreRio, WarehouseTransfer, InvoiceMax)
-VALUES ('Administrators', 'All rights', 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0);
+-- A rights group that grants every right (the master user's too) and a line discount of up to 100 %, with admin in it.
+INSERT INTO [dbo].[UserRightsGroup] (GroupName, Description, IsSupervisor, IsMaster, Accounting, AllowAccountJournals, AllowBankTransferPayments, AllowCustBlock, AllowInvoiceCancel, AllowLateLoyaltyDiscount, AllowSalesPersonChange, CancelCCV, CancelGRV, CancelPurchaseOrder, ChangeInvoiceDate, ConsignmentStockAdjust, CustomerAccountInfo, CustomerLegal, CustomerStatus, GRVEditCostPrice, InventoryAmendCostPrice, InventoryChangeSellingPrice, InventoryMaintenance, InventoryStockAdjustment, InvoiceAmend, InvoiceDiscount, InvoiceNew, InvoicePriceOverride, Jobcard, MaintainWarehouse, PaymentOverride, QuoteAllowDiscount, QuotePriceOverride, RefundCreditNote, RefundPayment, ReprintReceipt, SupplierDelete, SystemMaintenance, UserMaintenance, ValreRio, WarehouseTransfer, InvoiceMax)
+VALUES ('Administrators', 'All rights', 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 100);
 INSERT INTO [dbo].[UserRightsGroupMember] (GroupID, UserID) VALUES (1, 1);
 
 -- Tasks: one row per recipient, the party and document are in the ToDoTable row ToDoID, a reply has the task answered as ParentID.

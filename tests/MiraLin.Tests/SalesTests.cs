@@ -32,7 +32,7 @@ namespace MiraLin.Tests
         public void ANewCashSaleTakesTheCashCustomerAScannedLineWithVatAndCapsTheDiscountAtTheUsersLimit()
         {
             string part = NewCode("P");
-            Exec("INSERT INTO Inventory (PartNumber, Barcode, Description, InventoryType, UnitPrice, LastReceivedCost, TaxType, Active, OnHandQty, Units) VALUES ({0}, {0}, 'Test torch', 'GEN', 100.0, 60.0, 'S', 1, 10, 1)", part);
+            Exec("INSERT INTO Inventory (PartNumber, Barcode, Description, InventoryType, UnitPrice, LastReceivedCost, TaxType, Active, OnHandQty, Units) VALUES ({0}, {0}, 'Test torch', 'GEN', 115.0, 60.0, 'S', 1, 10, 1)", part);   // a retail price, VAT included
             Exec("INSERT INTO InventoryWarehouse (PartNumber, Warehouse, OnHandQty, Active) VALUES ({0}, 'MAIN', 10, 1)", part);
             melvinix.PubClass.PUserName = "admin";
             melvinix.PubClass.InvoiceMax = 10;
