@@ -63,6 +63,21 @@ namespace MiraLin.Tests
         }
 
         [Fact]
+        public void TheGroupTypeListPrintsEachGroupWithItsTypes()
+        {
+            string group = NewCode("GG"), type = NewCode("GT");
+            Exec("INSERT INTO CodeLinksGT (InventoryGroup, InventoryType) VALUES ({0}, {1})", group, type);
+            List<string> boxes = new List<string>();
+            using (AnswerYes(boxes))
+            using (var maint = new frmInventoryCodeMaint())
+            {
+                maint.Show();
+                Field<DevExpress.XtraEditors.SimpleButton>(maint, "btnPrintGTList").PerformClick();
+            }
+            Assert.Matches("Types: " + group + @"\s+Type\s+-+\s+" + type, Assert.Single(boxes));
+        }
+
+        [Fact]
         public void TheGRVHistoryTabListsTheItemsReceipts()
         {
             string item = AddItem(), other = AddItem(), grv = NewCode("GRV");
@@ -222,6 +237,7 @@ namespace MiraLin.Tests
                 var ctl = ShowItem(host, item);
                 ctl.AddDuplicateItem();
                 Assert.Equal("", ctl.txtBarcode.Text);               // the copy starts without the barcode
+                Assert.Equal("Test item " + item, Field<DevExpress.XtraEditors.TextEdit>(ctl, "txtDescription").Text);   // the editors show the copy
                 ctl.btnSave.PerformClick();                          // same item code: refused
                 Assert.False(ctl.Saved);
                 ((Inventory)ctl.bsDetails.Current).PartNumber = copy;
@@ -405,6 +421,7 @@ namespace MiraLin.Tests
             {
                 var ctl = ShowItem(host, null);
                 ctl.AddNewItem();
+                Assert.Equal("VAT", Field<DevExpress.XtraEditors.LookUpEdit>(ctl, "cmbTaxType").EditValue);   // the editors show the new item's defaults
                 ctl.cmbItemGroup.ShowPopup();
                 ctl.cmbItemGroup.CancelPopup();                      // the empty group list opened and closed
                 var made = (Inventory)ctl.bsDetails.Current;
