@@ -2326,6 +2326,8 @@ INSERT INTO [dbo].[NumberSeries] (NumberType, Prefix, PrefixField, NumberField, 
 INSERT INTO [dbo].[Users] (Username, Password, Active, Firstname, Surname, DefaultWarehouse, IsSupervisor, Salesman, InvoiceAmend, InvoiceDiscount, InvoicePriceOverride, QuoteAllowDiscount, QuotePriceOverride, InvoiceMax)
 VALUES ('admin', 'admin', 1, 'System', 'Administrator', 'MAIN', 1, 1, 1, 1, 1, 1, 1, 0);
 INSERT INTO [dbo].[UserWarehouse] ([User], WarehouseShortName) VALUES ('admin', 'MAIN');
+-- admin's own e-mail address, the sender of the mail that the program sends for admin (SendGrid's test mail among it).
+INSERT INTO [dbo].[UserEmail] (UserID, UserEmail) VALUES (1, 'admin@miralin.example');
 -- A rights group that grants every right (the master user's too) and a line discount of up to 100 %, with admin in it.
 INSERT INTO [dbo].[UserRightsGroup] (GroupName, Description, IsSupervisor, IsMaster, Accounting, AllowAccountJournals, AllowBankTransferPayments, AllowCustBlock, AllowInvoiceCancel, AllowLateLoyaltyDiscount, AllowSalesPersonChange, CancelCCV, CancelGRV, CancelPurchaseOrder, ChangeInvoiceDate, ConsignmentStockAdjust, CustomerAccountInfo, CustomerLegal, CustomerStatus, GRVEditCostPrice, InventoryAmendCostPrice, InventoryChangeSellingPrice, InventoryMaintenance, InventoryStockAdjustment, InvoiceAmend, InvoiceDiscount, InvoiceNew, InvoicePriceOverride, Jobcard, MaintainWarehouse, PaymentOverride, QuoteAllowDiscount, QuotePriceOverride, RefundCreditNote, RefundPayment, ReprintReceipt, SupplierDelete, SystemMaintenance, UserMaintenance, ValreRio, WarehouseTransfer, InvoiceMax)
 VALUES ('Administrators', 'All rights', 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 100);
