@@ -78,7 +78,6 @@ namespace MiraLin
             AddEntry("Stock", "Stock integrity", () => new frmInventoryIntegrity().Show());
             AddEntry("Stock", "Stock analysis", () => new frmStockAnalysis().Show());
             AddEntry("Stock", "Transfer stock to another item", () => new frmTransferStockToOtherItem().Show());
-            AddEntry("Stock", "Stock to consignment", () => new frmStockToConsignment { IsNewCCV = true }.Show());
 
             AddEntry("Purchasing", "Suppliers", () => new frmMaintain { IsSupplier = true }.Show());
             AddEntry("Purchasing", "Supplier payments", () => new frmMaintain { IsSupplierPayment = true }.Show());

@@ -507,6 +507,30 @@ namespace MiraLin
                 try
                 {
                     f = XtraMessageBox.Show("Continue to save this CCV?", "Save", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                    if (f == DialogResult.Yes)
+                    {
+                        Validate();
+                        bsCCVHeader.EndEdit();
+                        CCVH = (CCVHeader)bsCCVHeader.Current;
+                        CalculateLineTotals();
+
+                        // The stock leaves own stock for the supplier's consignment stock, so the
+                        // header is marked consignment; SaveLines moves each new line's quantity.
+                        CCVH.IsConsignment = true;
+                        CCVH.TransactionClosed = true;
+                        CCVH.Processed = false;
+                        FDB.CCVHeaders.InsertOnSubmit(CCVH);
+                        FDB.SubmitChanges();
+
+                        SaveLines();
+                        SaveSerLines();
+
+                        NumberPool.SetAsUsedPoolNumber(CCVNum, PoolField, NumberPool.NumberType.CCVNO);
+                        IsSaved = true;
+                        IsNewCCV = false;
+                        XtraMessageBox.Show("CCV Saved", "CCV", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        ExistingCCV(CCVNum);
+                    }
                 }
                 catch (Exception)
                 {
@@ -590,6 +614,23 @@ namespace MiraLin
 
                     if (!itemExists)
                     {
+                        // A new line's quantity moves from own stock to the supplier's consignment
+                        // stock, with its consignment row under this document's number.
+                        if (Line.Quantity > 0)
+                        {
+                            InventoryDL.UpdateInventoryWarehouseQtyOH(CCVLine.PartNumber, (double)CCVLine.Quantity, CCVLine.WareHouse, "-", "Stock to consignment");
+                            InventoryDL.UpdateInventoryQtyFromWarehouse(CCVLine.PartNumber, "Stock to consignment");
+                            InventoryDL.UpdateInventoryWarehouseQtyOHCons(CCVLine.PartNumber, (double)CCVLine.Quantity, CCVLine.WareHouse, "+", "Stock to consignment");
+                            InventoryDL.UpdateInventoryQtyFromWarehouseCons(CCVLine.PartNumber, "Stock to consignment");
+
+                            Consignment.InsertConsignments(CCVH.CCVNumber, Consignment.DocType.CCV, CCVLine.PartNumber,
+                                                        Convert.ToDouble(CCVLine.Quantity),
+                                                        Convert.ToDouble(CCVLine.UnitPrice),
+                                                        Convert.ToDouble(CCVLine.Total), "NONE",
+                                                        SuppNo, Convert.ToString(CCVLine.WareHouse),
+                                                        Convert.ToDouble(CCVLine.Total), "", false, "NA", "NA", CCVLine.AliasItemcode);
+                        }
+
                         if (IsConsignment)
                         {
                             if (Line.IsAlias)

@@ -156,7 +156,7 @@ namespace MiraLin.Tests
         }
 
         [Fact]
-        public void StockPickedOnSupplierPaymentsOpensAsAStockToConsignmentDocument()
+        public void StockPickedOnSupplierPaymentsIsSavedAsAStockToConsignmentDocument()
         {
             ConsignmentStock(out string supp, out string item, 0, 0);
             string grv = NewCode("G");
@@ -189,6 +189,23 @@ namespace MiraLin.Tests
                     var line = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(frm, "gCCCVline").MainView;
                     Assert.Equal(item, line.GetRowCellValue(0, "PartNumber"));
                     Assert.Equal(160.0, Convert.ToDouble(line.GetRowCellValue(0, "Total")));
+                    // Save > No writes nothing; Save > Yes writes the document and moves the 4 to consignment.
+                    using (CloseDialogs(boxes, false))
+                        Click(frm, "btnSave");
+                    using (MelvinixDataContext db = new MelvinixDataContext())
+                        Assert.False(db.CCVHeaders.Any(x => x.CCVNumber == frm.CCVNum));
+                    using (CloseDialogs(boxes, true))
+                        Click(frm, "btnSave");
+                    using (MelvinixDataContext db = new MelvinixDataContext())
+                    {
+                        CCVHeader ccv = db.CCVHeaders.Single(x => x.CCVNumber == frm.CCVNum);
+                        Assert.True(ccv.IsConsignment == true && ccv.SupplierNumber == supp && ccv.TransactionClosed == true);
+                        Assert.Equal(4.0, db.CCVLines.Single(x => x.CCVNumber == frm.CCVNum && x.PartNumber == item).Quantity);
+                        InventoryWarehouse stock = db.InventoryWarehouses.Single(x => x.PartNumber == item);
+                        Assert.Equal(new[] { 6.0, 4.0 }, new[] { stock.OnHandQty, stock.ConsOHQty });
+                        Assert.Equal(4.0, db.ConsignmentTables.Single(x => x.DocumentNo == frm.CCVNum && x.DocType == "CCV").TransQty);
+                    }
+                    Assert.True(Find<DevExpress.XtraEditors.SimpleButton>(frm, "btnUpdate").Visible);
                 }
             }
         }
