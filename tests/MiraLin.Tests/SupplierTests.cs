@@ -227,6 +227,29 @@ namespace MiraLin.Tests
         }
 
         [Fact]
+        public void ATradeDiscountThatDoesNotParseLeavesTheStoredOne()
+        {
+            string supp = AddSupplier();
+            Exec("UPDATE Supplier SET TradeDiscount = 5 WHERE SupplierNumber = {0}", supp);
+            using (var host = new Form())
+            {
+                var profile = new ctrlSupplierDetail { Dock = DockStyle.Fill };
+                host.Controls.Add(profile);
+                host.Show();
+                profile.LoadSupplier(supp);
+                Find<DevExpress.XtraEditors.TextEdit>(profile, "txtTradeDiscount").Text = "5V";
+                Find<DevExpress.XtraEditors.TextEdit>(profile, "txtSupplierName").Text = "Renamed " + supp;
+                Find<DevExpress.XtraEditors.SimpleButton>(profile, "btnUpdate").PerformClick();
+            }
+            using (MelvinixDataContext db = new MelvinixDataContext())
+            {
+                Supplier s = db.Suppliers.Single(x => x.SupplierNumber == supp);
+                Assert.Equal("Renamed " + supp, s.SupplierName);
+                Assert.Equal(5, s.TradeDiscount);
+            }
+        }
+
+        [Fact]
         public void TheSupplierProfileShowsTheSupplierAndItsAgeing()
         {
             string supp = AddSupplier();
