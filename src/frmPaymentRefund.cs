@@ -85,8 +85,9 @@ namespace MiraLin
 
         /// <summary>
         /// Loads the payment and ticks every tender greater than zero. When loyalty was used, it
-        /// also fetches the MyBonus transaction, the card balance and any redemptions. Any
-        /// exception is swallowed, so the form opens with whatever was loaded before the failure.
+        /// also fetches the MyBonus transaction, the card balance and any redemptions. A receipt
+        /// that is not found is said and the form closes. Any other exception is swallowed, so the
+        /// form opens with whatever was loaded before the failure.
         /// </summary>
         private void frmPaymentRefund_Load(object sender, EventArgs e)
         {
@@ -100,6 +101,12 @@ namespace MiraLin
                     BranchCode = MelvinixDataLib.InventoryDLLINQ.GetWarehouseBranchCode(melvinix.PubClass.PMyDefaultWH);
                 }
                 Paymentrecord = MiraLin.Classes.History.GetPayment(Receiptnumber);
+                if (Paymentrecord == null)
+                {
+                    XtraMessageBox.Show("Receipt " + Receiptnumber + " was not found.", "Payment Refund", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    this.Close();
+                    return;
+                }
                 bsPayment.DataSource = Paymentrecord;
                 // These boxes are only preset here. Staff may untick tenders to refund only part
                 // of the payment.

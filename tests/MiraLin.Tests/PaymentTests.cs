@@ -174,5 +174,19 @@ namespace MiraLin.Tests
                 Assert.False(((DevExpress.XtraEditors.CheckEdit)frm.Controls.Find("chkCash", true).Single()).Checked);
             }
         }
+
+        [Fact]
+        public void ARefundOfAReceiptThatIsNotThereSaysSoAndOpensNothing()
+        {
+            var boxes = new List<string>();
+            using (CloseDialogs(boxes))
+            using (frmPaymentRefund frm = new frmPaymentRefund { Receiptnumber = NewCode("RC") })
+            {
+                frm.Show();
+                Application.DoEvents();
+                Assert.Equal(new[] { "Payment Refund" }, boxes);
+                Assert.False(frm.Visible);
+            }
+        }
     }
 }
