@@ -1032,6 +1032,7 @@ namespace MiraLin
             SetButton(this.btnValidate, "btnValidate", "Check e-mail", this.btnValidate_Click);
             SetButton(this.btnValidateID, "btnValidateID", "Check ID", this.btnValidateID_Click);
             SetButton(this.btnFirearmsList, "btnFirearmsList", "Firearms", this.btnFirearmsList_Click);
+            this.btnFirearmsList.Visible = false;
             SetButton(this.btnSendFATriggerMail, "btnSendFATriggerMail", "FA mail", this.btnSendFATriggerMail_Click);
 
             // left panel: addresses (panelControl6), contact numbers, loyalty card, new-document buttons (panelControl5)

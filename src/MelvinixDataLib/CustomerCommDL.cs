@@ -86,7 +86,7 @@ namespace MelvinixDataLib
 
         static void Append(string Column, string CustomerNumber, string Note)
         {
-            Sql.Exec(null, "UPDATE Customer SET " + Column + " = @p1 WHERE CustomerNumber = @p0", CustomerNumber.Trim(), Text(Column, CustomerNumber) + (Note ?? ""));
+            Sql.Exec(null, "UPDATE Customer SET " + Column + " = @p1 WHERE CustomerNumber = @p0", (CustomerNumber ?? "").Trim(), Text(Column, CustomerNumber) + (Note ?? ""));
         }
     }
 }

@@ -234,7 +234,7 @@ namespace MelvinixDataLib
 
         static void Flag(string Column, string CustomerNumber, bool Value)
         {
-            Sql.Exec(null, "UPDATE Customer SET " + Column + " = @p1 WHERE CustomerNumber = @p0", CustomerNumber.Trim(), Value);
+            Sql.Exec(null, "UPDATE Customer SET " + Column + " = @p1 WHERE CustomerNumber = @p0", (CustomerNumber ?? "").Trim(), Value);
         }
     }
 }

@@ -1,5 +1,7 @@
 using System;
 using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using MelvinixDataLib;
 
 namespace MelvinixFAC.Classes
@@ -52,18 +54,16 @@ namespace MelvinixFAC.Classes
 
         public static void SendTriggerMail(string customerNumber, string salesman, string option)
         {
-            RequireGuardian();
+            if (!global::melvinix.PubClass.FirearmsGuardianM)
+            {
+                XtraMessageBox.Show(MelvinixShared.LicensedModuleForm.NotLicensedText("Firearms Guardian"), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             using (MelvinixDataContext db = new MelvinixDataContext())
             {
                 db.FAGuardians.InsertOnSubmit(new FAGuardian { CustomerNumber = customerNumber, CreateDate = DateTime.Now, Salesman = salesman, OptionSelected = option, MailSent = false });
                 db.SubmitChanges();
             }
-        }
-
-        private static void RequireGuardian()
-        {
-            if (!global::melvinix.PubClass.FirearmsGuardianM)
-                throw new InvalidOperationException(MelvinixShared.LicensedModuleForm.NotLicensedText("Firearms Guardian"));
         }
     }
 }

@@ -262,6 +262,69 @@ namespace MiraLin.Tests
         }
 
         [Fact]
+        public void TheFirearmsButtonDoesNothingBeforeACustomerIsShown()
+        {
+            using (var host = new Form())
+            {
+                var profile = new ctrlCustomerDetail { Dock = DockStyle.Fill };
+                host.Controls.Add(profile);
+                host.Show();
+                Find<DevExpress.XtraEditors.SimpleButton>(profile, "btnFirearmsList").PerformClick();
+                Assert.Empty(Application.OpenForms.OfType<MelvinixFAC.frmCustFALicence>());
+            }
+        }
+
+        [Fact]
+        public void FaMailSaysTheGuardianModuleIsNotLicensedAndQueuesNothing()
+        {
+            string cust = NewCode("C");
+            AddCustomer(cust, NewCode("ID"), "0");
+            var boxes = new List<string>();
+            using (Dialogs(boxes, f => false))
+            using (var host = new Form())
+            {
+                var profile = new ctrlCustomerDetail { Dock = DockStyle.Fill };
+                host.Controls.Add(profile);
+                host.Show();
+                profile.LoadCust(cust);
+                Find<DevExpress.XtraEditors.SimpleButton>(profile, "btnSendFATriggerMail").PerformClick();
+                Assert.Equal(new[] { "Error" }, boxes);
+            }
+            using (MelvinixDataContext db = new MelvinixDataContext())
+                Assert.False(db.FAGuardians.Any(x => x.CustomerNumber == cust));
+        }
+
+        [Fact]
+        public void AccountTickedOnANewCustomerIsSavedWithIt()
+        {
+            var boxes = new List<string>();
+            bool typed = false;
+            using (Dialogs(boxes, f =>
+            {
+                if (!(f is frmCheckCustIDCell)) return false;
+                if (typed) return true;
+                typed = true;
+                // a number no customer has: the check clears the new customer
+                Find<DevExpress.XtraEditors.TextEdit>(f, "txtNumber").Text = NewCode("ID");
+                f.BeginInvoke((Action)(() => Find<DevExpress.XtraEditors.SimpleButton>(f, "btnCheck").PerformClick()));
+                return true;
+            }))
+            using (var host = new Form())
+            {
+                var profile = new ctrlCustomerDetail { Dock = DockStyle.Fill };
+                host.Controls.Add(profile);
+                host.Show();
+                profile.AddNewCust();
+                string number = Find<DevExpress.XtraEditors.TextEdit>(profile, "txtCustNumber").Text;
+                var account = Find<DevExpress.XtraEditors.CheckEdit>(profile, "chkAccount");
+                account.Checked = !account.Checked;
+                Type(Find<DevExpress.XtraEditors.TextEdit>(profile, "txtName"), "Dlamini");
+                Find<DevExpress.XtraEditors.SimpleButton>(profile, "btnSave").PerformClick();
+                Assert.Equal(account.Checked, Stored(number).Account);
+            }
+        }
+
+        [Fact]
         public void ADebitJournalPickedByEntryTypeIsPostedToTheCustomer()
         {
             string cust = NewCode("C");
