@@ -165,6 +165,15 @@ namespace MiraLin.Tests
             return timer;
         }
 
+        /// <summary>The customer profile filling a shown window, as the maintenance screen holds it.</summary>
+        static ctrlCustomerDetail ShowProfile(Form Host)
+        {
+            var profile = new ctrlCustomerDetail { Dock = DockStyle.Fill };
+            Host.Controls.Add(profile);
+            Host.Show();
+            return profile;
+        }
+
         /// <summary>Text typed into a bound editor, which reaches the customer when the editor is left.</summary>
         static void Type(DevExpress.XtraEditors.TextEdit Editor, string Text)
         {
@@ -199,9 +208,7 @@ namespace MiraLin.Tests
             }))
             using (var host = new Form())
             {
-                var profile = new ctrlCustomerDetail { Dock = DockStyle.Fill };
-                host.Controls.Add(profile);
-                host.Show();
+                var profile = ShowProfile(host);
                 // Added while another customer is shown, as in the maintenance screen: the new one starts blank.
                 string shown = NewCode("C");
                 AddCustomer(shown, NewCode("ID"), "0");
@@ -231,9 +238,7 @@ namespace MiraLin.Tests
             using (Dialogs(boxes, f => false))
             using (var host = new Form())
             {
-                var profile = new ctrlCustomerDetail { Dock = DockStyle.Fill };
-                host.Controls.Add(profile);
-                host.Show();
+                var profile = ShowProfile(host);
                 profile.LoadCust(cust);
                 Type(Find<DevExpress.XtraEditors.TextEdit>(profile, "txtFirstname"), "Thabo");
                 Find<DevExpress.XtraEditors.SimpleButton>(profile, "btnUpdate").PerformClick();
@@ -252,9 +257,7 @@ namespace MiraLin.Tests
         {
             using (var host = new Form())
             {
-                var profile = new ctrlCustomerDetail { Dock = DockStyle.Fill };
-                host.Controls.Add(profile);
-                host.Show();
+                var profile = ShowProfile(host);
                 var tabs = Find<DevExpress.XtraTab.XtraTabControl>(profile, "xtbCust");
                 tabs.SelectedTabPage = tabs.TabPages.Single(t => t.Text == "Notes");
                 Assert.Equal("Notes", tabs.SelectedTabPage.Text);
@@ -266,9 +269,7 @@ namespace MiraLin.Tests
         {
             using (var host = new Form())
             {
-                var profile = new ctrlCustomerDetail { Dock = DockStyle.Fill };
-                host.Controls.Add(profile);
-                host.Show();
+                var profile = ShowProfile(host);
                 Find<DevExpress.XtraEditors.SimpleButton>(profile, "btnFirearmsList").PerformClick();
                 Assert.Empty(Application.OpenForms.OfType<MelvinixFAC.frmCustFALicence>());
             }
@@ -283,9 +284,7 @@ namespace MiraLin.Tests
             using (Dialogs(boxes, f => false))
             using (var host = new Form())
             {
-                var profile = new ctrlCustomerDetail { Dock = DockStyle.Fill };
-                host.Controls.Add(profile);
-                host.Show();
+                var profile = ShowProfile(host);
                 profile.LoadCust(cust);
                 Find<DevExpress.XtraEditors.SimpleButton>(profile, "btnSendFATriggerMail").PerformClick();
                 Assert.Equal(new[] { "Error" }, boxes);
@@ -311,9 +310,7 @@ namespace MiraLin.Tests
             }))
             using (var host = new Form())
             {
-                var profile = new ctrlCustomerDetail { Dock = DockStyle.Fill };
-                host.Controls.Add(profile);
-                host.Show();
+                var profile = ShowProfile(host);
                 profile.AddNewCust();
                 string number = Find<DevExpress.XtraEditors.TextEdit>(profile, "txtCustNumber").Text;
                 var account = Find<DevExpress.XtraEditors.CheckEdit>(profile, "chkAccount");
