@@ -165,6 +165,15 @@ namespace MiraLin.Tests
             return timer;
         }
 
+        /// <summary>The customer profile filling a shown window, as the maintenance screen holds it.</summary>
+        static ctrlCustomerDetail ShowProfile(Form Host)
+        {
+            var profile = new ctrlCustomerDetail { Dock = DockStyle.Fill };
+            Host.Controls.Add(profile);
+            Host.Show();
+            return profile;
+        }
+
         /// <summary>Text typed into a bound editor, which reaches the customer when the editor is left.</summary>
         static void Type(DevExpress.XtraEditors.TextEdit Editor, string Text)
         {
@@ -199,9 +208,7 @@ namespace MiraLin.Tests
             }))
             using (var host = new Form())
             {
-                var profile = new ctrlCustomerDetail { Dock = DockStyle.Fill };
-                host.Controls.Add(profile);
-                host.Show();
+                var profile = ShowProfile(host);
                 // Added while another customer is shown, as in the maintenance screen: the new one starts blank.
                 string shown = NewCode("C");
                 AddCustomer(shown, NewCode("ID"), "0");
@@ -231,9 +238,7 @@ namespace MiraLin.Tests
             using (Dialogs(boxes, f => false))
             using (var host = new Form())
             {
-                var profile = new ctrlCustomerDetail { Dock = DockStyle.Fill };
-                host.Controls.Add(profile);
-                host.Show();
+                var profile = ShowProfile(host);
                 profile.LoadCust(cust);
                 Type(Find<DevExpress.XtraEditors.TextEdit>(profile, "txtFirstname"), "Thabo");
                 Find<DevExpress.XtraEditors.SimpleButton>(profile, "btnUpdate").PerformClick();
@@ -252,12 +257,67 @@ namespace MiraLin.Tests
         {
             using (var host = new Form())
             {
-                var profile = new ctrlCustomerDetail { Dock = DockStyle.Fill };
-                host.Controls.Add(profile);
-                host.Show();
+                var profile = ShowProfile(host);
                 var tabs = Find<DevExpress.XtraTab.XtraTabControl>(profile, "xtbCust");
                 tabs.SelectedTabPage = tabs.TabPages.Single(t => t.Text == "Notes");
                 Assert.Equal("Notes", tabs.SelectedTabPage.Text);
+            }
+        }
+
+        [Fact]
+        public void TheFirearmsButtonDoesNothingBeforeACustomerIsShown()
+        {
+            using (var host = new Form())
+            {
+                var profile = ShowProfile(host);
+                Find<DevExpress.XtraEditors.SimpleButton>(profile, "btnFirearmsList").PerformClick();
+                Assert.Empty(Application.OpenForms.OfType<MelvinixFAC.frmCustFALicence>());
+            }
+        }
+
+        [Fact]
+        public void FaMailSaysTheGuardianModuleIsNotLicensedAndQueuesNothing()
+        {
+            string cust = NewCode("C");
+            AddCustomer(cust, NewCode("ID"), "0");
+            var boxes = new List<string>();
+            using (Dialogs(boxes, f => false))
+            using (var host = new Form())
+            {
+                var profile = ShowProfile(host);
+                profile.LoadCust(cust);
+                Find<DevExpress.XtraEditors.SimpleButton>(profile, "btnSendFATriggerMail").PerformClick();
+                Assert.Equal(new[] { "Error" }, boxes);
+            }
+            using (MelvinixDataContext db = new MelvinixDataContext())
+                Assert.False(db.FAGuardians.Any(x => x.CustomerNumber == cust));
+        }
+
+        [Fact]
+        public void AccountTickedOnANewCustomerIsSavedWithIt()
+        {
+            var boxes = new List<string>();
+            bool typed = false;
+            using (Dialogs(boxes, f =>
+            {
+                if (!(f is frmCheckCustIDCell)) return false;
+                if (typed) return true;
+                typed = true;
+                // a number no customer has: the check clears the new customer
+                Find<DevExpress.XtraEditors.TextEdit>(f, "txtNumber").Text = NewCode("ID");
+                f.BeginInvoke((Action)(() => Find<DevExpress.XtraEditors.SimpleButton>(f, "btnCheck").PerformClick()));
+                return true;
+            }))
+            using (var host = new Form())
+            {
+                var profile = ShowProfile(host);
+                profile.AddNewCust();
+                string number = Find<DevExpress.XtraEditors.TextEdit>(profile, "txtCustNumber").Text;
+                var account = Find<DevExpress.XtraEditors.CheckEdit>(profile, "chkAccount");
+                account.Checked = !account.Checked;
+                Type(Find<DevExpress.XtraEditors.TextEdit>(profile, "txtName"), "Dlamini");
+                Find<DevExpress.XtraEditors.SimpleButton>(profile, "btnSave").PerformClick();
+                Assert.Equal(account.Checked, Stored(number).Account);
             }
         }
 
