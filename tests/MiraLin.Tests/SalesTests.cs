@@ -140,7 +140,7 @@ namespace MiraLin.Tests
                 var lines = (DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)Find(inv, "gridControl1")).MainView;
                 Assert.Equal(2, lines.RowCount);
                 Assert.Equal(new[] { torch, lamp }, Enumerable.Range(0, 2).Select(i => lines.GetRowCellValue(i, "PartNumber").ToString()).ToArray());
-                Assert.Equal("150.00", Find(inv, "txtSubTotal").Text);
+                Assert.Equal("150.00", Find(inv, "txtInclusive").Text);   // retail prices include VAT
             }
         }
 
