@@ -69,6 +69,7 @@ namespace MiraLin
             btnClose.SetBounds(553, 382, 75, 26);
             btnSave.Anchor = btnClose.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             btnSave.Click += (s, e) => Save();
+            btnClose.Click += (s, e) => Close();
             CancelButton = btnClose;
             txtCustomerNumber.Leave += (s, e) => ShowCustomer();
             Controls.AddRange(new Control[] { btnAddLine, lblCustomerName });
