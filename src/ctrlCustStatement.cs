@@ -20,7 +20,7 @@ namespace MiraLin
         public SimpleButton btnAccPayments;
         public SimpleButton btnJournalEntry;
         public TextEdit txtBalance;
-        /// <summary>Whether printed and mailed statements list the credits (payments, credit notes) too.</summary>
+        /// <summary>The profile's Include Credits setting (Financials tab), handed on to the printed and mailed statements.</summary>
         public bool IncludeCredits;
         private LabelControl lblBalance;
         private SimpleButton btnPrint;

@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using System.Windows.Forms;
 using MelvinixDataLib;
 using Xunit;
 using static MiraLin.Tests.TestKit;
@@ -31,6 +33,38 @@ namespace MiraLin.Tests
             {
                 st.LoadHist(cust, false);
                 Assert.Equal(75.0.ToString("N2"), st.txtBalance.Text);
+            }
+        }
+
+        /// <summary>The tab's Print previews the lines that make the closing balance, the credit among them.</summary>
+        [Fact]
+        public void ThePrintedStatementListsTheCreditsItsBalanceCounts()
+        {
+            string cust = NewCode("C");
+            AddCustomer(cust);
+            Exec("INSERT INTO Journal (Client, Amount, IntAmount, JournalDate, JournalDesc, Posted, Reference) VALUES ({0}, -150, 0, {1}, 'Payment', 1, 'RCT7')", cust, DateTime.Today.AddDays(-2));
+            Exec("INSERT INTO Journal (Client, Amount, IntAmount, JournalDate, JournalDesc, Posted, Reference) VALUES ({0}, 400, 0, {1}, 'Invoice', 1, 'INV7')", cust, DateTime.Today.AddDays(-1));
+            using (var host = new Form())
+            {
+                var st = new ctrlCustStatement { Dock = DockStyle.Fill };
+                host.Controls.Add(st);
+                host.Show();
+                st.LoadHist(cust, false);
+                // the preview is a dialog: read and closed as it comes up
+                string text = "";
+                var timer = new Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    Form preview = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Text.StartsWith("Print Preview"));
+                    if (preview == null) return;
+                    text = preview.Controls.OfType<TextBox>().Single().Text;
+                    preview.Close();
+                };
+                timer.Start();
+                Field<DevExpress.XtraEditors.SimpleButton>(st, "btnPrint").PerformClick();
+                timer.Dispose();
+                Assert.Matches(@"RCT7 +Payment +-150\.00 +-150\.00", text);
+                Assert.Matches(@"INV7 +Invoice +400\.00 +250\.00", text);
             }
         }
     }

@@ -41,7 +41,7 @@ namespace MelvinixPrinting.Classes
                 double balance = 0;
                 foreach (Entry e in all) e.Balance = balance += e.Amount;
                 double opening = all.Where(x => x.Date < from).Sum(x => x.Amount);
-                List<Entry> rows = all.Where(x => x.Date >= from && x.Date < to && (IncludeCredits || x.Amount >= 0)).ToList();
+                List<Entry> rows = all.Where(x => x.Date >= from && x.Date < to).ToList();
                 DocReport r = new DocReport((Legal ? "Legal Statement " : "Statement ") + number);
                 r.Lines(FinancialDLLinq.GetTradingName());
                 r.Lines(DocReport.Customer(number));
