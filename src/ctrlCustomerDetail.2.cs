@@ -51,6 +51,8 @@ namespace MiraLin
                         LoadCust(_CustNumber);
                     break;
                 case "Financials":
+                    if (!IsNewCust)
+                        bsCustFinancials.DataSource = MelvinixDataLib.Customers.GetCustFinStats(_CustNumber);
                     break;
                 case "Statements":
                     if (!IsNewCust)

@@ -393,6 +393,10 @@ namespace MiraLin
                             ShowTasksTab();
                             break;
 
+                        case "Financials":
+                            bsCustFinancials.DataSource = MelvinixDataLib.Customers.GetCustFinStats(_CustNumber);
+                            break;
+
                         case "Statements":
                             if (_CustNumber != null)
                             {

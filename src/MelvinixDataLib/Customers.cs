@@ -21,10 +21,36 @@ namespace MelvinixDataLib
             public string RefComp { get; set; }
         }
 
+        /// <summary>A financial period's figures: sales and balance of last year and this year, and what of both is still owed.</summary>
         public class CustFinancials
         {
             public string Period { get; set; }
-            public double Amount { get; set; }
+            public double SalesLast { get; set; }
+            public double BalanceLast { get; set; }
+            public double SalesThis { get; set; }
+            public double BalanceThis { get; set; }
+            public double CurrentBalance { get; set; }
+        }
+
+        /// <summary>
+        /// One row per financial period, "1" to "12", from the customer's per-period columns that FinancialDL keeps
+        /// (SalesLastNN, BalanceLastNN, SalesThisNN, BalanceThisNN); the rows' CurrentBalance adds up to the customer's.
+        /// </summary>
+        public static List<CustFinancials> GetCustFinStats(string CustomerNumber)
+        {
+            string[] names = { "SalesLast", "BalanceLast", "SalesThis", "BalanceThis" };
+            object[] r = Sql.Rows(null, "SELECT " + string.Join(", ", Enumerable.Range(1, 12).SelectMany(p => names.Select(n => "ISNULL(" + n + p.ToString("00") + ", 0)")))
+                                      + " FROM Customer WHERE CustomerNumber = @p0", (CustomerNumber ?? "").Trim()).FirstOrDefault();
+            if (r == null) return new List<CustFinancials>();
+            return Enumerable.Range(0, 12).Select(i => new CustFinancials
+            {
+                Period = (i + 1).ToString(),
+                SalesLast = Convert.ToDouble(r[i * 4]),
+                BalanceLast = Convert.ToDouble(r[i * 4 + 1]),
+                SalesThis = Convert.ToDouble(r[i * 4 + 2]),
+                BalanceThis = Convert.ToDouble(r[i * 4 + 3]),
+                CurrentBalance = Math.Round(Convert.ToDouble(r[i * 4 + 1]) + Convert.ToDouble(r[i * 4 + 3]), 2)
+            }).ToList();
         }
 
         public static Customer GetCustomer(string CustomerNumber)
