@@ -988,6 +988,7 @@ namespace MiraLin
             AddAt(this.panelControl1, this.chkActive, 6, 34, 70);
             this.chkActive.Properties.Caption = "Active";
             this.chkActive.Name = "chkActive";
+            this.chkActive.DataBindings.Add(new Binding("EditValue", this.bsCustomer, "IsActive", true));
             AddAt(this.panelControl1, this.chkIsWholesale, 80, 34, 90);
             this.chkIsWholesale.Properties.Caption = "Wholesale";
             this.chkIsWholesale.Name = "chkIsWholesale";
