@@ -761,7 +761,10 @@ namespace MiraLin
             this.grvItems = new GridView();
             this.grvItems.Name = "grvItems";
             this.gcSalesBySupplier = NewGrid("gcSalesBySupplier", this.grvItems, this.bsSalesBySupplierInfo,
-                NewColumn("ItemCode", "Item Code", 0, false), NewColumn("Description", "Description", 1, false));
+                NewColumn("ItemCode", "Item Code", 0, false), NewColumn("Description", "Description", 1, false),
+                NewColumn("InventoryType", "Type", 2, false), NewColumn("Brand", "Brand", 3, false), NewColumn("QtySold", "Qty Sold", 4, false),
+                NewColumn("SalesTotal", "Sales", 5, false), NewColumn("CostTotal", "Cost", 6, false), NewColumn("OnHand", "On Hand", 7, false),
+                NewColumn("AvgDailySales", "Avg/Day", 8, false));
             this.grvItems.MouseDown += new MouseEventHandler(this.grvItems_MouseDown);
             this.barManager1 = new DevExpress.XtraBars.BarManager(this.components);
             this.barManager1.Form = this;
