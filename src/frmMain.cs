@@ -65,7 +65,11 @@ namespace MiraLin
                 string number = Microsoft.VisualBasic.Interaction.InputBox("Cell or ID number", "Duplicate customers").Replace(" ", "");
                 if (number != "") new frmViewCustDuplicates { NumberChecked = number, IsCellNumber = number.Length != 13 }.Show();
             });
-            AddEntry("Customers", "Support requests", () => new frmViewProfile { IsSupport = true }.Show());
+            AddEntry("Customers", "Support requests", () =>
+            {
+                string number = Microsoft.VisualBasic.Interaction.InputBox("Customer number", "Support requests").Trim();
+                if (number != "") new frmViewProfile { IsSupport = true, CustNumber = number }.Show();
+            });
 
             AddEntry("Stock", "Inventory", () => new frmMaintain { IsInventory = true }.Show());
             AddEntry("Stock", "Quick find item", () =>
@@ -82,7 +86,12 @@ namespace MiraLin
 
             AddEntry("Purchasing", "Suppliers", () => new frmMaintain { IsSupplier = true }.Show());
             AddEntry("Purchasing", "Supplier payments", () => new frmMaintain { IsSupplierPayment = true }.Show());
-            AddEntry("Purchasing", "Duplicate suppliers", () => new frmViewSuppDuplicates().Show());
+            AddEntry("Purchasing", "Duplicate suppliers", () =>
+            {
+                // the form lists the supplier and those alike to it (name, VAT or cell number, e-mail), each with its reason
+                string number = Microsoft.VisualBasic.Interaction.InputBox("Supplier number", "Duplicate suppliers").Trim();
+                if (number != "") new frmViewSuppDuplicates { SimilarToSupplier = number }.Show();
+            });
             AddEntry("Purchasing", "New purchase order", () => new frmPurchaseOrders { IsNewPO = true }.Show());
             AddEntry("Purchasing", "New GRV", () => new frmGRVN { IsNewGRV = true, IsFromTransactionsNew = true, GType = eNums.GRVType.New }.Show());
             AddEntry("Purchasing", "New credit claim (CCV)", () => new frmCCVN { IsNewCCV = true }.Show());
@@ -94,7 +103,7 @@ namespace MiraLin
             AddEntry("Admin", "User accounts", () => new frmUserAccountsN().Show());
             AddEntry("Admin", "Rights groups", () => new frmUserRightsGroups().Show());
             AddEntry("Admin", "My printers", () => new frmUserPrinters().Show());
-            AddEntry("Admin", "Mail accounts", () => new frmMailAccounts().Show());
+            AddEntry("Admin", "Mail accounts", () => new frmMailAccounts().ShowDialog(this));
         }
 
         /// <summary>Counts the user's tasks and unread mail into the Tasks and Mail Box buttons.</summary>

@@ -262,15 +262,6 @@ namespace MiraLin.Tests
             return seen;
         }
 
-        static IEnumerable<Control> Descendants(Control c)
-        {
-            foreach (Control child in c.Controls)
-            {
-                yield return child;
-                foreach (Control d in Descendants(child)) yield return d;
-            }
-        }
-
         [Fact]
         public void CompanyPeriodsFollowThePickedDateAndPrefixesAreSaved()
         {

@@ -247,6 +247,50 @@ namespace MiraLin.Tests
             }
         }
 
+        /// <summary>The Financials tab lists the customer's figures of each period, as the program keeps them on the record.</summary>
+        [Fact]
+        public void TheFinancialsTabShowsTheCustomersFiguresPerPeriod()
+        {
+            string cust = NewCode("C");
+            AddCustomer(cust, NewCode("ID"), "0");
+            Exec("UPDATE Customer SET SalesThis03 = 500, BalanceThis03 = 200, BalanceLast03 = 50, SalesLast07 = 80 WHERE CustomerNumber = {0}", cust);
+            // signed in as the program starts: the tab shows to a user with the customer account right
+            Assert.True(frmLogin.SignIn("admin", "admin", out string message), message);
+            using (var host = new Form())
+            {
+                var profile = new ctrlCustomerDetail { Dock = DockStyle.Fill };
+                host.Controls.Add(profile);
+                host.Show();
+                profile.LoadCust(cust);
+                var tabs = Find<DevExpress.XtraTab.XtraTabControl>(profile, "xtbCust");
+                tabs.SelectedTabPage = tabs.TabPages.Single(t => t.Text == "Financials");
+                var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(profile, "gridView1");
+                Assert.Equal(12, view.RowCount);
+                Assert.Equal(new object[] { "3", 0.0, 50.0, 500.0, 200.0, 250.0 }, new[] { "Period", "SalesLast", "BalanceLast", "SalesThis", "BalanceThis", "CurrentBalance" }.Select(c => view.GetRowCellValue(2, c)));
+                Assert.Equal(80.0, view.GetRowCellValue(6, "SalesLast"));
+            }
+        }
+
+        /// <summary>Customers > Support requests asks for the customer and lists that customer's communications.</summary>
+        [Fact]
+        public void SupportRequestsListTheCommunicationsOfTheCustomerAskedFor()
+        {
+            string cust = NewCode("C");
+            AddCustomer(cust, NewCode("ID"), "0");
+            Exec("INSERT INTO CustomerCommunication (CustomerNumber, Subject, Message, Sender, CommDate) VALUES ({0}, 'Till frozen', 'Please call', 'admin', {1})", cust, DateTime.Now);
+            using (var main = new frmMain())
+            {
+                main.Show();
+                OpenEntryAnswering(main, "Customers", "Support requests", cust);
+                using (var support = Application.OpenForms.OfType<frmViewProfile>().Single())
+                {
+                    var view = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(support, "gdHistory").MainView;
+                    Assert.Equal(1, view.RowCount);
+                    Assert.Equal("Till frozen", view.GetRowCellValue(0, "Subject"));
+                }
+            }
+        }
+
         [Fact]
         public void TheNotesTabOpensWithNoCustomerLoaded()
         {

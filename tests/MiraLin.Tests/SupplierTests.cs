@@ -444,5 +444,24 @@ namespace MiraLin.Tests
             }
             Assert.Single(Ledger(own));
         }
+
+        /// <summary>Purchasing > Duplicate suppliers asks for the supplier to compare and lists those alike to it with the reason.</summary>
+        [Fact]
+        public void DuplicateSuppliersListTheSuppliersAlikeToTheOneAskedFor()
+        {
+            string cell = "08" + new Random().Next(10000000, 99999999), one = AddSupplier(), other = AddSupplier();
+            Exec("UPDATE Supplier SET CellNumber = {0} WHERE SupplierNumber IN ({1}, {2})", cell, one, other);
+            using (var main = new frmMain())
+            {
+                main.Show();
+                OpenEntryAnswering(main, "Purchasing", "Duplicate suppliers", one);
+                using (var dups = Application.OpenForms.OfType<frmViewSuppDuplicates>().Single())
+                {
+                    var rows = Field<List<RecordMerging.SuppMergRecords>>(dups, "CDetail");
+                    Assert.Equal("selected", rows.Single(r => r.SupplierNumber == one).Reason);
+                    Assert.Contains("same cell number", rows.Single(r => r.SupplierNumber == other).Reason);
+                }
+            }
+        }
     }
 }

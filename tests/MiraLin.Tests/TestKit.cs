@@ -36,6 +36,34 @@ namespace MiraLin.Tests
             return timer;
         }
 
+        /// <summary>Opens the main window's entry Area > Entry, typing Answer into the InputBox it asks with and pressing OK.</summary>
+        public static void OpenEntryAnswering(frmMain Main, string Area, string Entry, string Answer)
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible);
+                if (box == null) return;
+                timer.Stop();
+                Descendants(box).OfType<TextBox>().Single().Text = Answer;
+                Descendants(box).OfType<Button>().Single(b => b.Text.Replace("&", "") == "OK").PerformClick();
+            };
+            timer.Start();
+            var top = Main.MainMenu.Items.OfType<ToolStripMenuItem>().Single(x => x.Text == Area);
+            top.DropDownItems.OfType<ToolStripMenuItem>().Single(x => x.Text == Entry).PerformClick();
+            timer.Dispose();
+        }
+
+        /// <summary>Every control on Parent, nested ones too.</summary>
+        public static IEnumerable<Control> Descendants(Control Parent)
+        {
+            foreach (Control c in Parent.Controls)
+            {
+                yield return c;
+                foreach (Control d in Descendants(c)) yield return d;
+            }
+        }
+
         public static void WaitFor(Func<bool> Done)
         {
             DateTime until = DateTime.Now.AddSeconds(20);
