@@ -470,8 +470,8 @@ namespace MiraLin.Tests
                 var companies = new ctrlTempCompList();
                 host.Controls.Add(companies);
                 host.Show();
-                Application.DoEvents();
-                companies.lstCompList.SelectedValue = company;
+                // the list fills on a background worker: pick the company once it is there
+                WaitFor(() => { companies.lstCompList.SelectedValue = company; return company.Equals(companies.lstCompList.SelectedValue); });
                 Assert.Equal(company, companies.lstCompList.SelectedValue);
             }
         }
