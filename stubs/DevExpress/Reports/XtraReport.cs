@@ -487,12 +487,17 @@ namespace DevExpress.XtraReports.UI
             foreach (var sub in owner.Bands.OfType<DetailReportBand>())
             {
                 if (!sub.Visible) continue;
-                for (int i = 0; i < (sub.DataSource != null ? 1 : rows.Count); i++)
+                void Add(string Caption, List<object> SubRows)
                 {
-                    var s = new TableSection { Caption = sub.DataSource != null ? sub.Name : sub.Name + ": " + section.Rows[i].FirstOrDefault() };
+                    var s = new TableSection { Caption = Caption };
                     doc.Sections.Add(s);
-                    FillSection(doc, s, report, sub, sub.DataSource != null ? Rows(sub.DataSource, sub.DataMember, null) : Rows(Field(rows[i], sub.DataMember), "", null), false);
+                    FillSection(doc, s, report, sub, SubRows, false);
                 }
+                if (sub.DataSource != null)
+                    Add(sub.Name, Rows(sub.DataSource, sub.DataMember, null));
+                else
+                    for (int i = 0; i < rows.Count; i++)
+                        Add(sub.Name + ": " + section.Rows[i].FirstOrDefault(), Rows(Field(rows[i], sub.DataMember), "", null));
             }
             foreach (var sr in AllControls(owner).OfType<XRSubreport>())
                 if (sr.Visible && sr.ReportSource != null)
