@@ -348,11 +348,11 @@ namespace MiraLin
             TextEdit t = NewEdit<TextEdit>(Name);
             Binding b = new Binding("EditValue", this.bsSupplier, Field, true, DataSourceUpdateMode.OnPropertyChanged);
             // An empty editor gives the row null, not DBNull (Mono's Binding writes DBNull as it is).
-            // Text that does not parse leaves the row's value as it was, as .NET's formatted Binding does.
+            // A value of the field's type is stored; text that does not parse leaves the row's value as it was, as .NET's formatted Binding does.
             b.Parse += (s, e) =>
             {
                 if (e.Value is DBNull) e.Value = null;
-                else if (!TypeDescriptor.GetConverter(e.DesiredType).IsValid(e.Value)) e.Value = b.BindingManagerBase.GetItemProperties()[Field].GetValue(b.BindingManagerBase.Current);
+                else if (!e.DesiredType.IsInstanceOfType(e.Value) && !TypeDescriptor.GetConverter(e.DesiredType).IsValid(e.Value)) e.Value = b.BindingManagerBase.GetItemProperties()[Field].GetValue(b.BindingManagerBase.Current);
             };
             t.DataBindings.Add(b);
             return t;

@@ -227,16 +227,25 @@ namespace MiraLin.Tests
         }
 
         [Fact]
-        public void ATradeDiscountThatDoesNotParseLeavesTheStoredOne()
+        public void ATradeDiscountIsStoredAndOneThatDoesNotParseLeavesTheStoredOne()
         {
             string supp = AddSupplier();
-            Exec("UPDATE Supplier SET TradeDiscount = 5 WHERE SupplierNumber = {0}", supp);
+            Exec("UPDATE Supplier SET TradeDiscount = 0 WHERE SupplierNumber = {0}", supp);
             using (var host = new Form())
             {
                 var profile = new ctrlSupplierDetail { Dock = DockStyle.Fill };
                 host.Controls.Add(profile);
                 host.Show();
                 profile.LoadSupplier(supp);
+                Find<DevExpress.XtraEditors.TextEdit>(profile, "txtTradeDiscount").Text = "5";
+                Find<DevExpress.XtraEditors.TextEdit>(profile, "txtCreditLimit").Text = "1000";
+                Find<DevExpress.XtraEditors.SimpleButton>(profile, "btnUpdate").PerformClick();
+                using (MelvinixDataContext db = new MelvinixDataContext())
+                {
+                    Supplier s = db.Suppliers.Single(x => x.SupplierNumber == supp);
+                    Assert.Equal(5, s.TradeDiscount);
+                    Assert.Equal(1000, s.CreditLimit);
+                }
                 Find<DevExpress.XtraEditors.TextEdit>(profile, "txtTradeDiscount").Text = "5V";
                 Find<DevExpress.XtraEditors.TextEdit>(profile, "txtSupplierName").Text = "Renamed " + supp;
                 Find<DevExpress.XtraEditors.SimpleButton>(profile, "btnUpdate").PerformClick();
