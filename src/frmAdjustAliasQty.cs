@@ -175,11 +175,11 @@ namespace MiraLin
                     // A row with no stored value is recorded as changing from 0.
                     if (!originalValues.TryGetValue(itemW.ID, out var original)) original = Tuple.Create(0.0, 0.0);
                     // Each row gets two adjustments, on-hand ("Adjust") and consignment
-                    // ("ConsAdjust"), each with its old and new value and followed by an audit
+                    // ("Cons Adjustment"), each with its old and new value and followed by an audit
                     // entry of the new value.
                     InventoryDL.InsertStockAdjustment(itemW.WareHouse, itemW.Alias, original.Item1, Convert.ToDouble(itemW.OnHandQty), "STOCK ADJUSTMENT", "NA", "Adjust");
                     _loging.Log( DateTime.Now, melvinix.PubClass.PUserName, AuditTrail.FunctionType.USER, AuditTrail.ActionType.INVENTORYMODIFICATION, $"{itemW.Alias}", AuditTrail.ObjectType.INVETORY, "Adj Alias to", "", itemW.OnHandQty.ToString(), "Inventory Alias Adj");
-                    InventoryDL.InsertStockAdjustment(itemW.WareHouse, itemW.Alias, original.Item2, Convert.ToDouble(itemW.ConsOnHandQty), "STOCK ADJUSTMENT", "NA", "ConsAdjust");
+                    InventoryDL.InsertStockAdjustment(itemW.WareHouse, itemW.Alias, original.Item2, Convert.ToDouble(itemW.ConsOnHandQty), "STOCK ADJUSTMENT", "NA", "Cons Adjustment");
                     _loging.Log(DateTime.Now, melvinix.PubClass.PUserName, AuditTrail.FunctionType.USER, AuditTrail.ActionType.INVENTORYCONSIGNMENTMODIFICATION, $"{itemW.Alias}", AuditTrail.ObjectType.INVETORY, "Adj Alias to", "", itemW.ConsOnHandQty.ToString(), "Inventory Alias Adj");
 
                 }
@@ -211,7 +211,7 @@ namespace MiraLin
                 InventoryDL.InsertStockAdjustment(bkp.WareH, Item.PartNumber, originalWHQty, Convert.ToDouble(bkp.OHQty), "STOCK ADJUSTMENT", "NA", "Adjust");
                 _loging.Log( DateTime.Now, melvinix.PubClass.PUserName, AuditTrail.FunctionType.USER, AuditTrail.ActionType.INVENTORYMODIFICATION, Item.PartNumber, AuditTrail.ObjectType.INVETORY, "Adj to", "", bkp.OHQty.ToString(), "Inventory Alias Adj");
                 InventoryDL.UpdateInventoryWarehouseQtyOHNewQtyCons(Item.PartNumber, Convert.ToDouble(bkp.ConsOHQty), bkp.WareH);
-                InventoryDL.InsertStockAdjustment(bkp.WareH, Item.PartNumber, originalWHQtyCons, Convert.ToDouble(bkp.ConsOHQty), "STOCK ADJUSTMENT", "NA", "ConsAdjust");
+                InventoryDL.InsertStockAdjustment(bkp.WareH, Item.PartNumber, originalWHQtyCons, Convert.ToDouble(bkp.ConsOHQty), "STOCK ADJUSTMENT", "NA", "Cons Adjustment");
                 _loging.Log( DateTime.Now, melvinix.PubClass.PUserName, AuditTrail.FunctionType.USER, AuditTrail.ActionType.INVENTORYCONSIGNMENTMODIFICATION, Item.PartNumber, AuditTrail.ObjectType.INVETORY, "Adj to", "", bkp.ConsOHQty.ToString(), "Inventory Alias Adj");
             }
 

@@ -179,8 +179,9 @@ namespace MelvinixDataLib
 
         /// <summary>
         /// A count or correction of the item in Warehouse from OldQty to NewQty, kept in the stock
-        /// ledger as the difference (positive when stock was found, negative when it was lost), by
-        /// User. StockAdjValue is what the difference is worth; the ledger keeps it per unit.
+        /// ledger as the analyses read its reason: the new quantity, or for "Cons Adjustment" the
+        /// difference added to consignment stock; by User, else the signed-in user. StockAdjValue
+        /// is what the difference is worth; the ledger keeps it per unit.
         /// </summary>
         public static void InsertStockAdjustment(string Warehouse, string PartNumber, double OldQty, double NewQty, string TransactionType, string Reference, string Reason,
                                                  double StockAdjValue = 0, string User = null, SqlConnection conn = null)
@@ -188,8 +189,8 @@ namespace MelvinixDataLib
             double UnitCost = NewQty != OldQty ? Math.Round(Math.Abs(StockAdjValue / (NewQty - OldQty)), 4) : 0;
             Sql.Exec(conn, "INSERT INTO InventoryTransaction (Warehouse, PartNumber, Quantity, TransactionType, Reason, TransactionNumber, DateTime, Posted, UnitSellingPrice, UnitCostPrice, [User]) " +
                            "VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, 0, 0, @p7, @p8)",
-                     Warehouse.Trim(), PartNumber.Trim(), Math.Round(NewQty - OldQty, 4), TransactionType ?? "", (Reason ?? "") + " (" + OldQty + " to " + NewQty + ")",
-                     Reference ?? "", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), UnitCost, User ?? "");
+                     Warehouse.Trim(), PartNumber.Trim(), Reason == "Cons Adjustment" ? Math.Round(NewQty - OldQty, 4) : NewQty, TransactionType ?? "", Reason ?? "",
+                     Reference ?? "", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), UnitCost, User ?? melvinix.PubClass.PUserName);
         }
 
         /// <summary>

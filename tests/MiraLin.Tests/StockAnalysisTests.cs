@@ -151,6 +151,36 @@ namespace MiraLin.Tests
         }
 
         [Fact]
+        public void TheAliasQuantitiesDialogsAdjustmentIsAnalysedAsTheOwnAndConsignmentStockItSet()
+        {
+            string item = NewCode("Q"), alias = item + "-RED-L";
+            melvinix.PubClass.PUserName = "admin";
+            Exec("INSERT INTO Inventory (PartNumber, Description, InventoryType, OnHandQty, ConsOHQty, OnOrderQty, LastReceivedCost, UnitPrice, WebActive) VALUES ({0}, 'Aliased', 'GEN', 10, 0, 0, 1, 1, 0)", item);
+            Exec("INSERT INTO InventoryWarehouse (PartNumber, WareHouse, OnHandQty, ConsOHQty, OnOrderQty, Active, Deleted) VALUES ({0}, 'MAIN', 10, 0, 0, 1, 0)", item);
+            Exec("INSERT INTO InventoryTransaction (PartNumber, Warehouse, Quantity, TransactionType, Reason, \"User\", DateTime, UnitCostPrice, UnitSellingPrice) VALUES ({0}, 'MAIN', 10, 'STOCK ADJUSTMENT', 'Adjustment', 'admin', {1}, 0, 0)",
+                 item, DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd HH:mm:ss"));     // Adjust Qty to 10, yesterday
+            Exec("INSERT INTO InventoryAlias (Alias, Itemcode, PartNumber, Colour, Size, AliasBarcode) VALUES ({0}, {1}, {1}, 'RED', 'L', {0})", alias, item);
+            Exec("INSERT INTO InventoryAliasWarehouse (Alias, WareHouse, OnHandQty, ConsOnHandQty) VALUES ({0}, 'MAIN', 0, 0)", alias);
+            List<string> boxes = new List<string>();
+            using (CloseDialogs(boxes, true))
+            using (MelvinixDataContext db = new MelvinixDataContext())
+            using (var adjust = new frmAdjustAliasQty { Item = db.Inventories.Single(x => x.PartNumber == item) })
+            {
+                adjust.Show();
+                InventoryAliasWarehouse row = Field<BindingSource>(adjust, "bsInventoryAlias").List.Cast<InventoryAlia>().Single().InventoryAliasWarehouses.Single();
+                row.OnHandQty = 7;                                  // own 10 -> 7
+                row.ConsOnHandQty = 2;                              // consignment 0 -> 2
+                Click(adjust, "btnMove");
+            }
+            Assert.Contains("Update", boxes);
+            var last = Inventories.GetItemAnalysis(item, DateTime.Today.AddDays(-7)).Last();
+            Assert.Equal(7, last.OHQty);
+            Assert.Equal(2, last.ConsOHQty);
+            using (MelvinixDataContext db = new MelvinixDataContext())
+                Assert.All(db.InventoryTransactions.Where(x => x.PartNumber == item).Select(x => x.User).ToList(), u => Assert.Equal("admin", u));
+        }
+
+        [Fact]
         public void AnItemWithoutMovementsIsReportedAndNotAnalysed()
         {
             string item = NewCode("Q");

@@ -143,7 +143,7 @@ namespace MiraLin.Tests
             {
                 Assert.Equal(0, db.Inventories.Single(x => x.PartNumber == item).OnHandQty);
                 Assert.Equal(0, db.InventoryWarehouses.Single(x => x.PartNumber == item).OnHandQty);
-                Assert.Equal(-3, db.InventoryTransactions.Single(x => x.PartNumber == item).Quantity);
+                Assert.Equal(0, db.InventoryTransactions.Single(x => x.PartNumber == item).Quantity);
             }
         }
 
