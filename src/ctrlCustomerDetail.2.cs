@@ -655,8 +655,10 @@ namespace MiraLin
         private void chkAlert_CheckedChanged(object sender, EventArgs e)
         {
             // Skipped while IsLoadingNewCust is true, so setting the box during that time writes
-            // no note or flag.
-            if (!IsLoadingNewCust)
+            // no note or flag; skipped too while a new customer is added (IsNewCust), when the
+            // box is bound to the new row and Save stores the tick with it, so nothing is written
+            // for the customer shown before. The account and on-hold boxes skip alike.
+            if (!IsLoadingNewCust && !IsNewCust)
             {
                 string noteData = "";
                 if (chkAlert.Checked)
@@ -687,7 +689,7 @@ namespace MiraLin
         }
         private void chkAccount_CheckedChanged(object sender, EventArgs e)
         {
-            if (!IsLoadingNewCust)
+            if (!IsLoadingNewCust && !IsNewCust)
             {
                 // Same pattern as the alert box: a timestamped note for adding to or removing from
                 // account, then the account flag, then a reload.
@@ -711,7 +713,7 @@ namespace MiraLin
 
         private void chkOnHold_CheckedChanged(object sender, EventArgs e)
         {
-            if (!IsLoadingNewCust)
+            if (!IsLoadingNewCust && !IsNewCust)
             {
                 // Same pattern as the alert box, storing the on-hold flag.
                 string noteData = "";

@@ -1115,8 +1115,8 @@ namespace MiraLin {
         }
 
         /// <summary>
-        /// Read by the save to choose the ageing bucket; nothing in this class assigns it, so it
-        /// holds whatever the opener set.
+        /// Read by the save to choose the ageing bucket; LoadInvoiceDetail takes it from the
+        /// invoice.
         /// </summary>
         public DateTime InvoiceDate;
         /// <summary>
@@ -1178,6 +1178,7 @@ namespace MiraLin {
                 CNH.Salesman = InvHeader.Salesman;
                 CNH.Warehouse = InvHeader.Warehouse;
                 CNH.NoVat = InvHeader.NoVat;
+                this.InvoiceDate = Convert.ToDateTime(InvHeader.InvoiceDate);
                 TaxInclusiveRetail = InvHeader.Batched.Value;
 
                 // Only the first credit note against an invoice takes over the invoice rounding;

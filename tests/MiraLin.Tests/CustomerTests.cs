@@ -338,8 +338,10 @@ namespace MiraLin.Tests
         }
 
         [Fact]
-        public void AccountTickedOnANewCustomerIsSavedWithIt()
+        public void AccountAndHoldTickedOnANewCustomerLeaveTheCustomerShownBefore()
         {
+            string shown = NewCode("C");
+            AddCustomer(shown, NewCode("ID"), "0");
             var boxes = new List<string>();
             bool typed = false;
             using (Dialogs(boxes, f =>
@@ -355,14 +357,23 @@ namespace MiraLin.Tests
             using (var host = new Form())
             {
                 var profile = ShowProfile(host);
+                profile.LoadCust(shown);
                 profile.AddNewCust();
                 string number = Find<DevExpress.XtraEditors.TextEdit>(profile, "txtCustNumber").Text;
-                var account = Find<DevExpress.XtraEditors.CheckEdit>(profile, "chkAccount");
-                account.Checked = !account.Checked;
-                Type(Find<DevExpress.XtraEditors.TextEdit>(profile, "txtName"), "Dlamini");
+                // ticked as a user ticks them: the tick reaches the row when the box is left
+                foreach (var box in new[] { "chkAccount", "chkOnHold" }.Select(b => Find<DevExpress.XtraEditors.CheckEdit>(profile, b)))
+                {
+                    box.Checked = true;
+                    box.DataBindings[0].WriteValue();
+                }
+                Type(Find<DevExpress.XtraEditors.TextEdit>(profile, "txtName"), "Nkosi");
                 Find<DevExpress.XtraEditors.SimpleButton>(profile, "btnSave").PerformClick();
-                Assert.Equal(account.Checked, Stored(number).Account);
+                Customer added = Stored(number);
+                Assert.True(added.Account);
+                Assert.True(added.Hold);
             }
+            Customer before = Stored(shown);
+            Assert.Equal(new object[] { false, null, false, null }, new object[] { before.Account, before.Hold, before.Alert, before.Notes });
         }
 
         [Fact]

@@ -230,6 +230,43 @@ namespace MiraLin.Tests
         }
 
         [Fact]
+        public void AnAccountInvoiceCreditedInFullLeavesNothingInTheCustomersCurrentAgeing()
+        {
+            Assert.True(frmLogin.SignIn("admin", "admin", out string message), message);
+            string cust = NewCode("AC");
+            string part = NewCode("P");
+            string inv = NewCode("IV");
+            // An account invoice of 115.00 closed today: its journal line and its ageing in Current, as the invoice's close leaves them.
+            Exec("INSERT INTO Customer (CustomerNumber, CustomerName, Account, Ageing01, Ageing02, Ageing03, Ageing04, Ageing05) VALUES ({0}, 'One', 1, 115, 0, 0, 0, 0)", cust);
+            Exec("INSERT INTO Inventory (PartNumber, Barcode, Description, InventoryType, UnitPrice, LastReceivedCost, TaxType, Active, OnHandQty, Units) VALUES ({0}, {0}, 'Test torch', 'GEN', 115.0, 60.0, 'S', 1, 10, 1)", part);
+            Exec("INSERT INTO InvoiceHeader (InvoiceNumber, CustomerNumber, CustomerName, AccountNumber, PaymentType, Salesman, InvoiceDate, ClosedDate, SubTotal, Exclusive, VAT, Inclusive, DiscountPerc, TransactionClosed, Cancelled, NoVat, IsWholesale, IsInternational, ExchangeRate, Batched) " +
+                 "VALUES ({0}, {1}, 'One', {1}, 'Account', 'admin', {2}, {2}, 100, 100, 15, 115, 0, 1, 0, 1, 0, 0, 1, 1)", inv, cust, DateTime.Now);
+            Exec("INSERT INTO InvoiceLine (InvoiceNumber, PartNumber, Description, Quantity, CreditQty, UnitPrice, Total, Discount, Discounted_Total, TAX, Warehouse, Units, UnitQty) " +
+                 "VALUES ({0}, {1}, 'Test torch', 1, 0, 115, 115, 0, 115, 15, 'MAIN', 1, 1)", inv, part);
+            Exec("INSERT INTO Journal (Client, Amount, IntAmount, JournalDate, JournalDesc, Posted, Reference) VALUES ({0}, 115, 0, {1}, 'Invoice', 1, {2})", cust, DateTime.Now, inv);
+
+            List<string> boxes = new List<string>();
+            using (AnswerYes(boxes))
+            using (frmCreditNoteN frm = new frmCreditNoteN { IsNew = true })
+            {
+                frm.Show();
+                Application.DoEvents();
+                Find(frm, "txtFindInvoice").Text = inv;
+                ((DevExpress.XtraEditors.SimpleButton)Find(frm, "btnFindInvoice")).PerformClick();
+                Application.DoEvents();
+                var lines = (DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)Find(frm, "gCCreditLines")).MainView;
+                lines.SetRowCellValue(0, "Quantity", 1);
+                Find(frm, "meNotes").Text = "Returned";
+                Application.DoEvents();
+                ((DevExpress.XtraEditors.SimpleButton)Find(frm, "btnSave")).PerformClick();
+                Application.DoEvents();
+            }
+
+            using (MelvinixDataContext db = new MelvinixDataContext())
+                Assert.Equal(0.0, db.Customers.Where(x => x.CustomerNumber == cust).Select(x => x.Ageing01).Single(), 2);
+        }
+
+        [Fact]
         public void TheInvoiceListShowsTheClosedCashSalesOfASalesperson()
         {
             string inv = AccountSaleWithTorch(true);
