@@ -27,7 +27,10 @@ namespace MelvinixPrinting.Classes
             return Period == StatementPeriod.All ? DateTime.MinValue : Period == StatementPeriod.Current ? first : DateTime.Today.AddDays(-30 * (int)Period);
         }
 
-        /// <summary>The statement: journal entries of the period (or dates), with the running balance.</summary>
+        /// <summary>
+        /// The statement: journal entries of the period (or dates), with the running balance. Every entry of the period is
+        /// listed, credits too, as each makes the balance; IncludeCredits is taken as the callers pass it and changes nothing.
+        /// </summary>
         public static DocReport StatementReport(string CustomerNumber, StatementPeriod Period, bool ByDate, DateTime DateFrom, DateTime DateTo, bool Legal, bool IncludeCredits)
         {
             string number = (CustomerNumber ?? "").Trim();
