@@ -33,7 +33,7 @@ namespace MiraLin
 
         private string _PONumber;
 
-        private bool _Processed;
+        private System.Nullable<bool> _Processed;
 
         public CCVHeaderHist()
         {
@@ -223,7 +223,7 @@ namespace MiraLin
         {
             get
             {
-                return this._Processed;
+                return this._Processed.GetValueOrDefault();
             }
             set
             {
