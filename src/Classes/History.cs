@@ -163,13 +163,12 @@ namespace MiraLin.Classes
                     LEGHIST.Type = item.Type;                    
                     LEGHIST.InvoiceNumber = item.InvoiceNumber;
                     LEGHIST.OpenedBy = item.OpenedBy;
-                    // These nullable dates are read with .Value, which throws
-                    // InvalidOperationException for any case with a missing opened, target, status
-                    // or closed date.
-                    LEGHIST.DateOpened = item.DateOpened.Value;
-                    LEGHIST.TargetDate = item.TargetDate.Value; 
-                    LEGHIST.StatusDate = item.StatusDate.Value;
-                    LEGHIST.DateClosed = item.DateClosed.Value;
+                    // These nullable dates fall back to DateTime.MinValue for any case with a
+                    // missing opened, target, status or closed date.
+                    LEGHIST.DateOpened = item.DateOpened.GetValueOrDefault();
+                    LEGHIST.TargetDate = item.TargetDate.GetValueOrDefault(); 
+                    LEGHIST.StatusDate = item.StatusDate.GetValueOrDefault();
+                    LEGHIST.DateClosed = item.DateClosed.GetValueOrDefault();
                     LEGHIST.Opened = item.Opened;
                     LEGHIST.Motivate = item.Motivate;
                     LEGHIST.WIP = item.WIP;
@@ -189,6 +188,7 @@ namespace MiraLin.Classes
                             // from here on.
                             LEGHIST.Total = (double)line.Total;
                             CustLAHistList.Add(LEGHIST);
+                            LEGHIST = CopyLAHeader(LEGHIST);
                         }
                     }
                     else
@@ -206,6 +206,17 @@ namespace MiraLin.Classes
             };
             return CustLAHistList;
 
+        }
+        private static LegalyArmedHistory CopyLAHeader(LegalyArmedHistory src)
+        {
+            return new LegalyArmedHistory
+            {
+                CaseNumber = src.CaseNumber, Status = src.Status, Type = src.Type,
+                InvoiceNumber = src.InvoiceNumber, OpenedBy = src.OpenedBy,
+                DateOpened = src.DateOpened, TargetDate = src.TargetDate,
+                StatusDate = src.StatusDate, DateClosed = src.DateClosed,
+                Opened = src.Opened, Motivate = src.Motivate, WIP = src.WIP, Closed = src.Closed
+            };
         }
         /// <summary>
         /// Flat row used to show legal cases together with their line details.
@@ -301,7 +312,7 @@ namespace MiraLin.Classes
                     Credit = (double)(JNL.Amount < 0 ? JNL.Amount * -1 : 0),
                     Debit = (double)(JNL.Amount > 0 ? JNL.Amount : 0),
                     IntCredit = (double)(JNL.IntAmount < 0 ? JNL.IntAmount * -1 : 0),
-                    IntDebit = (double)(JNL.IntAmount > 0 ? JNL.IntAmount * -1 : 0),
+                    IntDebit = (double)(JNL.IntAmount > 0 ? JNL.IntAmount : 0),
                     JournalDate = (DateTime)JNL.JournalDate,
                     JournalDesc = JNL.JournalDesc,
                     Posted = (bool)JNL.Posted,
@@ -421,6 +432,7 @@ namespace MiraLin.Classes
             using (LINQDataContext LIDC = new LINQDataContext())
             {
                 DateTime nRow;
+                DateTime nNoRow = DateTime.Now.AddYears(-1);
                 try
                 {
                     // Max throws on an empty sequence, which happens when no row has a non-zero
@@ -429,10 +441,10 @@ namespace MiraLin.Classes
                 }
                 catch (Exception)
                 {
-                    nRow = DateTime.Now.AddYears(-1);
+                    nRow = nNoRow;
                 }
  
-                if (nRow != DateTime.Now.AddYears(-1))
+                if (nRow != nNoRow)
                 {
                     // The >= comparison includes the anchor date itself, so the row that holds the
                     // seed balance is reprocessed.
@@ -623,8 +635,8 @@ namespace MiraLin.Classes
                 {
                     CustJobCardHist JCH = new CustJobCardHist();
                     JCH.JobNumber = item.JobNumber;
-                    // DateTime.Value throws if a job card has no date.
-                    JCH.JCDate = item.DateTime.Value;
+                    // A job card with no date gets DateTime.MinValue.
+                    JCH.JCDate = item.DateTime.GetValueOrDefault();
                     JCH.BillType = item.BillType;
                     JCH.JobCardStatus = item.JobCardStatus;
                     JCH.Status = item.Status;
