@@ -29,7 +29,7 @@ namespace MiraLin.Classes
 
             // This numeric check runs before ToNumberArray, which throws on any character
             // int.Parse cannot read as a digit.
-            if (!TryParseLong(idNumber, out _))
+            if (!TryParseLong(idNumber, out _) || !idNumber.All(char.IsDigit))
                 return result;
 
 
