@@ -29,7 +29,7 @@ namespace MiraLin.Classes
 
             // Null or non-numeric input fails TryParseLong first, and the short-circuit keeps
             // ToNumberArray and IsValidDOB from running on it.
-            if (!TryParseLong(idNumber, out _) || ToNumberArray(idNumber).Length != 13 || !IsValidDOB(idNumber))
+            if (!TryParseLong(idNumber, out _) || !idNumber.All(char.IsDigit) || ToNumberArray(idNumber).Length != 13 || !IsValidDOB(idNumber))
             {
                 return result;
             }
