@@ -131,12 +131,12 @@ namespace MiraLin.Classes
         {
             List<CustList> r = new List<CustList>();
 
-            var predInner = PredicateBuilder.True<CustomerLookup>();
+            var predInner = SelectedBranches.Length > 1 ? PredicateBuilder.False<CustomerLookup>() : PredicateBuilder.True<CustomerLookup>();
 
             foreach (var item in SelectedBranches)
             {
-                // With two or more branches the predicate starts from True, so each Or still
-                // leaves it true for every row and no branch filter is applied; with exactly one
+                // With two or more branches the predicate starts from False, so the Ors keep
+                // only rows of the selected branches; with exactly one
                 // branch, And narrows it to that branch. With an empty array the predicate stays
                 // True and every branch is returned.
                 if (SelectedBranches.Length > 1)
@@ -188,10 +188,10 @@ namespace MiraLin.Classes
                 // trips.
                 if (DC.InvoiceHeaders.Where(x => x.CustomerNumber == CustNumber).Any())
                 {
-                    // Max of ClosedDate is read with .Value, so if every matching invoice has a
-                    // null ClosedDate this throws; it is not caught here.
+                    // If every matching invoice has a null ClosedDate, Max gives null and the
+                    // same five-year fallback as below is used.
                     r = DC.InvoiceHeaders.Where(x => x.CustomerNumber == CustNumber)
-                        .Max(x => x.ClosedDate).Value;
+                        .Max(x => x.ClosedDate) ?? DateTime.Now.AddYears(-5);
                 }
                 else
                 {
@@ -314,14 +314,13 @@ namespace MiraLin.Classes
             {
                 try
                 {
-                    // Distinct after OrderByDescending does not keep the ordering, so the five
-                    // invoices taken are not guaranteed to be the five most recent that hold this
-                    // item.
+                    // Invoices are grouped and ordered by their highest matching line ID, so the
+                    // five taken are the five most recent that hold this item.
                     var Invos = DC.InvoiceLines
                         .Where(x => x.PartNumber == ItemCode)
-                        .OrderByDescending(x => x.ILineID)
-                        .Select(x => x.InvoiceNumber)
-                        .Distinct()
+                        .GroupBy(x => x.InvoiceNumber)
+                        .OrderByDescending(g => g.Max(x => x.ILineID))
+                        .Select(g => g.Key)
                         .Take(5)
                         .ToList();
 
@@ -345,9 +344,8 @@ namespace MiraLin.Classes
                                     OtherCustomerPurchaseHistory OtherCusts = new OtherCustomerPurchaseHistory();
                                     OtherCusts.ItemCode = Iitem.PartNumber;
                                     OtherCusts.Description = Iitem.Description;
-                                    // SalesPrice is filled from CostPrice, not from a selling
-                                    // price.
-                                    OtherCusts.SalesPrice = (double)Iitem.CostPrice.Value;
+                                    // SalesPrice is filled from the line's UnitPrice.
+                                    OtherCusts.SalesPrice = (double)Iitem.UnitPrice.Value;
                                     Items.Add(OtherCusts);
                                 }
                             }
