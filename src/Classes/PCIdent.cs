@@ -13,8 +13,9 @@ namespace MiraLin.Classes
         public static string GetProcessorID()
         {
             string retVal = "";
-            ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT ProcessorId FROM Win32_Processor");
-            foreach (ManagementObject queryObj in searcher.Get())
+            using (ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT ProcessorId FROM Win32_Processor"))
+            using (ManagementObjectCollection results = searcher.Get())
+            foreach (ManagementObject queryObj in results)
             {
                 // With several processors each pass overwrites retVal, so the last one wins.
                 retVal = (string)queryObj["ProcessorId"];
@@ -31,8 +32,9 @@ namespace MiraLin.Classes
         public static string VolumeSerialNumber()
         {
             string retVol = "";
-            ManagementObjectSearcher disks = new ManagementObjectSearcher("SELECT * FROM Win32_LogicalDisk");
-            foreach (ManagementObject disk in disks.Get())
+            using (ManagementObjectSearcher disks = new ManagementObjectSearcher("SELECT * FROM Win32_LogicalDisk"))
+            using (ManagementObjectCollection diskList = disks.Get())
+            foreach (ManagementObject disk in diskList)
             {
                 // Returns an empty string when no C: drive is listed.
                 if ((string)disk["DeviceID"] == "C:") { retVol = (string)disk["VolumeSerialNumber"]; }
@@ -42,8 +44,9 @@ namespace MiraLin.Classes
         }
         public static string GetBoardSerNo()
         {
-            ManagementObjectSearcher manag = new ManagementObjectSearcher("root\\CIMV2", "SELECT * FROM Win32_BIOS");
-            foreach (ManagementObject mo in manag.Get())
+            using (ManagementObjectSearcher manag = new ManagementObjectSearcher("root\\CIMV2", "SELECT * FROM Win32_BIOS"))
+            using (ManagementObjectCollection biosList = manag.Get())
+            foreach (ManagementObject mo in biosList)
             {
                 try
                 {
