@@ -19,6 +19,8 @@ namespace MiraLin.Classes
             {
                 using (MelvinixDataContext Context = new MelvinixDataContext())
                 {
+                    Context.Connection.Open();
+                    Context.Transaction = Context.Connection.BeginTransaction();
                     Context.ExecuteCommand("UPDATE CCVHeader SET CustomerNumber = {0}  WHERE CustomerNumber = {1}", MasterCustNumber, MergeCustNumber);
                     Context.ExecuteCommand("UPDATE CreditExchangeHeader SET CustomerNumber = {0}  WHERE CustomerNumber =  {1}", MasterCustNumber, MergeCustNumber);
                     Context.ExecuteCommand("UPDATE CreditNoteHeader SET CustomerNumber = {0}  WHERE CustomerNumber =  {1}", MasterCustNumber, MergeCustNumber);
@@ -35,7 +37,7 @@ namespace MiraLin.Classes
                     Context.ExecuteCommand("UPDATE Training SET CustomerNumber = {0}  WHERE CustomerNumber =  {1}", MasterCustNumber, MergeCustNumber);
                     Context.ExecuteCommand("UPDATE Files SET EntityNumber = {0}  WHERE EntityNumber =  {1}", MasterCustNumber, MergeCustNumber);
 
-                    CustTodoList = Context.ToDoTables.Where(x => x.CustSupNum.Contains("CUST") && x.CustSupNum.Contains(MergeCustNumber)).ToList();
+                    CustTodoList = Context.ToDoTables.Where(x => x.CustSupNum == "CUST/" + MergeCustNumber).ToList();
                     foreach (var row in CustTodoList)
                     {
                         row.CustSupNum = "CUST/" + MasterCustNumber;
@@ -52,10 +54,11 @@ namespace MiraLin.Classes
                         MasterCustNotes = LContext.Customers.Where(x => x.CustomerNumber == MasterCustNumber).Select(x => x.Notes).FirstOrDefault();
 
                         MergedRecordNotes = "Customer " + MergeCustNumber + " merged with " + MasterCustNumber + "\r\n" + MergeCustNotes + "\r\n" + MasterCustNotes;
-                        LContext.ExecuteCommand("UPDATE Customer SET Notes = {0}  WHERE CustomerNumber =  {1}", MergedRecordNotes, MasterCustNumber);
+                        Context.ExecuteCommand("UPDATE Customer SET Notes = {0}  WHERE CustomerNumber =  {1}", MergedRecordNotes, MasterCustNumber);
                     }
 
                     Context.ExecuteCommand("DELETE FROM Customer WHERE CustomerNumber =  {0}", MergeCustNumber);
+                    Context.Transaction.Commit();
                 }
 
                 isSuccess = true;
@@ -149,6 +152,8 @@ namespace MiraLin.Classes
             {
                 using (MelvinixDataContext Context = new MelvinixDataContext())
                 {
+                    Context.Connection.Open();
+                    Context.Transaction = Context.Connection.BeginTransaction();
                     Context.ExecuteCommand("UPDATE AccountsPayable SET SupplierNumber = {0}  WHERE SupplierNumber = {1}", MasterSuppNumber, MergeSuppNumber);
                     Context.ExecuteCommand("UPDATE CashDisb SET SupplierNumber = {0}  WHERE SupplierNumber = {1}", MasterSuppNumber, MergeSuppNumber);
                     Context.ExecuteCommand("UPDATE CCVHeader SET SupplierNumber = {0}  WHERE SupplierNumber = {1}", MasterSuppNumber, MergeSuppNumber);
@@ -164,7 +169,7 @@ namespace MiraLin.Classes
                     Context.ExecuteCommand("UPDATE SupplierInvoiceHeader SET SupplierNumber = {0}  WHERE SupplierNumber =  {1}", MasterSuppNumber, MergeSuppNumber);
                     Context.ExecuteCommand("UPDATE Files SET EntityNumber = {0}  WHERE EntityNumber =  {1}", MasterSuppNumber, MergeSuppNumber);
 
-                    SuppTodoList = Context.ToDoTables.Where(x => x.CustSupNum.Contains("SUP") && x.CustSupNum.Contains(MergeSuppNumber)).ToList();
+                    SuppTodoList = Context.ToDoTables.Where(x => x.CustSupNum == "SUP/" + MergeSuppNumber).ToList();
                     foreach (var row in SuppTodoList)
                     {
                         row.CustSupNum = "SUP/" + MasterSuppNumber;
@@ -181,10 +186,11 @@ namespace MiraLin.Classes
                         MasterSuppNotes = LContext.Suppliers.Where(x => x.SupplierNumber == MasterSuppNumber).Select(x => x.Notes).FirstOrDefault();
 
                         MergedRecordNotes = "Supplier " + MergeSuppNumber + " merged with " + MasterSuppNumber + "\r\n" + MergeSuppNotes + "\r\n" + MasterSuppNotes;
-                        LContext.ExecuteCommand("UPDATE Supplier SET Notes = {0}  WHERE SupplierNumber =  {1}", MergedRecordNotes, MasterSuppNumber);
+                        Context.ExecuteCommand("UPDATE Supplier SET Notes = {0}  WHERE SupplierNumber =  {1}", MergedRecordNotes, MasterSuppNumber);
                     }
 
                     Context.ExecuteCommand("DELETE FROM Supplier WHERE SupplierNumber =  {0}", MergeSuppNumber);
+                    Context.Transaction.Commit();
 
                 }
 
