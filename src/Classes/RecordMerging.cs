@@ -52,11 +52,11 @@ namespace MiraLin.Classes
                     // Files is matched by EntityNumber alone, the same column the supplier merge
                     // repoints.
                     db.ExecuteCommand("UPDATE Files SET EntityNumber = {0}  WHERE EntityNumber =  {1}", MasterCustNumber, MergeCustNumber);
-                    // Matching is a substring test, so any to-do row whose CustSupNum contains
-                    // both "CUST" and the duplicate's number is rewritten to the form "CUST/" plus
+                    // Matching is exact, so any to-do row whose CustSupNum is "CUST/" plus the
+                    // duplicate's number is rewritten to the form "CUST/" plus
                     // the master number. The rows are loaded into a list first so they can be
                     // changed while looping.
-                    foreach (var p in db.ToDoTables.Where(x => x.CustSupNum.Contains("CUST") && x.CustSupNum.Contains(MergeCustNumber)).ToList())
+                    foreach (var p in db.ToDoTables.Where(x => x.CustSupNum == "CUST/" + MergeCustNumber).ToList())
                     {
                         // Only rows of Type "CUSTOMER" also get TransNumber repointed; each row is
                         // submitted as soon as it is changed rather than all together after the
@@ -345,9 +345,9 @@ namespace MiraLin.Classes
                     db.ExecuteCommand("UPDATE SupplierCommunication SET SupplierNumber = {0}  WHERE SupplierNumber =  {1}", MasterSuppNumber, MergeSuppNumber);
                     db.ExecuteCommand("UPDATE SupplierInvoiceHeader SET SupplierNumber = {0}  WHERE SupplierNumber =  {1}", MasterSuppNumber, MergeSuppNumber);
                     db.ExecuteCommand("UPDATE Files SET EntityNumber = {0}  WHERE EntityNumber =  {1}", MasterSuppNumber, MergeSuppNumber);
-                    // The same substring matching as for customers, with "SUP" as the marker; rows
+                    // The same exact matching as for customers, with "SUP/" as the prefix; rows
                     // of Type "SUPPLIER" also get TransNumber repointed.
-                    foreach (var p in db.ToDoTables.Where(x => x.CustSupNum.Contains("SUP") && x.CustSupNum.Contains(MergeSuppNumber)).ToList())
+                    foreach (var p in db.ToDoTables.Where(x => x.CustSupNum == "SUP/" + MergeSuppNumber).ToList())
                     {
                         p.CustSupNum = "SUP/" + MasterSuppNumber; if (p.Type == "SUPPLIER") p.TransNumber = MasterSuppNumber; db.SubmitChanges();
                     }
@@ -447,8 +447,8 @@ namespace MiraLin.Classes
             {
                 // As with customers, only the column is trimmed and stripped of spaces, so
                 // NumberChecked must be passed without spaces.
-                if (IsCellNumber) { SuppMergData = db.Suppliers.Where(C => C.CellNumber.Trim().Replace(" ", "") == NumberChecked).Select(C => new SuppMergRecords() { SupplierNumber = C.SupplierNumber, SupplierName = C.SupplierName, Address1 = C.Address1, Address2 = C.Address2, Address3 = C.Address3, Address4 = C.Address4, AddressCode = C.AddressCode, TelCellNumber = C.CellNumber, EmailAddress = C.EmailAddress, VATNumber = C.VATNumber, Ageing01 = (double)C.Ageing01, Ageing02 = (double)C.Ageing02, Ageing03 = (double)C.Ageing03, Ageing04 = (double)C.Ageing04, Ageing05 = (double)C.Ageing05, IsMaster = false, MergeWith = false }).ToList(); return SuppMergData; }
-                else { SuppMergData = db.Suppliers.Where(C => C.VATNumber.Trim().Replace(" ", "") == NumberChecked).Select(C => new SuppMergRecords() { SupplierNumber = C.SupplierNumber, SupplierName = C.SupplierName, Address1 = C.Address1, Address2 = C.Address2, Address3 = C.Address3, Address4 = C.Address4, AddressCode = C.AddressCode, TelCellNumber = C.CellNumber, EmailAddress = C.EmailAddress, VATNumber = C.VATNumber, Ageing01 = (double)C.Ageing01, Ageing02 = (double)C.Ageing02, Ageing03 = (double)C.Ageing03, Ageing04 = (double)C.Ageing04, Ageing05 = (double)C.Ageing05, IsMaster = false, MergeWith = false }).ToList(); return SuppMergData; }
+                if (IsCellNumber) { SuppMergData = db.Suppliers.Where(C => C.CellNumber.Trim().Replace(" ", "") == NumberChecked).Select(C => new SuppMergRecords() { SupplierNumber = C.SupplierNumber, SupplierName = C.SupplierName, Address1 = C.Address1, Address2 = C.Address2, Address3 = C.Address3, Address4 = C.Address4, AddressCode = C.AddressCode, TelCellNumber = C.CellNumber, EmailAddress = C.EmailAddress, VATNumber = C.VATNumber, Ageing01 = (double)(C.Ageing01 ?? 0), Ageing02 = (double)(C.Ageing02 ?? 0), Ageing03 = (double)(C.Ageing03 ?? 0), Ageing04 = (double)(C.Ageing04 ?? 0), Ageing05 = (double)(C.Ageing05 ?? 0), IsMaster = false, MergeWith = false }).ToList(); return SuppMergData; }
+                else { SuppMergData = db.Suppliers.Where(C => C.VATNumber.Trim().Replace(" ", "") == NumberChecked).Select(C => new SuppMergRecords() { SupplierNumber = C.SupplierNumber, SupplierName = C.SupplierName, Address1 = C.Address1, Address2 = C.Address2, Address3 = C.Address3, Address4 = C.Address4, AddressCode = C.AddressCode, TelCellNumber = C.CellNumber, EmailAddress = C.EmailAddress, VATNumber = C.VATNumber, Ageing01 = (double)(C.Ageing01 ?? 0), Ageing02 = (double)(C.Ageing02 ?? 0), Ageing03 = (double)(C.Ageing03 ?? 0), Ageing04 = (double)(C.Ageing04 ?? 0), Ageing05 = (double)(C.Ageing05 ?? 0), IsMaster = false, MergeWith = false }).ToList(); return SuppMergData; }
             }
         }
 
