@@ -84,6 +84,11 @@ namespace MiraLin.Classes
             var msg = MailHelper.CreateSingleEmail(from, to, subject, body, body);
             var response = await client.SendEmailAsync(msg);
             Console.WriteLine(response.StatusCode);
+            if ((int)response.StatusCode < 200 || (int)response.StatusCode >= 300)
+            {
+                string errorBody = await response.Body.ReadAsStringAsync();
+                throw new InvalidOperationException($"Email send failed: {response.StatusCode} {errorBody}");
+            }
         }
     }
 }
