@@ -125,12 +125,19 @@ namespace MiraLin.Classes
                             using (var reader = new StreamReader(networkStream))
                             using (var writer = new StreamWriter(networkStream))
                             {
+                                // Read the server's greeting, including any continuation lines
+                                string greeting;
+                                do
+                                {
+                                    greeting = await reader.ReadLineAsync();
+                                } while (greeting != null && greeting.Length > 3 && greeting[3] == '-');
+
                                 // SMTP handshake: HELO command
                                 writer.WriteLine("HELO example.com");
                                 writer.Flush();
-                                // ReadLineAsync reads only one line. The server's greeting is not
-                                // read first, so this reply may be the greeting, and multi-line
-                                // replies will shift every later read.
+                                // ReadLineAsync reads only one line. The server's greeting is
+                                // read first, but multi-line replies to later commands will shift
+                                // every later read.
                                 string response = await reader.ReadLineAsync();
                                 if (!response.StartsWith("250"))
                                     throw new Exception("SMTP server did not respond with a 250 status after HELO.");
@@ -235,9 +242,9 @@ namespace MiraLin.Classes
 
                 oMail.Priority = MailPriority.Normal;
 
-                // Removes the header at index 27. This throws if the message has 27 headers or
-                // fewer, and the general catch then reports the error.
-                oMail.Headers.RemoveAt(27);
+                // Removes the header at index 27 when the message has more than 27 headers.
+                if (oMail.Headers.Count > 27)
+                    oMail.Headers.RemoveAt(27);
 
                 int nAttachCount;
 
@@ -370,8 +377,9 @@ namespace MiraLin.Classes
                 oMail.Priority = MailPriority.Normal;
 
                 // The same header-index rule as in SendEMail applies here. A message with too few
-                // headers makes the send fail with a "Common" error.
-                oMail.Headers.RemoveAt(27);
+                // headers keeps all of them.
+                if (oMail.Headers.Count > 27)
+                    oMail.Headers.RemoveAt(27);
 
                 int nAttachCount;
 
