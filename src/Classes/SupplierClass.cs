@@ -65,8 +65,8 @@ namespace MiraLin.Classes
 
         /// <summary>
         /// Builds one row per month, with Period "1" to "12", for each supplier with this number.
-        /// Any error, such as a null monthly column whose .Value throws, is swallowed and returns
-        /// the rows built so far. Often this is an empty list.
+        /// Any error, such as a null monthly column whose .Value throws, is passed on to the
+        /// caller, and no partial list is returned.
         /// </summary>
         public static List<SupplierFinancial> GetSuppFinStats(string SupplierNumber) {
             List<SupplierFinancial> fList = new List<SupplierFinancial>();
@@ -173,6 +173,7 @@ namespace MiraLin.Classes
                 }
                 }
             } catch (Exception) {
+                throw;
             }
 
             return fList;
