@@ -22,8 +22,8 @@ namespace MiraLin.Classes
             string pPath = Path.GetDirectoryName(Application.ExecutablePath);
             pPath = pPath + "\\Temp\\";
 
-            // Any failure in export, mail or database write is swallowed here, so the caller is
-            // never told and no record is saved.
+            // Any failure in export, mail or database write is reported to the user here, and no
+            // record is saved.
             try
             {
                 // Read before the report is built; if the config table has no rows this is null
@@ -73,9 +73,12 @@ namespace MiraLin.Classes
                         dc.SubmitChanges();
                     }
                 }
+                f.Dispose();
             }
-            catch (Exception)
-            { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Firearms Guardian", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         public static string GetFAGEmail()
