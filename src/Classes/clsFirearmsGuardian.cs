@@ -34,17 +34,21 @@ namespace MiraLin.Classes
                 repCust = MelvinixPrinting.Classes.GenPrinting.GetReportCustomer(CustNumber);
 
                 MelvinixPrinting.Reports.rptFAGuardian frmPrint = new MelvinixPrinting.Reports.rptFAGuardian();
+                try
+                {
+                    frmPrint.bsReportParameters.DataSource = repParam;
+                    frmPrint.bsCustomer.DataSource = repCust;
 
-                frmPrint.bsReportParameters.DataSource = repParam;
-                frmPrint.bsCustomer.DataSource = repCust;
+                    // Sets the report's first parameter to the current user name, so this depends on
+                    // that parameter's position in the report.
+                    frmPrint.Parameters[0].Value = eFunc.PUserName;
 
-                // Sets the report's first parameter to the current user name, so this depends on
-                // that parameter's position in the report.
-                frmPrint.Parameters[0].Value = eFunc.PUserName;
-
-                frmPrint.ExportToMht(FilePath + "Firearms Guardian" + CustNumber.Trim() + ".mht");
-
-                frmPrint.Dispose();
+                    frmPrint.ExportToMht(FilePath + "Firearms Guardian" + CustNumber.Trim() + ".mht");
+                }
+                finally
+                {
+                    frmPrint.Dispose();
+                }
 
                 frmSendMailOnly frmEmail = new frmSendMailOnly();
 
@@ -56,11 +60,20 @@ namespace MiraLin.Classes
                 frmEmail.SendTo = repCust.EMail;
                 frmEmail.CC = CCStr;
                 frmEmail.Document = FilePath + "Firearms Guardian" + CustNumber.Trim() + ".mht";
-                frmEmail.ShowDialog();
+                bool mailSuccess;
+                try
+                {
+                    frmEmail.ShowDialog();
+                    mailSuccess = frmEmail.MailSuccess;
+                }
+                finally
+                {
+                    frmEmail.Dispose();
+                }
 
                 // ShowDialog blocks until the form closes, so MailSuccess holds the final outcome;
                 // a cancelled or failed send saves nothing.
-                if (frmEmail.MailSuccess)
+                if (mailSuccess)
                 {
 
                     //SAve a record that an email was sent...
