@@ -208,8 +208,8 @@ namespace MiraLin.Classes
                     }
 
                     // Sold is divided by working days from the delivery date to now. On the day of
-                    // delivery that count may be zero, which gives infinity or NaN.
-                    item.AvgDailySales = Math.Round(item.Sold / clsReports.GetNoOfWorkingDays(GRVDate, DateTime.Now), 3);
+                    // delivery that count may be zero, so at least one day is used.
+                    item.AvgDailySales = Math.Round(item.Sold / Math.Max(1, clsReports.GetNoOfWorkingDays(GRVDate, DateTime.Now)), 3);
 
                     // Days of cover is stock on hand divided by average daily sales. With zero
                     // sales it becomes double infinity, or NaN when stock is also zero, and NaN
