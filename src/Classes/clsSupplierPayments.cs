@@ -485,7 +485,7 @@ namespace MiraLin.Classes
                     // spaces.
                     AC = db.AccountsPayables.Where(x => x.SupplierNumber == current.Supplier && x.GRVNumber.ToUpper().Trim() == GRVitem.GRVNumber.ToUpper().Trim()).FirstOrDefault();
 
-                    if (AC.AmountPaid > 0)
+                    if (AC != null && AC.AmountPaid > 0)
                     {
                         string SupInv = AC.SupInvNo;
                         List<CashDisbPay> CDPITems = new List<CashDisbPay>();
@@ -524,7 +524,7 @@ namespace MiraLin.Classes
                         // appended.
                         AC = db.AccountsPayables.Where(x => x.SupplierNumber == current.Supplier && x.GRVNumber.ToUpper().Trim() == Consitem.ConsInvNumber.ToUpper().Trim()).FirstOrDefault();
 
-                        if (AC.AmountPaid > 0)
+                        if (AC != null && AC.AmountPaid > 0)
                         {
                             string SupInv = AC.SupInvNo;
                             List<CashDisbPay> CDPITems = new List<CashDisbPay>();
@@ -660,9 +660,9 @@ namespace MiraLin.Classes
                                 // TransDate >= {2}. ExecuteCommand sends the placeholder values as
                                 // parameters.
                                 string Deldate = Convert.ToDateTime(GVR.DeliveryDate).ToString("yyyy-MM-dd");
-                                string CommandText = "UPDATE Consignments set SupplierNumber  = {0} WHERE PartNumber = {1} AND DocType = 'INVOICE' AND TransDate >= {2}";
+                                string CommandText = "UPDATE Consignments set SupplierNumber  = {0} WHERE PartNumber = {1} AND DocType = 'INVOICE' AND TransDate >= {2} AND SupplierNumber = {3}";
                                 //update invoices to the new supplier (after the dlievery date) for Cons invoices only
-                                db.ExecuteCommand(CommandText, SelectedSupplierNumber, GitemChanged.PartNumber, Deldate);
+                                db.ExecuteCommand(CommandText, SelectedSupplierNumber, GitemChanged.PartNumber, Deldate, current.Supplier);
                             }
                         }
                     }
