@@ -166,7 +166,13 @@ namespace MiraLin
 
                 bSaved = false;
             }
-            catch (Exception ex) { }
+            catch (Exception ex)
+            {
+                btnSave.Enabled = false;
+                DevExpress.XtraEditors.XtraMessageBox.Show(ex.ToString(), "Consignment Usage Report",
+                    MessageBoxButtons.OK,
+                    MessageBoxIcon.Information);
+            }
         }
 
         public void ExistConsInv()
@@ -185,6 +191,9 @@ namespace MiraLin
             CSHOrig = MelvinixDataLib.Consignment.GetConsignmentUsageInfoHeader(ConsNum);
 
             bsConsignmentHeader.DataSource = CSH;
+
+            ThisSupp = SupplierLINQ.GetSupplierHeaderInfo(SuppNum);
+            Vatable = ThisSupp.Vatable;
 
             CSListN = new List<Consignment.ConsignmentReport>();
             CSListN = Consignment.GetConsignmentUsageInfoLinesNew(ConsNum);
@@ -492,7 +501,12 @@ namespace MiraLin
                     UpdateInventoryCostAndSelling();
                     UpdateSupplierRecords();
                 }
-                catch (Exception ex) { }
+                catch (Exception ex)
+                {
+                    DevExpress.XtraEditors.XtraMessageBox.Show(ex.ToString(), "Consignment Invoice",
+                        MessageBoxButtons.OK,
+                        MessageBoxIcon.Information);
+                }
             }
 
         }
@@ -553,7 +567,12 @@ namespace MiraLin
                     }
                 }
             }
-            catch (Exception ex) { }
+            catch (Exception ex)
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show(ex.ToString(), "Inventory Prices",
+                    MessageBoxButtons.OK,
+                    MessageBoxIcon.Information);
+            }
         }
 
         private void bbtnItem_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
@@ -577,7 +596,12 @@ namespace MiraLin
                 db.ExecuteCommand("UPDATE Consignments set ConsInvNo = {0}  WHERE DocumentNo = {1}", CSH.ConsInvNo, CSH.DocumentNo);
                 db.ExecuteCommand("UPDATE AccountsPayable set SupInvNo = {0} WHERE PONumber = {1}", CSH.ConsInvNo, CSH.DocumentNo);
             }
-            catch (Exception ex) { }
+            catch (Exception ex)
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show(ex.ToString(), "Consignment Invoice",
+                    MessageBoxButtons.OK,
+                    MessageBoxIcon.Information);
+            }
         }
 
         #endregion
