@@ -166,6 +166,9 @@ namespace MiraLin.GeneralUI
             if (loading || switchingBack)
                 return;
 
+            DataRow clicked = gvUsers.GetFocusedDataRow();
+            int clickedId = clicked == null ? 0 : Convert.ToInt32(clicked["UserID"]);
+
             // A user with unsaved changes may not lose them just by being deselected.
             if (!ConfirmDiscardChanges())
             {
@@ -175,6 +178,15 @@ namespace MiraLin.GeneralUI
                 gvUsers.FocusedRowHandle = e.PrevFocusedRowHandle;
                 switchingBack = false;
                 return;
+            }
+
+            // Saving reloads the list on the saved user, so the clicked user is refocused here.
+            int clickedRow = clickedId == 0 ? -1 : gvUsers.LocateByValue("UserID", clickedId);
+            if (clickedRow >= 0 && clickedRow != gvUsers.FocusedRowHandle)
+            {
+                switchingBack = true;
+                gvUsers.FocusedRowHandle = clickedRow;
+                switchingBack = false;
             }
 
             DataRow focused = gvUsers.GetFocusedDataRow();
@@ -697,9 +709,15 @@ namespace MiraLin.GeneralUI
             // dirty value make sure adding a note neither marks nor clears the other pending
             // edits.
             loading = true;
-            memoNotes.Text = UserAccountsDL.AddNote(currentUserId, melvinix.PubClass.PUserName, txtNewNote.Text.Trim());
-            txtNewNote.Text = "";
-            loading = false;
+            try
+            {
+                memoNotes.Text = UserAccountsDL.AddNote(currentUserId, melvinix.PubClass.PUserName, txtNewNote.Text.Trim());
+                txtNewNote.Text = "";
+            }
+            finally
+            {
+                loading = false;
+            }
             dirty = wasDirty;
         }
 
