@@ -127,6 +127,10 @@ namespace MiraLin.GeneralUI
         private void gvGroups_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
         {
             if (loading || switchingBack) return;
+            // The clicked group is remembered so a "Yes" save, which reloads the list, does not
+            // lose it.
+            DataRow target = gvGroups.GetDataRow(e.FocusedRowHandle);
+            int targetId = target == null ? 0 : Convert.ToInt32(target["GroupID"]);
             // Runs after the focus has already moved, so on Cancel the old row is refocused
             // instead of the move being blocked.
             if (!ConfirmDiscardChanges())
@@ -135,6 +139,17 @@ namespace MiraLin.GeneralUI
                 gvGroups.FocusedRowHandle = e.PrevFocusedRowHandle;
                 switchingBack = false;
                 return;
+            }
+
+            if (targetId != 0)
+            {
+                int handle = gvGroups.LocateByValue("GroupID", targetId);
+                if (handle >= 0 && handle != gvGroups.FocusedRowHandle)
+                {
+                    loading = true;
+                    gvGroups.FocusedRowHandle = handle;
+                    loading = false;
+                }
             }
 
             DataRow focused = gvGroups.GetFocusedDataRow();
@@ -414,6 +429,11 @@ namespace MiraLin.GeneralUI
             catch (InvalidOperationException ex)
             {
                 XtraMessageBox.Show(ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+            catch (SqlException ex)
+            {
+                XtraMessageBox.Show("The group was not deleted:\n" + ex.Message, Text,
+                    MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
