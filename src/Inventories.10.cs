@@ -21,7 +21,7 @@ namespace MiraLin
             {
                 List<ItemBackOrders> myOrders = new List<ItemBackOrders>();
 
-                var fdc = new MelvinixDataContext();
+                using (var fdc = new MelvinixDataContext())
 
                 myOrders = (from T in fdc.InventoryBackOrders
                                 join B in fdc.InventoryBackOrderLines on T.BONumber equals B.BONumber
@@ -288,7 +288,7 @@ namespace MiraLin
                                      Active = Convert.ToBoolean(T.Active),
                                      ConsOHqty = T.ConsOHQty,
                                      OnHandQty = (double)T.OnHandQty,
-                                     OnOrderQty = (double)T.OnOrderQty,
+                                     OnOrderQty = (double)(T.OnOrderQty ?? 0),
                                      Remove = false,
                                      Select = false,
                                      Warehouse = T.WareHouse.Trim().ToUpper()
