@@ -18,6 +18,8 @@ namespace MiraLin
             {
                 try 
                 { 
+                    DB.Connection.Open();
+                    DB.Transaction = DB.Connection.BeginTransaction();
                     DB.ExecuteCommand("UPDATE CCVLine SET WareHouse = {0}", SelectedWH);
                     DB.ExecuteCommand("UPDATE CCVSerials SET WareHouse = {0}", SelectedWH);
                     DB.ExecuteCommand("UPDATE Consignments SET WareHouse = {0}", SelectedWH);
@@ -57,9 +59,10 @@ namespace MiraLin
                     // Users keep the warehouse in DefaultWarehouse, so every user's default moves
                     // too.
                     DB.ExecuteCommand("UPDATE [Users] SET DefaultWarehouse = {0}", SelectedWH);
+                    DB.Transaction.Commit();
                 }
                 catch (Exception ) 
-                {  }
+                { if (DB.Transaction != null) DB.Transaction.Rollback(); throw; }
             }
         }
 
@@ -127,13 +130,13 @@ namespace MiraLin
                                            ConsGRVQty = (Double)TG.Key.GRVQty, 
                                            ConsInvQty = (Double)TG.Key.INVQty, 
                                            ConsCreditQty = (Double)TG.Key.CredQty,
-                                           OwnOHQty = (Double)TG.Key.OnHandQty.Value,
+                                           OwnOHQty = (Double)TG.Key.OnHandQty.GetValueOrDefault(),
                                            ConsOHQty = (Double)TG.Key.ConsOHQty,
                                            InvoiceQty = 0,
                                            OwnQty = 0,
                                            ConsQty = 0,
                                            ConsCountQty = (Double)TG.Key.ConsOHQty,
-                                           OwnCountQty = (Double)TG.Key.OnHandQty.Value,
+                                           OwnCountQty = (Double)TG.Key.OnHandQty.GetValueOrDefault(),
                                            ConsVarQty = 0,
                                            OwnVarQty = 0,
                                            ConsIBTQty = 0,
