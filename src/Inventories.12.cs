@@ -80,6 +80,10 @@ namespace MiraLin
                                OwnVarQty = 0,
                                Units = (double)TG.Key.Units
                            }).FirstOrDefault();
+                if (ConsAdj == null)
+                {
+                    return new ConsignmentStockAdj();
+                }
                 double[] TransQtyValues = new double[5];
                 // The two calls differ only in the last argument: false here, true below for
                 // consignment stock. Each returned array replaces the one allocated before it.
