@@ -108,9 +108,9 @@ namespace MiraLin
                      // Only parts that also have an Inventory row are kept; consignment parts with
                      // no stock record are dropped. Expected OH is GRV minus INVOICE minus CREDIT,
                      // floored at 0, e.g. 10 received, 4 invoiced, 1 credited gives 3. VarCost
-                     // uses the unfloored difference and compares ConsOHQty against it, so with 2
-                     // received and 5 invoiced it yields Cost times -3 while ExpectedConsOHQty
-                     // shows 0.
+                     // uses the unfloored difference and compares ConsOHQty against it, while ExpectedConsOHQty
+                     // shows 0. VarCost is Cost times on-hand minus the unfloored expected qty, so
+                     // with 2 received, 5 invoiced and none on hand it yields Cost times 3.
                      _ConsignmentList = ConsStats
     .Where(c => inventoryLookup.ContainsKey(c.PartNumber))
     .Select(c =>
@@ -127,9 +127,9 @@ namespace MiraLin
             ConsOHQty = inv.ConsOHQty,
             ExpectedConsOHQty = c.GRVQty - c.INVQty - c.CredQty < 0 ? 0 : c.GRVQty - c.INVQty - c.CredQty,
             Cost = c.Cost,
-            // Calculate Var Stock Cost: Expected Consignment OH Qty multiplied by Cost when ConsOHQty differs from it
+            // Calculate Var Stock Cost: difference between ConsOHQty and Expected Consignment OH Qty multiplied by Cost
             VarCost = inv.ConsOHQty != (c.GRVQty - c.INVQty - c.CredQty) // Check if there's a difference
-        ? c.Cost * (c.GRVQty - c.INVQty - c.CredQty) // Multiply expected qty by Cost
+        ? c.Cost * ((double)inv.ConsOHQty - (c.GRVQty - c.INVQty - c.CredQty)) // Multiply qty difference by Cost
         : 0 // If no difference, set VarCost to 0
         };
     })
