@@ -90,12 +90,12 @@ namespace MiraLin
             // This runs on its own data context and submits before the variant rows below are
             // read, so the merge never sees rows it has just deleted.
             DeleteDuplicateInventoryTransactionEntries(Partnumber);
-            var transactions = db.InventoryTransactions.Where(x => x.PartNumber.StartsWith(Partnumber + "-") && x.PartNumber != Partnumber).OrderByDescending(x => x.ID).ToList();
+            var transactions = db.InventoryTransactions.Where(x => x.TransactionType == "STOCKTAKE" && x.PartNumber.StartsWith(Partnumber + "-") && x.PartNumber != Partnumber).OrderByDescending(x => x.ID).ToList();
             // list of stocktake Items for the Aliases
             if (transactions.Count > 0)
             {
-                // Every merged row takes this one date, the calendar date of the variant row with
-                // the highest ID, not the date of its own count entries.
+                // This is the calendar date of the variant row with the highest ID; each merged
+                // row takes the date of its own count entries instead.
                 DateTime DateTime = Convert.ToDateTime(transactions[0].DateTime).Date;
 
                 // Variant rows are grouped by count number, reason and trimmed warehouse, so
@@ -115,7 +115,7 @@ namespace MiraLin
                     {
                         // Create Transaction
                         MelvinixDataLib.InventoryTransaction invTran = new MelvinixDataLib.InventoryTransaction();
-                        invTran.DateTime = DateTime.ToString("MMM dd yyyy", System.Globalization.CultureInfo.InvariantCulture);
+                        invTran.DateTime = Convert.ToDateTime(item.Transactions[0].DateTime).Date.ToString("MMM dd yyyy", System.Globalization.CultureInfo.InvariantCulture);
                         invTran.PartNumber = Partnumber;
                         invTran.Posted = false;
                         invTran.Quantity = quantity;
