@@ -61,11 +61,13 @@ namespace MiraLin
                 using (MelvinixDataContext db = new MelvinixDataContext())
                 {
                     I = db.Inventories.Where(T => T.PartNumber == Partnumber).FirstOrDefault();
+                    // A new item has no row yet: its notes are saved with the item.
+                    if (I == null) return;
                     I.Notes = Notes;
                     db.SubmitChanges();
                 }
             }
-            catch (Exception ex) { }
+            catch (Exception) { throw; }
         }
         /// <summary>
         /// Returns null, not the empty string, when no part matches or the stored notes are null,
@@ -225,7 +227,7 @@ namespace MiraLin
                 using (MelvinixDataContext db = new MelvinixDataContext())
                 {
                     // When no row matches, invWH is null and the first assignment throws. The
-                    // empty catch hides that, so the call silently does nothing.
+                    // catch passes that on to the caller.
                     InventoryWarehouse invWH = db.InventoryWarehouses.Where(x => x.PartNumber == ItemCode && x.WareHouse.Trim() == Warehouse.Trim()).FirstOrDefault();
                     invWH.CostThis01 = 0;
                     invWH.CostThis02 = 0; invWH.CostThis03 = 0; invWH.CostThis04 = 0; invWH.CostThis05 = 0; invWH.CostThis06 = 0;
@@ -258,11 +260,11 @@ namespace MiraLin
                     invWH.QtySellThis03 = 0; invWH.QtySellThis04 = 0; invWH.QtySellThis05 = 0; invWH.QtySellThis06 = 0; invWH.QtySellThis07 = 0;
                     invWH.QtySellThis08 = 0; invWH.QtySellThis09 = 0; invWH.QtySellThis10 = 0; invWH.QtySellThis11 = 0; invWH.QtySellThis12 = 0; invWH.QtySellThis13 = 0;
                     // A single SubmitChanges writes all the zeroed columns together. If it fails,
-                    // nothing is saved and the exception is swallowed.
+                    // nothing is saved and the exception reaches the caller.
                     db.SubmitChanges();
                 }
             }
-            catch (Exception ex) { }
+            catch (Exception) { throw; }
         }
         #endregion
     }
