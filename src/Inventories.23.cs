@@ -335,9 +335,9 @@ namespace MiraLin
                     {
                         var xdt = Convert.ToDateTime(dt);
 
-                        // ToUniversalTime treats a parsed value as local time, so the date part
-                        // can shift by a day depending on the machine time zone.
-                        var udt = xdt.ToUniversalTime();
+                        // The parsed value is kept in its stored time zone, so the date part
+                        // does not depend on the machine time zone.
+                        var udt = xdt.Date;
 
                         // Only the short date text is written back, dropping the time of day and
                         // using the current culture's short date format.
