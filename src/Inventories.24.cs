@@ -54,6 +54,17 @@ namespace MiraLin
 
                 List<MelvinixDataLib.Inventory> InventoriesSorted = InventoriesFilter.ToList();
 
+                // Aliases are loaded here, before the parallel loop, so the data context is only
+                // used from this thread.
+                if (IncludeAlias)
+                {
+                    foreach (var inv in InventoriesSorted)
+                    {
+                        if (inv.LotSize == true)
+                            inv.InventoryAlias.Load();
+                    }
+                }
+
 
                 // Items are analysed in parallel. An item whose analysis throws is written to the
                 // console and left out of the result, so a missing row means that item failed, not
@@ -202,7 +213,7 @@ namespace MiraLin
             {
                 // The match needs both size and description to agree, ignoring case and
                 // surrounding spaces.
-                return (DC.InventorySizes.Where(C => C.Size.ToUpper().Trim() == Size.ToUpper().Trim() && C.SizeDesc.ToUpper().Trim() == SizeDesc.ToUpper().Trim()).FirstOrDefault() != null);
+                return (DC.InvSizes.Where(C => C.Size.ToUpper().Trim() == Size.ToUpper().Trim() && C.SizeDescr.ToUpper().Trim() == SizeDesc.ToUpper().Trim()).FirstOrDefault() != null);
             }
         }
 
@@ -275,6 +286,10 @@ namespace MiraLin
         /// </summary>
         public static bool UpdateAliasOHOut(string aliasItemCode, double qty, string warehouse, System.Data.SqlClient.SqlConnection externalConn = null)
         {
+            // Use provided connection or create new one
+            System.Data.SqlClient.SqlConnection conn = externalConn;
+            bool ownsConnection = false;
+
             try
             {
                 string aliasSql = @"UPDATE InventoryAlias 
@@ -286,18 +301,14 @@ namespace MiraLin
                                 SET OnHandQty = OnHandQty - @qty 
                                 WHERE Alias = @alias AND WareHouse = @wh";
 
-                // Use provided connection or create new one
-                System.Data.SqlClient.SqlConnection conn = externalConn;
-                bool ownsConnection = false;
-
                 // Without a caller connection, one is opened from the named connection string and
                 // disposed after both updates.
                 if (conn == null)
                 {
                     string connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
                     conn = new System.Data.SqlClient.SqlConnection(connectionString);
-                    conn.Open();
                     ownsConnection = true;
+                    conn.Open();
                 }
 
                 using (var cmd = new System.Data.SqlClient.SqlCommand(aliasSql, conn, MelvinixDataLib.SharedTransaction.TransactionOf(conn)))
@@ -326,6 +337,8 @@ namespace MiraLin
             }
             catch (Exception)
             {
+                if (ownsConnection)
+                    conn.Dispose();
                 throw;
             }
         }
