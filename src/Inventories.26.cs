@@ -42,14 +42,15 @@ namespace MiraLin
                         AliaWH.OnHandQty = Alias.OnHandQty;
                         AliaWH.WareHouse = InventoryDLLINQ.GetItemWarehouse(ItemCode);
                         oDc.InventoryAliasWarehouses.InsertOnSubmit(AliaWH);
+                        Alias.InventoryAliasWarehouses.Add(AliaWH);
                         oDc.SubmitChanges();
                     }
-                    // Every warehouse row of the alias is overwritten with the alias's full
-                    // on-hand quantity. With two rows and an alias quantity of 5, each row becomes
-                    // 5, and the warehouse totals further down then count 10.
+                    // When the alias is held in a single warehouse, its rows there are overwritten
+                    // with the alias's on-hand quantity. Rows of an alias held in several
+                    // warehouses keep their own figures.
                     foreach (InventoryAliasWarehouse itemW in Alias.InventoryAliasWarehouses)
                     {
-                        if (itemW.OnHandQty != Alias.OnHandQty)
+                        if (Alias.InventoryAliasWarehouses.Select(x => x.WareHouse.Trim()).Distinct().Count() == 1 && itemW.OnHandQty != Alias.OnHandQty)
                         {
                             InventoryAliasWarehouse temp = new InventoryAliasWarehouse();
                             temp = oDc.InventoryAliasWarehouses.Where(x => x.ID == itemW.ID).FirstOrDefault();
@@ -76,11 +77,12 @@ namespace MiraLin
                             {
                                 if (i > 0)
                                 {
-                                    // Rows are deleted straight in the database while the grouping
-                                    // stays in memory. The first row of each group is skipped by
+                                    // Rows are deleted straight in the database and taken out of
+                                    // the alias's loaded rows. The first row of each group is skipped by
                                     // the counter, so exactly one row per alias and warehouse pair
                                     // is kept.
                                     oDc.ExecuteCommand("Delete from InventoryAliasWarehouse where ID = " + item.ID);
+                                    Alias.InventoryAliasWarehouses.Remove(item);
                                 }
                                 i++;
                             }
@@ -297,8 +299,7 @@ namespace MiraLin
         }
         /// <summary>
         /// Looks up a single alias by its alias code and returns null when it is not found.
-        /// MasterItemCode is filled with the code that was passed in, not with the alias's Itemcode
-        /// column.
+        /// MasterItemCode is filled with the alias's Itemcode column.
         /// </summary>
         public static InventoryAliasList GetAlias(string Itemcode)
         {
@@ -314,7 +315,7 @@ namespace MiraLin
                         CurrentOnHand = A.OnHandQty,
                         CurrentConsOnHand = A.ConsOnHandQty,
                         Description = "",
-                        MasterItemCode = Itemcode,
+                        MasterItemCode = A.Itemcode,
                         Qty = 0
                     }).FirstOrDefault();
             }
@@ -389,15 +390,15 @@ namespace MiraLin
                 // Items flagged as web active are always left out of the analysis.
                 InventItem = InventItem.And(I => I.WebActive == false);
 
-                // The join yields one Inventory entry per matching warehouse row, so with no
-                // Division filter an item stocked in three warehouses appears three times in the
-                // result.
+                // The join yields one Inventory entry per matching warehouse row, so the entries
+                // are then reduced to one per part number.
                 List<Inventory> Tr = oDc.Inventories.Where<Inventory>(InventItem)
                         .Join(
                         oDc.InventoryWarehouses.Where<InventoryWarehouse>(InvItemWH),
                         Invent => Invent.PartNumber,
                         InvWH => InvWH.PartNumber,
-                        (Invent, InvWH) => Invent).ToList();
+                        (Invent, InvWH) => Invent).ToList()
+                        .GroupBy(x => x.PartNumber).Select(x => x.First()).ToList();
                 foreach (var item in Tr)
                 {
                     double[] TransVal = new double[5];
