@@ -14,8 +14,8 @@ namespace MiraLin
     public partial class Inventories
     {
         /// <summary>
-        /// Division is not used by the filter. Any exception from the query is swallowed and an
-        /// empty list is returned, so a failure looks the same as no matching items.
+        /// Division is not used by the filter. Any exception from the query is passed on to the
+        /// caller.
         /// </summary>
         public static List<AliasItemList> GetAliasItemList(string Division, string Group, string Type, string Brand)
         {
@@ -52,15 +52,14 @@ namespace MiraLin
                                 AliasConsOH = x.InventoryAlias.Count == 0 ? 0 : x.InventoryAlias.Sum(a => a.ConsOnHandQty)
                             }).OrderBy(x => x.PartNumber).ToList();
                 }
-                catch (Exception E) { }
+                catch (Exception E) { throw; }
             }
 
             return Data;
         }
         /// <summary>
         /// Same filters as GetAliasItemList, but only items having at least one alias with no
-        /// warehouse record are returned, one row per item. Errors are swallowed and give an empty
-        /// or partial list.
+        /// warehouse record are returned, one row per item. Errors are passed on to the caller.
         /// </summary>
         public static List<AliasItemList> GetAliasItemListNoWareHouse(string Division, string Group, string Type, string Brand)
         {
@@ -118,6 +117,7 @@ namespace MiraLin
                 }
                 catch (Exception)
                 {
+                    throw;
                 }
             }
 
@@ -238,9 +238,10 @@ namespace MiraLin
                     break;
             }
 
-            // This context is not wrapped in a using block, unlike the other methods, so it is not
+            // This context is wrapped in a using block, like the other methods, so it is
             // disposed here.
-            MelvinixDataContext CTX = new MelvinixDataContext();
+            using (MelvinixDataContext CTX = new MelvinixDataContext())
+            {
 
             PO = CTX.OrderHeaders.Where(predicate).Select(x => new POFilterItem
             {
@@ -258,6 +259,7 @@ namespace MiraLin
                 SupplierNumber = x.SupplierNumber,
                 User = x.User
             }).OrderBy(x => x.OrderDate).ToList();
+            }
 
             return PO;
         }
