@@ -39,7 +39,7 @@ namespace MiraLin
             List<DuplicateBarcode> duplicateBarcodeList = new List<DuplicateBarcode >();
             MelvinixDataContext FDB = new MelvinixDataContext();
             // Rows with no LastReceivedDate are filled from LastSellingDate first. Without this,
-            // the cast to DateTime in GetBarcodeInventoryList would throw on them. The update is
+            // GetBarcodeInventoryList would show the current time for them. The update is
             // written to the database every time the list is loaded.
             FDB.ExecuteCommand("UPDATE Inventory set LastReceivedDate = LastSellingDate WHERE LastReceivedDate IS NULL");
             duplicateBarcodeList = (from x in FDB.InventoryBarcodeDuplicates
@@ -72,9 +72,9 @@ namespace MiraLin
                 // Otherwise every item is false, and so none start out marked Keep.
                 d.IsInMaster = (clsDashBoard.IsMasterInventoryEnabled()) ? clsDashBoard.IsItemInMaster(item.PartNumber) : false;
                 d.LastAction = item.LastActionDate;
-                // The cast throws if LastReceivedDate is still null. For example, both dates were
-                // null at the backfill, or the row was added after it ran.
-                d.LastReceived = (DateTime)item.LastReceivedDate;
+                // When LastReceivedDate is still null, the current time is shown instead. For
+                // example, both dates were null at the backfill, or the row was added after it ran.
+                d.LastReceived = (item.LastReceivedDate == null) ? DateTime.Now : (DateTime)item.LastReceivedDate;
                 d.LastReceivedCost = (double)item.LastReceivedCost;
                 // When there is no last selling date, the current time is shown instead.
                 d.LastSelling = (item.LastSellingDate == null) ? DateTime.Now : Convert.ToDateTime(item.LastSellingDate);
@@ -116,7 +116,7 @@ namespace MiraLin
             List<DuplicateItemCode> duplicateICList = new List<DuplicateItemCode>();
             MelvinixDataContext FDB = new MelvinixDataContext();
             // Does the same LastReceivedDate backfill as GetDuplicateBCList, so
-            // GetItemcodeInventoryList can cast that date.
+            // GetItemcodeInventoryList has that date to show.
             FDB.ExecuteCommand("UPDATE Inventory set LastReceivedDate = LastSellingDate WHERE LastReceivedDate IS NULL");
             duplicateICList = (from x in FDB.InventoryPartNumberDuplicates
                                select new DuplicateItemCode { Itemcode = x.PartNumber }).Distinct().OrderBy(x => x.Itemcode).ToList();
@@ -145,7 +145,7 @@ namespace MiraLin
                 d.ID = item.ID;
                 d.IsInMaster = (clsDashBoard.IsMasterInventoryEnabled()) ? clsDashBoard.IsItemInMaster(item.PartNumber) : false;
                 d.LastAction = item.LastActionDate;
-                d.LastReceived = (DateTime)item.LastReceivedDate;
+                d.LastReceived = (item.LastReceivedDate == null) ? DateTime.Now : (DateTime)item.LastReceivedDate;
                 d.LastReceivedCost = (double)item.LastReceivedCost;
                 d.LastSelling = (item.LastSellingDate == null) ? DateTime.Now : Convert.ToDateTime(item.LastSellingDate);
                 d.OnHandQty = (double)item.OnHandQty;
@@ -309,8 +309,8 @@ namespace MiraLin
                                             where DList.Count() > 1
                                             select DList).ToList();
 
-                // An exception stops the loop part way through. The list collected so far is
-                // returned, and any deletes already run stay applied.
+                // An exception stops the loop part way through. The exception is passed on to
+                // the caller, and any deletes already run stay applied.
                 try
                 {
 
@@ -370,9 +370,9 @@ namespace MiraLin
                     }
 
 
-                }catch(Exception ex)
+                }catch(Exception)
                 {
-
+                    throw;
 
                 }
 
