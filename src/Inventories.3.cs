@@ -121,9 +121,9 @@ namespace MiraLin
                 }
                 else
                 {
-                    // A transaction more than twelve months before the current month falls back to
+                    // A transaction earlier than the first month of last year's period falls back to
                     // period -1 rather than to an index below -12.
-                    if (months > 12)
+                    if (months > monthfrntoday + 12)
                         period = -1;
                     else
                         period = ((12 - (months - (monthfrntoday + 1))) * -1);
@@ -207,8 +207,8 @@ namespace MiraLin
                 using (MelvinixDataLib.MelvinixDataContext dc = new MelvinixDataLib.MelvinixDataContext())
                 {
                     // When no row matches the item and warehouse, recInvWH is null and the first
-                    // assignment throws. The catch below then swallows it, so nothing is written
-                    // and the caller is not told.
+                    // assignment throws. The catch below passes it on, so nothing is written
+                    // and the caller is told.
                     MelvinixDataLib.InventoryWarehouse recInvWH = dc.InventoryWarehouses.Where(x => x.PartNumber == ItemCode && x.WareHouse == WareHouse).FirstOrDefault();
 
                     // Periods -1 to -12 address last year's columns and 1 to 12 address this
@@ -317,6 +317,7 @@ namespace MiraLin
             }
             catch (Exception ex)
             {
+                throw;
             }
         }
 
@@ -441,7 +442,7 @@ namespace MiraLin
                 using (MelvinixDataLib.MelvinixDataContext dc = new MelvinixDataLib.MelvinixDataContext())
                 {
                     // When no row matches, recInvWH is null and the assignment throws inside the
-                    // try. Nothing is saved and the caller is not told.
+                    // try. Nothing is saved and the exception reaches the caller.
                     MelvinixDataLib.InventoryWarehouse recInvWH = dc.InventoryWarehouses.Where(x => x.PartNumber == ItemCode && x.WareHouse == WareHouse).FirstOrDefault();
 
                     // The period numbering matches GetFinancialPeriod: negative values address
@@ -552,6 +553,7 @@ namespace MiraLin
             }
             catch (Exception ex)
             {
+                throw;
             }
         }
     }
