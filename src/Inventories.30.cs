@@ -181,7 +181,7 @@ namespace MiraLin
             // Stays all zeros unless GetStats completes. Callers get zeros when either try block
             // swallows an exception.
             double[] Process = new double[6];
-            // Months in the sales window. The loop below runs FP - 1 times.
+            // Months in the sales window. The loop below runs FP times.
             int FP = 12;
             DateTime EndDate = DateTime.Now;
             DateTime ForecastStartDate = DateTime.Now;
@@ -195,11 +195,14 @@ namespace MiraLin
                     var Alii = new MelvinixDataLib.InventoryAlia();
                     var stock = new Stock();
 
-                    // The stored part number is normalised but Itemcode is not. The caller must
-                    // pass it uppercased and trimmed or no item matches.
-                    Inventory = db.Inventories.Where(x => x.PartNumber.ToUpper().Trim() == Itemcode).FirstOrDefault();
-                    // If no item matched, Inventory is null and this line throws. Only
-                    // TimeoutException is caught below, so that exception reaches the caller.
+                    // Both the stored part number and Itemcode are uppercased and trimmed before
+                    // comparing.
+                    Inventory = db.Inventories.Where(x => x.PartNumber.ToUpper().Trim() == Itemcode.ToUpper().Trim()).FirstOrDefault();
+                    // If no item matched, the all-zero result is returned.
+                    if (Inventory == null)
+                    {
+                        return Process;
+                    }
                     if (Inventory.LotSize == true && Alias != "NA")
                     {
                         Alii = db.InventoryAlias.Where(x => x.Itemcode.ToUpper().Trim() == Itemcode.ToUpper().Trim() && x.Alias.ToUpper().Trim() == Alias.ToUpper().Trim()).FirstOrDefault();
@@ -284,7 +287,7 @@ namespace MiraLin
                         StartDate = StartDate.AddMonths(1);
                         StartDate = clsGeneral.GetFirstDayOfMonth(StartDate.AddYears(-1));
                         double SellingQtyTotal = 0;
-                        for (int c = 0; c < FP - 1; c++)
+                        for (int c = 0; c < FP; c++)
                         {
                             //set the EndDate temporarily to one month after startdate
                             EndDate = clsGeneral.GetTheLastDayOfMonth(StartDate);
