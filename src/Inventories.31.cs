@@ -189,17 +189,17 @@ namespace MiraLin
 
 
                 // An empty month is filled with a tenth of its neighbours so it does not forecast
-                // zero demand. A middle month uses itself plus the next month, and since itself is
-                // zero that is the next month alone. The first month uses the next month and the
+                // zero demand. A middle month uses the previous month plus the next month.
+                // The first month uses the next month and the
                 // last month uses the previous one. Example: Stats[0] = 0 and Stats[1] = 30 at 10%
                 // growth gives 3 * 1.1 = 3.3, which rounds to 3.
                 if (Results[x] == 0)
                 {
                     if (x > 0 && x < 11)
                     {
-                        // Only Stats[x + 1] is looked at here, so a zero month in the middle never
-                        // draws on the month before it.
-                        Results[x] = ((Stats[x] + Stats[x + 1]) / 10) * (1 + (GrowthPerc));
+                        // Both Stats[x - 1] and Stats[x + 1] are looked at here, so a zero month in
+                        // the middle draws on the months either side of it.
+                        Results[x] = ((Stats[x - 1] + Stats[x + 1]) / 10) * (1 + (GrowthPerc));
                     }
 
                     if (x == 0)
