@@ -14,11 +14,11 @@ namespace MiraLin
 		/// <summary>
 		/// Returns the received amount for one item in one warehouse and one period. It opens its
 		/// own data context per call, so reading several periods costs one connection and query
-		/// each. Any exception is swallowed and the result is 0.
+		/// each. Any exception is passed on to the caller.
 		/// </summary>
 		public static double GetCurrentReceivedPeriodValue(string ItemCode, string WareHouse, int Period)
 		{
-            // Stays 0 when the period is out of range or the lookup throws, because the assignment
+            // Stays 0 when the period is out of range, because the assignment
             // in each case happens only after Single succeeds.
             double PeriodValue = 0;
             try
@@ -33,9 +33,8 @@ namespace MiraLin
                     {
                         case -1:
                             // Single throws when no row or more than one row matches the item and
-                            // warehouse pair; the catch then leaves PeriodValue at 0. A zero
-                            // result therefore cannot be told apart from a missing or duplicated
-                            // row or a failed connection.
+                            // warehouse pair; the catch passes the exception on to the caller,
+                            // so a zero result means a stored zero or an unknown period.
                             PeriodValue = dataContext.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => (double)invWH.ReceivedLast01).Single();
                             break;
                         case -2:
@@ -110,8 +109,8 @@ namespace MiraLin
                     }
                 }
             }
-            catch (Exception) { }
-            // Reached both on success and after a swallowed exception; on failure it returns 0.
+            catch (Exception) { throw; }
+            // Reached only on success; a failure is passed on to the caller.
             return PeriodValue;
 		}
 
@@ -129,7 +128,7 @@ namespace MiraLin
                 using (FeroxDataContext dataContext = new FeroxDataContext())
                 {
                     // FirstOrDefault returns null when no row matches the item and warehouse, so
-                    // the assignment in any matching case throws, the catch swallows it and
+                    // the assignment in any matching case throws, the catch passes it on and
                     // nothing is written. Unlike the Get methods, a duplicate row does not fail
                     // here: only the first row returned is updated, and the query has no ordering.
                     InventoryWarehouse invWH = dataContext.InventoryWarehouses.Where(x => x.PartNumber == ItemCode && x.WareHouse == WareHouse).FirstOrDefault();
@@ -239,7 +238,7 @@ namespace MiraLin
                     }
                 }
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
         }
         
         /// <summary>
@@ -257,7 +256,7 @@ namespace MiraLin
                     switch (Period)
                     {
                         // Uses the same Single lookup as the received reader, so a missing or
-                        // duplicated item and warehouse row gives 0 through the catch.
+                        // duplicated item and warehouse row is passed on through the catch.
                         case 1:
                             PeriodValue = dataContext.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => (double)invWH.CostThis01).Single();
                             break;
@@ -297,9 +296,9 @@ namespace MiraLin
                     }
                 }
             }
-            catch (Exception) { }
-            // As in the received reader, 0 covers a stored zero, an unknown period and any
-            // swallowed failure alike.
+            catch (Exception) { throw; }
+            // As in the received reader, 0 covers a stored zero and an unknown period alike;
+            // failures are passed on to the caller.
             return PeriodValue;
 		}
     }
