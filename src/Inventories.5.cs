@@ -16,7 +16,7 @@ namespace MiraLin
         /// </summary>
         public static void UpdateCostPeriodValue(string ItemCode, string WareHouse, int Period, double Amount)
         {
-            // Any failure ends the call without a write and without telling the caller. This
+            // Any failure ends the call without a write and passes the exception to the caller. This
             // includes a missing row, where QTResult is null, and a database error on submit.
             try
             {
@@ -84,7 +84,7 @@ namespace MiraLin
                 }
             }
             catch (Exception)
-            { }
+            { throw; }
         }
 
         #endregion
@@ -351,7 +351,7 @@ namespace MiraLin
         /// </summary>
         public static void UpdateQtyBuyPeriodValue(string ItemCode, string WareHouse, int Period, double Amount)
         {
-            // Failures, including a missing row, end the call silently with nothing saved.
+            // Failures, including a missing row, end the call with nothing saved and reach the caller.
             try
             {
                 using (MelvinixDataLib.FeroxDataContext dc = new MelvinixDataLib.FeroxDataContext())
@@ -465,7 +465,7 @@ namespace MiraLin
 
             }
             catch (Exception)
-            { }
+            { throw; }
         }
 
         /// <summary>
