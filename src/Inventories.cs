@@ -84,7 +84,7 @@ namespace MiraLin
             }
             catch (Exception)
             {
-
+                result = false;
             }
 
             return result;
@@ -108,7 +108,7 @@ namespace MiraLin
             }
             catch (Exception)
             {
-
+                throw;
             }
         }
 
@@ -123,7 +123,7 @@ namespace MiraLin
             }
             catch (Exception)
             {
-
+                throw;
             }
         }
 
@@ -144,7 +144,7 @@ namespace MiraLin
             }
             catch (Exception)
             {
-
+                throw;
             }
         }
 
