@@ -219,6 +219,11 @@ namespace MiraLin.InventoryForms
             DialogResult Result = XtraMessageBox.Show("Continue to RESTORE selected Merged Record?", "Merged Record", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (Result == DialogResult.Yes)
             {
+                if (InventoryItem == null || InventoryItem.ItemCode != SelectedMergedItemCode)
+                {
+                    XtraMessageBox.Show("Merged Item details are not loaded for the selected record.", "Merged Record", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
                 using (MelvinixDataContext dc = new MelvinixDataContext())
                 {
                     InventoryData Item = new InventoryData();
@@ -257,6 +262,8 @@ namespace MiraLin.InventoryForms
         private void lstBarcodes_SelectedIndexChanged(object sender, EventArgs e)
         {
             Inventories.DuplicateBarcode DBC = (Inventories.DuplicateBarcode)bsDuplicateBarcode.Current;
+            if (DBC == null)
+                return;
             string BC = DBC.Barcode;
 
             DIList = new List<Inventories.DuplicateItems>();
@@ -279,6 +286,12 @@ namespace MiraLin.InventoryForms
 
                 Inventories.DuplicateItems DlpInvKeep = new Inventories.DuplicateItems();
                 DlpInvKeep = DIList.Where(x => x.Keep).FirstOrDefault();
+
+                if (DlpInv == null || DlpInvKeep == null)
+                {
+                    XtraMessageBox.Show("Select one record to Remove and one record to Keep.", "Merged Record", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
 
                 MelvinixDataContext dc = new MelvinixDataContext();
 
@@ -408,6 +421,7 @@ namespace MiraLin.InventoryForms
                     QtyItemList = Inventories.AnalizeInventoryQty(FromDate, DivS, GrpS, TpeS, BrnS, IncludeAliases);
                 }
                 catch (Exception) {
+                    throw;
 
                     
                 }
@@ -423,6 +437,8 @@ namespace MiraLin.InventoryForms
             // the grid shows no rows.
             bsItemQtyAnalysis.DataSource = QtyItemList;
             pgpAnalizeQty.Visible = false;
+            if (e.Error != null)
+                XtraMessageBox.Show(e.Error.Message, "Analize", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         private void gvInvQtyAnalize_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
