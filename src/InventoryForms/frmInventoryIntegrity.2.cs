@@ -31,6 +31,7 @@ namespace MiraLin.InventoryForms
             btnViewMergedItemBarcode.Visible = false;
             chkBarcodeInInventory.Checked = false;
             chkItemInInventory.Checked = false;
+            InventoryItem = null;
 
             AuditList = new List<Inventories.ItemAuditTrail>();
             // The audit trail and non-alias analysis load in every mode, and the analysis window
@@ -44,7 +45,7 @@ namespace MiraLin.InventoryForms
 
             // The branch path runs only when branch inventory is enabled and Allow Master is
             // ticked. InventoryItem is assigned only inside this path, and btnRestoreItem_Click
-            // inserts whatever it holds.
+            // inserts it only when it has been assigned here.
             if (clsDashBoard.IsBranchInventoryEnabled() && chkAllowMaster.Checked)
             {
                 bsInventoryDataItem.Clear();
@@ -80,10 +81,9 @@ namespace MiraLin.InventoryForms
                     InventoryItem.IsWholesale = false;
                     InventoryItem.LastUpDate = InventoryItemB.LastActionDate;
 
-                    // Reads the master code from gvMergeList at SelectedRow, so a row holding
-                    // PartNumber must be selected there; SelectedRow is also written by the
-                    // analysis grid events.
-                    SelectedItemCode = gvMergeList.GetRowCellValue(SelectedRow, "PartNumber").ToString().Trim();
+                    // Reads the master code from the focused row of gvMergeList, so a row holding
+                    // PartNumber must be focused there.
+                    SelectedItemCode = gvMergeList.GetRowCellValue(gvMergeList.FocusedRowHandle, "PartNumber").ToString().Trim();
 
                     MergedGrvLinesM = new List<BranchGRVWG>();
                     MergedGrvLinesM = clsDashBoard.GetBranchGRVItem(SelectedItemCode);
@@ -286,6 +286,11 @@ namespace MiraLin.InventoryForms
 
         private void btnRestoreItem_Click(object sender, EventArgs e)
         {
+            if (InventoryItem == null)
+            {
+                XtraMessageBox.Show("Merged Item not loaded from Master Inventory", "Merged Record", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             if (XtraMessageBox.Show("Continue to RESTORE selected Merged Record?", "Merged Record", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 using (MelvinixDataContext db = new MelvinixDataContext())
@@ -346,10 +351,16 @@ namespace MiraLin.InventoryForms
                 Inventories.DuplicateItems Remove = new Inventories.DuplicateItems();
                 // Only the first item flagged Remove and the first flagged Keep are used; any
                 // further flags are ignored.
-                Remove = DIList.Where(x => x.Remove).FirstOrDefault();
+                Remove = DIList?.Where(x => x.Remove).FirstOrDefault();
                 
                 Inventories.DuplicateItems Keep = new Inventories.DuplicateItems();
-                Keep = DIList.Where(x => x.Keep).FirstOrDefault();
+                Keep = DIList?.Where(x => x.Keep).FirstOrDefault();
+
+                if (Remove == null || Keep == null)
+                {
+                    XtraMessageBox.Show("Select an item to Keep and an item to Remove", "Merged Record", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
 
                 MelvinixDataContext db = new MelvinixDataContext();
                 // Totals the removed item over all its warehouses, so rows of 5 and 3 give RemOH
@@ -493,7 +504,7 @@ namespace MiraLin.InventoryForms
         /// <summary>
         /// Checks cancellation once before starting and always returns 0. The analysis lands in
         /// QtyItemList, which RunWorkerCompleted binds. If the analysis throws, QtyItemList keeps
-        /// the empty list created just before, so the grid shows no rows.
+        /// the empty list created just before, so the grid shows no rows and the error is reported.
         /// </summary>
         private long ProcessInvQty(BackgroundWorker worker, DoWorkEventArgs e)
         {
@@ -512,6 +523,7 @@ namespace MiraLin.InventoryForms
                 }
                 catch (Exception)
                 {
+                    throw;
                 }
             }
 
@@ -524,12 +536,14 @@ namespace MiraLin.InventoryForms
             // progress panel are done here.
             bsItemQtyAnalysis.DataSource = QtyItemList;
             pgpAnalizeQty.Visible = false;
+            if (e.Error != null)
+                XtraMessageBox.Show(e.Error.Message, "Analize", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         private void gvInvQtyAnalize_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
         {
-            // SelectedRow is shared: both analysis grid events set it, and LoadMergedAuditTrail
-            // and btnViewInvItem_Click read it against gvMergeList.
+            // SelectedRow is shared: both analysis grid events set it, and btnViewInvItem_Click
+            // reads it against gvMergeList.
             SelectedRow = e.FocusedRowHandle;
         }
 
