@@ -376,8 +376,8 @@ namespace MiraLin.InventoryForms
         /// longer in inventory has all its link rows removed; otherwise each linked item is checked
         /// against three rules (gone from inventory, same barcode as master, same code as master)
         /// and, when branch inventory is enabled, against the branch record. Audit trail and
-        /// history are then moved to the master and the link is deleted. Because the catch is
-        /// empty, any exception ends the rest of the pass and the completion message still appears.
+        /// history are then moved to the master and the link is deleted. Any exception ends the
+        /// rest of the pass and is passed on to the completion handler, which reports it.
         /// </summary>
         private long AnalizeMergeItems(BackgroundWorker worker, DoWorkEventArgs e)
         {
@@ -504,19 +504,25 @@ namespace MiraLin.InventoryForms
                 }
                 catch (Exception)
                 {
+                    throw;
                 }
             }
             return result;
         }
 
         /// <summary>
-        /// Runs on the UI thread after DoWork, including after an exception was swallowed, so the
-        /// message reports completion in every case.
+        /// Runs on the UI thread after DoWork, including after an exception, and reports either
+        /// the failure or completion.
         /// </summary>
         private void bgwCleanupMergeItems_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             btnCleanUpMergeItems.Enabled = true;
             pgpAnalizeMergedItems.Visible = false;
+            if (e.Error != null)
+            {
+                XtraMessageBox.Show(" Merged Items List Cleanup did not complete: " + e.Error.Message, "Inventory", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             XtraMessageBox.Show(" Merged Items List Cleanup completed.", "Inventory", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
@@ -617,6 +623,7 @@ namespace MiraLin.InventoryForms
                 .Where(code => !string.IsNullOrWhiteSpace(code))
                 .Distinct()
                 .ToList();
+            var deleted = new ConcurrentBag<string>();
 
             Task.Run(() =>
             {
@@ -657,15 +664,33 @@ namespace MiraLin.InventoryForms
                         // this item.
                         scope.Complete();
                     }
+                    deleted.Add(itemCode);
                 });
 
                 // Invoke runs the message and the grid refresh on the UI thread.
                 Invoke(new MethodInvoker(() =>
                 {
                     XtraMessageBox.Show("Deletion completed.", "Info", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    RemoveDeletedRows(deleted);
                     gvInvCleanup.RefreshData();
                 }));
-            });
+            }).ContinueWith(t => Invoke(new MethodInvoker(() =>
+            {
+                XtraMessageBox.Show("Deletion did not complete: " + t.Exception.GetBaseException().Message, "Info", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                RemoveDeletedRows(deleted);
+            })), TaskContinuationOptions.OnlyOnFaulted);
+        }
+
+        /// <summary>
+        /// Takes the deleted items out of the bound list on the UI thread, leaving the other rows
+        /// and their ticks as they are.
+        /// </summary>
+        private void RemoveDeletedRows(ConcurrentBag<string> deleted)
+        {
+            foreach (Inventories.CanDelete row in bsCanDelete.List.Cast<Inventories.CanDelete>().Where(x => deleted.Contains(x.PartNumber)).ToList())
+            {
+                bsCanDelete.Remove(row);
+            }
         }
 
         /// <summary>
