@@ -58,6 +58,11 @@ namespace MiraLin.InventoryForms
                 Itemremove = DITList.Where(x => x.Remove == true).FirstOrDefault();
                 DuplicateItems MasterItem = new DuplicateItems();
                 MasterItem = DITList.Where(x => x.Keep == true).FirstOrDefault();
+                if (Itemremove == null || MasterItem == null)
+                {
+                    XtraMessageBox.Show("Tick one record to Remove and one record to Keep.", "Duplicate Record", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return;
+                }
 
                 MelvinixDataContext idc = new MelvinixDataContext();
 
@@ -99,14 +104,15 @@ namespace MiraLin.InventoryForms
 
                 if (wh.Count > 1)
                 {
-                    // Within each warehouse that has more than one record, only the first listed
-                    // record is deleted, so two records leave one and three leave two.
+                    // Within each warehouse that has more than one record, only one record is
+                    // deleted, the first listed one that did not receive the merged quantities,
+                    // so two records leave one and three leave two.
                     foreach (var item in wh.GroupBy(x => new { x.WareHouse }).ToList())
                     {
                         List<InventoryWarehouse> Gitem = wh.Where(x => x.WareHouse == item.Key.WareHouse).ToList();
                         if (Gitem.Count > 1)
                         {
-                            idc.ExecuteCommand("DELETE FROM InventoryWarehouse where ID = {0}", Gitem[0].ID);
+                            idc.ExecuteCommand("DELETE FROM InventoryWarehouse where ID = {0}", Gitem.OrderBy(x => chkCombineQtyDP.Checked && x.ID == MasterItem.WHInfo[0].ID).First().ID);
                         }
                     }
                 }
@@ -183,8 +189,9 @@ namespace MiraLin.InventoryForms
             }
             else
             {
-                // Any exception from the query is caught and dropped. AList was reset to an empty
-                // list just before the query, so the grid then binds an empty list.
+                // Any exception from the query is passed on and reported when the worker
+                // completes. AList was reset to an empty list just before the query, so the grid
+                // then binds an empty list.
                 try
                 {
                     AList = new List<AliasItemList>();
@@ -201,6 +208,7 @@ namespace MiraLin.InventoryForms
                 }
                 catch (Exception)
                 {
+                    throw;
                 }
             }
             return result;
@@ -209,6 +217,8 @@ namespace MiraLin.InventoryForms
         private void bgwGetAliasList_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             pgpAliasList.Visible = false;
+            if (e.Error != null)
+                XtraMessageBox.Show(e.Error.Message, "Alias List", MessageBoxButtons.OK, MessageBoxIcon.Error);
             // This handler runs on the UI thread, so it is where the worker's list reaches the
             // grid.
             bsAliasItemListUpdate.DataSource = AList;
@@ -253,9 +263,16 @@ namespace MiraLin.InventoryForms
                 {
                     foreach (string PNo in SelectedPartNumber)
                     {
-                        // Part numbers are updated one at a time. An exception is caught outside
-                        // the loop, so the part numbers after the failing one are not processed.
-                        UpdateAllAliasOH(PNo);
+                        // Part numbers are updated one at a time. A failing part number is counted
+                        // and the part numbers after it are still processed.
+                        try
+                        {
+                            UpdateAllAliasOH(PNo);
+                        }
+                        catch (Exception)
+                        {
+                            result++;
+                        }
                     }
                 }
                 catch (Exception)
@@ -266,8 +283,11 @@ namespace MiraLin.InventoryForms
         }
         private void bgwUpdateAliasMasterOH_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            // Only hides the progress panel; the alias list is not reloaded.
+            // Hides the progress panel and reports failed part numbers; the alias list is not
+            // reloaded.
             pgpAliasList.Visible = false;
+            if (e.Error == null && !e.Cancelled && (Int64)e.Result > 0)
+                XtraMessageBox.Show(string.Format("{0} part number(s) could not be updated.", e.Result), "Update Alias", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
         #endregion // Inventory Cost Alias Clean
 
@@ -336,6 +356,8 @@ namespace MiraLin.InventoryForms
                         // selected inside that detail are removed, and a master with no detail
                         // selection is skipped.
                         var parent = gvDuplWHMaster.GetDetailView(selectedHandlesParent[i], 0);
+                        if (parent == null)
+                            continue;
 
                         DuplicateWHMasterItem parentRow = (DuplicateWHMasterItem)gvDuplWHMaster.GetRow(selectedHandlesParent[i]);
 
@@ -423,6 +445,7 @@ namespace MiraLin.InventoryForms
                 }
                 catch (Exception)
                 {
+                    throw;
                 }
             }
             return result;
@@ -433,6 +456,8 @@ namespace MiraLin.InventoryForms
         private void bgwProcessCostSelling_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             pgpProcessCostSelling.Visible = false;
+            if (e.Error != null)
+                XtraMessageBox.Show(e.Error.Message, "Cost and Selling", MessageBoxButtons.OK, MessageBoxIcon.Error);
             bsItemCostAnalysis.DataSource = CostSellingList;
         }
 
@@ -510,9 +535,8 @@ namespace MiraLin.InventoryForms
 
         private void bbtnViewInventCostSelling_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
-            // Opens the inventory record for the PartNumber at SelectedRow, read as a handle in
-            // this grid.
-            clsFormView.ViewInventory(gvProcessCostSelling.GetRowCellValue(SelectedRow, "PartNumber").ToString());
+            // Opens the inventory record for the PartNumber at this grid's focused row.
+            clsFormView.ViewInventory(gvProcessCostSelling.GetRowCellValue(gvProcessCostSelling.FocusedRowHandle, "PartNumber").ToString());
         }
         #endregion // Cost Selling Integrity
 
