@@ -151,6 +151,10 @@ namespace MiraLin.InventoryForms
         private void btnAddWarehouseRecord_Click(object sender, EventArgs e)
         {
             int[] selectedRows = this.gvNoWareHouses.GetSelectedRows();
+            if (this.lueDefWarehouse.GetColumnValue("WarehouseShortName") == null)
+            {
+                return;
+            }
             if (selectedRows.Length != 0)
             {
                 this.gridControl16.Enabled = false;
@@ -177,9 +181,8 @@ namespace MiraLin.InventoryForms
         {
 
             DuplicateItemCodeList duplicateItemCodeList = new DuplicateItemCodeList();
-            // A new BindingSource is created on every load. Controls still bound to the earlier
-            // instance keep that instance.
-            this.bsDuplicateItemCode = new BindingSource();
+            // The same BindingSource is reused on every load, so every control bound to it
+            // shows the new list.
             this.bsDuplicateItemCode.DataSource = duplicateItemCodeList;
             this.gridControl12.DataSource = this.bsDuplicateItemCode;
             this.gridControl12.RefreshDataSource();
@@ -320,20 +323,9 @@ namespace MiraLin.InventoryForms
                     }
                 }
             }
-            // When the duplicate-warehouse grid has a data source, the method returns here and the
-            // duplicate itemcode list is not reloaded. RemoveCurrent throws when the list has no
-            // current row.
+            // Both lists are reloaded so they show what is left.
             this.btnGetDuplicateWH_Click(null, null);
-            if (this.gridControl17.DataSource != null)
-            {
-                ((BindingSource)this.gridControl17.DataSource).RemoveCurrent();
-                return;
-            }
             this.btnLoadDuplicateItemcodes_Click(null, null);
-            if (this.gridControl12.DataSource != null)
-            {
-                ((BindingSource)this.gridControl12.DataSource).RemoveCurrent();
-            }
         }
         //================================= Duplicate Items ===================================================
 
@@ -369,10 +361,6 @@ namespace MiraLin.InventoryForms
 			}
 			// Reloads the list after removal so it shows what is left.
 			this.btnGetDuplicateWH_Click(null, null);
-			if (this.gridControl17.DataSource != null)
-			{
-				((BindingSource)this.gridControl17.DataSource).RemoveCurrent();
-			}
 		}
         //================================= Duplicate Warehouses ===================================================
 
