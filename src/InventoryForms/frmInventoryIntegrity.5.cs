@@ -125,7 +125,11 @@ namespace MiraLin.InventoryForms
 
                 foreach (Inventories.DuplicateAliasItems row in DAList.Where(x => x.ChangeBarcode && x.NewAliasBarcode != "NA").ToList())
                 {
-                    InventoryAliasDL.SetAliasBarcode(row.ID, row.NewAliasBarcode);
+                    if (!InventoryAliasDL.SetAliasBarcode(row.ID, row.NewAliasBarcode))
+                    {
+                        XtraMessageBox.Show("The alias barcode for " + row.Alias + " was not saved.", "Update New Barcode", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        continue;
+                    }
                     // now print the labels for the stock in one hit
                     double Qty = row.ConsOHQty + row.OnHandQty;
                     // Rows with no stock are written without a print prompt. Rows with stock ask
@@ -199,7 +203,7 @@ namespace MiraLin.InventoryForms
                     // handler does the UI work.
                     Inventories.UpdateLastReceivedDate();
                 }
-                catch (Exception) { }
+                catch (Exception) { throw; }
             }
             return totalCount;
         }
@@ -207,6 +211,8 @@ namespace MiraLin.InventoryForms
         private void bgwUpdateLRDate_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             pgbUpdateLRDate.Visible = false;
+            if (e.Error != null)
+                XtraMessageBox.Show("Last Received Date was not updated:\r\n" + e.Error.Message, "Update", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
         #endregion
 
@@ -222,7 +228,12 @@ namespace MiraLin.InventoryForms
             {
                 // Read on the UI thread before the worker starts, because the worker uses the
                 // field and must not read the control. A warehouse must be chosen first: with no
-                // EditValue, ToString throws before any work begins.
+                // EditValue, the user is told and no work begins.
+                if (lueChangeRecordWH.EditValue == null)
+                {
+                    XtraMessageBox.Show("Select a warehouse first.", "Update", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
                 SelectedWarehouse = lueChangeRecordWH.EditValue.ToString();
                 if (!bgwChangeRecordsWH.IsBusy)
                 {
@@ -254,7 +265,7 @@ namespace MiraLin.InventoryForms
                     // later change in the lookup does not affect a running update.
                     Inventories.UpdateTableWarehouses(SelectedWarehouse);
                 }
-                catch (Exception) { }
+                catch (Exception) { throw; }
             }
             return totalCount;
         }
@@ -262,6 +273,8 @@ namespace MiraLin.InventoryForms
         private void bgwChangeRecordsWH_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             pgbUpdateRecordsWH.Visible = false;
+            if (e.Error != null)
+                XtraMessageBox.Show("Records warehouse was not updated:\r\n" + e.Error.Message, "Update", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         #endregion
@@ -306,7 +319,7 @@ namespace MiraLin.InventoryForms
                     aliasNoMaster = new List<Inventories.AliasItemNoMaster>();
                     aliasNoMaster = Inventories.GetAliasesNoMaster();
                 }
-                catch (Exception) { }
+                catch (Exception) { throw; }
             }
             return totalCount;
         }
@@ -317,6 +330,8 @@ namespace MiraLin.InventoryForms
         private void bgwAliasNoMater_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             pgpAliasCleanUp.Visible = false;
+            if (e.Error != null)
+                XtraMessageBox.Show("The alias search failed:\r\n" + e.Error.Message, "Clean Up Alias", MessageBoxButtons.OK, MessageBoxIcon.Error);
             // Populate Grid
             bsAliasItemNoMaster.DataSource = aliasNoMaster;
         }
