@@ -42,6 +42,7 @@ namespace MiraLin.InventoryForms
         private bool CheckItemCodesOnly = false;
         private bool CheckAliasWHOnly = false;
         private bool IncludeAliases = false;
+        private bool AnalysisPending = false;
         #endregion
 
         #region collections
@@ -200,12 +201,12 @@ namespace MiraLin.InventoryForms
                 try
                 {
                     AList = new List<AliasItemList>();
-                    // Any failure is swallowed, so the grid then shows an empty or earlier list
-                    // with no message.
+                    // Any failure passes to the completion handler, which reports it.
                     AList = Inventories.GetAliasItemList(DivS, GrpS, TpeS, BrnS);
                 }
                 catch (Exception)
                 {
+                    throw;
                 }
             }
             return totalBytes;
@@ -213,6 +214,10 @@ namespace MiraLin.InventoryForms
 
         private void bgwProcessingAliases_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                XtraMessageBox.Show(e.Error.Message, "Alias Items", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             bsAliasItemList.DataSource = AList;
             pgpProcessInventory.Visible = false;
         }
@@ -230,7 +235,7 @@ namespace MiraLin.InventoryForms
             SelectedItemCode = CurrentItem.PartNumber;
 
             // Every focus change starts a new analysis; if the worker is still busy the request is
-            // dropped, not queued.
+            // queued and run when it completes.
             btnAnalise_Click(null, null);
         }
 
@@ -244,7 +249,11 @@ namespace MiraLin.InventoryForms
             if (!bgwAnaliseStock.IsBusy)
             {
                 pgpProcessStock.Visible = true;
-                bgwAnaliseStock.RunWorkerAsync();
+                bgwAnaliseStock.RunWorkerAsync(SelectedItemCode);
+            }
+            else
+            {
+                AnalysisPending = true;
             }
         }
 
@@ -267,19 +276,21 @@ namespace MiraLin.InventoryForms
             {
                 try
                 {
-                    // On failure both lists keep whatever was assigned before the throw, so a
-                    // partial result can be shown.
+                    // On failure the error passes to the completion handler, which reports it
+                    // instead of showing the lists.
+                    string itemCode = (string)e.Argument;
                     AnalisedList = new List<InventoryAliasAnalysisList>();
                     AnalisedList.Clear();
-                    AnalisedList = Inventories.GetAliasAnalysisList(SelectedItemCode);
+                    AnalisedList = Inventories.GetAliasAnalysisList(itemCode);
 
                     AnalizedNonAliasList = new List<ItemAnalysis>();
                     // The 20-year start date makes the analysis cover practically the whole
                     // history of the item.
-                    AnalizedNonAliasList = Inventories.GetItemAnalysisNonAlias(SelectedItemCode, DateTime.Now.AddYears(-20));
+                    AnalizedNonAliasList = Inventories.GetItemAnalysisNonAlias(itemCode, DateTime.Now.AddYears(-20));
                 }
                 catch (Exception)
                 {
+                    throw;
                 }
             }
             return totalBytes;
@@ -287,6 +298,18 @@ namespace MiraLin.InventoryForms
 
         private void bgwAnaliseStock_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (AnalysisPending)
+            {
+                AnalysisPending = false;
+                btnAnalise_Click(null, null);
+                return;
+            }
+            if (e.Error != null)
+            {
+                pgpProcessStock.Visible = false;
+                XtraMessageBox.Show(e.Error.Message, "Analyse Stock", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             bsInventoryAliasAnalysisList.DataSource = AnalisedList;
             bsInventoryAliasAnalysisList.MoveFirst();
             LoadWarehouses();
@@ -581,6 +604,7 @@ namespace MiraLin.InventoryForms
 
         private void gvMergeList_RowClick(object sender, DevExpress.XtraGrid.Views.Grid.RowClickEventArgs e)
         {
+            if (e.RowHandle < 0) { return; }
             SelectedRow = e.RowHandle;
             LoadMasterAuditTrail();
         }
