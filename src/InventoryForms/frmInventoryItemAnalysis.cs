@@ -193,10 +193,10 @@ namespace MiraLin.InventoryForms
                 rpt.Parameters[1].Value = Description + "(Col:" + AliasColor + " Size:" + AliasSize + ")";
                 rpt.Parameters[2].Value = AliasCurrentOH.ToString();
                 rpt.Parameters[3].Value = AliasCurrentConsOH.ToString();
-                // In the variant branch, parameters 4 and 5 still use the master item's quantities
-                // multiplied by Units. Only parameters 0 to 3 refer to the variant.
-                rpt.Parameters[4].Value = (CurrentOH * Units).ToString();
-                rpt.Parameters[5].Value = (CurrentConsOH * Units).ToString();
+                // In the variant branch, parameters 4 and 5 use the variant's quantities
+                // multiplied by Units.
+                rpt.Parameters[4].Value = (AliasCurrentOH * Units).ToString();
+                rpt.Parameters[5].Value = (AliasCurrentConsOH * Units).ToString();
                 rpt.Parameters[6].Value = Units.ToString();
             }
             else
