@@ -38,6 +38,8 @@ namespace MiraLin.UserControls.Filters
 
         private int SelectedRow = 0;
 
+        private bool ReloadPending = false;
+
         //----------------------------------------------------------------------------------
         //                                   Constructors
         //----------------------------------------------------------------------------------
@@ -65,7 +67,7 @@ namespace MiraLin.UserControls.Filters
         //-------------------------------------------------------------------------------------
         private void crtlFilterPO_Load(object sender, EventArgs e)
         {
-            for (int i = 0; i < pnlDTP.Controls.Count; i++)
+            for (int i = pnlDTP.Controls.Count - 1; i >= 0; i--)
             {
                 pnlDTP.Controls.RemoveAt(i);
             }
@@ -165,6 +167,11 @@ namespace MiraLin.UserControls.Filters
             // The grid is bound here, on the UI thread, after the worker has assigned Olist.
             // Binding inside Process would touch the control from the worker thread.
             bsOrderHeader.DataSource = Olist;
+
+            if (ReloadPending)
+            {
+                LoadData();
+            }
         }
         //-------------------------------------------------------------------------------------
         //                            Help Functions
@@ -176,16 +183,22 @@ namespace MiraLin.UserControls.Filters
             DateFrom = DTP.DateFrom;
             DateTo = DTP.DateTo;
 
-            // A change made while a load is still running starts no new load. The dates above are
-            // still stored, but the grid keeps the earlier query's result.
+            // A change made while a load is still running is held, and a new load starts when
+            // the running one completes.
             if (!bgwProcess.IsBusy)
             {
+                ReloadPending = false;
+
                 // The list is reset before the run. If GetPOFilterData throws, the completed
                 // handler binds this empty list, not the previous result.
                 Olist = new System.Collections.Generic.List<Inventories.POFilterItem>();
 
                 pgpProcess.Visible = true;
                 bgwProcess.RunWorkerAsync();
+            }
+            else
+            {
+                ReloadPending = true;
             }
         }
 
