@@ -117,9 +117,9 @@ namespace MiraLin.UserControls.Filters
                     CCVlist = new List<MiraLin.Inventories.CCVFilterItem>();
                     CCVlist = Inventories.GetCCVFilterData(DateFrom, DateTo, ByDate, AllSuppliers, Suppliernumber);
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message.ToString(), "Processing Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    throw;
                 }
             }
             return returnVal;
@@ -132,6 +132,10 @@ namespace MiraLin.UserControls.Filters
         private void bgwProcess_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             this.pgpProcess.Visible = false;
+            if (e.Error != null)
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show(this, e.Error.Message, "Processing Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             this.bsCCVFilterItem.DataSource = CCVlist;
             this.btnPrint.Visible = true;
             CCVlistSorted = new List<Inventories.CCVFilterItem>();
