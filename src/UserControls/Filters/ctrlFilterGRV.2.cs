@@ -77,7 +77,7 @@ namespace MiraLin.UserControls.Filters
         /// </summary>
         private void ctrlFilterGRV_Load(object sender, EventArgs e)
         {
-            for (int i = 0; i < pnlDTP.Controls.Count; i++)
+            for (int i = pnlDTP.Controls.Count - 1; i >= 0; i--)
             {
                 pnlDTP.Controls.RemoveAt(i);
             }
@@ -153,9 +153,9 @@ namespace MiraLin.UserControls.Filters
                 {
                     GRVlist = Inventories.GetGRVFilterData(DateFrom, DateTo, ByDate, AllSuppliers, Suppliernumber, ShowDetail, grvFilterOption);
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message.ToString(), "Processing Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    throw;
                 }
             }
             return ret;
@@ -163,6 +163,13 @@ namespace MiraLin.UserControls.Filters
 
         private void bgwProcess_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                pgpProcess.Visible = false;
+                DevExpress.XtraEditors.XtraMessageBox.Show(e.Error.Message, "Processing Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
             // The instalment check needs one concrete supplier number, so it runs only when detail
             // is requested and "All" is unchecked. Otherwise AllowIncrementalPayments keeps
             // whatever value it had from an earlier run.
@@ -460,9 +467,9 @@ namespace MiraLin.UserControls.Filters
                 break;
             }
 
-            // The list is replaced before the switch, so a None sort order keeps this new instance
-            // rather than the previous ordering.
-            GRVlistSorted = new List<GRVFilterItem>();
+            // The list is replaced before the switch, so a None sort order or an unlisted column
+            // keeps the fetched order rather than the previous ordering.
+            GRVlistSorted = GRVlist.ToList();
 
             switch (colName)
             {
