@@ -787,6 +787,7 @@ namespace MiraLin.UserControls.Filters
             this.colCCVQty1.Caption = "CCV Qty";
             this.colCCVQty1.DisplayFormat.FormatString = "{0:N2}";
             this.colCCVQty1.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.colCCVQty1.FieldName = "CCVQty";
             this.colCCVQty1.Name = "colCCVQty1";
             this.colCCVQty1.OptionsColumn.AllowEdit = false;
             this.colCCVQty1.OptionsColumn.AllowFocus = false;
