@@ -144,7 +144,7 @@ namespace MiraLin.UserControls.Filters
 
             DateFrom = DTP.DateFrom;
             DateTo = DTP.DateTo;
-            Suppliernumber = sluSuppliers.EditValue.ToString();
+            Suppliernumber = Convert.ToString(sluSuppliers.EditValue);
             // The usage controls are hidden at the start of every load, and only the completion
             // handler shows them again, when the new result qualifies.
             btnCreateUsageReport.Visible = false;
@@ -173,8 +173,8 @@ namespace MiraLin.UserControls.Filters
         }
         /// <summary>
         /// Fills GRVlist from GetGRVFilterData using the fields captured in LoadData and the
-        /// current flags. On an exception the message is shown and GRVlist keeps its previous rows,
-        /// so the completion handler binds the earlier result again. The returned count stays 0.
+        /// current flags. An exception is passed on to the completion handler, which shows its
+        /// message and keeps Print hidden. The returned count stays 0.
         /// </summary>
         private long Process(System.ComponentModel.BackgroundWorker worker, System.ComponentModel.DoWorkEventArgs e)
         {
@@ -194,9 +194,9 @@ namespace MiraLin.UserControls.Filters
                     GRVlist = GetGRVFilterData(DateFrom, DateTo, ByDate, AllSuppliers, Suppliernumber, ShowDetail, grvFilterOption, ByInvoiceDate);
 
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message.ToString(), "Processing Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    throw;
                 }
             }
 
@@ -208,6 +208,12 @@ namespace MiraLin.UserControls.Filters
         /// </summary>
         private void bgwProcess_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                pgpProcess.Visible = false;
+                DevExpress.XtraEditors.XtraMessageBox.Show(e.Error.Message.ToString(), "Processing Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
 
             if (ShowDetail)
             {
@@ -520,7 +526,7 @@ namespace MiraLin.UserControls.Filters
 
             // Each case orders GRVlist into a new list, so GRVlist itself stays in load order for
             // the other reports.
-            GRVlistSorted = new List<GRVFilterItem>();
+            GRVlistSorted = GRVlist.ToList();
             switch (colName)
             {
                 case "GRV Date":
@@ -1580,6 +1586,7 @@ namespace MiraLin.UserControls.Filters
             // colCCVQty1
             // 
             this.colCCVQty1.Caption = "CCV Qty";
+            this.colCCVQty1.FieldName = "CCVQty";
             this.colCCVQty1.DisplayFormat.FormatString = "{0:N2}";
             this.colCCVQty1.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.colCCVQty1.Name = "colCCVQty1";
