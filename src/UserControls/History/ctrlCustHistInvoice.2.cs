@@ -25,6 +25,7 @@ namespace MiraLin.UserControls.History
         /// Filter index kept so a background reload can reapply it; 0 shows all invoices.
         /// </summary>
         int LastIndex = 0;
+        bool ReloadPending = false;
 
         public ctrlCustHistInvoice()
         {
@@ -39,12 +40,16 @@ namespace MiraLin.UserControls.History
         {
             _CustNumber = CustNumber;
 
-            // A call while a load is running is dropped, not queued, though _CustNumber is already
-            // overwritten. The running load may read either customer number.
+            // A call while a load is running is queued; the load restarts when the running one
+            // completes. The running load may read either customer number.
             if (!bgwProcessFin.IsBusy)
             {
                 this.pgpProcessFin.Visible = true;
                 bgwProcessFin.RunWorkerAsync();
+            }
+            else
+            {
+                ReloadPending = true;
             }
         }
 
@@ -82,7 +87,7 @@ namespace MiraLin.UserControls.History
         {
             object InvNum = gvInvHistory.GetRowCellValue(SelectedRow, "InvoiceNumber");
             // Rows whose number is "NONE" have no invoice to open.
-            if (InvNum.ToString() != "NONE")
+            if (InvNum != null && InvNum.ToString() != "NONE")
             {
                 clsFormView.ViewInvoice(InvNum.ToString());
             }
@@ -149,6 +154,18 @@ namespace MiraLin.UserControls.History
 
         private void bgwProcessFin_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (ReloadPending)
+            {
+                ReloadPending = false;
+                bgwProcessFin.RunWorkerAsync();
+                return;
+            }
+
+            if (e.Error != null)
+            {
+                List = new List<CustInvoiceHist>();
+                MessageBox.Show(e.Error.Message, "Error");
+            }
             // Reapplies the filter the user last picked, so a reload keeps the same view. Must
             // match the cases in rgInvTypes_SelectedIndexChanged. Any other index leaves the
             // previous FilterList bound.
