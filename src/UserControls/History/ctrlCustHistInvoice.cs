@@ -39,6 +39,7 @@ namespace MiraLin.UserControls.History
         /// </summary>
         private int SelectedRow;
         private string _CustNumber;
+        private string _LoadingCustNumber;
         public ctrlCustHistInvoice()
         {
             InitializeComponent();
@@ -50,8 +51,8 @@ namespace MiraLin.UserControls.History
         }
 
         /// <summary>
-        /// If a load is already running, no second one starts, but the number is still stored
-        /// first.
+        /// If a load is already running, no second one starts now; the number is stored and loaded
+        /// once the running load completes.
         /// </summary>
         public void LoadHist(string CustNumber)
         {
@@ -59,6 +60,7 @@ namespace MiraLin.UserControls.History
 
             if (!this.bgwProcessFin.IsBusy)
             {
+                _LoadingCustNumber = CustNumber;
                 this.pgpProcessFin.Visible = true;
                 this.bgwProcessFin.RunWorkerAsync();
             }
@@ -161,7 +163,7 @@ namespace MiraLin.UserControls.History
             {
                 try
                 {
-                    List = Classes.History.GetCustInvoiceHistList(_CustNumber);
+                    List = Classes.History.GetCustInvoiceHistList(_LoadingCustNumber);
 
                 }
                 catch (Exception)
@@ -176,6 +178,12 @@ namespace MiraLin.UserControls.History
 
         private void bgwProcessFin_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                List = new List<CustInvoiceHist>();
+                MessageBox.Show("Could not load the invoice history: " + e.Error.Message, "Error");
+            }
+
             // Repeats the radio group's filter so that a reload keeps the user's current choice.
             switch (LastIndex)
             {
@@ -196,6 +204,11 @@ namespace MiraLin.UserControls.History
 
             bsCustInvoiceHist.DataSource = FilterList;
             pgpProcessFin.Visible = false;
+
+            if (_LoadingCustNumber != _CustNumber)
+            {
+                LoadHist(_CustNumber);
+            }
 
         }
     }
