@@ -19,6 +19,7 @@ namespace MiraLin.UserControls.History
         private List<TransfersIBTHeaderHist> List = new List<TransfersIBTHeaderHist>();
         private List<TransfersIBTHeaderHist> FilterList = new List<TransfersIBTHeaderHist>();
         private int LastIndex = 0;
+        private string _LoadedCustNumber;
 
         public ctrlCustomerHistoryIBT()
         {
@@ -32,12 +33,12 @@ namespace MiraLin.UserControls.History
         {
             _CustNumber = CustNumber;
 
-            // A call made while a load is still running is dropped, though _CustNumber has already
-            // been overwritten, so the running load may read the newer number.
+            // A call made while a load is still running is picked up when that load completes,
+            // since _CustNumber then differs from the number that was loaded.
             if (!bgwProcessFin.IsBusy)
             {
                 this.pgpProcessFin.Visible = true;
-                bgwProcessFin.RunWorkerAsync();
+                bgwProcessFin.RunWorkerAsync(_CustNumber);
             }
         }
         private void rgInvTypes_SelectedIndexChanged(object sender, EventArgs e)
@@ -73,6 +74,7 @@ namespace MiraLin.UserControls.History
         private void bgwProcessFin_DoWork(object sender, DoWorkEventArgs e)
         {
             BackgroundWorker worker = sender as BackgroundWorker;
+            _LoadedCustNumber = e.Argument as string;
             e.Result = ProcessFin(worker, e);
         }
 
@@ -91,7 +93,7 @@ namespace MiraLin.UserControls.History
                     // Runs on the worker thread and replaces List wholesale; the grid is only
                     // rebound in RunWorkerCompleted on the UI thread. An exception here is
                     // rethrown and surfaces through e.Error rather than on the caller.
-                    List = MiraLin.Classes.History.GetCustIBTHistList(_CustNumber);
+                    List = MiraLin.Classes.History.GetCustIBTHistList(_LoadedCustNumber);
                 }
                 catch (Exception)
                 {
@@ -107,6 +109,18 @@ namespace MiraLin.UserControls.History
             // Reapplies the filter the user last picked, so a reload keeps the current radio
             // choice; index 0 shows all records. Keep these cases in step with
             // rgInvTypes_SelectedIndexChanged.
+            if (_LoadedCustNumber != _CustNumber)
+            {
+                bgwProcessFin.RunWorkerAsync(_CustNumber);
+                return;
+            }
+
+            if (e.Error != null)
+            {
+                List = new List<TransfersIBTHeaderHist>();
+                MessageBox.Show(e.Error.Message, "Error");
+            }
+
             switch (LastIndex)
             {
                 case 0:
