@@ -35,6 +35,7 @@ namespace MiraLin.UserControls.History
         /// </summary>
         int LastIndex=0, SelectedRow=0;
         string _CustNumber;
+        bool _ReloadPending;
 
         private void ctrlCustomerHistoryIBT_Load(object sender, EventArgs e)
         {
@@ -44,11 +45,15 @@ namespace MiraLin.UserControls.History
         public void LoadHist(string CustNumber)
         {
             _CustNumber = CustNumber;
-            // A call made while a load is running starts no new load.
+            // A call made while a load is running reloads once that load completes.
             if (!bgwProcessFin.IsBusy)
             {
                 pgpProcessFin.Visible = true;
                 bgwProcessFin.RunWorkerAsync();
+            }
+            else
+            {
+                _ReloadPending = true;
             }
         }
 
@@ -122,6 +127,19 @@ namespace MiraLin.UserControls.History
 
         private void bgwProcessFin_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (_ReloadPending)
+            {
+                _ReloadPending = false;
+                bgwProcessFin.RunWorkerAsync();
+                return;
+            }
+
+            if (e.Error != null)
+            {
+                List = new List<TransfersIBTHeaderHist>();
+                MessageBox.Show(e.Error.Message, "Error");
+            }
+
             // Uses the same filter rules as the radio handler, so the two switches must change
             // together.
             switch (LastIndex)
