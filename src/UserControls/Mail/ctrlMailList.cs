@@ -52,7 +52,13 @@ namespace MiraLin.UserControls.Mail
         /// <summary>The mails of one folder, by link type and number.</summary>
         public void ShowFolder(string linkType, string accountNumber)
         {
-            ShowMailbox(MailFolder.Subject);
+            _accountMode = false;
+            _folder = MailFolder.Subject;
+            btnFetch.Visible = true;
+            btnNew.Visible = false;
+            btnOpenAccount.Visible = true;
+            btnDelete.Visible = true;
+            colUserName.Visible = false;
             _folderType = MailSubject.NormaliseType(linkType);
             _folderNumber = (accountNumber ?? "").Trim();
             colAccount.Visible = false;                     // every row is the one name
@@ -562,13 +568,19 @@ namespace MiraLin.UserControls.Mail
             }
             if (!m.IsSent && !m.IsRead)
             {
-                e.Appearance.Font = new Font(e.Appearance.Font, FontStyle.Bold);
+                if (_boldFont == null)
+                {
+                    _boldFont = new Font(e.Appearance.Font, FontStyle.Bold);
+                }
+                e.Appearance.Font = _boldFont;
             }
             if (m.Source == "Mail" && !m.IsSent && string.IsNullOrEmpty(m.AccountNumber) && _folder != MailFolder.Unlinked && !_accountMode)
             {
                 e.Appearance.ForeColor = Color.FromArgb(138, 75, 0);
             }
         }
+
+        private Font _boldFont;
 
         private Point _dragFrom = Point.Empty;
 
@@ -1010,6 +1022,7 @@ namespace MiraLin.UserControls.Mail
             if (disposing)
             {
                 DeletePreviewFolder();
+                _boldFont?.Dispose();
             }
             base.Dispose(disposing);
         }
