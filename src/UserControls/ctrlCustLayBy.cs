@@ -34,7 +34,7 @@ namespace MiraLin.UserControls
 
         /// <summary>
         /// Loads every agreement for the given customer number and binds it to the grid. Any
-        /// exception is swallowed, leaving the previous list shown.
+        /// exception is swallowed, leaving an empty list shown.
         /// </summary>
         public void LoadTransactions(string CustNumber)
         {
@@ -49,23 +49,24 @@ namespace MiraLin.UserControls
             }
             catch (Exception)
             {
-                
+                PFLayBy = new List<LayByAgreement>();
+                bsLayByAgreement.DataSource = PFLayBy;
 
             }
              
 
         }
         /// <summary>
-        /// Opens the branch payment form in payment-only mode for the agreement at SelectedRow.
+        /// Opens the branch payment form in payment-only mode for the focused agreement.
         /// </summary>
         private void btnLayByPayment_Click(object sender, EventArgs e)
         {
             //full take on payment...
             //get info about what next
             object temp;
-            temp = gvAgreement.GetRowCellValue(SelectedRow, "CustomerNumber");
+            temp = gvAgreement.GetRowCellValue(gvAgreement.FocusedRowHandle, "CustomerNumber");
             object temp2;
-            temp2 = gvAgreement.GetRowCellValue(SelectedRow, "LayById");
+            temp2 = gvAgreement.GetRowCellValue(gvAgreement.FocusedRowHandle, "LayById");
             //open pf payment for this customer
             MelvinixLayBy.frmBranchPayment frm = new MelvinixLayBy.frmBranchPayment();
             frm.CustomerNumber = temp.ToString();
@@ -94,6 +95,11 @@ namespace MiraLin.UserControls
         private void gvAgreement_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
         {
             SelectedRow = e.FocusedRowHandle;
+            if (!gvAgreement.IsDataRow(SelectedRow))
+            {
+                btnLayByPayment.Enabled = false;
+                return;
+            }
             InvoiceNumber = gvAgreement.GetRowCellValue(SelectedRow, "InvoiceNumber").ToString();
 
 
@@ -223,8 +229,8 @@ namespace MiraLin.UserControls
 
             SelectedRow = hitInfo.RowHandle;
 
-            // Current already follows the focused row when the menu opens.
-            PFLB = (LayByAgreement)bsLayByAgreement.Current;
+            // Read the right-clicked agreement, which may differ from the focused one.
+            PFLB = (LayByAgreement)gvAgreement.GetRow(SelectedRow);
 
             // Settlement is hidden once settled or cancelled; release hidden once released;
             // cancellation hidden once released or cancelled.
@@ -345,12 +351,14 @@ namespace MiraLin.UserControls
             if (e.Button != MouseButtons.Right)
                 return;
 
-            DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo hitInfo = gvPayments.CalcHitInfo(e.Location);
+            DevExpress.XtraGrid.Views.Grid.GridView view = sender as DevExpress.XtraGrid.Views.Grid.GridView;
+            DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo hitInfo = view.CalcHitInfo(e.Location);
 
             if (hitInfo.HitTest != DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitTest.RowCell)
                 return;
 
             SelectedRow = hitInfo.RowHandle;
+            DetailViewPayment = view;
             pmPayments.ShowPopup(MousePosition);
         }
 
@@ -362,10 +370,10 @@ namespace MiraLin.UserControls
             DialogResult dr = DevExpress.XtraEditors.XtraMessageBox.Show("Continue to Resubmit this Payment?", "Payment", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (dr == DialogResult.Yes)
             {
-                int tempId = (int)gvPayments.GetRowCellValue(SelectedRow, "Id");
-                object temp = gvPayments.GetRowCellValue(SelectedRow, "Client");
-                object temp6 = gvPayments.GetRowCellValue(SelectedRow, "LayById");
-                object temp2 = gvPayments.GetRowCellValue(SelectedRow, "ReceiptNumber");
+                int tempId = (int)DetailViewPayment.GetRowCellValue(SelectedRow, "Id");
+                object temp = DetailViewPayment.GetRowCellValue(SelectedRow, "Client");
+                object temp6 = DetailViewPayment.GetRowCellValue(SelectedRow, "LayById");
+                object temp2 = DetailViewPayment.GetRowCellValue(SelectedRow, "ReceiptNumber");
             }
         }
 
