@@ -25,7 +25,7 @@ namespace MiraLin.UserControls
 
         /// <summary>
         /// Keeps the customer number for the statement form and rebinds the grid to this customer's
-        /// transactions. Any exception leaves the previous list bound with no message.
+        /// transactions. Any exception clears the bound list and shows a message.
         /// </summary>
         public void LoadTransactions(string CustNumber)
         {
@@ -35,9 +35,11 @@ namespace MiraLin.UserControls
                 TList = MelvinixMyBonus.clsLoadTransaction.GetCustomerTransactions(CustNumber);
                 bsMBTransaction.DataSource = TList;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                
+                TList = new List<MelvinixMyBonus.MBTransaction>();
+                bsMBTransaction.DataSource = TList;
+                XtraMessageBox.Show("Could not load transactions: " + ex.Message, "MyBonus", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
@@ -69,6 +71,7 @@ namespace MiraLin.UserControls
             frmBalanceCheck.AutoCheck = true;
             frmBalanceCheck.LoyaltyCardNumber = loyaltyCardNumber;
             frmBalanceCheck.ShowDialog();
+            frmBalanceCheck.Dispose();
         }
 
         /// <summary>
@@ -191,10 +194,8 @@ namespace MiraLin.UserControls
                         SelectedRow = info.RowHandle;
 
                         mbTransaction = new MelvinixMyBonus.MBTransaction();
-                        // This reads the binding source's current item, not the row at
-                        // SelectedRow. The right-clicked row handle is recorded, but the menu acts
-                        // on whichever transaction the binding source has as current.
-                        mbTransaction = (MelvinixMyBonus.MBTransaction)bsMBTransaction.Current;
+                        // This reads the transaction of the right-clicked row at SelectedRow.
+                        mbTransaction = (MelvinixMyBonus.MBTransaction)gvLoyalty.GetRow(SelectedRow);
                         // The Deduct Points item is shown only for an accrual whose first response
                         // is "OK". Any other row hides it, so a rejected or non-accrual
                         // transaction cannot reach the refund form from this menu.
