@@ -46,7 +46,7 @@ namespace MiraLin.UserControls
             }
             catch(Exception _Ex)
             {
-               
+                XtraMessageBox.Show(_Ex.Message);
             }
         }
       
@@ -97,7 +97,7 @@ namespace MiraLin.UserControls
 
             // The menu shows only when the release lands on a data row, so SelectedRow always
             // holds that row's handle before View Application can run.
-            if (info.HitTest == DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitTest.Row)
+            if (info.InRowCell || info.HitTest == DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitTest.Row)
             {
                 SelectedRow = info.RowHandle;
 
