@@ -141,6 +141,7 @@ namespace MiraLin.UserControls
                     bool IsSerial = false;
                     double exrate = 0;
                     SerialOpenInvoice = false;
+                    OpenInvFARegID = "0";
 
                     // Kept as a string and later passed to Convert.ToInt32. "0" means there is no
                     // register entry, so it must stay a numeric string.
@@ -753,16 +754,18 @@ namespace MiraLin.UserControls
             try
             {
 
-                frmInventoryQuickFind liveSearch = new frmInventoryQuickFind();
-                liveSearch.ShowDialog();
-
-                if (liveSearch.DialogResult != DialogResult.Cancel)
+                using (frmInventoryQuickFind liveSearch = new frmInventoryQuickFind())
                 {
-                    txtScanLine.Text = liveSearch.SelectedItemCode.Trim();
-                    // Keys.Return has key value 13, the same as Enter, so this runs the normal
-                    // scan.
-                    KeyEventArgs e1 = new KeyEventArgs(Keys.Return);
-                    txtScanLine_KeyDown(null, e1);
+                    liveSearch.ShowDialog();
+
+                    if (liveSearch.DialogResult != DialogResult.Cancel)
+                    {
+                        txtScanLine.Text = liveSearch.SelectedItemCode.Trim();
+                        // Keys.Return has key value 13, the same as Enter, so this runs the normal
+                        // scan.
+                        KeyEventArgs e1 = new KeyEventArgs(Keys.Return);
+                        txtScanLine_KeyDown(null, e1);
+                    }
                 }
 
             }
@@ -790,7 +793,7 @@ namespace MiraLin.UserControls
         {
             var invser = new List<InventorySerialNumber>();
 
-            // OpenInvFARegID keeps the last register id that was found, and it can be null. A "0"
+            // OpenInvFARegID holds the register id found by the latest scan, and it can be null. A "0"
             // id falls back to searching by the serial number.
             if (OpenInvFARegID != "0")
             {
@@ -821,12 +824,14 @@ namespace MiraLin.UserControls
 
                         if (dr == DialogResult.Yes)
                         {
-                            frmFirearmRegisterN frmFR = new frmFirearmRegisterN();
-                            frmFR.ViewRegisterOnly = true;
-                            // With the "0" fallback, the register form is opened with id 0.
-                            frmFR.FARegID = Convert.ToInt32(OpenInvFARegID);
-                            frmFR.IsFromInvoice = false;
-                            frmFR.ShowDialog();
+                            using (frmFirearmRegisterN frmFR = new frmFirearmRegisterN())
+                            {
+                                frmFR.ViewRegisterOnly = true;
+                                // With the "0" fallback, the register form is opened with id 0.
+                                frmFR.FARegID = Convert.ToInt32(OpenInvFARegID);
+                                frmFR.IsFromInvoice = false;
+                                frmFR.ShowDialog();
+                            }
                         }
                     }
                 }
