@@ -127,7 +127,7 @@ namespace MiraLin.UserControls {
         /// Register ID of the last status row that matched. btnViewFA_Click reads it. Nothing in
         /// KeyDown resets it at the start of a scan.
         /// </summary>
-        string OpenInvFARegID = "";
+        string OpenInvFARegID = "0";
         /// <summary>
         /// Set true only when no part number resolves, and set false when one does. It is mirrored
         /// into chkNotFound at Here6.
@@ -284,6 +284,7 @@ namespace MiraLin.UserControls {
                             //Firearm not on file.
                             if (DB.InventorySerialNumbers.Where(x => x.PartNumber == PartNumber && x.SerialNumber == SerialNum.Trim()).ToList().Count == 0) {
                                 lblSerialResult.Text = "Serial # not FOUND!";
+                                OpenInvFARegID = "0";
                                 foundSerial = false;
                                 btnViewFA.Visible = true;
                                 goto Here6;
@@ -746,15 +747,16 @@ namespace MiraLin.UserControls {
         /// </summary>
         private void btnItemSearch_Click(object sender, EventArgs e) {
             try {
-                MiraLin.frmInventoryQuickFind frm = new MiraLin.frmInventoryQuickFind();
-                frm.ShowDialog();
-                if (frm.DialogResult != DialogResult.Cancel) {
-                    txtScanLine.Text = frm.SelectedItemCode.Trim();
-                    KeyEventArgs key1 = new KeyEventArgs(Keys.Enter);
-                    txtScanLine_KeyDown(null, key1);
+                using (MiraLin.frmInventoryQuickFind frm = new MiraLin.frmInventoryQuickFind()) {
+                    frm.ShowDialog();
+                    if (frm.DialogResult != DialogResult.Cancel) {
+                        txtScanLine.Text = frm.SelectedItemCode.Trim();
+                        KeyEventArgs key1 = new KeyEventArgs(Keys.Enter);
+                        txtScanLine_KeyDown(null, key1);
+                    }
                 }
-            } catch (Exception ) {
-
+            } catch (Exception ex) {
+                DevExpress.XtraEditors.XtraMessageBox.Show(ex.ToString(), "Information", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
 
             }
 
@@ -790,11 +792,12 @@ namespace MiraLin.UserControls {
                         // The question is asked once for every matching record that is not an
                         // invoice. The register opens read-only at OpenInvFARegID.
                         if (DevExpress.XtraEditors.XtraMessageBox.Show("The Open Invoice is not found. View Firearm Register?", "Invoice", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes) {
-                            MelvinixFAC.frmFirearmRegisterN viewFR = new MelvinixFAC.frmFirearmRegisterN();
-                            viewFR.ViewRegisterOnly = true;
-                            viewFR.FARegID = Convert.ToInt32(OpenInvFARegID);
-                            viewFR.IsFromInvoice = false;
-                            viewFR.ShowDialog();
+                            using (MelvinixFAC.frmFirearmRegisterN viewFR = new MelvinixFAC.frmFirearmRegisterN()) {
+                                viewFR.ViewRegisterOnly = true;
+                                viewFR.FARegID = Convert.ToInt32(OpenInvFARegID);
+                                viewFR.IsFromInvoice = false;
+                                viewFR.ShowDialog();
+                            }
                         }
                     }
                 }
