@@ -124,8 +124,9 @@ namespace MiraLin
             string SVrProvider = provider[0].Substring(12);
             string[] ipPortPair = SVrProvider.Split(',');
             string sqlHost = ipPortPair[0];
-            // Convert.ToInt32 throws on a non-numeric port text.
-            int ipPort = Convert.ToInt32(ipPortPair[1]);
+            // Convert.ToInt32 throws on a non-numeric port text. Without an explicit port, the
+            // SQL Server default port 1433 is assumed.
+            int ipPort = ipPortPair.Length > 1 ? Convert.ToInt32(ipPortPair[1]) : 1433;
             
             ServerPortIsAvailable1 = NETDNS.PingHost(sqlHost, ipPort);
 
