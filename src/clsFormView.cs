@@ -170,8 +170,7 @@ namespace MiraLin
         }
 
         /// <summary>
-        /// Show is modeless, so IsPaid is read right after the screen opens, before the user can
-        /// act on it.
+        /// The screen opens modally, so IsPaid is read after the user has closed it.
         /// </summary>
         public static bool ViewSupplierPayments(string SupplierNumber, bool IsInternational)
         {
@@ -181,7 +180,7 @@ namespace MiraLin
             f.SupplierNumber = SupplierNumber;
             f.IsInternational = IsInternational;
             f.BringToFront();
-            f.Show();
+            f.ShowDialog();
 
             return _retval = f.IsPaid;
         }
