@@ -471,7 +471,7 @@ namespace MiraLin
                 double AgeMonths = 0;
                 double AgeYears = 0;
 
-                if (OnDateMonth < DOBMonth)
+                if (OnDateMonth < DOBMonth || (OnDateMonth == DOBMonth && OnDate.Day < DOB.Day))
                 {// before birthday in the year
                     AgeYears = OnDateYear - DOBYear - 1;
                 }
@@ -486,6 +486,8 @@ namespace MiraLin
                 {// does include birthdate
 
                     AgeMonths = OnDateMonth - DOBMonth;
+                    if (OnDate.Day < DOB.Day)
+                        AgeMonths = (OnDateMonth == DOBMonth) ? 11 : AgeMonths - 1;
                 }
                 else
                 {//does not include birthdate
@@ -503,10 +505,10 @@ namespace MiraLin
                 double AgeDays = 0;
 
                 //if month and day differ then extra calculate
-                if ((OnDateMonth != DOBMonth) && (OnDate.Day != DOB.Day))
+                if (OnDate.Day != DOB.Day)
                 {
                     if (OnDate.Day > DOB.Day) //within the same month of only day range
-                        AgeDays = System.DateTime.DaysInMonth(OnDate.Year, OnDate.Month) - DOB.Day;
+                        AgeDays = OnDate.Day - DOB.Day;
                     else // Across 2 months or more
                         AgeDays = (System.DateTime.DaysInMonth(OnDate.AddMonths(-1).Year, OnDate.AddMonths(-1).Month) - DOB.Day) + OnDate.Day; //reminder DOB day is larger then OnDate day..
 
