@@ -25,6 +25,7 @@ namespace MiraLin
         /// it started; false (national) until the user picks otherwise.
         /// </summary>
         bool IsInternational;
+        bool ReloadPending;
         private IContainer components;
         private SearchLookUpEdit sleCustomerList;
         private DevExpress.XtraGrid.Views.Grid.GridView searchLookUpEdit1View;
@@ -86,6 +87,17 @@ namespace MiraLin
         {
             // RunWorkerCompleted is raised on the UI thread, so rebinding here updates the
             // dropdown from the thread that owns it.
+            if (ReloadPending)
+            {
+                ReloadPending = false;
+                bgwLoad.RunWorkerAsync();
+                return;
+            }
+            if (e.Error != null)
+            {
+                XtraMessageBox.Show(e.Error.Message, "Suppliers", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             bsSuppNameList.DataSource = SList;
         }
         private void rgMain_SelectedIndexChanged(object sender, EventArgs e)
@@ -103,16 +115,21 @@ namespace MiraLin
                         break;
                 }
             }
-            // A change made while a load is still running starts no new load.
+            // A change made while a load is still running is loaded once that load completes.
             if (!bgwLoad.IsBusy)
             {
                 bgwLoad.RunWorkerAsync();
+            }
+            else
+            {
+                ReloadPending = true;
             }
         }
         private void sleCustomerList_Closed(object sender, DevExpress.XtraEditors.Controls.ClosedEventArgs e)
         {
             // Takes the value member, so this is the supplier number rather than the name.
-            SelectedSupplier = sleCustomerList.EditValue.ToString();
+            object value = sleCustomerList.EditValue;
+            SelectedSupplier = (value == null || value.Equals("<Null>")) ? "" : value.ToString();
         }
 
         protected override void Dispose(bool disposing)
