@@ -123,7 +123,7 @@ namespace MiraLin
                 if (!IsNewCust)
                 {
                     for (int i = 0; i < pnlLayBy.Controls.Count; ++i)
-                        pnlLayBy.Controls.RemoveAt(i);
+                        pnlLayBy.Controls[i].Dispose();
   
                     // Lay-By, RifleSure and Firearms Guardian build a fresh control on each visit,
                     // so they always start empty. Statements, Loyalty and PeerFin reuse a single
@@ -140,7 +140,7 @@ namespace MiraLin
                 if (!IsNewCust)
                 {
                     for (int i = 0; i < pnlRifleSure.Controls.Count; ++i)
-                        pnlRifleSure.Controls.RemoveAt(i);
+                        pnlRifleSure.Controls[i].Dispose();
 
                     RifleS = new UserControls.ctrlCustRifleSure();
                     RifleS.Dock = DockStyle.Fill;
@@ -154,7 +154,7 @@ namespace MiraLin
                 if (!IsNewCust)
                 {
                     for (int i = 0; i < pnlFirearmsGuardian.Controls.Count; ++i)
-                        pnlFirearmsGuardian.Controls.RemoveAt(i);
+                        pnlFirearmsGuardian.Controls[i].Dispose();
 
                     FAGuardian = new UserControls.ctrlFirearmsGuardian();
                     FAGuardian.Dock = DockStyle.Fill;
@@ -183,7 +183,12 @@ namespace MiraLin
 
         private void btnUpdateCreditB_Click(object sender, EventArgs e)
         {
-            double creditLimit = Convert.ToDouble(txtCreditLimit.Text);
+            double creditLimit;
+            if (!double.TryParse(txtCreditLimit.Text, out creditLimit))
+            {
+                XtraMessageBox.Show("Invalid Credit Limit", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             // Recalculates and stores the balance first, then reads it back, so the text box shows
             // the stored figure formatted to two decimals.
             Customers.CalculateCustCreditBalance(_CustNumber.Trim(), creditLimit);
@@ -336,12 +341,16 @@ namespace MiraLin
         }
 
         /// <summary>
-        /// Runs on the UI thread. It rebinds even when the worker failed, so CustFin may still hold
-        /// the figures from before the refresh.
+        /// Runs on the UI thread. When the worker failed it reports the error and does not rebind.
         /// </summary>
         private void bgwProcessFin_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             pgpProcessFin.Visible = false;
+            if (e.Error != null)
+            {
+                XtraMessageBox.Show("Customer Statistics could not be refreshed - " + e.Error.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             bsCustFinancials.DataSource = CustFin;
             LoadCust(_CustNumber);
         }
@@ -354,11 +363,10 @@ namespace MiraLin
                 bsCustomer.EndEdit();
                 ThisCust = bsCustomer.Current as Customer;
 
-                // Counts other customers with the same ID. Stored values have their spaces
-                // stripped, but the typed value is only trimmed, so a typed ID containing spaces
-                // matches none. Up to two other customers may share an ID, and a third blocks the
-                // save.
-                int CusIdList = FDB.Customers.Count(x => x.IdCoNo.Trim().Replace(" ", "") == ThisCust.IdCoNo.Trim() && x.CustomerNumber != ThisCust.CustomerNumber);
+                // Counts other customers with the same ID. Stored and typed values both have their
+                // spaces stripped before comparing. Up to two other customers may share an ID, and
+                // a third blocks the save.
+                int CusIdList = FDB.Customers.Count(x => x.IdCoNo.Trim().Replace(" ", "") == ThisCust.IdCoNo.Trim().Replace(" ", "") && x.CustomerNumber != ThisCust.CustomerNumber);
                 // Strict checks apply when the loyalty module is on or the parameter demands full
                 // customer detail. They require a 13-digit numeric ID and a 4-digit numeric postal
                 // code.
