@@ -33,6 +33,10 @@ namespace MiraLin {
                 }
 
                 // check whether customer exits and has id number.
+                if (this.ThisCust.IdCoNo == null) {
+                    DevExpress.XtraEditors.XtraMessageBox.Show("Invalid ID Number", "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                    return;
+                }
                 var custcount = from t in this.FDB.Customers
                     where ((t.IdCoNo.Trim().Replace(" ", "") == this.ThisCust.IdCoNo.Trim()) && (t.CustomerNumber != this.ThisCust.CustomerNumber))
                     select t;
@@ -73,9 +77,11 @@ namespace MiraLin {
                 this.LoadCust(this._CustNumber);
             }
             else {
-                var validationResult = await MiraLin.Classes.SendGridEmailValidator.IsEmailValidAsync(this.ThisCust.EmailAddress);
-                if (validationResult.IsValid == false) {
-                    DevExpress.XtraEditors.XtraMessageBox.Show("The email address is not valid!?", "eMail Validation", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                if (!string.IsNullOrEmpty(this.ThisCust.EmailAddress)) {
+                    var validationResult = await MiraLin.Classes.SendGridEmailValidator.IsEmailValidAsync(this.ThisCust.EmailAddress);
+                    if (validationResult.IsValid == false) {
+                        DevExpress.XtraEditors.XtraMessageBox.Show("The email address is not valid!?", "eMail Validation", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                    }
                 }
 
                 if ((EmailDup > 2)) {
