@@ -115,6 +115,7 @@ namespace MiraLin
                     {
                         // A new ctrlCustLayBy replaces the previous instance on each visit, so
                         // nothing from an earlier visit carries over.
+                        LayBy?.Dispose();
                         LayBy = new UserControls.ctrlCustLayBy();
                         for (int ctrlIndex = 0; ctrlIndex < pnlLayBy.Controls.Count; ctrlIndex++)
                         {
@@ -132,6 +133,7 @@ namespace MiraLin
                         {
                             pnlRifleSure.Controls.RemoveAt(ctrlIndex);
                         }
+                        RifleS?.Dispose();
                         RifleS = new UserControls.ctrlCustRifleSure();
                         RifleS.Dock = DockStyle.Fill;
                         RifleS.LoadTransactions(_CustNumber);
@@ -145,6 +147,7 @@ namespace MiraLin
                         {
                             pnlFirearmsGuardian.Controls.RemoveAt(ctrlIndex);
                         }
+                        FAGuardian?.Dispose();
                         FAGuardian = new UserControls.ctrlFirearmsGuardian();
                         FAGuardian.Dock = DockStyle.Fill;
                         FAGuardian.LoadTransactions(_CustNumber);
@@ -323,10 +326,12 @@ namespace MiraLin
 
         private void bgwProcessFin_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // Runs after the worker ends, whether it succeeded, was cancelled or threw, since
-            // e.Error is not inspected. It hides the progress panel and reloads the customer to
-            // show the refreshed figures.
+            // Runs after the worker ends, whether it succeeded, was cancelled or threw. An error
+            // from the worker is shown to the user. It hides the progress panel and reloads the
+            // customer to show the current figures.
             pgpProcessFin.Visible = false;
+            if (e.Error != null)
+                XtraMessageBox.Show("The customer statistics were not refreshed - " + e.Error.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             LoadCust(_CustNumber);
         }
         private void btnSave_Click(object sender, EventArgs e)
