@@ -218,6 +218,10 @@ namespace MiraLin
                 {
                     try
                     {
+                        // The credit limit text must parse as a number. It is read before anything
+                        // is written, so if it does not, the catch below ends the sequence with nothing stored.
+                        double zCrAmt = Convert.ToDouble(txtCreditLimit.Text.Trim());
+
                         // On-hold and alert are set for a legal customer and cleared again on
                         // return.
                         chkOnHold.Checked = true;
@@ -240,10 +244,6 @@ namespace MiraLin
                         CustomerCommDL.UpdateLegalActionTaken(CustNo, 1);
                         CustomerCommDL.UpdateLegalActionAmount(CustNo, CurrBal);
 
-                        // The credit limit text must parse as a number. If it does not, the catch
-                        // below ends the sequence and the steps already written stay in place.
-                        double zCrAmt = Convert.ToDouble(txtCreditLimit.Text.Trim());
-
                         // On hand-over the available credit is set to 0 and the limit is passed
                         // through unchanged.
                         txtCreditBalance.Text = 0.ToString();
@@ -263,8 +263,11 @@ namespace MiraLin
                         btnUpdatelegalAction.Text = "Remove from Legal";
                         btnMailLegal.Visible = true;
                     }
-                    catch (Exception) 
-                    { }
+                    catch (Exception ex) 
+                    {
+                        DevExpress.XtraEditors.XtraMessageBox.Show(ex.ToString(),
+                            "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    }
                 }
             }
             else
