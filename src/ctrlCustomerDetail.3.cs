@@ -218,8 +218,6 @@ namespace MiraLin
 
         private void gvDocuments_MouseDown(object sender, MouseEventArgs e)
         {
-            MelvinixDMS.MelvinixDMSDataContext fcd = new MelvinixDMS.MelvinixDMSDataContext();
-
             // Only a press on a data cell continues; presses on headers, empty space or other
             // areas return without changing SelectedRow or showing the popup.
             GridHitInfo info = gvDocuments.CalcHitInfo(e.Location);
@@ -230,7 +228,10 @@ namespace MiraLin
             if (DocID != new Guid("{00000000-0000-0000-0000-000000000000}"))
             {
                 // The popup lists the file's index entries ordered by KeyValue.
-                bsFileMetaData.DataSource = fcd.FileMetaDatas.Where(x => x.FileID == DocID).OrderBy(x => x.KeyValue).ToList();
+                using (MelvinixDMS.MelvinixDMSDataContext fcd = new MelvinixDMS.MelvinixDMSDataContext())
+                {
+                    bsFileMetaData.DataSource = fcd.FileMetaDatas.Where(x => x.FileID == DocID).OrderBy(x => x.KeyValue).ToList();
+                }
                 // Control.MousePosition is in screen coordinates, unlike the grid-relative
                 // e.Location, so the popup opens at the cursor.
                 ShowPopupControlContainer(Control.MousePosition);
@@ -252,41 +253,41 @@ namespace MiraLin
         {
             if (e.Column.FieldName == "colValue" && e.IsGetData)
             {
-                switch (Convert.ToInt32(gvIndex.GetRowCellValue(e.ListSourceRowIndex, "ValueType")))
+                switch (Convert.ToInt32(gvIndex.GetListSourceRowCellValue(e.ListSourceRowIndex, "ValueType")))
                 {
                     case 0:
                         {
-                            e.Value = gvIndex.GetRowCellValue(e.ListSourceRowIndex, "ShortText").ToString();
+                            e.Value = gvIndex.GetListSourceRowCellValue(e.ListSourceRowIndex, "ShortText").ToString();
                             break;
                         }
 
                     case 1:
                         {
-                            e.Value = gvIndex.GetRowCellValue(e.ListSourceRowIndex, "LongText").ToString();
+                            e.Value = gvIndex.GetListSourceRowCellValue(e.ListSourceRowIndex, "LongText").ToString();
                             break;
                         }
 
                     case 2:
                         {
-                            e.Value = gvIndex.GetRowCellValue(e.ListSourceRowIndex, "DateTimeValue").ToString();
+                            e.Value = gvIndex.GetListSourceRowCellValue(e.ListSourceRowIndex, "DateTimeValue").ToString();
                             break;
                         }
 
                     case 3:
                         {
-                            e.Value = gvIndex.GetRowCellValue(e.ListSourceRowIndex, "IntegerValue").ToString();
+                            e.Value = gvIndex.GetListSourceRowCellValue(e.ListSourceRowIndex, "IntegerValue").ToString();
                             break;
                         }
 
                     case 4:
                         {
-                            e.Value = gvIndex.GetRowCellValue(e.ListSourceRowIndex, "FloatValue").ToString();
+                            e.Value = gvIndex.GetListSourceRowCellValue(e.ListSourceRowIndex, "FloatValue").ToString();
                             break;
                         }
 
                     case 5:
                         {
-                            e.Value = gvIndex.GetRowCellValue(e.ListSourceRowIndex, "Boolean").ToString();
+                            e.Value = gvIndex.GetListSourceRowCellValue(e.ListSourceRowIndex, "Boolean").ToString();
                             break;
                         }
                 }
@@ -308,6 +309,13 @@ namespace MiraLin
             try
             {
                 dAmount = Convert.ToDouble(CST.txtBalance.Text);
+            }
+            catch (Exception er)
+            {
+                XtraMessageBox.Show(er.ToString(), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            try
+            {
                 Amount = Convert.ToDouble(txtBalance.Text);
             }
             catch (Exception er)
@@ -324,6 +332,7 @@ namespace MiraLin
                         // timestamped line to both the general and legal notes. It then flags
                         // legal action with the amount and zeroes the credit balance against the
                         // current credit limit.
+                        double CreditLimit = Convert.ToDouble(txtCreditLimit.Text.Trim());
                         chkOnHold.Checked = true;
                         chkAlert.Checked = true;
 
@@ -338,8 +347,6 @@ namespace MiraLin
                         MelvinixDataLib.CustomerCommDL.UpdateLegalActionTaken(strCustNumber, 1);
                         MelvinixDataLib.CustomerCommDL.UpdateLegalActionAmount(strCustNumber, dAmount);
 
-                        double CreditLimit = Convert.ToDouble(txtCreditLimit.Text.Trim());
-
                         txtCreditBalance.Text = (0).ToString();
                         MelvinixDataLib.CustomerCommDL.UpdateCustCreditBalance(strCustNumber, (0), CreditLimit, null);
                         // The balance moves between ledgers. A customer journal of -dAmount clears
@@ -350,8 +357,9 @@ namespace MiraLin
                         btnUpdatelegalAction.Text = "Remove from Legal";
                         btnMailLegal.Visible = true;
                     }
-                    catch (Exception)
+                    catch (Exception er)
                     {
+                        XtraMessageBox.Show(er.ToString(), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
                 }
             }
