@@ -183,10 +183,9 @@ namespace MiraLin
 
 
             
-            // SelectedRow is shared by both grids' focus and click handlers, so this reads
-            // whichever row was focused or clicked last in either grid.
-            string documentNo = gvCustCons.GetRowCellValue(SelectedRow, "DocumentNo").ToString();
-            string documentType = gvCustCons.GetRowCellValue(SelectedRow, "DocType").ToString();
+            // The row is read from this grid's own focused row handle.
+            string documentNo = gvCustCons.GetRowCellValue(gvCustCons.FocusedRowHandle, "DocumentNo").ToString();
+            string documentType = gvCustCons.GetRowCellValue(gvCustCons.FocusedRowHandle, "DocType").ToString();
 
             // The DocType string picks the viewer. Types not listed here fall through to default
             // and open nothing.
