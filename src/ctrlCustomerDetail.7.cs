@@ -241,6 +241,7 @@ namespace MiraLin
                 }
                 catch (Exception)
                 {
+                    ThisCust = null;
                 }
 
                 // If no customer has this number, or the query threw, nothing on screen is
@@ -272,7 +273,7 @@ namespace MiraLin
                         case 4: BOHCT.Dock = DockStyle.Fill; BOHCT.LoadHist(_CustNumber); pnlHistory.Controls.Add(BOHCT); break;
                         case 5: IBTS.Dock = DockStyle.Fill; IBTS.LoadHist(_CustNumber); pnlHistory.Controls.Add(IBTS); break;
                         case 6: break;
-                        case 7: break;
+                        case 7: LA.Dock = DockStyle.Fill; LA.LoadHist(_CustNumber); pnlHistory.Controls.Add(LA); break;
                         case 8: COMMHCT.Dock = DockStyle.Fill; COMMHCT.LoadHist(_CustNumber); pnlHistory.Controls.Add(COMMHCT); break;
                         case 9: TCT.Dock = DockStyle.Fill; TCT.LoadHist(_CustNumber); pnlHistory.Controls.Add(TCT); break;
                     }
@@ -421,9 +422,9 @@ namespace MiraLin
 
                 //check the duplicates
                 ThisCust = (MelvinixDataLib.Customer)bsCustomer.Current;
-                // Spaces are removed from the stored ID numbers but only trimmed from the one
-                // being saved. The current customer is left out of the count.
-                int custid = FDB.Customers.Count(x => x.IdCoNo.Trim().Replace(" ", "") == ThisCust.IdCoNo.Trim() && x.CustomerNumber != ThisCust.CustomerNumber);
+                // Spaces are removed from the stored ID numbers and from the one being saved. The
+                // current customer is left out of the count.
+                int custid = FDB.Customers.Count(x => x.IdCoNo.Trim().Replace(" ", "") == ThisCust.IdCoNo.Trim().Replace(" ", "") && x.CustomerNumber != ThisCust.CustomerNumber);
                 if (custid > 2)
                 {
                     XtraMessageBox.Show("This ID Number has been used more than twice! Please check the ID number.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -431,13 +432,14 @@ namespace MiraLin
                 }
 
                 // The save only goes ahead when the ID check above passes. Any exception during
-                // the save is swallowed, so the screen stays in edit mode with no message.
+                // the save is shown to the user, and the screen stays in edit mode.
                 FDB.SubmitChanges();
                 picEdit.Visible = false; picView.Visible = true;
                 LoadCust(_CustNumber);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                XtraMessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
 
