@@ -30,6 +30,7 @@ namespace MiraLin
                     f1.IsNewCons = false;
                     f1.ConsInvoiceNumber = DocNo.ToString();
                     f1.ShowDialog();
+                    f1.Dispose();
                     break;
                 case "CONSIBT":
                     IIBTForm f2 = AppNavigation.CreateIBT();
