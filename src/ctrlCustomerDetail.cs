@@ -301,6 +301,7 @@ namespace MiraLin
                 }
                 catch (Exception)
                 {
+                    ThisCust = null;
                 }
 
 
@@ -367,6 +368,11 @@ namespace MiraLin
                             IBTS.Dock = DockStyle.Fill;
                             IBTS.LoadHist(_CustNumber);
                             pnlHistory.Controls.Add(IBTS);
+                            break;
+                        case 7:
+                            LA.Dock = DockStyle.Fill;
+                            LA.LoadHist(_CustNumber);
+                            pnlHistory.Controls.Add(LA);
                             break;
                         case 8:
                             COMMHCT.Dock = DockStyle.Fill;
@@ -561,9 +567,9 @@ namespace MiraLin
                 // values.
                 LoadCust(_CustNumber);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                XtraMessageBox.Show("The customer could not be saved. " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
         }
@@ -677,9 +683,9 @@ namespace MiraLin
             }
 
 
-            // Hold must not be null here, because .Value throws on an empty nullable. When the
+            // A null Hold counts as not on hold. When the
             // parameter disables invoicing for held customers, nothing opens.
-            if (ThisCust.Hold.Value && Parameters.DisableInvoiceWhenCustIsOnHold())
+            if (ThisCust.Hold.GetValueOrDefault() && Parameters.DisableInvoiceWhenCustIsOnHold())
             {
                 XtraMessageBox.Show("Customer's account is on hold. Invoicing not allowed. Please contact your system administrator", "Account On Hold", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
@@ -687,7 +693,7 @@ namespace MiraLin
 
             // Otherwise a held customer still gets an invoice form, flagged with CustOnHold, after
             // the warning, and the normal path below is skipped.
-            if (ThisCust.Hold.Value)
+            if (ThisCust.Hold.GetValueOrDefault())
             {
                 XtraMessageBox.Show("Customer's account is on hold! Continue to create a CASH invoice.", "Account On Hold", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 frmInvoiceN fp = new frmInvoiceN();
