@@ -647,6 +647,7 @@ namespace MiraLin
             btnSave.Visible = false;
             btnUpdate.Visible = true;
             btnDuplicateAddNew.Visible = true;
+            btnCreateBarcode.Visible = true;
 
             // Rights are applied again so that cost fields match the reloaded item.
             SetCostingRights();
