@@ -38,10 +38,21 @@ namespace MiraLin
         /// </summary>
         private void DisplayImage(string imageName)
         {
-            var img = Image.FromFile(imageName);
+            Image img;
+            try
+            {
+                img = Image.FromFile(imageName);
+            }
+            catch (OutOfMemoryException)
+            {
+                XtraMessageBox.Show("The selected file is not a valid image.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             if (img != null)
             {
+                Image oldImage = picImage.Image;
                 picImage.Image = img;
+                if (oldImage != null) oldImage.Dispose();
                 var image = Image.FromFile(imageName);
 
                 int thumbWidth = 132;
@@ -61,7 +72,10 @@ namespace MiraLin
                 // Scales the whole source rectangle into the thumbnail. Source coordinates are in
                 // pixels.
                 grpthumb.DrawImage(image, destination, 0, 0, originalWidth, originalHeight, GraphicsUnit.Pixel);
+                grpthumb.Dispose();
+                Image oldThumb = picThumbnail.Image;
                 picThumbnail.Image = bmpThumbnail;
+                if (oldThumb != null) oldThumb.Dispose();
                 image.Dispose();
             }
         }
@@ -211,7 +225,7 @@ namespace MiraLin
                     tabWarehouse.PageVisible = false;
                 }
             }
-            btnDuplicateAddNew.Visible = ViewOnly ? false : true;
+            btnDuplicateAddNew.Visible = ViewOnly ? false : (melvinix.PubClass.IsMaster || melvinix.PubClass.InventoryMaintenance);
         }
 
         private void CurrencyManager_ItemChanged(object sender, ItemChangedEventArgs e)
@@ -698,9 +712,9 @@ namespace MiraLin
                 ItemChanged = false;
                 LoadInvDetail(_Partnumber);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                
+                XtraMessageBox.Show("An error occured - " + (ex.InnerException ?? ex).Message.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
     }
