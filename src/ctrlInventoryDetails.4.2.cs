@@ -494,6 +494,8 @@ namespace MiraLin
                             // checked row with on hand 5 and a removed row with on hand 3 gives a
                             // new on hand of 8 for the checked warehouse. The same applies to on
                             // order and consignment.
+                            using (var scope = new TransactionScope())
+                            {
                             InventoryDL.UpdateInventoryWarehouseOOQtySET(_Partnumber, Convert.ToDouble(WHOOQty + OnOrderQty), WarehouseFrom.Trim());
                             InventoryDL.UpdateInventoryWarehouseQtyOHNewQty(_Partnumber, Convert.ToDouble(WHOHQty + OnHandQty), WarehouseFrom.Trim());
                             InventoryDL.UpdateInventoryWarehouseQtyOHNewQtyCons(_Partnumber, Convert.ToDouble(WHConsOHQty + ConsignQty), WarehouseFrom.Trim());
@@ -513,9 +515,11 @@ namespace MiraLin
                             }
 
                             // Deleted last, after quantities, serials and aliases have moved. If
-                            // any earlier call throws, the catch below skips the delete and the
-                            // audit entry, and shows no message.
+                            // any call throws, the changes are rolled back, the delete and the
+                            // audit entry are skipped, and a message is shown.
                             InventoryDL.DeleteFromInventoryWH(ID);
+                            scope.Complete();
+                            }
 
                             Loging.Log(DateTime.Now, ferox.PubClass.PUserName,
                             FeroxDataLib.AuditTrail.FunctionType.Inventory, FeroxDataLib.AuditTrail.ActionType.WarehouseDeleted,
@@ -525,7 +529,7 @@ namespace MiraLin
                         }
                         catch (Exception)
                         {
-
+                            XtraMessageBox.Show("The Warehouse could not be removed.", "Warehouse", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         }
                     }
                 }
