@@ -83,7 +83,7 @@ namespace MiraLin
             {
                 bsDetails.EndEdit();
                 Inventory currentItem = (Inventory)(bsDetails.Current);
-                double oldValue = (double)currentItem.LastReceivedCost;
+                double oldValue = Convert.ToDouble(currentItem.LastReceivedCost);
                 double newCosting = GetNewCosting();
                 const string costName = "LRC";
 
@@ -593,13 +593,14 @@ namespace MiraLin
         {
             Inventory currentItem = (Inventory)(bsDetails.Current);
             InventoryAlia currentAlias = (InventoryAlia)bsInventoryAlias.Current;
+            if (currentAlias == null) return;
             frmInventoryItemAnalysis frm = new frmInventoryItemAnalysis()
             {
                 ItemCode = currentItem.PartNumber.Trim(),
                 Description = currentItem.Description.Trim(),
                 Alias = currentAlias.Alias.Trim(),
-                AliasColor = currentAlias.Colour.Trim(),
-                AliasSize = currentAlias.Size.Trim(),
+                AliasColor = (currentAlias.Colour ?? "").Trim(),
+                AliasSize = (currentAlias.Size ?? "").Trim(),
                 CurrentConsOH = currentItem.ConsOHQty,
                 CurrentOH = (double)currentItem.OnHandQty,
                 AliasCurrentConsOH = currentAlias.ConsOnHandQty,
