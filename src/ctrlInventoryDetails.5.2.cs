@@ -65,7 +65,7 @@ namespace MiraLin
                     AssemblyItem.Total = AssemblyItem.Qty * AssemblyItem.Cost;
 
                     // Changes are submitted once per line, so lines before a failing one stay
-                    // saved even though the catch below hides the failure.
+                    // saved and the catch below reports the failure.
                     FDBAss.SubmitChanges();
                 }
 
@@ -75,6 +75,8 @@ namespace MiraLin
             }
             catch (Exception)
             {
+                XtraMessageBox.Show("Unable to update the Assembly!", "Error", MessageBoxButtons.OK,
+                    MessageBoxIcon.Asterisk);
             }
         }
 
