@@ -24,6 +24,7 @@ namespace MiraLin
 
             //Get the reference to the alias list.
             var iAlias = (InventoryAlia)bsInventoryAlias.Current;
+            if (iAlias == null) return;
 
             //Load up the alias analysis window
             frmInventoryItemAnalysis frm = new frmInventoryItemAnalysis();
@@ -73,6 +74,7 @@ namespace MiraLin
                 //Call the function that loads up the inventory record.
                 LoadInvDetail(txtPartnumber.Text.Trim());
             }
+            frm.Dispose();
         }
         #endregion
 
