@@ -196,6 +196,12 @@ namespace MiraLin
                 // CurrentItem is the same entity the form is bound to, so edits on the form change
                 // it directly.
                 this.CurrentItem = (MelvinixDataLib.Inventory)bsDetails.Current;
+                if (this.CurrentItem == null)
+                {
+                    this.IsLoadingNewItem = false;
+                    XtraMessageBox.Show("No inventory item matches " + (this.InventoryByBarcode ? Barcode : Partnumber) + ".", "Error Loading Item", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
                 if (this.InventoryByBarcode)
                 {
                     // After a barcode lookup the part number is taken from the found item, because
