@@ -529,7 +529,14 @@ namespace MiraLin
         private void bgwRefreshFin_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // This runs on the UI thread, so the controls are set directly here.
-            chkCompleted.Checked = true;
+            if (e.Error != null)
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show(e.Error.Message, "Refresh Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
+            else
+            {
+                chkCompleted.Checked = true;
+            }
             LoadSupplier(_SupplierNum);
             pgpProcessFin.Visible = false;
             btnRefreshFinancials.Enabled = true;
@@ -626,15 +633,16 @@ namespace MiraLin
                             {
                                 InventoryDL.UpdateInventorySCLastRC(ItemDetailNew.ItemCode, ItemDetailNew.LastRecCost);
                                 InventoryDL.UpdateInventorySelling(ItemDetailNew.ItemCode, ItemDetailNew.SuggestedRetail);
-                                // The wholesale price takes LastRecCost from the pre-edit
-                                // snapshot, while the selling update above takes the edited value.
-                                InventoryDLLINQ.UpdateItemWholesalePrice(ItemDetailNew.ItemCode, item.LastRecCost);
+                                // The wholesale price takes the edited LastRecCost, as the
+                                // selling update above takes the edited value.
+                                InventoryDLLINQ.UpdateItemWholesalePrice(ItemDetailNew.ItemCode, ItemDetailNew.LastRecCost);
                             }
                         }
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "Update Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
             }
         }
