@@ -72,7 +72,7 @@ namespace MiraLin
             lblCost.Visible = false;
             lblInvoiced.Visible = false;
 
-            lblInvoiced.Visible = true;
+            lblReceived.Visible = true;
 
             txtConsGridCost.Visible = false;
             CalcConsTotals();
@@ -632,7 +632,6 @@ namespace MiraLin
 
         private void gvDocuments_MouseDown(object sender, MouseEventArgs e)
         {
-            MelvinixDMSDataContext FDMS = new MelvinixDMSDataContext();
             DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo info;
 
             info = gvDocuments.CalcHitInfo(e.Location);
@@ -648,7 +647,10 @@ namespace MiraLin
                 if (DocID != Guid.Empty)
                 {
                     // Metadata is listed in key order for the popup grid.
-                    bsFileMetaData.DataSource = FDMS.FileMetaDatas.Where(x => x.FileID == DocID).OrderBy(x => x.KeyValue).ToList<MelvinixDMS.FileMetaData>();
+                    using (MelvinixDMSDataContext FDMS = new MelvinixDMSDataContext())
+                    {
+                        bsFileMetaData.DataSource = FDMS.FileMetaDatas.Where(x => x.FileID == DocID).OrderBy(x => x.KeyValue).ToList<MelvinixDMS.FileMetaData>();
+                    }
 
                     ShowPopupControlContainer(Control.MousePosition);
                 }
@@ -669,25 +671,25 @@ namespace MiraLin
                     // ValueType picks which typed column holds the value: 0 short text, 1 long
                     // text, 2 date and time, 3 integer, 4 float, 5 boolean. Any other type leaves
                     // the cell empty.
-                    switch (Convert.ToInt32(gvIndex.GetRowCellValue(e.ListSourceRowIndex, "ValueType")))
+                    switch (Convert.ToInt32(gvIndex.GetListSourceRowCellValue(e.ListSourceRowIndex, "ValueType")))
                     {
                         case 0:
-                            e.Value = gvIndex.GetRowCellValue(e.ListSourceRowIndex, "ShortText").ToString();
+                            e.Value = gvIndex.GetListSourceRowCellValue(e.ListSourceRowIndex, "ShortText").ToString();
                             break;
                         case 1:
-                            e.Value = gvIndex.GetRowCellValue(e.ListSourceRowIndex, "LongText").ToString();
+                            e.Value = gvIndex.GetListSourceRowCellValue(e.ListSourceRowIndex, "LongText").ToString();
                             break;
                         case 2:
-                            e.Value = gvIndex.GetRowCellValue(e.ListSourceRowIndex, "DateTimeValue").ToString();
+                            e.Value = gvIndex.GetListSourceRowCellValue(e.ListSourceRowIndex, "DateTimeValue").ToString();
                             break;
                         case 3:
-                            e.Value = gvIndex.GetRowCellValue(e.ListSourceRowIndex, "IntegerValue").ToString();
+                            e.Value = gvIndex.GetListSourceRowCellValue(e.ListSourceRowIndex, "IntegerValue").ToString();
                             break;
                         case 4:
-                            e.Value = gvIndex.GetRowCellValue(e.ListSourceRowIndex, "FloatValue").ToString();
+                            e.Value = gvIndex.GetListSourceRowCellValue(e.ListSourceRowIndex, "FloatValue").ToString();
                             break;
                         case 5:
-                            e.Value = gvIndex.GetRowCellValue(e.ListSourceRowIndex, "Boolean").ToString();
+                            e.Value = gvIndex.GetListSourceRowCellValue(e.ListSourceRowIndex, "Boolean").ToString();
                             break;
                     }
                 }
