@@ -87,6 +87,11 @@ namespace MiraLin
             // This runs on the UI thread after the worker finishes, so controls can be touched
             // here.
             ppSupplierSales.Visible = false;
+            if (e.Error != null)
+            {
+                XtraMessageBox.Show(e.Error.Message, "Sales by Supplier", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             simpleButton4.Enabled = true;
             bsSalesBySupplierInfo.DataSource = SalesBySupplierInfoList;
         }
@@ -153,14 +158,14 @@ namespace MiraLin
             {
                 try
                 {
-                    // If the call throws, the exception is swallowed and the list stays empty, so
-                    // the grid binds to no rows.
+                    // If the call throws, the exception is passed on to RunWorkerCompleted, which
+                    // reports it instead of binding the list.
                     ACCPayableList = new List<Classes.clsSupplierPayments.SuppInvoice> { };
                     ACCPayableList = Classes.clsSupplierPayments.GetPayableInvoices(_SupplierNum, ThisSupplier.IsInternational);
                 }
                 catch (Exception)
                 {
-
+                    throw;
                 }
 
             }
@@ -171,6 +176,11 @@ namespace MiraLin
         {
             // Binding here, not in DoWork, keeps grid updates on the UI thread.
             pgpLoading.Visible = false;
+            if (e.Error != null)
+            {
+                XtraMessageBox.Show(e.Error.Message, "Unpaid Invoices", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             bsSupplierPayableInvoice.DataSource = ACCPayableList;
         }
 
@@ -335,8 +345,8 @@ namespace MiraLin
         private void bbtnGRV_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
             // SelectedRow is shared by several grids and holds the handle from whichever one last
-            // set it. This reads it against the unpaid invoice view.
-            var GRVNumber = gvUPInvoices.GetRowCellValue(SelectedRow, "GRVNumber").ToString();
+            // set it, so the focused row of the unpaid invoice view is read instead.
+            var GRVNumber = gvUPInvoices.GetRowCellValue(gvUPInvoices.FocusedRowHandle, "GRVNumber").ToString();
             frmGRVN frmGRVN = new frmGRVN();
             frmGRVN.IsNewGRV = false;
             frmGRVN.GRVNum = GRVNumber.ToString();
@@ -351,8 +361,8 @@ namespace MiraLin
 
         private void bbtnGrvItemCode_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
-            // This reads SelectedRow against the GRV items view, as set by its focus event.
-            var ItemCode = gvGRVItems.GetRowCellValue(SelectedRow, "ItemCode").ToString();
+            // This reads the focused row of the GRV items view.
+            var ItemCode = gvGRVItems.GetRowCellValue(gvGRVItems.FocusedRowHandle, "ItemCode").ToString();
             clsFormView.ViewInventory(ItemCode);
         }
 
