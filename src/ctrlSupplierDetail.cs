@@ -141,10 +141,9 @@ namespace MiraLin
                 // The consignment view goes back to the GRV option each time a supplier loads.
                 COptions = ConsOptions.ConsGRV;
 
-                // This loop removes at index i while counting up, so it skips every other control.
-                // With two or more controls, some are left in the panel. The new history control
-                // is then added alongside them.
-                for (int i = 0; i < pnlHistory.Controls.Count; i++)
+                // This loop removes controls from the last index down, so the panel is cleared
+                // before the new history control is added.
+                for (int i = pnlHistory.Controls.Count - 1; i >= 0; i--)
                 {
                     pnlHistory.Controls.RemoveAt(i);
                 }
@@ -229,9 +228,9 @@ namespace MiraLin
 
                         break;
                     case "Statements": //Statements
-                        // This loop has the same skip-every-other removal as the history panel
-                        // loop above.
-                        for (int i1 = 0; i1 < pnlStatements.Controls.Count; i1++)
+                        // This loop clears the panel from the last index down, as the history
+                        // panel loop above does.
+                        for (int i1 = pnlStatements.Controls.Count - 1; i1 >= 0; i1--)
                         {
                             pnlStatements.Controls.RemoveAt(i1);
                         }
@@ -359,8 +358,9 @@ namespace MiraLin
                 LoadSupplier(_SupplierNum);
             }
 
-            catch (Exception)
+            catch (Exception ex)
             {
+                XtraMessageBox.Show(ex.Message, "Update Supplier", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
