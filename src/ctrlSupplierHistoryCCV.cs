@@ -36,6 +36,7 @@ namespace MiraLin
 			// The comparison upper-cases both sides, so supplier numbers match regardless of case;
 			// newest vouchers come first by CCVDate. ToList runs the query once, so the grid shows
 			// a snapshot until LoadHist is called again.
+			db = new HistoryDCDataContext();
 			bsCCVHeaderHist.DataSource = db.CCVHeaderHists.Where(x => x.SupplierNumber.ToUpper() == SupplierNumber.ToUpper()).OrderByDescending(x => x.CCVDate).ToList();
 		}
 		private int SelectedRow;
@@ -72,6 +73,7 @@ namespace MiraLin
 			// ShowDialog blocks until the editor closes. The list is not reloaded afterwards, so
 			// edits made there do not appear until LoadHist runs again.
 			x.ShowDialog();
+			x.Dispose();
 		}
 
 		private void btnPrintHistory_Click(object sender, EventArgs e)
