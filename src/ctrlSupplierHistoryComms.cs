@@ -74,6 +74,7 @@ namespace MiraLin
                 sms.iMessageID = Convert.ToInt32(MessageNumber);
                 sms.CustNumber = SupplierNumber;
                 sms.ShowDialog();
+                sms.Dispose();
             }
 
             if ((bool)IsMail)
