@@ -88,6 +88,7 @@ namespace MiraLin
                 SupplierDebitNoteNumber = _SelectedValue.ToString()
             };
             frm.ShowDialog();
+            frm.Dispose();
         }
     }
 }
