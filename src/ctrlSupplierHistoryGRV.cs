@@ -86,6 +86,9 @@ namespace MiraLin
         {
 
             object grvnumber = gridVHistoryGRV.GetRowCellValue(SelectedRow, "GRVNumber");
+
+            if (grvnumber == null)
+                return;
             
             frmGRVN f = new frmGRVN();
             
