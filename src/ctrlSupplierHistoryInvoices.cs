@@ -79,6 +79,7 @@ namespace MiraLin
             f.SupplierNumber = SupplierNumber;
             f.SupplierInvoiceNumber = _SupplierInvoiceNumber.ToString();
             f.ShowDialog();
+            f.Dispose();
         }
     }
 }
