@@ -110,6 +110,12 @@ namespace MiraLin
         {
             pgpGRV.Visible = false;
 
+            if (e.Error != null)
+            {
+                XtraMessageBox.Show(e.Error.Message, "GRV Items", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
+
             bsGRVListItem.Clear();
             bsGRVListItem.DataSource = GRVItems;
 
@@ -141,9 +147,9 @@ namespace MiraLin
 
         private void bbtnGrvItemCode_ButtonClick(object sender, ButtonPressedEventArgs e)
         {
-            // SelectedRow may still hold a handle from the invoice grid if that grid was touched
-            // last.
-            var ItemCode = gvGRVItems.GetRowCellValue(SelectedRow, "ItemCode").ToString();
+            // The focused row of this grid is used, since SelectedRow is shared with the invoice
+            // grid.
+            var ItemCode = gvGRVItems.GetRowCellValue(gvGRVItems.FocusedRowHandle, "ItemCode").ToString();
 
             clsFormView.ViewInventory(ItemCode);
         }
@@ -455,13 +461,6 @@ namespace MiraLin
                                         double OtherDebitPayment = 0;
                                         double BalanceToPay = 0;
 
-                                        //calc discount amount
-                                        if (DiscountPerc > 0)
-                                        {
-                                            OtherDebitPayment = Math.Round((Balance * DiscountPerc) / 100, 2);
-                                            BalanceToPay = Math.Round((TotalToPay - OtherDebitPayment), 2);
-                                        }
-
                                         // Both sides are rounded to 2 places so that tiny double
                                         // differences do not turn a full payment into a part
                                         // payment.
@@ -476,6 +475,13 @@ namespace MiraLin
                                             CurrentPayment = AmountLeftOver;
                                             InvoicePaid = false;
                                             AmountOutstanding = TotalToPay - AmountLeftOver;
+                                        }
+
+                                        //calc discount amount
+                                        if (DiscountPerc > 0)
+                                        {
+                                            OtherDebitPayment = TotalToPay > 0 ? Math.Round(((Balance * DiscountPerc) / 100) * (CurrentPayment / TotalToPay), 2) : 0;
+                                            BalanceToPay = Math.Round((CurrentPayment - OtherDebitPayment), 2);
                                         }
 
                                         int IsPaid01 = Convert.ToInt32(InvoicePaid);
