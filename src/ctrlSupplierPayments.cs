@@ -151,6 +151,12 @@ namespace MiraLin
         {
             pgpGRV.Visible = false;
 
+            if (e.Error != null)
+            {
+                XtraMessageBox.Show(e.Error.Message, "GRV Items", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+
             bsGRVListItem.Clear();
             bsGRVListItem.DataSource = GRVItems;
 
@@ -183,9 +189,13 @@ namespace MiraLin
 
         private void bbtnGrvItemCode_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
-            // Reads ItemCode from gvGRVItems at SelectedRow. If gvUPInvoices was clicked last,
-            // that handle came from the other grid.
-            string item_code = gvGRVItems.GetRowCellValue(SelectedRow, "ItemCode").ToString();
+            // Reads ItemCode from gvGRVItems at its own focused row. An empty cell opens nothing.
+            string item_code = Convert.ToString(gvGRVItems.GetRowCellValue(gvGRVItems.FocusedRowHandle, "ItemCode"));
+
+            if (string.IsNullOrEmpty(item_code))
+            {
+                return;
+            }
 
             clsFormView.ViewInventory(item_code);
         }
@@ -520,6 +530,11 @@ namespace MiraLin
                                             to_pay = gross_total;
                                             IsPaid = false;
                                             left_over_payment = os_balance - gross_total;
+                                        }
+
+                                        if (Disc > 0)
+                                        {
+                                            dPayAfterDisount = Math.Round(Math.Min(dPayAfterDisount, Math.Max(0, to_pay - dDiscAmount)), 2);
                                         }
 
                                         int isPaidInt = Convert.ToInt32(IsPaid);
