@@ -39,6 +39,8 @@ namespace MiraLin
 
         private string JDescription = string.Empty;
 
+        private bool _ReloadPending = false;
+
         #endregion
 
         #region Procedures
@@ -57,12 +59,15 @@ namespace MiraLin
             colJournalType.Visible = false;
             colPosted.Visible = false;
             ST = StatementType.Statement;
-            // A request made while a load is running is dropped rather than queued, so a quick
-            // switch between Statement and Ledger can leave the grid showing the mode that was
-            // loading.
+            // A request made while a load is running is queued and run once the current load
+            // completes.
             if (!bgwLoad.IsBusy)
             {
                 bgwLoad.RunWorkerAsync();
+            }
+            else
+            {
+                _ReloadPending = true;
             }
         }
 
@@ -114,19 +119,35 @@ namespace MiraLin
         {
             try
             {
+                if (_ReloadPending)
+                {
+                    _ReloadPending = false;
+                    bgwLoad.RunWorkerAsync();
+                    return;
+                }
+                if (e.Error != null)
+                {
+                    DevExpress.XtraEditors.XtraMessageBox.Show(e.Error.Message, "Supplier", MessageBoxButtons.OK,
+                        MessageBoxIcon.Error);
+                    return;
+                }
                 // The worker assigns List on a background thread; it is bound here, on the UI
                 // thread, only after the load completes.
                 bsSuppStatement.DataSource = List;
                 if (List.Count > 0)
                 {
                     // The balance box shows the Balance of the last row, so the list is expected
-                    // in posting order with a running balance; an empty list leaves the previous
-                    // balance text in place.
+                    // in posting order with a running balance; an empty list shows a zero
+                    // balance.
                     bsSuppStatement.MoveLast();
 
                     Classes.History.SuppStatement current = (Classes.History.SuppStatement)bsSuppStatement.Current;
                     txtBalance.Text = current.Balance.ToString("N2");
 
+                }
+                else
+                {
+                    txtBalance.Text = 0.ToString("N2");
                 }
             }
             catch (Exception)
@@ -146,6 +167,7 @@ namespace MiraLin
             F.SupplierNumber = _SupplierNumber;
             F.IsInternational = _IsInternational;
             F.ShowDialog();
+            F.Dispose();
             if (!bgwLoad.IsBusy)
             {
                 bgwLoad.RunWorkerAsync();
@@ -182,6 +204,10 @@ namespace MiraLin
             if (!bgwLoad.IsBusy)
             {
                 bgwLoad.RunWorkerAsync();
+            }
+            else
+            {
+                _ReloadPending = true;
             }
         }
 
@@ -420,10 +446,9 @@ namespace MiraLin
                 MessageBoxIcon.Question);
             if (dRes == DialogResult.Yes)
             {
-                // The journal removed is the binding source's current row, which follows grid
-                // focus; a right-click on the indicator sets SelectedRow but does not itself move
-                // focus.
-                Classes.History.SuppStatement current = (Classes.History.SuppStatement)bsSuppStatement.Current;
+                // The journal removed is the row at SelectedRow, which a right-click on the
+                // indicator sets.
+                Classes.History.SuppStatement current = (Classes.History.SuppStatement)gvStatement.GetRow(SelectedRow);
                 MiraLin.Classes.SupplierClass.RemoveSupplierJournal(current);
                 if (!bgwLoad.IsBusy)
                 {
@@ -438,9 +463,8 @@ namespace MiraLin
                 MessageBoxIcon.Question);
             if (dRes == DialogResult.Yes)
             {
-                // As with removal, the transaction passed on is the current row of the binding
-                // source, not SelectedRow.
-                Classes.History.SuppStatement current = (Classes.History.SuppStatement)bsSuppStatement.Current;
+                // As with removal, the transaction passed on is the row at SelectedRow.
+                Classes.History.SuppStatement current = (Classes.History.SuppStatement)gvStatement.GetRow(SelectedRow);
                 frmChangeSupplierDoc F = new frmChangeSupplierDoc();
                 F.current = current;
                 // The dialog is modal, so the reload below runs only after the change has been
