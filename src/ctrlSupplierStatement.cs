@@ -62,6 +62,7 @@ namespace MiraLin
         /// JournalDesc of the last right-clicked ledger row.
         /// </summary>
         String JDescription = String.Empty;
+        bool _ReloadPending;
 
         #endregion
 
@@ -89,17 +90,26 @@ namespace MiraLin
             colPosted.Visible = false;
 
             ST = StatementType.Statement;
+            rGroupStatements.SelectedIndex = 0;
 
-            // RunWorkerAsync throws if the worker is already running, so this guard drops a
-            // request made during a load instead of queueing it. Every reload in this control uses
-            // the same pattern.
-            if (!bgwLoad.IsBusy)
-            {
-                bgwLoad.RunWorkerAsync();
-            }
+            // RunWorkerAsync throws if the worker is already running, so StartLoad marks a
+            // request made during a load and runs it when that load completes. Every reload in
+            // this control goes through StartLoad.
+            StartLoad();
         }
 
         #region Thread Tasks
+
+        /// <summary>
+        /// Starts a load, or marks one to run when the current load completes.
+        /// </summary>
+        private void StartLoad()
+        {
+            if (!bgwLoad.IsBusy)
+                bgwLoad.RunWorkerAsync();
+            else
+                _ReloadPending = true;
+        }
 
         /// <summary>
         /// Runs on a thread-pool thread, so LoadC must not touch controls; binding happens in
@@ -155,9 +165,25 @@ namespace MiraLin
         {
             try
             {
+                if (_ReloadPending)
+                {
+                    _ReloadPending = false;
+                    bgwLoad.RunWorkerAsync();
+                    return;
+                }
+
+                if (e.Error != null)
+                {
+                    List = new List<SuppStatement>();
+                    bsSuppStatement.DataSource = List;
+                    txtBalance.Text = String.Empty;
+                    XtraMessageBox.Show(e.Error.Message, "Supplier", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+
                 bsSuppStatement.DataSource = List;
 
-                // With an empty list, the balance box keeps whatever text it had before.
+                // With an empty list, the balance box is cleared.
                 if (List.Count > 0)
                 {
                     // Each row carries a running balance, so the last row holds the closing
@@ -168,6 +194,8 @@ namespace MiraLin
 
                     txtBalance.Text = current.Balance.ToString("N2");
                 }
+                else
+                    txtBalance.Text = String.Empty;
             }
             catch (Exception)
             {
@@ -190,10 +218,7 @@ namespace MiraLin
             journ.IsInternational = _IsInternational;
             journ.ShowDialog();
 
-            if (!bgwLoad.IsBusy)
-            {
-                bgwLoad.RunWorkerAsync();
-            }
+            StartLoad();
         }
 
         /// <summary>
@@ -223,10 +248,7 @@ namespace MiraLin
                 }
             }
 
-            if (!bgwLoad.IsBusy)
-            {
-                bgwLoad.RunWorkerAsync();
-            }
+            StartLoad();
         }
 
         /// <summary>
@@ -236,10 +258,7 @@ namespace MiraLin
         {
             clsFormView.ViewSupplierPayments(_SupplierNumber, _IsInternational);
 
-            if (!bgwLoad.IsBusy)
-            {
-                bgwLoad.RunWorkerAsync();
-            }
+            StartLoad();
         }
 
         /// <summary>
@@ -469,7 +488,7 @@ namespace MiraLin
         #endregion
 
         /// <summary>
-        /// After confirmation, removes the binding source's current item through
+        /// After confirmation, removes the right-clicked row's item through
         /// SupplierClass.RemoveSupplierJournal, then reloads so the grid and balance reflect the
         /// removal.
         /// </summary>
@@ -477,34 +496,28 @@ namespace MiraLin
         {
             if (XtraMessageBox.Show("Continue to Remove selected journal?", "Supplier", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                SuppStatement s = (SuppStatement)bsSuppStatement.Current;
+                SuppStatement s = (SuppStatement)gvStatement.GetRow(SelectedRow);
                 SupplierClass.RemoveSupplierJournal(s);
 
-                if (!bgwLoad.IsBusy)
-                {
-                    bgwLoad.RunWorkerAsync();
-                }
+                StartLoad();
             }
         }
 
         /// <summary>
-        /// After confirmation, passes the binding source's current item to a modal dialog. The grid
+        /// After confirmation, passes the right-clicked row's item to a modal dialog. The grid
         /// reloads after the dialog closes, whether or not anything changed.
         /// </summary>
         private void bbtnChangeSupplier_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             if (XtraMessageBox.Show("Continue to change selected transaction to another supplier?", "Supplier", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                SuppStatement s = (SuppStatement)bsSuppStatement.Current;
+                SuppStatement s = (SuppStatement)gvStatement.GetRow(SelectedRow);
 
                 frmChangeSupplierDoc cs = new frmChangeSupplierDoc();
                 cs.current = s;
                 cs.ShowDialog();
 
-                if (!bgwLoad.IsBusy)
-                {
-                    bgwLoad.RunWorkerAsync();
-                }
+                StartLoad();
             }
         }
 
