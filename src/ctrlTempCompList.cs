@@ -58,9 +58,14 @@ namespace MiraLin
 
         private void bgwList_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // Runs even if the load threw or was cancelled, so the list then binds whatever
-            // TempList held.
+            // Runs even if the load threw or was cancelled; a failed load is reported instead
+            // of binding, and a cancelled one binds whatever TempList held.
             pgpLoad.Visible = false;
+            if (e.Error != null)
+            {
+                XtraMessageBox.Show(e.Error.Message);
+                return;
+            }
             bsTempCust.DataSource = TempList;
             lueSearch.Focus();
         }
