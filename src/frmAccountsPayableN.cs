@@ -151,11 +151,11 @@ namespace MiraLin
                     else
                     {
                         //Update The GRV Line In Accounts Payable To Include The Supplier INV Number.
-                        FinancialDLLinq.UpdateAccPayableGRV(GRVH.GRVNumber, GRVH.InvoiceNo, (DateTime)dtpInvDate.EditValue, Convert.ToDouble(GRVH.Exclusive), Convert.ToDouble(GRVH.VAT), Convert.ToDouble(GRVH.Inclusive), (DateTime)(dtpDueDate.EditValue), (DateTime)(dtpDiscDate.EditValue));
+                        FinancialDLLinq.UpdateAccPayableGRV(GRVH.GRVNumber, txtInvoiceNo.Text, (DateTime)dtpInvDate.EditValue, Convert.ToDouble(GRVH.Exclusive), Convert.ToDouble(GRVH.VAT), Convert.ToDouble(GRVH.Inclusive), (DateTime)(dtpDueDate.EditValue), (DateTime)(dtpDiscDate.EditValue));
                     }
                 }
 
-                if (GRVH.IsPOPO == false)
+                if (GRVH.IsPOPO == false && GRVH.IsConsignment == false)
                 {
                     AccountsPayable accPayable = new AccountsPayable();
                     // The payable row is read back after the insert or update above, so this also
@@ -197,7 +197,7 @@ namespace MiraLin
                         );
                         else FinancialDL.UpdateSupplierJournalAmount(GRVH.GRVNumber, -(double)GRVH.Inclusive);
                     }
-                    else { FinancialDLLinq.InsertSupplierJournal(GRVH.SupplierNumber, "Invoice Consignment", GRVH.GRVNumber, 0, GRVH.InvoiceNo, (DateTime)dtpInvDate.EditValue, true, "Supplier Invoice", "Supplier Invoice", 0, PubClass.PUserName, false); }
+                    else if (SupJournal == null) { FinancialDLLinq.InsertSupplierJournal(GRVH.SupplierNumber, "Invoice Consignment", GRVH.GRVNumber, 0, GRVH.InvoiceNo, (DateTime)dtpInvDate.EditValue, true, "Supplier Invoice", "Supplier Invoice", 0, PubClass.PUserName, false); }
                 }
                 else
                 {
