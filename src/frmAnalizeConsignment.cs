@@ -208,8 +208,8 @@ namespace MiraLin
 
                     ConsStockAdj = new List<Inventories.ConsignmentStockAnalize>();
                     // The result replaces the list only when the analysis returns. An exception is
-                    // passed on to RunWorkerCompleted as e.Error and the grid is rebound to the
-                    // previous list.
+                    // passed on to RunWorkerCompleted as e.Error, which is shown, and the grid
+                    // keeps the previous list.
                     ConsStockAdj = Inventories.AnalizeConsigment(SupplierNumber);
                 }
                 catch (Exception)
@@ -224,6 +224,12 @@ namespace MiraLin
         private void bgwLists_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             pgpProcessSalesByStoc.Visible = false;
+
+            if (e.Error != null)
+            {
+                XtraMessageBox.Show(e.Error.Message, "Analyse Consignment", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
 
             // The grid's format rule highlights rows where ConsOHQty differs from
             // ExpectedConsOHQty, so the list must expose both properties.
