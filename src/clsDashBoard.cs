@@ -157,12 +157,12 @@ namespace MiraLin
             }
 
             string[] provider = result.Split(';');
-            // The same 12-character key and host,port format are required here, with the same
-            // exceptions when it is absent.
+            // The same 12-character key is required here, and the same default port 1433 is
+            // used when none is given.
             string SVrProvider = provider[0].Substring(12);
             string[] ipPortPair = SVrProvider.Split(',');
             string sqlHost = ipPortPair[0];
-            int ipPort = Convert.ToInt32(ipPortPair[1]);
+            int ipPort = ipPortPair.Length > 1 ? Convert.ToInt32(ipPortPair[1]) : 1433;
 
             ServerPortIsAvailable1 = NETDNS.PingHost(sqlHost, ipPort);
 
