@@ -105,7 +105,7 @@ namespace MiraLin.UserControls.History
             // nothing.
             object oValue = gvInvHistory.GetRowCellValue(SelectedRow, colInvoiceNumber.FieldName);
 
-            if (oValue.ToString() != "NONE")
+            if (oValue != null && oValue.ToString() != "NONE")
             {
                 clsFormView.ViewInvoice(oValue.ToString());
             }
