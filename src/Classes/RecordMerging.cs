@@ -29,6 +29,7 @@ namespace MiraLin.Classes
             try
             {
                 using (MelvinixDataLib.MelvinixDataContext db = new MelvinixDataLib.MelvinixDataContext())
+                MelvinixDataLib.SharedTransaction.Run(db, conn =>
                 { 
                     // Each ExecuteCommand runs at once and repoints every row in its table; {0} is
                     // always the master and {1} the duplicate, passed as command parameters rather
@@ -75,7 +76,7 @@ namespace MiraLin.Classes
                         // or null note leaves an empty line.
                         var NewNote = $"Customer {MergeCustNumber} merged with {MasterCustNumber}\r\n{MergeNote}\r\n{MasterNote}";
                         
-                        dbNote.ExecuteCommand("UPDATE Customer SET Notes = {0}  WHERE CustomerNumber =  {1}", NewNote, MasterCustNumber);
+                        db.ExecuteCommand("UPDATE Customer SET Notes = {0}  WHERE CustomerNumber =  {1}", NewNote, MasterCustNumber);
                     }
                    
                     // Runs while the duplicate's Customer row still exists, between the note merge
@@ -84,15 +85,15 @@ namespace MiraLin.Classes
                     // Deleting last means every earlier step can still find the duplicate by its
                     // number.
                     db.ExecuteCommand("DELETE FROM Customer WHERE CustomerNumber =  {0}", MergeCustNumber);
-                }
+                });
 
                 // Reached only when every command above has finished without an exception.
                 retVal = true;
             }
             catch (Exception ex)
             {
-                // Any exception ends the merge with false; the commands that had already run were
-                // each sent to the database on their own before it.
+                // Any exception ends the merge with false; the commands that had already run are
+                // rolled back with the transaction.
                 retVal = false;
             }
 
@@ -325,6 +326,7 @@ namespace MiraLin.Classes
             try
             {
                 using (MelvinixDataLib.MelvinixDataContext db = new MelvinixDataLib.MelvinixDataContext())
+                MelvinixDataLib.SharedTransaction.Run(db, conn =>
                 {
                     db.ExecuteCommand("UPDATE AccountsPayable SET SupplierNumber = {0}  WHERE SupplierNumber = {1}", MasterSuppNumber, MergeSuppNumber);
                     db.ExecuteCommand("UPDATE CashDisb SET SupplierNumber = {0}  WHERE SupplierNumber = {1}", MasterSuppNumber, MergeSuppNumber);
@@ -360,19 +362,19 @@ namespace MiraLin.Classes
                         // duplicate's notes, then the master's, each on its own line.
                         var NewNote = $"Supplier {MergeSuppNumber} merged with {MasterSuppNumber}\r\n{SuppMergeNote}\r\n{SuppMasterNote}";
 
-                        dbNote.ExecuteCommand("UPDATE Supplier SET Notes = {0}  WHERE SupplierNumber =  {1}", NewNote, MasterSuppNumber);
+                        db.ExecuteCommand("UPDATE Supplier SET Notes = {0}  WHERE SupplierNumber =  {1}", NewNote, MasterSuppNumber);
                     }
 
                     // Runs only after the notes were read, since the duplicate's note is lost with
                     // this row.
                     db.ExecuteCommand("DELETE FROM Supplier WHERE SupplierNumber =  {0}", MergeSuppNumber);
-                }
+                });
                 retVal = true;
             }
             catch (Exception ex)
             {
-                // Commands before the failing one have already run on their own; the caller only
-                // sees false.
+                // Commands before the failing one are rolled back with the transaction; the caller
+                // only sees false.
                 retVal = false;
             }
 
