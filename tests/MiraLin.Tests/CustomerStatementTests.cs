@@ -36,6 +36,16 @@ namespace MiraLin.Tests
             }
         }
 
+        [Fact]
+        public void InterestChargedIsAPositiveInterestDebit()
+        {
+            string cust = NewCode("C");
+            AddCustomer(cust);
+            Exec("INSERT INTO Journal (Client, Amount, IntAmount, JournalDate, JournalDesc, Posted, Reference) VALUES ({0}, 0, 12.5, {1}, 'Interest', 1, 'INT1')", cust, DateTime.Today);
+
+            Assert.Equal(12.5, MiraLin.Classes.History.GetCustStatement(cust, true).Single().IntDebit);
+        }
+
         /// <summary>The tab's Print previews the lines that make the closing balance, the credit among them.</summary>
         [Fact]
         public void ThePrintedStatementListsTheCreditsItsBalanceCounts()

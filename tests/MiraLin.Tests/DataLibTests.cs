@@ -315,5 +315,39 @@ namespace MiraLin.Tests
                 Assert.False(head.Closed);
             }
         }
+
+        [Fact]
+        public void AnOpenLegalCaseShowsOneRowPerLine()
+        {
+            string cust = NewCode("T6C"), legalCase = NewCode("LA");
+            Exec("INSERT INTO LegalyArmed (CaseNumber, CustomerNumber, DateOpened) VALUES ({0}, {1}, {2})", legalCase, cust, DateTime.Today);
+            Exec("INSERT INTO LegallyArmedLine (CaseNumber, Description, Total) VALUES ({0}, 'Licence', 100), ({0}, 'Competency', 50)", legalCase);
+
+            var rows = Classes.History.GetCustLAHistList(cust);
+
+            Assert.Equal(new[] { "Competency", "Licence" }, rows.Select(x => x.Description).OrderBy(x => x).ToArray());
+            Assert.Equal(150, rows.Sum(x => x.Total));
+        }
+
+        [Fact]
+        public void SuppliersWithNoAgeingYetAreFoundAsDuplicates()
+        {
+            string cell = "07" + DateTime.Now.Ticks.ToString().Substring(10, 8);
+            Exec("INSERT INTO Supplier (SupplierNumber, SupplierName, CellNumber) VALUES ({0}, 'Test supplier', {2}), ({1}, 'Test supplier', {2})", NewCode("T6P"), NewCode("T6P"), cell);
+
+            Assert.Equal(2, Classes.RecordMerging.GetDuplicateSuppliers(cell, true).Count);
+        }
+
+        [Fact]
+        public void AMergeLeavesTheTasksOfACustomerWhoseNumberHoldsTheDuplicates()
+        {
+            string master = NewCode("C"), twin = NewCode("C"), other = twin + "1";
+            Exec("INSERT INTO Customer (CustomerNumber, CustomerName) VALUES ({0}, 'Tester'), ({1}, 'Tester'), ({2}, 'Tester')", master, twin, other);
+            Exec("INSERT INTO ToDoTable (CustSupNum, TransNumber, Type) VALUES ({0}, {1}, 'CUSTOMER')", "CUST/" + other, other);
+
+            Assert.True(Classes.RecordMerging.MergeCustomerRecords(master, twin));
+            using (MelvinixDataContext db = new MelvinixDataContext())
+                Assert.Equal(1, db.ToDoTables.Count(x => x.CustSupNum == "CUST/" + other && x.TransNumber == other));
+        }
     }
 }

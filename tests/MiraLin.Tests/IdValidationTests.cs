@@ -19,6 +19,7 @@ namespace MiraLin.Tests
         [InlineData("8002305009087")]   // 30 February
         [InlineData("80010150090")]     // too short
         [InlineData("80010150O9087")]   // not a number
+        [InlineData("-800101500908")]   // a sign
         public void RejectsBadNumbers(string id)
         {
             Assert.False(IdValidationService.IsValid(id).IsValid);
