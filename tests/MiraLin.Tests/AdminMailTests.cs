@@ -513,6 +513,37 @@ namespace MiraLin.Tests
         }
 
         [Fact]
+        public void OpeningAFolderLeavesOtherLinkedMailUnread()
+        {
+            string was = melvinix.PubClass.PUserName;
+            melvinix.PubClass.PUserName = user;
+            string cs = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+            string number = user.ToUpperInvariant();
+            Sql(cs, "INSERT INTO Customer (CustomerNumber, CustomerName) VALUES (@p0, @p1)", number, "Folder Test Customer");
+            try
+            {
+                SaveMailbox();
+                Send("C/" + number + " order 6", "Please deliver on Monday.");
+                ReceiveMail.FetchForUser(user);
+                using (var host = new Form { Size = new System.Drawing.Size(1000, 600) })
+                {
+                    var list = new ctrlMailList { Dock = DockStyle.Fill };
+                    host.Controls.Add(list);
+                    host.Show();
+                    list.ShowFolder("C", number + "X");
+                    Application.DoEvents();
+                    Assert.Equal(1, TaskMailPanel.CountUnreadMailAsync(user).Result);
+                }
+            }
+            finally
+            {
+                melvinix.PubClass.PUserName = was;
+                Sql(cs, "DELETE FROM MailItem WHERE UserName = @p0", user);
+                Sql(cs, "DELETE FROM Customer WHERE CustomerNumber = @p0", number);
+            }
+        }
+
+        [Fact]
         public void TaskFromACustomerProfileIsCountedOnTheTasksButton()
         {
             string was = melvinix.PubClass.PUserName;

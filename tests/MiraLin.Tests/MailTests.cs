@@ -128,6 +128,24 @@ namespace MiraLin.Tests
         }
 
         [Fact]
+        public void SendGridMailRefusedForAUserWithoutAnAddressIsReported()
+        {
+            int was = melvinix.PubClass.PUserID;
+            melvinix.PubClass.PUserID = -1;   // a user with no stored e-mail address
+            try
+            {
+                using (var sendGrid = new SendGridStandIn.Server(0, "127.0.0.1", sink.SmtpPort))
+                {
+                    sendGrid.Start();
+                    SetAppSetting("SendGridHost", sendGrid.Url);
+                    Assert.Throws<InvalidOperationException>(() => SendGridEmailValidator.SendEmailAsync("thandi@example.com", "Test Email", "text").GetAwaiter().GetResult());
+                    Assert.Empty(sink.Messages());
+                }
+            }
+            finally { melvinix.PubClass.PUserID = was; }
+        }
+
+        [Fact]
         public void SendingToAClosedPortReportsAnError()
         {
             SetAppSetting("BulkMailSMTPServerPort", "1");
