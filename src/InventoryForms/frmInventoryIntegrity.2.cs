@@ -254,9 +254,9 @@ namespace MiraLin.InventoryForms
 
         private void btnViewInvItem_Click(object sender, EventArgs e)
         {
-            // Reads the master code again from the merge list row rather than relying on an
-            // earlier assignment of SelectedItemCode.
-            SelectedItemCode = gvMergeList.GetRowCellValue(SelectedRow, "PartNumber").ToString().Trim();
+            // Reads the master code again from the focused merge list row rather than relying on
+            // an earlier assignment of SelectedItemCode.
+            SelectedItemCode = gvMergeList.GetRowCellValue(gvMergeList.FocusedRowHandle, "PartNumber").ToString().Trim();
 
             clsFormView.ViewInventory(SelectedItemCode);
         }
@@ -542,8 +542,7 @@ namespace MiraLin.InventoryForms
 
         private void gvInvQtyAnalize_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
         {
-            // SelectedRow is shared: both analysis grid events set it, and btnViewInvItem_Click
-            // reads it against gvMergeList.
+            // SelectedRow is shared: both analysis grid events set it.
             SelectedRow = e.FocusedRowHandle;
         }
 
@@ -559,9 +558,9 @@ namespace MiraLin.InventoryForms
 
         private void bbtnViewInventory_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
-            // Opens the inventory item whose PartNumber is in row SelectedRow of the analysis
+            // Opens the inventory item whose PartNumber is in the focused row of the analysis
             // grid.
-            clsFormView.ViewInventory(gvInvQtyAnalize.GetRowCellValue(SelectedRow, "PartNumber").ToString());
+            clsFormView.ViewInventory(gvInvQtyAnalize.GetRowCellValue(gvInvQtyAnalize.FocusedRowHandle, "PartNumber").ToString());
         }
     }
 }
