@@ -694,20 +694,20 @@ namespace MiraLin.InventoryForms
         }
 
         /// <summary>
-        /// Opens the inventory view for the part number in the cleanup grid row held by
-        /// SelectedRow; a null cell makes ToString throw.
+        /// Opens the inventory view for the part number in the focused cleanup grid row; a null
+        /// cell makes ToString throw.
         /// </summary>
         private void bbtnViewInventoryCleanup_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
-            clsFormView.ViewInventory(gvInvCleanup.GetRowCellValue(SelectedRow, "PartNumber").ToString());
+            clsFormView.ViewInventory(gvInvCleanup.GetRowCellValue(gvInvCleanup.FocusedRowHandle, "PartNumber").ToString());
         }
 
         /// <summary>
-        /// Opens the same view, but for the duplicate-barcode grid, using the same SelectedRow.
+        /// Opens the same view, but for the focused row of the duplicate-barcode grid.
         /// </summary>
         private void bbtnViewInventoryDupBarcode_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
-            clsFormView.ViewInventory(gvDuplicateBarcodes.GetRowCellValue(SelectedRow, "PartNumber").ToString());
+            clsFormView.ViewInventory(gvDuplicateBarcodes.GetRowCellValue(gvDuplicateBarcodes.FocusedRowHandle, "PartNumber").ToString());
         }
 
         private void groupControl12_Paint(object sender, PaintEventArgs e)
