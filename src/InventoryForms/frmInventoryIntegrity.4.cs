@@ -141,8 +141,8 @@ namespace MiraLin.InventoryForms
         private void gvInvCleanup_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
         {
             // SelectedRow is shared with the cost/selling and alias update grids. Whichever grid
-            // was last focused or clicked sets it, and each view button reads it as a handle in
-            // its own grid.
+            // was last focused or clicked sets it; the view buttons read their own grid's focused
+            // row instead.
             SelectedRow = e.FocusedRowHandle;
         }
 
@@ -652,8 +652,8 @@ namespace MiraLin.InventoryForms
         private void bbtnViewAliasCleanItem_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
             // Does the same as the cost/selling view button, but reads the part number from the
-            // alias update grid.
-            clsFormView.ViewInventory(gvAliasUpdate.GetRowCellValue(SelectedRow, "PartNumber").ToString()); 
+            // alias update grid's focused row.
+            clsFormView.ViewInventory(gvAliasUpdate.GetRowCellValue(gvAliasUpdate.FocusedRowHandle, "PartNumber").ToString()); 
         }
         #endregion
 
