@@ -115,6 +115,7 @@ namespace MiraLin.Tests
                 Tick(frm, "gvInvCleanup", unused);
                 ClickOnItsTab(frm, "btnDeleteFromInventory");
                 WaitFor(() => boxes.Count(x => x == "Info") == 2);
+                Assert.DoesNotContain(list.List.Cast<Inventories.CanDelete>(), x => x.PartNumber == unused);
             });
             using (MelvinixDataContext db = new MelvinixDataContext())
             {

@@ -117,6 +117,22 @@ namespace MiraLin.Tests
         }
 
         [Fact]
+        public void ADuplicateItemCodeNeverReceivedNorSoldIsListed()
+        {
+            string code = NewCode("DN");
+            StockTransferTests.AddItem(code, "B1" + code, 0);
+            StockTransferTests.AddItem(code, "B2" + code, 0);
+            Exec("UPDATE Inventory SET LastReceivedDate = NULL, LastSellingDate = NULL WHERE Barcode = {0}", "B2" + code);
+            using (var frm = new frmInventoryIntegrity())
+            {
+                frm.Show();
+                ClickOnItsTab(frm, "btnLoadDuplicateItemcodes");
+                var items = Pick<Inventories.DuplicateItems>(frm, "lstDupItemcodes", "Itemcode", code, "bsDuplicateItemsPartNumber");
+                Assert.Equal(new[] { "B1" + code, "B2" + code }, items.Select(x => x.Barcode).OrderBy(x => x));
+            }
+        }
+
+        [Fact]
         public void AliasesSharingABarcodeAreListedAndThoseWithoutStockTicked()
         {
             string item = NewCode("AL"), barcode = NewCode("AB");
