@@ -182,18 +182,7 @@ namespace MiraLin
                         Alias.InventoryAliasWarehouses[0].OnHandQty = Alias.OnHandQty;
                         Alias.InventoryAliasWarehouses[0].ConsOnHandQty = Alias.ConsOnHandQty;
                     }
-                    // For an alias with several warehouse rows, each row receives the full alias
-                    // quantity, so the warehouse sums below count that quantity once per row.
-                    if (Alias.InventoryAliasWarehouses.Count > 1)
-                    {
-                        foreach (InventoryAliasWarehouse itemW in Alias.InventoryAliasWarehouses)
-                        {
-                            itemW.OnHandQty = Alias.OnHandQty;
-                            itemW.ConsOnHandQty = Alias.ConsOnHandQty;
-                        }
-                        Alias.InventoryAliasWarehouses[0].OnHandQty = Alias.OnHandQty;
-                        Alias.InventoryAliasWarehouses[0].ConsOnHandQty = Alias.ConsOnHandQty;
-                    }
+                    // An alias with several warehouse rows keeps their own figures.
                 }
                 // The alias row changes must be saved before the totals are built, because the
                 // later InventoryDL calls run outside this context.
