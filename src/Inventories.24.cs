@@ -44,15 +44,16 @@ namespace MiraLin
                 var Inventories = DC.Inventories.Where(InventoryFilter);
                 var InventoriesWH = DC.InventoryWarehouses.Where(InventoryWHFilter);
 
-                // Each matching warehouse row yields its own entry. An item stocked in several
-                // selected warehouses is therefore analysed once per row.
+                // Each matching warehouse row yields its own entry, so the entries are then
+                // reduced to one per part number.
                 var InventoriesFilter = from Invent in Inventories
                                         join InvWH in InventoriesWH on
                                         Invent.PartNumber equals InvWH.PartNumber
                                         where Invent.WebActive == false
                                         select Invent;
 
-                List<MelvinixDataLib.Inventory> InventoriesSorted = InventoriesFilter.ToList();
+                List<MelvinixDataLib.Inventory> InventoriesSorted = InventoriesFilter.ToList()
+                        .GroupBy(x => x.PartNumber).Select(x => x.First()).ToList();
 
                 // Aliases are loaded here, before the parallel loop, so the data context is only
                 // used from this thread.
