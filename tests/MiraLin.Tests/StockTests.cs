@@ -440,5 +440,38 @@ namespace MiraLin.Tests
                 Assert.Equal(15, InventoryDLLINQ.GetItemTAXPercentage(item, db.TaxTypes.ToList()));
             }
         }
+
+        [Fact]
+        public void RecountingAnAliasHeldInTwoWarehousesKeepsEachWarehousesOwnCount()
+        {
+            string item = AddItem(), alias = item + "-RED-L";
+            foreach (string wh in new[] { "MAIN", "WH2" })
+                Exec("INSERT INTO InventoryWarehouse (PartNumber, WareHouse, OnHandQty, ConsOHQty, OnOrderQty, Active, Deleted) VALUES ({0}, {1}, 0, 0, 0, 1, 0)", item, wh);
+            Exec("INSERT INTO InventoryAlias (Alias, Itemcode, PartNumber, Colour, Size, AliasBarcode, OnHandQty, ConsOnHandQty) VALUES ({0}, {1}, {1}, 'RED', 'L', {0}, 5, 0)", alias, item);
+            foreach (var row in new[] { Tuple.Create("MAIN", 2), Tuple.Create("MAIN", 2), Tuple.Create("WH2", 3) })     // MAIN twice: a duplicate row
+                Exec("INSERT INTO InventoryAliasWarehouse (Alias, WareHouse, OnHandQty, ConsOnHandQty) VALUES ({0}, {1}, {2}, 0)", alias, row.Item1, row.Item2);
+
+            Inventories.UpdateAllAliasOH(item);
+
+            using (MelvinixDataContext db = new MelvinixDataContext())
+            {
+                Assert.Equal(2, db.InventoryAliasWarehouses.Count(x => x.Alias == alias));
+                Assert.Equal(2, db.InventoryWarehouses.Single(x => x.PartNumber == item && x.WareHouse == "MAIN").OnHandQty);
+                Assert.Equal(3, db.InventoryWarehouses.Single(x => x.PartNumber == item && x.WareHouse == "WH2").OnHandQty);
+                Assert.Equal(5, db.ExecuteQuery<double>("SELECT OnHandQty FROM Inventory WHERE PartNumber = {0}", item).Single());
+            }
+        }
+
+        [Fact]
+        public void TheStockAnalysesListAnItemStockedInTwoWarehousesOnce()
+        {
+            string item = AddItem(), group = NewCode("G");
+            Exec("UPDATE Inventory SET InventoryGroup = {0} WHERE PartNumber = {1}", group, item);
+            foreach (string wh in new[] { "MAIN", "WH2" })
+                Exec("INSERT INTO InventoryWarehouse (PartNumber, WareHouse, OnHandQty, ConsOHQty, OnOrderQty, Active, Deleted) VALUES ({0}, {1}, 0, 0, 0, 1, 0)", item, wh);
+
+            Assert.Single(Inventories.AnalizeInventoryCost(DateTime.Today.AddDays(-1), "*", group, "*", "*"));
+            Assert.Single(Inventories.AnalizeInventoryQty(DateTime.Today.AddDays(-1), "*", group, "*", "*", false));
+        }
     }
 }
