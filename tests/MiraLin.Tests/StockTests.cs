@@ -473,5 +473,28 @@ namespace MiraLin.Tests
             Assert.Single(Inventories.AnalizeInventoryCost(DateTime.Today.AddDays(-1), "*", group, "*", "*"));
             Assert.Single(Inventories.AnalizeInventoryQty(DateTime.Today.AddDays(-1), "*", group, "*", "*", false));
         }
+
+        [Fact]
+        public void AFirstLastReceivedCostIsSetOnAnItemThatHasNone()
+        {
+            string item = AddItem();
+            Exec("UPDATE Inventory SET LastReceivedCost = NULL WHERE PartNumber = {0}", item);
+            List<string> boxes = new List<string>();
+            using (Answer(boxes, f =>
+            {
+                var amount = Nested(f).OfType<ctrlChangeCosting>().FirstOrDefault();
+                if (amount != null) { amount.spnAmount.Value = 8; Press(f, "OK"); return true; }
+                var reason = Nested(f).OfType<ComboBox>().FirstOrDefault(c => c.Name == "cmbReason");
+                if (reason == null) return false;
+                reason.Text = "First receipt";
+                Press(f, "OK");
+                return true;
+            }))
+            using (var host = new Form())
+                Click(ShowItem(host, item), "btnUpdateLRC");
+            using (MelvinixDataContext db = new MelvinixDataContext())
+                Assert.Equal(8, db.Inventories.Single(x => x.PartNumber == item).LastReceivedCost);
+            Assert.Equal("LRC-0.00", Assert.Single(Audit(item), x => x.ActionType == "PriceChanged").OldValue);
+        }
     }
 }
