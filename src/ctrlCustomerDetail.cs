@@ -548,9 +548,9 @@ namespace MiraLin
                 ThisCust = (Customer)bsCustomer.Current;
 
                 // Counts other customers whose stored ID, trimmed and with spaces removed, equals
-                // the trimmed ID entered here. The save is refused only when more than two match:
-                // three others block it, two do not.
-                if ((from x in FDB.Customers where (x.IdCoNo.Trim().Replace(" ", "") == ThisCust.IdCoNo.Trim()) && (x.CustomerNumber != ThisCust.CustomerNumber) select x).Count() > 2)
+                // the ID entered here, trimmed and with spaces removed. The save is refused only
+                // when more than two match: three others block it, two do not.
+                if ((from x in FDB.Customers where (x.IdCoNo.Trim().Replace(" ", "") == ThisCust.IdCoNo.Trim().Replace(" ", "")) && (x.CustomerNumber != ThisCust.CustomerNumber) select x).Count() > 2)
                 {
                     DevExpress.XtraEditors.XtraMessageBox.Show("This ID Number has been used more than twice! Please check the ID number.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
