@@ -172,8 +172,12 @@ namespace MiraLin
         }
         private void btnUpdateCreditB_Click(object sender, EventArgs e)
         {
-            double creditLimit
-              = Convert.ToDouble(txtCreditLimit.Text);
+            double creditLimit;
+            if (!double.TryParse(txtCreditLimit.Text, out creditLimit))
+            {
+                XtraMessageBox.Show("Invalid Credit Limit", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             MelvinixDataLib.Customers.CalculateCustCreditBalance(_CustNumber.Trim(), creditLimit);
             txtCreditBalance.Text = MelvinixDataLib.Customers.GetCustCreditBalance(_CustNumber.Trim()).ToString("N2");
             // EndEdit commits pending edits in the binding source before LoadCust replaces the
