@@ -9,8 +9,8 @@ namespace MiraLin
     {
         private void bbtnConsReportViewDoc_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
-            string DocNo = gvCustCons.GetRowCellValue(SelectedRow, "DocumentNo").ToString();
-            string DocType = gvCustCons.GetRowCellValue(SelectedRow, "DocType").ToString();
+            string DocNo = gvCustCons.GetRowCellValue(gvCustCons.FocusedRowHandle, "DocumentNo").ToString();
+            string DocType = gvCustCons.GetRowCellValue(gvCustCons.FocusedRowHandle, "DocType").ToString();
 
             switch (DocType)
             {
