@@ -135,7 +135,6 @@ namespace MiraLin
 
         private void gvDocuments_MouseDown(object sender, MouseEventArgs e)
         {
-            FeroxDMS.FeroxDMSDataContext fdm = new FeroxDMS.FeroxDMSDataContext();
             DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo info;
             Point pt = new Point(e.X, e.Y);
             info = gvDocuments.CalcHitInfo(pt);
@@ -149,7 +148,8 @@ namespace MiraLin
             if (DocID != Guid.Parse("{00000000-0000-0000-0000-000000000000}"))
             {
                 // The popup lists this file's index values ordered by key.
-                bsFileMetaData.DataSource = fdm.FileMetaDatas.Where(x => x.FileID == DocID).OrderBy(x => x.KeyValue).ToList();
+                using (FeroxDMS.FeroxDMSDataContext fdm = new FeroxDMS.FeroxDMSDataContext())
+                    bsFileMetaData.DataSource = fdm.FileMetaDatas.Where(x => x.FileID == DocID).OrderBy(x => x.KeyValue).ToList();
                 ShowPopupControlContainer(MousePosition);
             }
         }
@@ -165,25 +165,25 @@ namespace MiraLin
             {
                 // ValueType picks which typed column holds the value: 0 short text, 1 long text, 2
                 // date, 3 integer, 4 float, 5 boolean. Any other code leaves the cell empty.
-                switch (Convert.ToInt32(gvIndex.GetRowCellValue(e.ListSourceRowIndex, "ValueType")))
+                switch (Convert.ToInt32(gvIndex.GetListSourceRowCellValue(e.ListSourceRowIndex, "ValueType")))
                 {
                     case 0:
-                        e.Value = gvIndex.GetRowCellValue(e.ListSourceRowIndex, "ShortText").ToString();
+                        e.Value = gvIndex.GetListSourceRowCellValue(e.ListSourceRowIndex, "ShortText").ToString();
                         break;
                     case 1:
-                        e.Value = gvIndex.GetRowCellValue(e.ListSourceRowIndex, "LongText").ToString();
+                        e.Value = gvIndex.GetListSourceRowCellValue(e.ListSourceRowIndex, "LongText").ToString();
                         break;
                     case 2:
-                        e.Value = gvIndex.GetRowCellValue(e.ListSourceRowIndex, "DateTimeValue").ToString();
+                        e.Value = gvIndex.GetListSourceRowCellValue(e.ListSourceRowIndex, "DateTimeValue").ToString();
                         break;
                     case 3:
-                        e.Value = gvIndex.GetRowCellValue(e.ListSourceRowIndex, "IntegerValue").ToString();
+                        e.Value = gvIndex.GetListSourceRowCellValue(e.ListSourceRowIndex, "IntegerValue").ToString();
                         break;
                     case 4:
-                        e.Value = gvIndex.GetRowCellValue(e.ListSourceRowIndex, "FloatValue").ToString();
+                        e.Value = gvIndex.GetListSourceRowCellValue(e.ListSourceRowIndex, "FloatValue").ToString();
                         break;
                     case 5:
-                        e.Value = gvIndex.GetRowCellValue(e.ListSourceRowIndex, "Boolean").ToString();
+                        e.Value = gvIndex.GetListSourceRowCellValue(e.ListSourceRowIndex, "Boolean").ToString();
                         break;
                 }
             }
@@ -198,10 +198,18 @@ namespace MiraLin
             try
             {
                 // CurrBal is the balance shown on the statement control and LegalAmount is the
-                // legal statement balance. If either fails to parse, the error is shown and both
-                // values that did not parse stay 0, and the hand-over or return still goes ahead
+                // legal statement balance. Each is parsed on its own; if one fails to parse, the
+                // error is shown, that value stays 0, and the hand-over or return still goes ahead
                 // with that amount.
                 CurrBal = Convert.ToDouble(CST.txtBalance.Text);
+            }
+            catch (Exception ex)
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show(ex.ToString(),
+                    "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            try
+            {
                 LegalAmount = Convert.ToDouble(txtBalance.Text);
             }
             catch (Exception ex)
