@@ -211,6 +211,7 @@ namespace MiraLin
                     frmUsage.IsNewCons = false;
                     frmUsage.ConsInvoiceNumber = documentNo.ToString();
                     frmUsage.ShowDialog();  
+                    frmUsage.Dispose();
                     break;
 
                     // Both IBT types open the same transfer form by the same number. Only the case
