@@ -377,6 +377,43 @@ namespace MiraLin.Tests
         }
 
         [Fact]
+        public void AnEmptiedCreditLimitIsReportedWhenTheCreditBalanceIsUpdated()
+        {
+            string cust = NewCode("C");
+            AddCustomer(cust, NewCode("ID"), "0");
+            var boxes = new List<string>();
+            using (Dialogs(boxes, f => false))
+            using (var host = new Form())
+            {
+                var profile = ShowProfile(host);
+                profile.LoadCust(cust);
+                Find<DevExpress.XtraEditors.TextEdit>(profile, "txtCreditLimit").Text = "";
+                Find<DevExpress.XtraEditors.SimpleButton>(profile, "btnUpdateCreditB").PerformClick();
+                Assert.Equal(new[] { "Error" }, boxes);
+            }
+        }
+
+        [Fact]
+        public void ReturnFromLegalPostsTheLegalBalanceBackToTheAccount()
+        {
+            string cust = NewCode("C");
+            AddCustomer(cust, NewCode("ID"), "0");
+            Exec("UPDATE Customer SET LegalActionTaken = 1 WHERE CustomerNumber = {0}", cust);
+            MelvinixDataLib.FinancialDLLinq.InsertCustJournalLegal(cust, DateTime.Now, "LegalB/Forward", "", 800, "", "Legal Hand Over", "admin");
+            var boxes = new List<string>();
+            using (Dialogs(boxes, f => false))
+            using (var host = new Form())
+            {
+                var profile = ShowProfile(host);
+                // the Statements tab is not opened first
+                profile.LoadCust(cust);
+                Find<DevExpress.XtraEditors.SimpleButton>(profile, "btnUpdatelegalAction").PerformClick();
+            }
+            using (MelvinixDataContext db = new MelvinixDataContext())
+                Assert.Equal(800, db.Journals.Single(x => x.Client == cust && x.JournalDesc == "Return Legal").Amount);
+        }
+
+        [Fact]
         public void ADebitJournalPickedByEntryTypeIsPostedToTheCustomer()
         {
             string cust = NewCode("C");
