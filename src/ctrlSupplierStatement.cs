@@ -217,6 +217,7 @@ namespace MiraLin
             journ.SupplierNumber = _SupplierNumber;
             journ.IsInternational = _IsInternational;
             journ.ShowDialog();
+            journ.Dispose();
 
             StartLoad();
         }
@@ -516,6 +517,7 @@ namespace MiraLin
                 frmChangeSupplierDoc cs = new frmChangeSupplierDoc();
                 cs.current = s;
                 cs.ShowDialog();
+                cs.Dispose();
 
                 StartLoad();
             }
