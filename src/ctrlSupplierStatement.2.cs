@@ -470,6 +470,7 @@ namespace MiraLin
                 // The dialog is modal, so the reload below runs only after the change has been
                 // made or cancelled.
                 F.ShowDialog();
+                F.Dispose();
 
                 if (!bgwLoad.IsBusy)
                 {
