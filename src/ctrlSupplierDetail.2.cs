@@ -190,6 +190,7 @@ namespace MiraLin
                 // The claim form opens modally, but the order, receipt and task forms are
                 // non-modal.
                 CCV.ShowDialog();
+                CCV.Dispose();
             }
         }
 
