@@ -281,6 +281,7 @@ namespace MiraLin
             frmCap.SuppNum = _SupplierNum;
             frmCap.fAction = 0; //GRV Usage
             frmCap.ShowDialog();
+            frmCap.Dispose();
         }
 
         private void dtpDateFrom_DateTimeChanged(object sender, EventArgs e)
@@ -364,6 +365,7 @@ namespace MiraLin
                                 frm1.IsNewCons = false;
                                 frm1.ConsInvoiceNumber = DocumentNo.ToString();
                                 frm1.ShowDialog();
+                                frm1.Dispose();
                             }
                             break;
                         } 
@@ -374,6 +376,7 @@ namespace MiraLin
                         frmCap.ConsNum = DocumentNo.ToString();
                         frmCap.fAction = 1; //ViewCapture;
                         frmCap.ShowDialog();
+                        frmCap.Dispose();
                         break;
 
                     case ConsOptions.Payments:
@@ -512,6 +515,7 @@ namespace MiraLin
             frm.IsNew = true;
             frm.SupplierNumber = _SupplierNum;
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         private void btnChangeCustNumber_Click(object sender, EventArgs e)
@@ -520,6 +524,7 @@ namespace MiraLin
             frm.SuppNumber = _SupplierNum;
             frm.SC = frmChangeCustNumber.SuppOrCust.Supp;
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         private void btnLoadDocument_Click(object sender, EventArgs e)
@@ -530,6 +535,7 @@ namespace MiraLin
             frm.DocType = "X";
             frm.EntityNumber = _SupplierNum;
             frm.ShowDialog();
+            frm.Dispose();
             // The document list is reloaded after the dialog closes so newly loaded files show at
             // once.
             LoadDocuments();
@@ -544,6 +550,7 @@ namespace MiraLin
             frm.DocType = "X";
             frm.EntityNumber = _SupplierNum;
             frm.ShowDialog();
+            frm.Dispose();
             // The scan form is created through the Ninject kernel's form factory so its
             // dependencies are supplied.
             LoadDocuments();
