@@ -387,6 +387,29 @@ namespace MiraLin.Tests
         }
 
         [Fact]
+        public void AStatementAskedForWhileAnotherLoadsShowsTheSupplierAskedForLast()
+        {
+            string supp = AddSupplier(), other = AddSupplier(), invNo = NewCode("SI");
+            var lines = new List<SupplierInvoiceLine> { new SupplierInvoiceLine { Description = "Service", Quantity = 1, UnitCost = 200 } };
+            Assert.Null(frmCaptureSupplierInvoice.SaveInvoice(new SupplierInvoiceHeader { SupplierNumber = other, SupplierInvoiceNumber = invNo }, lines, 0, DateTime.Today));
+            using (var host = new Form())
+            {
+                var statement = new ctrlSupplierStatement { Dock = DockStyle.Fill };
+                host.Controls.Add(statement);
+                host.Show();
+                var before = Field<List<History.SuppStatement>>(statement, "List");
+                statement.LoadHist(supp, false);
+                // The first supplier's rows are read, but not yet shown, when the other is asked for.
+                for (int i = 0; i < 1000 && Field<List<History.SuppStatement>>(statement, "List") == before; i++)
+                    System.Threading.Thread.Sleep(20);
+                statement.LoadHist(other, false);
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(statement, "gdStatement").MainView;
+                WaitFor(() => view.RowCount == 1);
+                Assert.Equal(invNo, view.GetRowCellValue(0, "Reference"));
+            }
+        }
+
+        [Fact]
         public void ADuplicateSupplierIsMergedIntoTheMasterOnlyOnceAMasterIsTicked()
         {
             string cell = NewCode("C");
