@@ -470,6 +470,33 @@ namespace MiraLin.Tests
         }
 
         [Fact]
+        public void AnItemsSuppliedCostEditIsAlsoTheWholesalePriceStored()
+        {
+            string supp = AddSupplier(), item = AddItem();
+            Exec("UPDATE Inventory SET Supplier = {0} WHERE PartNumber = {1}", supp, item);
+            using (var host = new Form())
+            {
+                var profile = new ctrlSupplierDetail { Dock = DockStyle.Fill };
+                host.Controls.Add(profile);
+                host.Show();
+                profile.LoadSupplier(supp);
+                var tabs = Find<DevExpress.XtraTab.XtraTabControl>(profile, "xtbSupplier");
+                tabs.SelectedTabPage = tabs.TabPages.Cast<DevExpress.XtraTab.XtraTabPage>().Single(p => p.Text == "Items Supplied");
+                Application.DoEvents();
+                Find<DevExpress.XtraEditors.SimpleButton>(profile, "btnLoadItemsSupplied").PerformClick();
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(profile, "gridCItemsSupplied").MainView;
+                WaitFor(() => view.RowCount == 1);
+                var row = (InventoryDLLINQ.SupplierInventory)view.GetRow(0);
+                row.LastRecCost = 12;
+                row.SuggestedRetail = 25;
+                using (CloseDialogs(new List<string>(), true))
+                    Find<DevExpress.XtraEditors.SimpleButton>(profile, "btnUpdateSuppliedItems").PerformClick();
+            }
+            using (MelvinixDataContext db = new MelvinixDataContext())
+                Assert.Equal(12.0, db.GetTable<Inventory>().Single(x => x.PartNumber == item).WholesalePrice);
+        }
+
+        [Fact]
         public void ASupplierTakesAnOwnNumberThatIsFreeAndItsLedgerMovesWithIt()
         {
             string supp = AddSupplier(), taken = AddSupplier(), own = NewCode("N");
