@@ -438,7 +438,7 @@ namespace MiraLin
                                 else if (tempconBhq < item.Qty3)
                                 {
                                     tempNormqty = tempconBhq;
-                                    tempConqty = item.Qty2 - tempconBhq;
+                                    tempConqty = item.Qty3 - tempconBhq;
                                 }
 
                                 if (item.Qty2 > 0)
@@ -682,7 +682,7 @@ namespace MiraLin
                                 else if (tempconBhq < item.Qty3)
                                 {
                                     tempNormqty = tempconBhq;
-                                    tempConqty = item.Qty2 - tempconBhq;
+                                    tempConqty = item.Qty3 - tempconBhq;
                                 }
 
                                 if (item.Qty2 > 0)
