@@ -119,20 +119,20 @@ namespace MiraLin
                         double nqty = 0;
                         if (it.Consignment)
                         {
-                            // Same split as invoices, but for transfers Qty2 is the consignment
-                            // part and Qty1 the normal part. E.g. cons 1, Qty2 4, Qty1 2 gives
+                            // Same split as invoices: for transfers Qty3 is the consignment
+                            // part and Qty2 the normal part. E.g. cons 1, Qty3 4, Qty2 2 gives
                             // sqty 1 and nqty 5.
-                            if (tswip >= it.Qty2)
+                            if (tswip >= it.Qty3)
                             {
-                                sqty = it.Qty2;
+                                sqty = it.Qty3;
                             }
-                            else if (tswip < it.Qty2)
+                            else if (tswip < it.Qty3)
                             {
                                 sqty = tswip;
-                                nqty = it.Qty2 - tswip;
+                                nqty = it.Qty3 - tswip;
                             }
-                            if (it.Qty1 > 0)
-                                nqty += it.Qty1;
+                            if (it.Qty2 > 0)
+                                nqty += it.Qty2;
 
                         }
                         else
