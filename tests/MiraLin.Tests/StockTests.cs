@@ -496,5 +496,15 @@ namespace MiraLin.Tests
                 Assert.Equal(8, db.Inventories.Single(x => x.PartNumber == item).LastReceivedCost);
             Assert.Equal("LRC-0.00", Assert.Single(Audit(item), x => x.ActionType == "PriceChanged").OldValue);
         }
+
+        [Fact]
+        public void AWarehouseRowWithNoOnOrderQuantityIsListedWithNoneOnOrder()
+        {
+            string item = AddItem();
+            Exec("INSERT INTO InventoryWarehouse (PartNumber, WareHouse, OnHandQty, ConsOHQty, Active, Deleted) VALUES ({0}, 'MAIN', 4, 0, 1, 0)", item);
+            Inventories.ItemInvWarehouse wh = Assert.Single(Inventories.GetItemWareHouses(item));
+            Assert.Equal(4, wh.OnHandQty);
+            Assert.Equal(0, wh.OnOrderQty);
+        }
     }
 }

@@ -76,5 +76,17 @@ namespace MiraLin.Tests
             Assert.Equal(2, OnHand("Inventory", to));
             Assert.Equal(2, OnHand("InventoryWarehouse", to));
         }
+
+        [Fact]
+        public void AConsignmentTransferBeyondTheConsignmentStockTakesTheRestFromNormalStockInTheItemAnalysis()
+        {
+            string item = NewCode("TA"), ibt = NewCode("IBT");
+            AddItem(item, "B" + item, 0);
+            Exec("INSERT INTO TransfersIBTHeader (IBTNumber, IBTDate, TransactionCancelled, TransactionClosed, Processed) VALUES ({0}, {1}, 0, 1, 1)", ibt, DateTime.Today);
+            Exec("INSERT INTO TransfersIBTLines (IBTNumber, PartNumber, Description, OHTransQty, ConsTransQty, Warehouse, IsAlias) VALUES ({0}, {1}, 'out', 1, 3, 'MAIN', 0)", ibt, item);
+            Inventories.ItemAnalysis row = Assert.Single(Inventories.GetItemAnalysis(item, DateTime.Today.AddDays(-1)));
+            Assert.Equal(-4, row.OHQty);                 // 1 normal + 3 consignment, none of it on consignment hand
+            Assert.Equal(0, row.ConsOHQty);
+        }
     }
 }
