@@ -65,6 +65,7 @@ namespace MiraLin
             x.IsNewCCV = false;
             x.SupplierNumber = "";
             x.ShowDialog();
+            x.Dispose();
         }
 
         private static GridColumn NewColumn(string FieldName, string Caption, int Index)
