@@ -110,9 +110,9 @@ namespace MiraLin.UserControls.Filters
         {
             DateFrom = DTP.DateFrom;
             DateTo = DTP.DateTo;
-            // EditValue starts as "ALL" from the designer, so a supplier number is always present.
+            // EditValue starts as "ALL" from the designer; a cleared lookup gives an empty number.
             // It is used only when AllSuppliers is false.
-            Suppliernumber = sluSuppliers.EditValue.ToString();
+            Suppliernumber = Convert.ToString(sluSuppliers.EditValue);
 
             btnCreateUsageReport.Visible = false;
             chkExcludeIBTUsage.Visible = false;
