@@ -27,7 +27,7 @@ namespace MiraLin.UserControls.Filters
 
         private void ctrlFilterCCV_Load(object sender, EventArgs e)
         {
-            for (int i = 0; i < this.pnlDTP.Controls.Count; i++)
+            for (int i = this.pnlDTP.Controls.Count - 1; i >= 0; i--)
             {
                 pnlDTP.Controls.RemoveAt(i);
             }
@@ -51,8 +51,8 @@ namespace MiraLin.UserControls.Filters
             DateFrom = DTP.DateFrom;
             DateTo = DTP.DateTo;
             // The designer sets EditValue to "ALL", so Suppliernumber holds that text until a
-            // supplier is picked, and a SupplierNumber value after that.
-            Suppliernumber = this.sluSuppliers.EditValue.ToString();
+            // supplier is picked, and a SupplierNumber value after that (empty once cleared).
+            Suppliernumber = Convert.ToString(this.sluSuppliers.EditValue);
 
             // RunWorkerAsync throws while a run is in progress, so a click during loading only
             // refreshes the fields above.
