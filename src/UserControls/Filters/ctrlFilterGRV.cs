@@ -107,7 +107,7 @@ namespace MiraLin.UserControls.Filters
 
         private void ctrlFilterGRV_Load(object sender, EventArgs e)
         {
-            for (int i = 0; i < pnlDTP.Controls.Count; i++)
+            for (int i = pnlDTP.Controls.Count - 1; i >= 0; i--)
             {
                 pnlDTP.Controls.RemoveAt(i);
             }
