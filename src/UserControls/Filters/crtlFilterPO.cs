@@ -152,9 +152,9 @@ namespace MiraLin.UserControls.Filters
                     // captured in LoadData like the dates.
                     Olist = Inventories.GetPOFilterData(DateFrom, DateTo, ByDate, OP);
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    XtraMessageBox.Show(ex.Message.ToString(), "Processing Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    throw;
                 }
             }
             return total;
@@ -163,6 +163,10 @@ namespace MiraLin.UserControls.Filters
         private void bgwProcess_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             pgpProcess.Visible = false;
+            if (e.Error != null)
+            {
+                XtraMessageBox.Show(this, e.Error.Message, "Processing Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
 
             // The grid is bound here, on the UI thread, after the worker has assigned Olist.
             // Binding inside Process would touch the control from the worker thread.
