@@ -612,8 +612,8 @@ namespace MiraLin.Classes
                                 // relies on the server to convert it.
                                 string GRVDate = Convert.ToDateTime(GRV.DeliveryDate).ToString("yyyy-MM-dd");
 
-                                string CommandText = "UPDATE Consignments set SupplierNumber  = {0} WHERE PartNumber = {1} AND DocType = 'INVOICE' AND TransDate >= {2}";
-                                context.ExecuteCommand(CommandText, SelectedSupplierNumber, GRVLineitem.PartNumber, GRVDate);
+                                string CommandText = "UPDATE Consignments set SupplierNumber  = {0} WHERE PartNumber = {1} AND DocType = 'INVOICE' AND TransDate >= {2} AND SupplierNumber = {3}";
+                                context.ExecuteCommand(CommandText, SelectedSupplierNumber, GRVLineitem.PartNumber, GRVDate, current.Supplier);
                             }
                         }
                     }
