@@ -236,7 +236,7 @@ namespace MiraLin.Classes
                     // gives 80 days. No sales with stock on hand divides to positive infinity and
                     // takes the return branch. No sales and no stock gives NaN, which fails every
                     // comparison and falls to the final branch.
-                    GVRItem.AvgDailySales = Math.Round(GVRItem.Sold / ReportsDL.GetNoOfWorkingDays(GRVDate, DateTime.Now), 3);
+                    GVRItem.AvgDailySales = Math.Round(GVRItem.Sold / Math.Max(1, ReportsDL.GetNoOfWorkingDays(GRVDate, DateTime.Now)), 3);
                     double CurrentSupply = (GVRItem.CurrentOH / GVRItem.AvgDailySales);
 
                     // More than 60 days of cover suggests returning the stock above 45 days' sales
