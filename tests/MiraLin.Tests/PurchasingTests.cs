@@ -187,6 +187,28 @@ namespace MiraLin.Tests
         }
 
         [Fact]
+        public void AConsignmentGRVSavedTwiceOwesNothingKeepsTheTypedInvoiceAndOneJournalEntry()
+        {
+            string supp = AddSupplier();
+            var h = new GRVHeader { GRVNumber = NewCode("G"), SupplierNumber = supp, OrderNumber = NewCode("O"), IsConsignment = true, Exclusive = 100, VAT = 15, Inclusive = 115,
+                                    DeliveryDate = DateTime.Today, OrderDate = DateTime.Today, SupplierInvDate = DateTime.Today, InvoiceNo = "C1" };
+            foreach (string typed in new[] { "C1", "C2" })
+                using (var frm = new frmAccountsPayableN { GRVH = h, InvoiceDate = DateTime.Today })
+                {
+                    frm.Show();
+                    Find<Control>(frm, "txtInvoiceNo").Text = typed;
+                    Find<Button>(frm, "btnSave").PerformClick();
+                }
+            using (MelvinixDataContext db = new MelvinixDataContext())
+            {
+                AccountsPayable ap = db.AccountsPayables.Single(x => x.GRVNumber == h.GRVNumber);
+                Assert.Equal(0m, ap.Balance);
+                Assert.Equal("C2", ap.SupInvNo.Trim());
+                Assert.Equal(1, db.SupplierJournals.Count(x => x.Reference == h.GRVNumber));
+            }
+        }
+
+        [Fact]
         public void AnOrderIsCancelledOnlyWithAReasonAndAnotherClosed()
         {
             string supp = AddSupplier(), item = AddItem();
