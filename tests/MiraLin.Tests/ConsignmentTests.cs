@@ -86,6 +86,28 @@ namespace MiraLin.Tests
         }
 
         [Fact]
+        public void ASavedUsageInvoiceOfASupplierWithoutVATReopensWithoutVAT()
+        {
+            ConsignmentStock(out string supp, out string item, 10, 3);
+            Exec("UPDATE Supplier SET Vatable = 0 WHERE SupplierNumber = {0}", supp);
+            string cons;
+            using (var frm = new frmConsignmentInvoiceC { SuppNum = supp, fAction = 0 })
+            {
+                frm.Show();
+                Application.DoEvents();
+                using (CloseDialogs(new List<string>(), true))
+                    Click(frm, "btnSave");
+                cons = frm.ConsNum;
+            }
+            using (var frm = new frmConsignmentInvoiceC { SuppNum = supp, ConsNum = cons, fAction = 1 })
+            {
+                frm.Show();
+                Application.DoEvents();
+                Assert.Equal(120.0, Convert.ToDouble(Find<DevExpress.XtraEditors.TextEdit>(frm, "txtInclusive").EditValue));
+            }
+        }
+
+        [Fact]
         public void ACustomersUsageOfTheStockIsBilledOnTheSuppliersUsageInvoice()
         {
             ConsignmentStock(out string supp, out string item, 10, 0);
