@@ -108,6 +108,28 @@ namespace MiraLin.Tests
         }
 
         [Fact]
+        public void AConsignmentGRVMovedToAnotherSupplierTakesOnlyItsOwnSuppliersLaterUsage()
+        {
+            ConsignmentStock(out string supp, out string item, 10, 3);
+            string other = NewCode("S"), to = NewCode("S"), grv = "G" + item;
+            Exec("INSERT INTO Supplier (SupplierNumber, SupplierName) VALUES ({0}, 'Other'), ({1}, 'New')", other, to);
+            Consignment.InsertConsignments("J" + item, Consignment.DocType.DocInvoice, item, 1, 80, 80, "NONE", other, "MAIN", 40, "");
+            Exec("INSERT INTO GRVHeader (GRVNumber, SupplierNumber, DeliveryDate, OrderNumber, Inclusive, IsConsignment, [User]) VALUES ({0}, {1}, {2}, '', 0, 1, 'test')", grv, supp, DateTime.Today.AddDays(-1));
+            Exec("INSERT INTO GRVLine (GRVNumber, PartNumber, Description, InventoryType, Qty, Price, Total, DiscountedTotal, IsAlias) VALUES ({0}, {1}, 'line', 'GEN', 10, 40, 400, 400, 0)", grv, item);
+            int id;
+            using (MelvinixDataContext db = new MelvinixDataContext())
+                id = db.GRVHeaders.Single(x => x.GRVNumber == grv).GRVID;
+            Classes.clsSupplierPayments.ChangeSupplierNumber(to, new Classes.History.SuppStatement { Supplier = supp, JournalDesc = "Invoice" },
+                new List<Classes.clsSupplierPayments.GRVListSuppChange> { new Classes.clsSupplierPayments.GRVListSuppChange { ID = id, GRVNumber = grv, IsCons = true } },
+                new List<Classes.clsSupplierPayments.ConsListSuppChange>(), new List<Classes.clsSupplierPayments.POListSuppChange>(), new List<Classes.clsSupplierPayments.PMTListSuppChange>(), true, false);
+            using (MelvinixDataContext db = new MelvinixDataContext())
+            {
+                Assert.Equal(to, db.ConsignmentTables.Single(x => x.DocumentNo == "I" + item).SupplierNumber.Trim());
+                Assert.Equal(other, db.ConsignmentTables.Single(x => x.DocumentNo == "J" + item).SupplierNumber.Trim());
+            }
+        }
+
+        [Fact]
         public void ACustomersUsageOfTheStockIsBilledOnTheSuppliersUsageInvoice()
         {
             ConsignmentStock(out string supp, out string item, 10, 0);
