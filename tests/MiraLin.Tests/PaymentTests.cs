@@ -159,6 +159,39 @@ namespace MiraLin.Tests
         }
 
         [Fact]
+        public void ASupplierPaymentWithADiscountCoveringPartOfTheInvoiceBooksTheCashPaid()
+        {
+            string supp = NewCode("S"), grv = NewCode("G");
+            Exec("INSERT INTO Supplier (SupplierNumber, SupplierName, Vatable, NonStockSupplier, PaymentTerms, SettlementTerms, Ageing01, Ageing02, Ageing03, Ageing04, Ageing05) VALUES ({0}, {1}, 1, 0, 30, 7, 0, 0, 0, 0, 0)",
+                 supp, "Supplier " + supp);
+            FinancialDLLinq.InsertAccPayable(supp, "PO" + grv, DateTime.Today, grv, DateTime.Today, "INV" + grv, DateTime.Today, 400, 60, 460, DateTime.Today, DateTime.Today, DateTime.Today,
+                                             "", false, false, false, 0, 460, false, 0, 0, false, 0, 1, 0, 0, false);
+            using (var host = new Form())
+            {
+                var payments = new ctrlSupplierPayments { Dock = DockStyle.Fill };
+                host.Controls.Add(payments);
+                host.Show();
+                payments.LoadSupplierInvoices(supp);
+                var invoices = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(payments, "gcUPInvoices").MainView;
+                WaitFor(() => invoices.RowCount == 1);
+                invoices.SelectRow(0);
+                // 5% of 460 is 23.00 discount; 100.00 is paid, so 123.00 of the 460 is settled now.
+                Find<Control>(payments, "txtDiscount").Text = "5";
+                Find<Control>(payments, "txtTotalDiscount").Text = "23.00";
+                Find<Control>(payments, "txtAmountPaid").Text = "100.00";
+                Find<Control>(payments, "txtRef").Text = "Part";
+                Find<Control>(payments, "leBankAccount").Text = "BANK";
+                using (CloseDialogs(new List<string>(), true))
+                    ((Button)Find<Control>(payments, "btnProcessPayment")).PerformClick();
+            }
+            using (MelvinixDataContext db = new MelvinixDataContext())
+            {
+                Assert.Equal(100.0, db.CashDisbPays.Single(x => x.SupInvNo == "INV" + grv).RemitAmount);
+                Assert.Equal(100.0, db.AccountsPayables.Single(x => x.GRVNumber == grv).AmountPaid);
+            }
+        }
+
+        [Fact]
         public void APaymentRefundReadsTheReceiptWithItsPaymentTypeAndTenders()
         {
             SignIn();
