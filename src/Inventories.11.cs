@@ -16,10 +16,8 @@ namespace MiraLin
         {
             using (MelvinixDataContext DB = new MelvinixDataContext())
             {
-                try 
+                SharedTransaction.Run(DB, conn =>
                 { 
-                    DB.Connection.Open();
-                    DB.Transaction = DB.Connection.BeginTransaction();
                     DB.ExecuteCommand("UPDATE CCVLine SET WareHouse = {0}", SelectedWH);
                     DB.ExecuteCommand("UPDATE CCVSerials SET WareHouse = {0}", SelectedWH);
                     DB.ExecuteCommand("UPDATE Consignments SET WareHouse = {0}", SelectedWH);
@@ -59,10 +57,7 @@ namespace MiraLin
                     // Users keep the warehouse in DefaultWarehouse, so every user's default moves
                     // too.
                     DB.ExecuteCommand("UPDATE [Users] SET DefaultWarehouse = {0}", SelectedWH);
-                    DB.Transaction.Commit();
-                }
-                catch (Exception ) 
-                { if (DB.Transaction != null) DB.Transaction.Rollback(); throw; }
+                });
             }
         }
 
