@@ -94,10 +94,6 @@ namespace MiraLin
             // list of stocktake Items for the Aliases
             if (transactions.Count > 0)
             {
-                // This is the calendar date of the variant row with the highest ID; each merged
-                // row takes the date of its own count entries instead.
-                DateTime DateTime = Convert.ToDateTime(transactions[0].DateTime).Date;
-
                 // Variant rows are grouped by count number, reason and trimmed warehouse, so
                 // several variants counted in the same stocktake add up to one quantity for the
                 // master.

@@ -48,9 +48,10 @@ namespace MiraLin
                     // When the alias is held in a single warehouse, its rows there are overwritten
                     // with the alias's on-hand quantity. Rows of an alias held in several
                     // warehouses keep their own figures.
+                    bool OneWarehouse = Alias.InventoryAliasWarehouses.Select(x => x.WareHouse.Trim()).Distinct().Count() == 1;
                     foreach (InventoryAliasWarehouse itemW in Alias.InventoryAliasWarehouses)
                     {
-                        if (Alias.InventoryAliasWarehouses.Select(x => x.WareHouse.Trim()).Distinct().Count() == 1 && itemW.OnHandQty != Alias.OnHandQty)
+                        if (OneWarehouse && itemW.OnHandQty != Alias.OnHandQty)
                         {
                             InventoryAliasWarehouse temp = new InventoryAliasWarehouse();
                             temp = oDc.InventoryAliasWarehouses.Where(x => x.ID == itemW.ID).FirstOrDefault();
