@@ -406,10 +406,14 @@ namespace MiraLin
         private void bgwLoadBO_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // Runs back on the UI thread, so binding the list here is what makes the grid show the
-            // result; if the query threw, BOList still holds the previous result and that is what
-            // gets bound.
-            this.bsBOFilter.DataSource = BOList;
+            // result; if the query threw, the error is shown and the grid is left as it was.
             this.pgpProcessSalesByStoc.Visible = false;
+            if (e.Error != null)
+            {
+                XtraMessageBox.Show(e.Error.Message);
+                return;
+            }
+            this.bsBOFilter.DataSource = BOList;
         }
         #endregion
 
@@ -435,24 +439,23 @@ namespace MiraLin
 
         private void cmbDivisions_Closed(object sender, ClosedEventArgs e)
         {
-            // SelectedText is the highlighted text in the editor, which can be empty after a pick;
-            // an empty string replaces the "*" wildcard.
-            Div = DGTB.cmbDivisions.SelectedText;
+            // Text holds the value chosen in the editor.
+            Div = DGTB.cmbDivisions.Text;
         }
 
         private void cmbGroups_Closed(object sender, ClosedEventArgs e)
         {
-            Grp = DGTB.cmbGroups.SelectedText;
+            Grp = DGTB.cmbGroups.Text;
         }
 
         private void cmbTypes_Closed(object sender, ClosedEventArgs e)
         {
-            Tpe = DGTB.cmbTypes.SelectedText;
+            Tpe = DGTB.cmbTypes.Text;
         }
 
         private void cmbBrands_Closed(object sender, ClosedEventArgs e)
         {
-            Brn = DGTB.cmbBrands.SelectedText;
+            Brn = DGTB.cmbBrands.Text;
         }
 
         private void gvBO_RowCellClick(object sender, DevExpress.XtraGrid.Views.Grid.RowCellClickEventArgs e)
