@@ -448,6 +448,7 @@ namespace MiraLin
                     }
                 }
             }
+            frm.Dispose();
         }
 
         private void CurrencyManager_ItemChanged(object sender, ItemChangedEventArgs e)
@@ -561,9 +562,8 @@ namespace MiraLin
 
         private void cmbCCVType_Closed(object sender, ClosedEventArgs e)
         {
-            // SelectedText is the text highlighted in the editor, not necessarily the chosen
-            // item's value.
-            string curCCVType = cmbCCVType.SelectedText;
+            // Text holds the chosen item's value once the dropdown has closed.
+            string curCCVType = cmbCCVType.Text;
             SetControls(curCCVType);
         }
     }
