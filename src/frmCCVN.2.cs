@@ -452,11 +452,13 @@ namespace MiraLin
             var frm = new frmSelectAliases();
             frm.Description = Line.Description;
             frm.ItemCode = Line.ItemCode;
-            frm.ShowDialog();
+            DialogResult result = frm.ShowDialog();
+            var selectedAliases = (result == DialogResult.OK ? frm.InvAliases : null);
+            frm.Dispose();
 
-            if (frm.DialogResult == DialogResult.OK)
+            if (result == DialogResult.OK)
             {
-                InvAliases = frm.InvAliases;
+                InvAliases = selectedAliases;
                 foreach (Inventories.InventoryAliasList item in InvAliases)
                 {
                     var LineItem = bsCCVLine.List.OfType<MelvinixDataLib.CCVLine>().ToList()
@@ -497,7 +499,7 @@ namespace MiraLin
                         CCVLine.GRVQty = 0;
                         CCVLine.Quantity = item.Qty;
                         CCVLine.UnitPrice = Math.Round(Line.LRCost, 2);
-                        CCVLine.Total = Math.Round(Line.LRCost, 2);
+                        CCVLine.Total = Math.Round(Convert.ToDouble(Line.LRCost * CCVLine.Quantity), 2);
                         CCVLine.WareHouse = Line.ItemWarehouse;
                         CCVLine.GINNumber = "";
                         CCVLine.Dispatched = false;
