@@ -314,11 +314,11 @@ namespace MiraLin
                 case ("Damaged Stock"):
                     // Offers only GRVs with payables not yet paid in full for this supplier.
                     GRVNos = FDBLookup.AccountsPayables
-                                .Where(x => x.SupplierNumber == ThisSupp.SupplierNumber && x.PaidInFull == false).Distinct()
+                                .Where(x => x.SupplierNumber == ThisSupp.SupplierNumber && x.PaidInFull == false)
                                 .Select(x => new GRVNumbers
                                 {
                                     GRVNumber = x.GRVNumber
-                                })
+                                }).Distinct()
                                 .ToList();
 
                     bsGRVNumbers.DataSource = GRVNos;
