@@ -261,10 +261,10 @@ namespace MiraLin
                     // Damaged Stock draws its numbers from the supplier's payables that are not
                     // yet paid in full, not from GRV headers.
                     GRVNos = FDBLookup.AccountsPayables.Where(x => x.SupplierNumber == ThisSupp.SupplierNumber && x.PaidInFull == false).
-                         Distinct().Select(x => new GRVNumbers
+                         Select(x => new GRVNumbers
                          {
                              GRVNumber = x.GRVNumber,
-                         }).AsEnumerable().ToList();
+                         }).Distinct().AsEnumerable().ToList();
                     bsGRVNumbers.DataSource = GRVNos;
                     lblGRVNumber.Visible = true;
                     txtGRVNumber.Visible = false;
@@ -282,9 +282,10 @@ namespace MiraLin
                     GRVNos = FDBLookup.GRVHeaders.Where(x => x.SupplierNumber == ThisSupp.SupplierNumber).
                         Join(FDBLookup.GRVLines, G => G.GRVNumber, L => L.GRVNumber, (G, L) => new { G, L }).
                         Where(h => h.L.NotONotR == true).Select(x => new GRVNumbers { GRVNumber = x.G.GRVNumber }).Distinct().ToList();
-                    // This case does not touch GRV combo or text box visibility, so whatever
-                    // SetControls or an earlier type left in place is kept.
+                    // The GRV label and combo are shown so a number can be picked from the list.
                     bsGRVNumbers.DataSource = GRVNos;
+                    lblGRVNumber.Visible = true;
+                    cmbGRVNumber.Visible = true;
                     lblPONumber.Visible = true;
                     txtPONumber.Visible = true;
                     txtSupplierInvNumber.Visible = true;
@@ -311,6 +312,8 @@ namespace MiraLin
                         Join(FDBLookup.GRVLines, G => G.GRVNumber, L => L.GRVNumber, (G, L) => new { G, L }).
                         Where(h => h.L.ShortSupply == true).Select(x => new GRVNumbers { GRVNumber = x.G.GRVNumber }).Distinct().ToList();
                     bsGRVNumbers.DataSource = GRVNos;;
+                    lblGRVNumber.Visible = true;
+                    cmbGRVNumber.Visible = true;
                     lblPONumber.Visible = true;
                     txtPONumber.Visible = true;
                     break;
