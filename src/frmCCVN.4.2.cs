@@ -353,7 +353,8 @@ namespace MiraLin
                     }
                     catch(Exception ex)
                     {
-
+                        XtraMessageBox.Show("The CCV lines or supplier postings could not be saved: " + ex.Message, "CCV", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
                     }
 
                     // The pooled CCV number is marked as used only after the header has been
@@ -394,7 +395,7 @@ namespace MiraLin
             }
             catch (Exception Er)
             {
-                
+                XtraMessageBox.Show("The CCV could not be saved: " + Er.Message, "CCV", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         private void gVCCVLine_CellValueChanged(object sender, CellValueChangedEventArgs e)
