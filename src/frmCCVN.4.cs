@@ -306,6 +306,7 @@ namespace MiraLin
             }
             catch (Exception ex)
             {
+                XtraMessageBox.Show("The CCV was saved, but its audit entries could not be written.\r\n\r\n" + ex.Message, "CCV", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
 
             // The dispatch note button is shown for Not Ordered Not Required and hidden for
