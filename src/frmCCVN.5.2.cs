@@ -169,6 +169,7 @@ namespace MiraLin
             }
             catch (Exception)
             {
+                throw;
             }
         }
 
@@ -217,6 +218,7 @@ namespace MiraLin
             }
             catch (Exception)
             {
+                throw;
             }
         }
 
@@ -226,7 +228,7 @@ namespace MiraLin
             if (Dr == DialogResult.Yes)
             {
                 // Finalising is blocked until a supplier credit note number is entered.
-                if (CCVH.SupCreditNoteNo == "")
+                if (string.IsNullOrEmpty(CCVH.SupCreditNoteNo))
                 {
                     XtraMessageBox.Show("Please enter the supplier Credit Note Number?", "Finalise", MessageBoxButtons.OK, MessageBoxIcon.Question);
                 }
@@ -288,7 +290,7 @@ namespace MiraLin
                                             InventoryDL.UpdateInventoryWarehouseQtyOHCons(item.PartNumber, Dif * -1, item.WareHouse, "+", "CCV");
                                             if (item.IsAlias)
                                             {
-                                                Inventories.UpdateAliasConsOHReceived(item.AliasItemcode, Dif, item.WareHouse);
+                                                Inventories.UpdateAliasConsOHReceived(item.AliasItemcode, Dif * -1, item.WareHouse);
                                             }
                                         }
                                         if (Dif > 0)
@@ -315,7 +317,7 @@ namespace MiraLin
                                             InventoryDL.UpdateInventoryWarehouseQtyOH(item.PartNumber, Dif * -1, item.WareHouse, "+", "CCV");
                                             if (item.IsAlias)
                                             {
-                                                Inventories.UpdateAliasOHReceived(item.AliasItemcode, Dif, item.WareHouse);
+                                                Inventories.UpdateAliasOHReceived(item.AliasItemcode, Dif * -1, item.WareHouse);
                                             }
                                         }
 
@@ -395,8 +397,9 @@ namespace MiraLin
                             pnlScanLine.Controls.RemoveAt(i);
                         }
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        XtraMessageBox.Show(ex.Message, "Finalise", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
             }
