@@ -10,7 +10,7 @@ namespace MiraLin
     {
         private void ChangeVAT(DateTime SelectedDate)
         {
-            if (SelectedDate >= Convert.ToDateTime("01/04/2018 00:00:01"))
+            if (SelectedDate >= new DateTime(2018, 4, 1))
             {
                 VAT = 15;
                 List<CCVLine> ccvl = bsCCVLine.List.OfType<CCVLine>().ToList();
