@@ -472,9 +472,10 @@ namespace MiraLin
 
                 }
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
-
+                XtraMessageBox.Show("New CCV could not be set up: " + ex.Message, "CCV", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                Close();
             }
         }
 
