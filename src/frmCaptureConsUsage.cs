@@ -134,6 +134,7 @@ namespace MiraLin
 
         public void NewConsInv()
         {
+            bool HeaderLoaded = true;
             try
             {
                 GetInvoiceNumber();
@@ -172,11 +173,15 @@ namespace MiraLin
                 IVH.Cancelled = false;
                 IVH.CancelledBy = "NA";
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                HeaderLoaded = false;
+                XtraMessageBox.Show(ex.Message, "New Consignment Usage Invoice", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             SetupGrid();
             ButtonSetup();
+            if (HeaderLoaded == false)
+                btnSave.Visible = false;
             // The scan line is given the customer's VAT and wholesale flags so that it prices
             // scanned items to match.
             ISL.CustVatable = IVH.Vatable;
@@ -482,10 +487,10 @@ namespace MiraLin
 
         void CurrencyManager_ItemChanged(object sender, ItemChangedEventArgs e)
         {
-            // Totals are recalculated only while the invoice is open and after a line has been
-            // added or imported in this session. LineCreated starts false, so opening an existing
+            // Totals are recalculated only while the invoice is open, and after a line has been
+            // added or imported in this session or a bound line has been edited. LineCreated starts false, so opening an existing
             // invoice shows its stored Exclusive, VAT and Inclusive values without rewriting them.
-            if (IVH.TransactionClosed == false && LineCreated == true)
+            if (IVH.TransactionClosed == false && (LineCreated == true || (e != null && e.Index > -1)))
             {
                 List<InvoiceLineCon> iVhLCons = bsInvoiceLineCons.List.OfType<InvoiceLineCon>().ToList();
                 double Exclusive = 0;
@@ -496,10 +501,10 @@ namespace MiraLin
                 {
                     InvoiceLineCon L = IvHLCons;
                     // The line total is always rebuilt here as Quantity times UnitPrice. Totals
-                    // set while adding, merging or importing a line are overwritten. The VAT below
-                    // is then added on top, so the total is treated as exclusive. For example,
+                    // set while adding, merging or importing a line are overwritten. For wholesale
+                    // customers the VAT below is added on top, so the total is treated as exclusive. For example,
                     // quantity 2 at 50.00 with TAX 15 gives a total of 100.00, VAT of 15.00 and
-                    // 115.00 inclusive.
+                    // 115.00 inclusive. For vatable retail customers the total is inclusive and the VAT is split out of it.
                     L.Total = IvHLCons.Quantity * IvHLCons.UnitPrice;
 
                     double ProdVAT = Convert.ToDouble(L.TAX);
@@ -516,11 +521,19 @@ namespace MiraLin
                     {
                         if (ProdVAT > 0)
                         {
-                            // ProdTot is taken as exclusive, so the line VAT is ProdTot times
+                            // For wholesale customers ProdTot is taken as exclusive, so the line VAT is ProdTot times
                             // TAX/100. For example, 200.00 at 15 gives 30.00. Lines with zero TAX,
                             // and every line on a non-vatable invoice, add no VAT.
-                            LineVAT = ProdTot * (ProdVAT / 100 + 1) - ProdTot;
-                            LineExclusive = ProdTot;
+                            if (IVH.IsWholesale == true)
+                            {
+                                LineVAT = ProdTot * (ProdVAT / 100 + 1) - ProdTot;
+                                LineExclusive = ProdTot;
+                            }
+                            else
+                            {
+                                LineExclusive = ProdTot / (ProdVAT / 100 + 1);
+                                LineVAT = ProdTot - LineExclusive;
+                            }
                         }
                         else
                         {
@@ -603,9 +616,9 @@ namespace MiraLin
                     // through an insert.
                     ExcistingConsInv(IVH.ConsInvoiceNumber);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-
+                    XtraMessageBox.Show(ex.Message, "Save", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
 
             }
