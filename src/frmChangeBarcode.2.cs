@@ -79,7 +79,12 @@ namespace MiraLin
                     // dialog, so if that barcode has changed since the dialog opened, no row is
                     // updated. The {0}..{2} placeholders are sent as SQL parameters, not pasted
                     // into the text.
-                    dc.ExecuteCommand("UPDATE Inventory SET Barcode = {0}, LastActionDate = GETDATE(), BarcodeChanged = 1  WHERE PartNumber = {1} and barcode  = {2}", NewBarcode, ItemCode, CurrentBarcode);
+                    int rowsUpdated = dc.ExecuteCommand("UPDATE Inventory SET Barcode = {0}, LastActionDate = GETDATE(), BarcodeChanged = 1  WHERE PartNumber = {1} and barcode  = {2}", NewBarcode, ItemCode, CurrentBarcode);
+                    if (rowsUpdated == 0)
+                    {
+                        XtraMessageBox.Show("The item's barcode was not changed because it no longer matches the current barcode.", "Change barcode", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        return;
+                    }
                 }
 
                 // The item code in the audit entry is taken from the read-only box, trimmed and
@@ -87,6 +92,7 @@ namespace MiraLin
                 _loging.Log(DateTime.Now, PubClass.PUserName, AuditTrail.FunctionType.Inventory, AuditTrail.ActionType.EditInventoryBarcode,
                 txtPartnumber.Text.Trim().ToUpper(), AuditTrail.ObjectType.InventoryItem, "", CurrentBarcode, NewBarcode ,
                 "Inventory Barcode", null);
+                this.DialogResult = DialogResult.OK;
 
             }
             catch (Exception ex)
@@ -143,7 +149,7 @@ namespace MiraLin
             // 
             // btnUpdateBarcode
             // 
-            this.btnUpdateBarcode.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.btnUpdateBarcode.DialogResult = System.Windows.Forms.DialogResult.None;
             this.btnUpdateBarcode.Dock = System.Windows.Forms.DockStyle.Right;
             this.btnUpdateBarcode.Image = ((System.Drawing.Image)(resources.GetObject("btnUpdateBarcode.Image")));
             this.btnUpdateBarcode.Location = new System.Drawing.Point(143, 2);
