@@ -68,11 +68,8 @@ namespace MiraLin
             string codeInUse;
             try
             {
-                // A barcode equal to the item code, ignoring case, skips the lookup and counts as
-                // free; for item "ab12", entering "AB12" goes straight to confirmation.
-                codeInUse = string.Equals(NewBarcode, ItemCode.Trim(), System.StringComparison.OrdinalIgnoreCase)
-                ? null
-                : MelvinixDataLib.InventoryDLLINQ.FindCodeInUse(NewBarcode, ItemCode, 0);
+                // Every new barcode goes through the lookup, including one equal to the item code.
+                codeInUse = MelvinixDataLib.InventoryDLLINQ.FindCodeInUse(NewBarcode, ItemCode, 0);
             }
             catch (System.Exception ex)
             {
