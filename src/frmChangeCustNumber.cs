@@ -222,10 +222,10 @@ namespace MiraLin
                 switch (SC)
                 {
                     case SuppOrCust.Cust:
-                        MelvinixDataLib.NumberPool.CancelPoolNumber(NewCustNumber, PoolField, NumberPool.NumberType.CUSTOMERNUMBER);
+                        MelvinixDataLib.NumberPool.CancelPoolNumber(MelvinixCustNumber, PoolField, NumberPool.NumberType.CUSTOMERNUMBER);
                         break;
                     case SuppOrCust.Supp:
-                        MelvinixDataLib.NumberPool.CancelPoolNumber(NewSuppNumber, PoolField, NumberPool.NumberType.SUPPLIERNUMBER);
+                        MelvinixDataLib.NumberPool.CancelPoolNumber(MelvinixSuppNumber, PoolField, NumberPool.NumberType.SUPPLIERNUMBER);
                         break;
                 }
             }
