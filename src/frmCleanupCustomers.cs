@@ -79,6 +79,12 @@ namespace MiraLin
         {
             pgpLoading.Visible = false;
 
+            if (e.Error != null)
+            {
+                XtraMessageBox.Show(e.Error.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
             this.pgpLoading.Description = "Getting customers to delete .....";
 
             // Loading chains straight into the delete-candidate check; the panel is hidden then
@@ -97,6 +103,7 @@ namespace MiraLin
         {
             if (bgwLoadC.IsBusy != true)
             {
+                this.btnCleanupCustomers.Visible = false;
                 this.pgpLoading.Description = "Loading customer list .....";
                 this.pgpLoading.Visible = true;
                 bgwLoadC.RunWorkerAsync();
@@ -147,6 +154,11 @@ namespace MiraLin
         private void bgwGetCustToCleanup_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             pgpLoading.Visible = false;
+            if (e.Error != null)
+            {
+                XtraMessageBox.Show(e.Error.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             // Binding happens here on the UI thread, after the worker has finished adding to the
             // list.
             this.bsCustList.DataSource = CListToClean;
@@ -209,6 +221,10 @@ namespace MiraLin
         {
             // The grid still shows the deleted customers; reload to refresh it.
             pgpLoading.Visible = false;
+            if (e.Error != null)
+            {
+                XtraMessageBox.Show(e.Error.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
         #endregion
     }
