@@ -192,6 +192,13 @@ namespace MiraLin
 
         private void bgwLists_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                pgpProcessSalesByStoc.Visible = false;
+                XtraMessageBox.Show("The stock list could not be loaded: " + e.Error.Message, "Stock", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
             btnAdjustSelectedStock.Visible = true;
             btnPrint.Visible = true;
             pgpProcessSalesByStoc.Visible = false;
@@ -359,6 +366,7 @@ namespace MiraLin
                 }
                 catch (Exception)
                 {
+                    throw;
                 }
             }
 
@@ -372,6 +380,11 @@ namespace MiraLin
             // Loading the stock again shows it again.
             btnAdjustSelectedStock.Visible = false;
             pgpProcessSalesByStoc.Visible = false;
+
+            if (e.Error != null)
+            {
+                XtraMessageBox.Show("The stock adjustment did not complete: " + e.Error.Message, "Adjust", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
         #endregion
 
