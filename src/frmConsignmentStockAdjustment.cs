@@ -225,6 +225,14 @@ namespace MiraLin
 
     private void bgwLists_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
     {
+      if (e.Error != null)
+      {
+        pgpProcessSalesByStoc.Visible = false;
+        XtraMessageBox.Show("The stock list could not be loaded: " + e.Error.Message, "Get Stock",
+          MessageBoxButtons.OK, MessageBoxIcon.Error);
+        return;
+      }
+
       // Adjust and Print appear only once a list has been loaded.
       btnAdjustSelectedStock.Visible = true;
       btnPrint.Visible = true;
@@ -238,6 +246,9 @@ namespace MiraLin
     #region Adjust Stock
     private void btnAdjustSelectedStock_Click(object sender, EventArgs e)
     {
+      // The running adjustment still reads the list, sizes and supervisor name.
+      if (bgwAdjust.IsBusy) return;
+
       //Check access rights
       if (melvinix.PubClass.ConsignmentStockAdjust == false)
       {
@@ -463,7 +474,7 @@ namespace MiraLin
         }
         catch (Exception ex)
         {
-
+          throw;
         }
       }
       return CreditAmt;
@@ -473,6 +484,11 @@ namespace MiraLin
     {
       // Re-enables variance recalculation once the worker has finished.
       IsAdjusting = false;
+      if (e.Error != null)
+      {
+        XtraMessageBox.Show("The adjustment stopped before all lines were written: " + e.Error.Message, "Adjust",
+          MessageBoxButtons.OK, MessageBoxIcon.Error);
+      }
       // Hidden so the same loaded list cannot be adjusted twice; Get Stock shows it again.
       btnAdjustSelectedStock.Visible = false;
       pgpProcessSalesByStoc.Visible = false;
