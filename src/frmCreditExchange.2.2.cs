@@ -418,8 +418,10 @@ namespace MiraLin
 
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                btnSave.Enabled = false;
+                XtraMessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
