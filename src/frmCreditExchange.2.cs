@@ -351,7 +351,7 @@ namespace MiraLin
             }
             catch (Exception ex)
             {
-
+                XtraMessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -610,9 +610,8 @@ namespace MiraLin
                         ILine = new CreditExchangeInvoiceLine();
                         ILine = (CreditExchangeInvoiceLine)bsCreditExchangeInvoiceLines.Current;
 
-                        // An existing variant line grows by one, whatever quantity was chosen in
-                        // the dialog.
-                        ILine.Quantity = ILine.Quantity + 1;
+                        // An existing variant line grows by the quantity chosen in the dialog.
+                        ILine.Quantity = ILine.Quantity + item.Qty;
 
                         if (Line.UnitPrice != 0.00)
                         {
