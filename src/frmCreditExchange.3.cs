@@ -123,14 +123,15 @@ namespace MiraLin
                 CEH.TotalExchange = Math.Round(Totals.AmountDue, 2);
 
                 // Save stays disabled until at least one unit is being credited and at least one
-                // unit is on the new invoice. Any exception above skips this step and leaves the
-                // button as it was.
+                // unit is on the new invoice. Any exception above disables the button instead.
                 CreditQtyOK = TotalCreditQty > 0;
                 InvoiceQtyOK = TotalInvoiceQty > 0;
                 btnSave.Enabled = CreditQtyOK && InvoiceQtyOK;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                btnSave.Enabled = false;
+                XtraMessageBox.Show((ex.InnerException ?? ex).Message, "Credit Exchange", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 
@@ -254,7 +255,7 @@ namespace MiraLin
 
         /// <summary>
         /// Loads an invoice when Enter (key value 13) is pressed in the invoice-number box. Any
-        /// exception ends the load with no message, leaving whatever header fields were already
+        /// exception ends the load with a message, leaving whatever header fields were already
         /// set.
         /// </summary>
         private void txtInvoiceNumber_KeyDown(object sender, KeyEventArgs e)
@@ -335,20 +336,22 @@ namespace MiraLin
                     }
                     // The same line objects are added to the header's collection and bound to the
                     // grid, so edits in the grid are seen by both.
+                    CEH.CreditExchangeCreditLines.Clear();
                     CEH.CreditExchangeCreditLines.AddRange(CreditExchangeCreditLines);
                     bsCreditExchangeCreditLines.DataSource = CreditExchangeCreditLines;
                     // The scan line is prepared only after the credit lines are in place.
                     LoadScanLine();
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    XtraMessageBox.Show((ex.InnerException ?? ex).Message, "Credit Exchange", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
             }
         }
 
         /// <summary>
         /// Adds or increments an exchange invoice line for a scanned item when Enter is pressed.
-        /// Any exception ends the step with no message.
+        /// Any exception ends the step with a message.
         /// </summary>
         private void txtScanLine_KeyDown(object sender, KeyEventArgs e)
         {
@@ -356,8 +359,8 @@ namespace MiraLin
             {
                 try
                 {
-                    string itemcode = string.Empty;
-                    string Stock_Code = itemcode;
+                    string itemcode = ((Control)sender).Text.Trim();
+                    string Stock_Code = string.Empty;
                     string Warehouse;
                     MelvinixDataLib.InventoryDLLINQ.ItemLookup item = new MelvinixDataLib.InventoryDLLINQ.ItemLookup();
                     // Stock_Code only changes from empty when a lookup result comes back, and that
@@ -407,8 +410,9 @@ namespace MiraLin
                         CalculateTotals();
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    XtraMessageBox.Show((ex.InnerException ?? ex).Message, "Credit Exchange", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
             }
         }
