@@ -307,8 +307,10 @@ namespace MiraLin
                         gridView1.RefreshData();
                         gridView2.RefreshData();
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        XtraMessageBox.Show("Credit Exchange Note was not saved: " + ex.Message, "Save", MessageBoxButtons.OK,
+                                            MessageBoxIcon.Error);
                     }
                 }
             }
@@ -660,8 +662,11 @@ namespace MiraLin
                 CEH.Invoiced = false;
                 CEH.PaymentMethod = string.Empty;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                btnSave.Enabled = false;
+                XtraMessageBox.Show("A new Credit Exchange Note could not be created: " + ex.Message, "New Credit Exchange Note",
+                                    MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
