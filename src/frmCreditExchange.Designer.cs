@@ -149,8 +149,9 @@ namespace MiraLin
 
                     LoadScanLine();
                 }
-                catch (Exception)
+                catch (Exception Exc)
                 {
+                    DevExpress.XtraEditors.XtraMessageBox.Show((Exc.InnerException ?? Exc).Message.ToString(), "Credit Exchange", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }
@@ -163,7 +164,7 @@ namespace MiraLin
                 {
 
                     Boolean SerialItem = false;
-                    string TempCode = string.Empty;
+                    string TempCode = ((Control)sender).Text.Trim();
                     string itemCode = TempCode;
                     string Warehouse;
 
@@ -224,8 +225,9 @@ namespace MiraLin
                     }
 
                 }
-                catch (Exception)
+                catch (Exception Exc)
                 {
+                    DevExpress.XtraEditors.XtraMessageBox.Show((Exc.InnerException ?? Exc).Message.ToString(), "Credit Exchange", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }
