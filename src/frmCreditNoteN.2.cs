@@ -121,8 +121,8 @@ namespace MiraLin
 
                     foreach (CreditNoteLine Item in TmpCNLines)
                     {
-                        // If quantity is greater than 0.
-                        if (Item.Quantity > 0)
+                        // If quantity is 0 or greater.
+                        if (Item.Quantity >= 0)
                         {
                             // If qty enter is greater than already invoiced qty then qty enter equals balance
                             // in invoice. Prevent minus values from invoice where client already returned value
@@ -191,7 +191,7 @@ namespace MiraLin
                             {
                                 // Lines without a serial number take part in the totals only and
                                 // get no CreditNoteSerial row.
-                                if (Item.Serialnumber.Trim() != string.Empty && Item.Serialnumber.Trim() != null)
+                                if (Item.Serialnumber != null && Item.Serialnumber.Trim() != string.Empty)
                                 {
                                     // Serials are matched with case and surrounding spaces
                                     // ignored, the same way the invoice serial lookup does it.
@@ -265,7 +265,8 @@ namespace MiraLin
             }
             catch (Exception es)
             {
-                // Nothing.
+                // Any error here leaves the header totals out of date, so the user is told.
+                XtraMessageBox.Show("The credit totals could not be calculated: " + es.Message, "Credit Note", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -475,7 +476,7 @@ namespace MiraLin
                             {
                                 // Previous-year invoices always fall into the oldest ageing
                                 // bucket, 05.
-                                if (InvoiceInAccPeriod < 1)
+                                if (InvoiceInAccPeriod + 1 < 1)
                                 {
                                     strPrevAccDate = "5";
                                 }
@@ -487,7 +488,7 @@ namespace MiraLin
                                     // With this period 7 and invoice period 4 the count is 3,
                                     // which selects bucket 04.
                                     int PeriodCount = ThisAccPeriod - PrevAccPeriod;
-                                    if (PeriodCount > 5)
+                                    if (PeriodCount >= 5)
                                     {
                                         strPrevAccDate = "5";
                                     }
@@ -1315,14 +1316,14 @@ namespace MiraLin
 
         private void SetupButtons()
         {           
-            // Save, print, e-mail and editing of credit quantities are shown only for a new,
-            // unsaved note.
+            // Save and editing of credit quantities are shown only for a new, unsaved note.
+            // Print, preview and e-mail are shown only for a stored or saved note.
             btnViewCust.Visible = ((IsNew == true) && (IsSaved == false)) ? true : false;            
             btnSave.Visible = ((IsNew == true) && (IsSaved == false)) ? true : false;
-            btnEmail.Visible = ((IsNew == true) && (IsSaved == false)) ? true : false;                        
+            btnEmail.Visible = ((IsNew == true) && (IsSaved == false)) ? false : true;                        
             btnNewTask.Visible = ((IsNew == true) && (IsSaved == false)) ? true : false;
-            btnPreview.Visible = ((IsNew == true) && (IsSaved == false)) ? true : false;
-            btnPrint.Visible = ((IsNew == true) && (IsSaved == false)) ? true : false;
+            btnPreview.Visible = ((IsNew == true) && (IsSaved == false)) ? false : true;
+            btnPrint.Visible = ((IsNew == true) && (IsSaved == false)) ? false : true;
             colCreditQty.OptionsColumn.AllowEdit = ((IsNew == true) && (IsSaved == false)) ? true : false;
 
             if (InventoryDLLINQ.IsAliasesEnabled())
