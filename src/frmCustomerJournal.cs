@@ -243,7 +243,7 @@ namespace MiraLin
                     // Setting SelectedIndex raises rgDC_SelectedIndexChanged, which updates CD and
                     // UpdateSign.
                     rgDC.SelectedIndex = (int)CDOption.Credit;
-                    RefString = "C";
+                    RefString = "CA";
                     break;
                 case "Credit Adjustment Exclusive":
                     rgDC.SelectedIndex = (int)CDOption.Credit;
