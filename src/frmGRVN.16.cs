@@ -16,15 +16,16 @@ namespace MiraLin
         {
             try
             {
-                // Lookup or viewing errors are swallowed, so the button then does nothing.
+                // Lookup or viewing errors are shown to the user in a message box.
                 Guid fId = MelvinixDMS.Classes.DMS.GetFileGUIDByDocTypeANDEntityNumber(GRVNum, "SUPPLIER SAPS350");
                 if (fId != Guid.Parse("{00000000-0000-0000-0000-000000000000}"))
                 {
                     MelvinixDMS.Classes.DMS.ViewFile(fId);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "Error", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
