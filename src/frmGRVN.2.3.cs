@@ -222,7 +222,7 @@ namespace MiraLin
                     GRVNum = MelvinixDataLib.NumberPool.GetNextItemNumber(NumberPool.NumberType.GRVNumber);
                     System.Threading.Thread.Sleep(500);
                     // The pool returns "number,poolfield"; a reply without a comma makes ss[1]
-                    // throw, and the empty catch below swallows the error, leaving no header.
+                    // throw, and the catch below reports the error to the user.
                     string[] ss = GRVNum.Split(new char[] { ',' });
                     GRVNum = ss[0].ToString();
                     PoolField = Convert.ToInt32(ss[1].ToString());
@@ -311,8 +311,9 @@ namespace MiraLin
                     IsSaved = false;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                XtraMessageBox.Show(ex.Message, "GRV", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             // Runs even after an exception or for a non-New type, so the controls always reflect
             // the current IsSaved and GVH state.
