@@ -270,6 +270,10 @@ namespace MiraLin
         {
             // Double-clicking a purchase order number loads that order onto the receipt.
             // SelectedValue must be set, or ToString throws.
+            if (POPick.lstPONumbers.SelectedValue == null)
+            {
+                return;
+            }
             SelectedPONumber = POPick.lstPONumbers.SelectedValue.ToString();
             LoadPurchaseOrder(SelectedPONumber);
         }
@@ -283,7 +287,7 @@ namespace MiraLin
                 base.ResumeLayout(false);
                 base.ClientSize = new Size(1200, 650);
                 this.scMain.PanelVisibility = SplitPanelVisibility.Both;
-                for (var i = 0; i < pnlPOList.Controls.Count; i++)
+                for (var i = pnlPOList.Controls.Count - 1; i >= 0; i--)
                 {
                     pnlPOList.Controls.RemoveAt(i);
                 }
@@ -336,7 +340,7 @@ namespace MiraLin
         private void LoadScanLine()
         {
             pnlScanLine.Visible = true;
-            for (var i = 0; i < pnlScanLine.Controls.Count; i++)
+            for (var i = pnlScanLine.Controls.Count - 1; i >= 0; i--)
             {
                 pnlScanLine.Controls.RemoveAt(i);
             }
