@@ -32,7 +32,7 @@ namespace MiraLin
         {
             // On or after the cutoff the rate is 15, otherwise 14. Only lines with TAX above zero
             // are moved, so zero-rated lines stay at zero and a line at 14 becomes 15.
-            if (SelectedDate >= Convert.ToDateTime("01/04/2018 00:00:01"))
+            if (SelectedDate >= new DateTime(2018, 4, 1))
             {
                 VAT = 15;
                 foreach (MelvinixDataLib.GRVLine L in bsGRVLine.List.OfType<MelvinixDataLib.GRVLine>().ToList())
