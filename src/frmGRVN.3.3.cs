@@ -59,7 +59,7 @@ namespace MiraLin
                         bool IsSerial = item.IsSerialItem;
 
                         // When an item code repeats in the transit rows, the existing line's
-                        // BackOrder is raised by 1 and no second line is added. Earlier rows from
+                        // BackOrder is raised by that row's supplied quantity and no second line is added. Earlier rows from
                         // this loop can be found because the binding source is re-pointed at
                         // GRVLines at the end of each pass.
                         GRVLine L = bsGRVLine.List.OfType<GRVLine>().ToList().Find(f => f.PartNumber == item.ItemCode);
@@ -70,7 +70,7 @@ namespace MiraLin
                             bsGRVLine.Position = x;
                             GRVLine Line = new GRVLine();
                             Line = (GRVLine)bsGRVLine.Current;
-                            Line.BackOrder = Line.BackOrder + 1;
+                            Line.BackOrder = Line.BackOrder + Convert.ToDouble(item.SupplyingQty);
                         }
                         else
                         {
@@ -224,9 +224,9 @@ namespace MiraLin
                     Close();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                XtraMessageBox.Show(ex.Message.ToString(), "Error Loading GRV", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -443,9 +443,9 @@ namespace MiraLin
 
                 gvGRVLines.RefreshData();
 
-                // Non-numeric or empty text throws here. The empty catch then leaves the header
-                // totals as they were.
-                double txtPerc = Convert.ToDouble(txtDiscountPerc.Text);
+                // Non-numeric or empty text is read as zero.
+                double txtPerc;
+                double.TryParse(txtDiscountPerc.Text, out txtPerc);
 
                 if (txtPerc > 0)
                 {
@@ -463,7 +463,7 @@ namespace MiraLin
                     // The effective VAT rate is derived from the line sums and reapplied to the
                     // subtotal less discount. For example, SubTotal 200 with VAT 20 gives 10.00%,
                     // so VAT stays 20. DiscountAmount is always 0 in this branch.
-                    double TempVar = Math.Round((double)(VAT / SubTotal * 100), 2);
+                    double TempVar = SubTotal == 0 ? 0 : Math.Round((double)(VAT / SubTotal * 100), 2);
                     VAT = Math.Round((double)(SubTotal - DiscountAmount) * (Convert.ToDouble(TempVar) / 100), 2);
                     Exclusive = Math.Round((double)(SubTotal - DiscountAmount), 2);
 
