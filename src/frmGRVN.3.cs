@@ -59,6 +59,7 @@ namespace MiraLin
                     // The header warehouse is taken from the first in-transit line only.
                     GVH.WarehouseShortName = GRVStockLines[0].RequestingWareHouse;
                     GRVLines = new List<GRVLine>();
+                    bsGRVLine.DataSource = GRVLines;
                     foreach (TransferStockInTransit StockTransferLine in GRVStockLines)
                     {
                         // The search runs over whatever bsGRVLine is bound to; because the binding
@@ -73,9 +74,9 @@ namespace MiraLin
                             // also moves the grid's focused row.
                             bsGRVLine.Position = position;
                             GRVLine gl = (GRVLine)bsGRVLine.Current;
-                            // A repeat of an item raises the existing line's BackOrder by one,
-                            // whatever SupplyingQty the repeat carries.
-                            gl.BackOrder = gl.BackOrder + 1;
+                            // A repeat of an item raises the existing line's BackOrder by the
+                            // SupplyingQty the repeat carries.
+                            gl.BackOrder = gl.BackOrder + Convert.ToDouble(StockTransferLine.SupplyingQty);
                         }
                         else
                         {
@@ -154,7 +155,7 @@ namespace MiraLin
         /// <summary>
         /// Reopens a saved GRV into a new FDB context that stays on the form, so LoadBOLines
         /// queries through the same context. A missing GRV shows a message and closes the form; any
-        /// exception is swallowed silently.
+        /// exception is shown in a message.
         /// </summary>
         public void existingGRV(string GRVNum)
         {
@@ -235,8 +236,9 @@ namespace MiraLin
                     this.Close();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                XtraMessageBox.Show(ex.Message.ToString(), "Error Loading GRV", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -405,7 +407,7 @@ namespace MiraLin
                 double totExlTipAndVat = 0;
 
                 bool noVat = GVH.NoVat;
-                var discPerc = GVH.DiscountPerc.Value;
+                var discPerc = GVH.DiscountPerc.GetValueOrDefault();
 
                 double discountAmount = 0;
 
@@ -449,7 +451,7 @@ namespace MiraLin
                 // When the discount box is above zero, the header totals are left to
                 // CalculateDiscountPerc or CalculateDiscountByAmount, chosen by DiscountByAmount,
                 // and the sums above are not written.
-                if (Convert.ToDouble(txtDiscountPerc.Text) > 0)
+                if (double.TryParse(txtDiscountPerc.Text, out double discBox) && discBox > 0)
                 {
                     if (!DiscountByAmount)
                     {
@@ -463,11 +465,11 @@ namespace MiraLin
                 else
                 {
 
-                    // The VAT is turned into an effective rate rounded to two decimals and then
+                    // The VAT is turned into an effective rate and then
                     // applied again to the subtotal. Example: lines of 90 at 15 % and 210 at 0 %
                     // give 13.5 / 300 = 4.5 %, so 300 * 0.045 = 13.5, and inclusive comes to
                     // 313.5. discountAmount is always zero on this path.
-                    double tempvat = subtot == 0 ? 0 : Math.Round(vat / subtot * 100, 2);
+                    double tempvat = subtot == 0 ? 0 : vat / subtot * 100;
 
                     vat = Math.Round((subtot - discountAmount) * (tempvat / 100), 2);
 
