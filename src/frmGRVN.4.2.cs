@@ -15,6 +15,7 @@ namespace MiraLin
             frm.IsNew = false;
             frm.GRVH = GVH;
             frm.ShowDialog();
+            frm.Dispose();
         }
 
     }
