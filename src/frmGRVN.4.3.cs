@@ -279,10 +279,9 @@ namespace MiraLin
                     btnCaptureSerialNumbers.Visible = false;
                 }
             }
-            catch (Exception)
+            catch (Exception GRVLinesEx)
             {
-
-                
+                DevExpress.XtraEditors.XtraMessageBox.Show((GRVLinesEx.InnerException ?? GRVLinesEx).Message.ToString(), "GRV Lines", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -358,6 +357,7 @@ namespace MiraLin
                                 BOrders.UpdateInventoryBackOrderLineGRVed(BOLine.PartNumber, BOLine.BONumber, ProcessedQty + GRVedQty, BOOldOutStQty - ProcessedQty, GVH.GRVNumber.Trim());//Replacing order qty with GRV+Prev GRV
                             }
                             ItemRemQty = item - ProcessedQty;
+                            item = ItemRemQty;
                         }
                     }
                 }
@@ -542,8 +542,17 @@ namespace MiraLin
                         string ItemCode = GRVL.PartNumber;
                         double BOQty = (double)GRVL.BackOrder.Value;
                         double RQty = (double)GRVL.Qty.Value;
-                        double UnitCost = (double)GRVL.Price.Value;
+                        double UnitCost = RQty > 0 ? (double)GRVL.DiscountedTotal / RQty : 0;
+                        double DiscPerc = System.Convert.ToDouble(txtDiscountPerc.Text);
+                        if (DiscPerc > 0)
+                        {
+                            UnitCost = UnitCost - (UnitCost * (DiscPerc / 100));
+                        }
                         string Warehouse = GRVL.Warehouse;
+                        if (InventoryDLLINQ.IsItemInWarehouse(ItemCode, Warehouse) == false)
+                        {
+                            Warehouse = InventoryDLLINQ.GetItemWarehouse(ItemCode);
+                        }
                         double BOReservedQty = 0;
                         // This mirrors the save step. The quantity returned to on-order is the
                         // smaller of received and back order, e.g. 5 received against 3 back
@@ -651,7 +660,7 @@ namespace MiraLin
         private void ChangeVAT(DateTime SelectedDate)
         {
             //Old Date: 2018-04-01 00:00:01.000
-            if (SelectedDate >= new DateTime(2018, 4, 1, 0, 0, 1))
+            if (SelectedDate >= new DateTime(2018, 4, 1))
             {
                 VAT = 15;
                 List<GRVLine> ILines = bsGRVLine.List.OfType<GRVLine>().ToList();
