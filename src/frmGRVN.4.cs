@@ -241,21 +241,29 @@ namespace MiraLin
 			using (MelvinixDataContext FCL = new MelvinixDataContext())
 			{
 				var POLines = FCL.OrderLines.Where(x => x.OrderNumber == PONumber).ToList();
+				var CheckedKeys = new HashSet<string>();
 				foreach (GRVLine GLine in GRVLines.Where(x => x.Qty.GetValueOrDefault() > 0 && x.IsFromPO))
 				{
+				// Every GRV line of the same part is checked together, once.
+				if (!CheckedKeys.Add(GLine.IsAlias ? "A|" + GLine.AliasItemcode : "P|" + GLine.PartNumber))
+				{
+					continue;
+				}
 				// Outstanding sums quantity less GRV quantity over the order lines of the same
 				// kind, alias lines by alias code and forward lines by part number. It can go
 				// below 0, so the message shows at least 0.
 				double Outstanding = POLines.Where(x => GLine.IsAlias ? x.IsAlias && x.AliasItemcode == GLine.AliasItemcode : !x.IsAlias && x.PartNumber == GLine.PartNumber)
 					.Sum(x => (x.Quantity ?? 0) - (x.GRVQty ?? 0));
-				double RecQty = GLine.Qty.GetValueOrDefault();
+				var SameLines = GRVLines.Where(x => x.Qty.GetValueOrDefault() > 0 && x.IsFromPO && x.IsAlias == GLine.IsAlias
+					&& (GLine.IsAlias ? x.AliasItemcode == GLine.AliasItemcode : x.PartNumber == GLine.PartNumber)).ToList();
+				double RecQty = SameLines.Sum(x => x.Qty.GetValueOrDefault());
 				if (RecQty > Outstanding + 0.0001)
 				{
 					// BackOrder is what was outstanding when this GRV was opened. A receipt within
 					// it but over the current outstanding means another GRV received since.
 					// Example: opened with 10, now 4 outstanding, receiving 6 is reported. On a
 					// plain order, receiving beyond BackOrder is not reported here.
-					bool WithinBO = RecQty <= GLine.BackOrder.GetValueOrDefault() + 0.0001;
+					bool WithinBO = RecQty <= SameLines.Sum(x => x.BackOrder.GetValueOrDefault()) + 0.0001;
 					if (Ibt != null || WithinBO)
 					{
 						string MessagePart = ((GLine.IsAlias ? GLine.AliasItemcode : GLine.PartNumber).Trim() + " " + (GLine.Description ?? "").Trim()
