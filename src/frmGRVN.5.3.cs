@@ -25,9 +25,9 @@ namespace MiraLin
             IntTransport = GRVLines.Where(x => x.PartNumber.ToUpper().Trim() == "TRANSPORT").Sum(x => (double)x.Total.Value);
 
             OH = new MelvinixDataLib.OrderHeader();
-            // OH is replaced by the query result, which is null if no order matches. The property
-            // reads below then throw.
-            OH = FDB.OrderHeaders.Where(x => x.OrderNumber == GVH.OrderNumber).FirstOrDefault();
+            // OH is replaced by the query result. If no order matches, an empty order header is
+            // used so the property reads below take its default values.
+            OH = FDB.OrderHeaders.Where(x => x.OrderNumber == GVH.OrderNumber).FirstOrDefault() ?? new MelvinixDataLib.OrderHeader();
 
             Form fImp = new melvinix.frmImportCost();
             btnImportCosts.Visible = true;
@@ -447,10 +447,9 @@ namespace MiraLin
                         FDB.ExecuteCommand("UPDATE AmmoRegister set Names = {0},CustNo = {1}, PhysicalAddress = {2}, IDOrReg = {3} WHERE TransactionNumber = {4}", GVH.SupplierName ?? "", SupNo ?? "", sAddress, SfaLicence, GVH.GRVNumber);
 
                         OH = new MelvinixDataLib.OrderHeader();
-                        // OH is replaced by the order query result. If no order matches, the next
-                        // line throws, after the inventory, firearm and ammo updates above have
-                        // already run.
-                        OH = FDB.OrderHeaders.Where(x => x.OrderNumber == GVH.OrderNumber).FirstOrDefault();
+                        // OH is replaced by the order query result. If no order matches, an empty
+                        // order header that is not tracked by FDB is used, so nothing is saved for it.
+                        OH = FDB.OrderHeaders.Where(x => x.OrderNumber == GVH.OrderNumber).FirstOrDefault() ?? new MelvinixDataLib.OrderHeader();
                         OH.SupplierNumber = ThisSupp.SupplierNumber;
                         OH.SupplierName = ThisSupp.SupplierName;
                         OH.AccountNumber = ThisSupp.DefaultExpenseAccount;
