@@ -343,7 +343,7 @@ namespace MiraLin
             if (!this.IsFromTransferRequest)
               InventorySupplierDL.RecordReceipt(partNumber, this.GVH.SupplierNumber, unitCost, GRVDate, conn);
             // If the order line is fully complete, mark it so.
-            if (receivedQty == backOrderQty)
+            if (receivedQty >= backOrderQty)
             {
               if (oLine.IsAlias)
                 MelvinixDataLib.GRV.OrderLineUpdateCompleteAlias(this.PONumber, oLine.AliasItemcode, conn);
@@ -397,7 +397,7 @@ namespace MiraLin
       List<OrderLineBO> orderLineBoList = this.bsOrderLineBO.List.OfType<OrderLineBO>().ToList<OrderLineBO>();
       foreach (GRVLine oLine in this.GRVLines)
       {
-        double receivedQty = (double) oLine.Qty.Value;
+        double receivedQty = oLine.Qty.GetValueOrDefault();
         // Match the back-order line by the alias or the primary item code.
         string partNumber = oLine.IsAlias ? oLine.AliasItemcode : oLine.PartNumber;
         foreach (OrderLineBO orderLineBo in orderLineBoList.Where<OrderLineBO>((Func<OrderLineBO, bool>) (x => x.PartNumber == partNumber)))
@@ -412,13 +412,14 @@ namespace MiraLin
             // 5, back-order 8 and already received 2 allocates 5, giving 7 received. With 10
             // received it allocates 6.
             double allocated = receivedQty >= boQty - grvedQty ? boQty - grvedQty : receivedQty;
-            // receivedQty is not reduced between matches, so each matching back-order line is
-            // allocated against the line's full received quantity. A zero-quantity line still
+            // receivedQty is reduced by each allocation, so later matching back-order lines share
+            // only what remains of the line's received quantity. A zero-quantity line still
             // writes an update, with an allocation of 0.
             if (oLine.IsAlias)
               BOrders.UpdateInventoryBackOrderLineGRVedAlias(orderLineBo.PartNumber, orderLineBo.BONumber, allocated + grvedQty, openQty - allocated, this.GVH.GRVNumber.Trim(), conn);
             else
               BOrders.UpdateInventoryBackOrderLineGRVed(orderLineBo.PartNumber, orderLineBo.BONumber, allocated + grvedQty, openQty - allocated, this.GVH.GRVNumber.Trim(), conn);
+            receivedQty -= allocated;
           }
         }
       }
