@@ -89,8 +89,8 @@ namespace MiraLin
 
                 txtDiscount.EditValue = Math.Round(Discount, 2);
                 GVH.Discount = Math.Round(Discount, 2);
-                txtDiscountPerc.EditValue = Math.Round(Convert.ToDouble(Discount) / SubTotal * 100, 2);
-                GVH.DiscountPerc = Math.Round(Convert.ToDouble(Discount) / SubTotal * 100, 2);
+                txtDiscountPerc.EditValue = SubTotal == 0 ? 0 : Math.Round(Convert.ToDouble(Discount) / SubTotal * 100, 2);
+                GVH.DiscountPerc = SubTotal == 0 ? 0 : Math.Round(Convert.ToDouble(Discount) / SubTotal * 100, 2);
 
                 // Uses the same VAT split as the percentage path, applied to the amount-based
                 // effective subtotal.
