@@ -372,6 +372,10 @@ namespace MiraLin
         /// </summary>
         private void lstPONumbers_DoubleClick(object sender, EventArgs e)
         {
+            if (POPick.lstPONumbers.SelectedValue == null)
+            {
+                return;
+            }
             SelectedPONumber = POPick.lstPONumbers.SelectedValue.ToString();
 
             LoadPurchaseOrder(SelectedPONumber);
