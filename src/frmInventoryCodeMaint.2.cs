@@ -85,8 +85,8 @@ namespace MiraLin
                     break;
                 case 1:
                     IsGroup = false;
-                    IsType = false;
-                    IsBrand = true;
+                    IsType = true;
+                    IsBrand = false;
 
                     lstCodes.DisplayMember = "Types";
                     lstCodes.ValueMember = "Types";
@@ -170,8 +170,8 @@ namespace MiraLin
                     break;
                 case 1:
                     IsGroup = false;
-                    IsType = false;
-                    IsBrand = true;
+                    IsType = true;
+                    IsBrand = false;
 
                     lstCodes.DisplayMember = "Types";
                     lstCodes.ValueMember = "Types";
@@ -823,6 +823,11 @@ namespace MiraLin
         {
             btnRefreshLookup.Enabled = true;
             pgpUpdateLookUps.Visible = false;
+
+            if (e.Error != null)
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show(e.Error.Message, "Refresh", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
 
             LoadData();
         }
