@@ -215,14 +215,15 @@ namespace MiraLin
         /// </summary>
         private void lstCodes_DoubleClick(object sender, EventArgs e)
         {
+            object selectedCode = lstCodes.SelectedValue;
             for (int i = 0; i < pnlControls.Controls.Count; i++)
             {
                 pnlControls.Controls.RemoveAt(i);
             }
             // Nothing is opened when no code is selected, but the panel has already been cleared.
-            if (lstCodes.SelectedValue != null)
+            if (selectedCode != null)
             {
-                ItemName = lstCodes.SelectedValue.ToString();
+                ItemName = selectedCode.ToString();
                 switch (LastIndex)
                 {
                     // Groups and brands share ctrlMaintainCodesGB and receive the code through
@@ -437,6 +438,7 @@ namespace MiraLin
                 try
                 {
 
+                    Exception rebuildError = null;
                     switch (LastIndex)
                     {
                         #region gROUP
@@ -510,7 +512,7 @@ namespace MiraLin
                                     }
                                     catch (Exception ex)
                                     {
-
+                                        if (rebuildError == null) rebuildError = ex;
                                     }
 
                                 }
@@ -554,10 +556,9 @@ namespace MiraLin
                                                 TempEdit.CodeLinksTBs.InsertOnSubmit(CTB);
                                                 TempEdit.SubmitChanges();
                                             }
-                                            catch (System.Exception)
+                                            catch (System.Exception ex)
                                             {
-
-
+                                                if (rebuildError == null) rebuildError = ex;
                                             }
 
                                         }
@@ -591,9 +592,9 @@ namespace MiraLin
 
 
                                     }
-                                    catch (System.Exception)
+                                    catch (System.Exception ex)
                                     {
-
+                                        if (rebuildError == null) rebuildError = ex;
                                     }
                                 }
 
@@ -626,9 +627,9 @@ namespace MiraLin
 
 
                                     }
-                                    catch (System.Exception)
+                                    catch (System.Exception ex)
                                     {
-
+                                        if (rebuildError == null) rebuildError = ex;
                                     }
                                 }
 
@@ -636,6 +637,7 @@ namespace MiraLin
 
                             break;
                     }
+                    if (rebuildError != null) throw rebuildError;
                 }
                 catch (Exception ex)
                 {
@@ -657,6 +659,10 @@ namespace MiraLin
         {
             btnRefreshLookup.Enabled = true;
             pgpUpdateLookUps.Visible = false;
+            if (e.Error != null)
+            {
+                XtraMessageBox.Show(e.Error.Message, "Refresh", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             LoadData();
         }
 
