@@ -141,9 +141,9 @@ namespace MiraLin
                 }
                 // Combo and filter values are trimmed and upper-cased, so " abc" and "ABC" select
                 // the same entry.
-                string strGroup = gvItemList.GetRowCellValue(SelectedRow, "InventoryGroup").ToString();
-                string strType = gvItemList.GetRowCellValue(SelectedRow, "InventoryType").ToString();
-                string strCategory = gvItemList.GetRowCellValue(SelectedRow, "InventoryCategory").ToString();
+                string strGroup = Convert.ToString(gvItemList.GetRowCellValue(SelectedRow, "InventoryGroup"));
+                string strType = Convert.ToString(gvItemList.GetRowCellValue(SelectedRow, "InventoryType"));
+                string strCategory = Convert.ToString(gvItemList.GetRowCellValue(SelectedRow, "InventoryCategory"));
                 InvDGTB.cmbGroups.SelectedItem = strGroup.Trim().ToUpper();
                 InvDGTB.cmbTypes.SelectedItem = strType.Trim().ToUpper();
                 InvDGTB.cmbBrands.SelectedItem = strCategory.Trim().ToUpper();
@@ -152,9 +152,10 @@ namespace MiraLin
                 ThisGroup = strGroup.Trim().ToUpper();
                 ThisCategory = strCategory.Trim().ToUpper();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                XtraMessageBox.Show("The filters could not be matched to the selected item: " + ex.Message, "Inventory Filters", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                LoadInvList();
             }
         }
         private void bbtnInventory_ButtonClick(object sender, ButtonPressedEventArgs e)
@@ -313,7 +314,12 @@ namespace MiraLin
         private void btnDuplicateAddNew_Click(object sender, EventArgs e)
         {
             //select row
-            string itemcode = gvItemList.GetRowCellValue(SelectedRow, "PartNumber").ToString();
+            object cellValue = gvItemList.GetRowCellValue(SelectedRow, "PartNumber");
+            if (cellValue == null)
+            {
+                return;
+            }
+            string itemcode = cellValue.ToString();
             // The duplicate is copied from the focused row's item code. It goes to the warehouse
             // chosen in the combo, not necessarily the source item's warehouse.
             DialogResult result = XtraMessageBox.Show("Continue to add a Duplicate Item from " + itemcode + " to the Inventory?", "New Duplicate Inventory Item", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
