@@ -91,8 +91,8 @@ namespace MiraLin
 
             switch (TransTypeIndex)
             {
-                // Choosing Open shows the Cancelled box and choosing Closed hides it. Cancelled
-                // keeps its last value either way and still filters the query.
+                // Choosing Open shows the Cancelled box and choosing Closed hides and clears it,
+                // so a hidden tick does not filter the query.
                 case 0:
                     chkCancelled.Visible = true;
                     TransClosed = false;
@@ -100,6 +100,7 @@ namespace MiraLin
                     break;
                 case 1:
                     TransClosed = true;
+                    chkCancelled.Checked = false;
                     chkCancelled.Visible = false;
 
                     break;
@@ -131,7 +132,7 @@ namespace MiraLin
                 DateTime DateFrom = DTPCTL.DateFrom;
                 DateTime DateTo = DTPCTL.DateTo;
 
-                SalesPerson = lueSalesperson.EditValue.ToString();
+                SalesPerson = Convert.ToString(lueSalesperson.EditValue);
 
                 // The query is deferred. The binding source runs it against the shared db context
                 // when the grid binds, so the rows reflect the database at that moment, not at the
