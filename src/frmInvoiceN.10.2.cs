@@ -148,7 +148,8 @@ namespace MiraLin
         {
             try
             {
-                int Dispatches = 0;
+                List<int> SerialRegIDs = bsInvoiceSerials.List.OfType<InvoiceSerial>().Select(x => x.FARegID).ToList();
+                int Dispatches = db.FIREARMSALLs.Count(x => SerialRegIDs.Contains(x.ID) && x.Dispatched == false);
                 if (e.Column.FieldName == "colDispatch" && e.IsGetData)
                 {
                     int FARegID = ((InvoiceSerial)e.Row).FARegID;
@@ -361,15 +362,15 @@ namespace MiraLin
                     if (tilList.Any(x => x.IsLoyaltyDiscount == true))
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show("There are items that has a Special Loyalty Discount selected. Invoice Discount not allowed unless you clear all Loyalty Discounts ", "Discount", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                        txtDiscountPerc.Text = ((double)0).ToString("N2");
+                        txtIntDiscPerc.Text = ((double)0).ToString("N2");
                     }
                     else
                     {
-                        double disc = Convert.ToDouble(txtDiscountPerc.Text);
+                        double disc = Convert.ToDouble(txtIntDiscPerc.Text);
                         if (disc > iInvoiceMax)
                         {
                             disc = iInvoiceMax;
-                            txtDiscountPerc.Text = iInvoiceMax.ToString("N2");
+                            txtIntDiscPerc.Text = iInvoiceMax.ToString("N2");
                         }
                         if (IsNewInvoice || !TransClosed)
                         {
@@ -568,13 +569,13 @@ namespace MiraLin
                 switch (SGroup)
                 {
                     case Summary_Group.GroupA:
-                        TotalSelling = TotalSelling + Convert.ToInt32(view.GetRowCellValue(e.RowHandle, "TotalSelling"));
-                        TotalCost = TotalCost + Convert.ToInt32(view.GetRowCellValue(e.RowHandle, "TotalCost"));
+                        TotalSelling = TotalSelling + Convert.ToDouble(view.GetRowCellValue(e.RowHandle, "TotalSelling"));
+                        TotalCost = TotalCost + Convert.ToDouble(view.GetRowCellValue(e.RowHandle, "TotalCost"));
                         break;
 
                     case Summary_Group.GroupM:
-                        TotalSellingM = TotalSellingM + Convert.ToInt32(view.GetRowCellValue(e.RowHandle, "TotalSelling"));
-                        TotalCostM = TotalCostM + Convert.ToInt32(view.GetRowCellValue(e.RowHandle, "TotalCost"));
+                        TotalSellingM = TotalSellingM + Convert.ToDouble(view.GetRowCellValue(e.RowHandle, "TotalSelling"));
+                        TotalCostM = TotalCostM + Convert.ToDouble(view.GetRowCellValue(e.RowHandle, "TotalCost"));
                         break;
                 }
             }
