@@ -190,7 +190,7 @@ namespace MiraLin
                         {
                             double usrMaxGP = MelvinixDataLib.InventoryDLLINQ.GetMinGP();
                             double usrUnitPrice = Convert.ToDouble(gVLineItems.GetRowCellValue(i, "UnitPrice"));
-                            double usrTaxDivisor = (Convert.ToDouble(gVLineItems.GetRowCellValue(i, "TAX")) / 100) + 1;
+                            double usrTaxDivisor = (IsWholesale | !TaxInclusiveRetail) ? 1 : (Convert.ToDouble(gVLineItems.GetRowCellValue(i, "TAX")) / 100) + 1;
                             double usrCost = Convert.ToDouble(gVLineItems.GetRowCellValue(i, "CostPrice"));
 
                             double usrTmpPrice = usrUnitPrice / usrTaxDivisor;
