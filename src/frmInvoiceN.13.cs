@@ -523,7 +523,7 @@ namespace MiraLin
             // Opens the payment dialog in deposit mode for this invoice and customer. It returns
             // true only when the amount paid covers RequiredDeposit.
             bool result = false;
-            var paymentForm = new frmPaymentN();
+            using (var paymentForm = new frmPaymentN())
             {
                 paymentForm.PaymentFrom = clsPaymentProcessing.PaymentFrom.PAY;
                 paymentForm.IsCreditExchange = IsCreditExchange;
@@ -690,15 +690,15 @@ namespace MiraLin
                     if (bsInvoiceLine.List.OfType<InvoiceLine>().ToList().Any(x => x.IsLoyaltyDiscount == true))
                     {
                         XtraMessageBox.Show("There are items that has a Special Loyalty Discount selected. Invoice Discount not allowed unless you clear all Loyalty Discounts ", "Discount", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                        txtDiscountPerc.Text = 0.ToString("N2");
+                        txtIntDiscPerc.Text = 0.ToString("N2");
                         return;
                     }
 
-                    double ointDisc = (double)Convert.ToDouble(txtDiscountPerc.Text);
+                    double ointDisc = (double)Convert.ToDouble(txtIntDiscPerc.Text);
                     if (ointDisc > iInvoiceMax)
                     {
                         ointDisc = iInvoiceMax;
-                        txtDiscountPerc.Text = iInvoiceMax.ToString("N2");
+                        txtIntDiscPerc.Text = iInvoiceMax.ToString("N2");
                     }
 
                     if (IsNewInvoice || !TransClosed)
