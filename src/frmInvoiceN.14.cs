@@ -99,6 +99,7 @@ namespace MiraLin
         CreateAccrualTransactionFromInvoiceLoyaltyDiscount(InvoiceNumber + "6", IVH.CustomerNumber, LoyaltyCardNumber, "", Comm, list);
         ExistingInvoice(InvoiceNumber);
       }
+      frmSpecialDiscount.Dispose();
     }
 
     /// <summary>
