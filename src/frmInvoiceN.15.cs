@@ -514,7 +514,7 @@ namespace MiraLin
                 // Load, so both switches must use the same literal values.
                 InvoiceExtraType = MelvinixDataLib.Parameters.GetInvoiceExtraTypeString();
 
-                for (int C = 0; C < pnlExtra.Controls.Count; C++)
+                for (int C = pnlExtra.Controls.Count - 1; C >= 0; C--)
                 {
                     pnlExtra.Controls.RemoveAt(C);
                 }
