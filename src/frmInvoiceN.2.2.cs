@@ -227,7 +227,7 @@ namespace MiraLin
         {
             InvoiceNumber = FeroxDataLib.NumberpoolDLLinq.GetNextItemNumber(FeroxDataLib.NumberpoolDLLinq.NumberType.ClosedInvoice);
             // The number pool returns "number,poolfield"; a value with no comma makes tmpstr[1]
-            // throw, which the empty catch in NewInvoice swallows before a data context or header
+            // throw, which the catch in NewInvoice reports before a data context or header
             // exists.
             string[] tmpstr = InvoiceNumber.Split(new char[] { ',' });
             InvoiceNumber = tmpstr[0].ToString();
@@ -382,9 +382,9 @@ namespace MiraLin
                 IsInternational = IVH.IsInternational.Value;
                 TransClosed = IVH.TransactionClosed;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                DevExpress.XtraEditors.XtraMessageBox.Show(ex.ToString(), "Invoice", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
         #endregion
@@ -405,10 +405,8 @@ namespace MiraLin
                 {
                     AccountCust = FeroxDataLib.Customers.IsCustAccount(IVH.CustomerNumber);
                     bsInvoiceHeader.DataSource = IVH;
-                    // This expression is false for either value of IVH.IsWholesale, so an opened
-                    // invoice always leaves IsWholesale false here, while ISL.IsWholesale below
-                    // takes the header's real value.
-                    IsWholesale = !IVH.IsWholesale && IVH.IsWholesale;
+                    // The form's wholesale flag follows the header, as ISL.IsWholesale does below.
+                    IsWholesale = IVH.IsWholesale;
                     PT = IVH.PaymentType == "Cash" ? PaymentType.Cash : IVH.PaymentType == "Account" ? PaymentType.Account : PaymentType.Cash;
                     VATable = IVH.NoVat;
                     lblVAT.Text = VATable ? "VAT" : "No VAT";
@@ -489,9 +487,9 @@ namespace MiraLin
                 }
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                DevExpress.XtraEditors.XtraMessageBox.Show(ex.ToString(), "Invoice", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
         #endregion
