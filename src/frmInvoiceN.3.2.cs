@@ -188,22 +188,21 @@ namespace MiraLin
                     try
                     {
                         // An invoice saved open earlier may already have this line in the
-                        // database. The line is inserted only when no row matches on invoice,
-                        // part, alias code for alias lines, and discounted total.
+                        // database. The line is inserted only when no row with its line ID exists.
                         if (!IsNewInvoice)
                         {
 
 
                             if (INVLine.IsAlias)
                             {
-                                if (!(db.InvoiceLines.Any(x => x.InvoiceNumber == IVH.InvoiceNumber && x.PartNumber == INVLine.PartNumber && x.AliasItemcode == INVLine.AliasItemcode && x.Discounted_Total == INVLine.Discounted_Total)))
+                                if (!(db.InvoiceLines.Any(x => x.ILineID == INVLine.ILineID)))
                                 {
                                     db.InvoiceLines.InsertOnSubmit(INVLine);
                                 }
                             }
                             else
                             {
-                                if (!(db.InvoiceLines.Any(x => x.InvoiceNumber == IVH.InvoiceNumber && x.PartNumber == INVLine.PartNumber && x.Discounted_Total == INVLine.Discounted_Total)))
+                                if (!(db.InvoiceLines.Any(x => x.ILineID == INVLine.ILineID)))
                                 {
                                     db.InvoiceLines.InsertOnSubmit(INVLine);
                                 }
