@@ -385,8 +385,8 @@ namespace MiraLin
 				InvoiceLine ILine = changed.Item1;
 				double sellingPrice = changed.Item2;
 				double enteredPrice = ILine.UnitPrice ?? 0.0;
-				// The alias code is used whenever it is not blank.
-				string stockId = ((ILine.IsAlias && !string.IsNullOrWhiteSpace(ILine.AliasItemcode)) ? ILine.AliasItemcode : ILine.PartNumber);
+				// The alias code is used unless it is blank or "NA".
+				string stockId = ((ILine.IsAlias && !string.IsNullOrWhiteSpace(ILine.AliasItemcode) && ILine.AliasItemcode != "NA") ? ILine.AliasItemcode : ILine.PartNumber);
 				string note = "Invoice: " + ((ILine.Description ?? "").Trim()) + ", qty " + (ILine.Quantity ?? 0.0).ToString("0.##") + (LinePricesExcludeVat ? ", prices excl VAT" : "");
 				// The percentage is added only when there is a positive selling price to divide
 				// by.
