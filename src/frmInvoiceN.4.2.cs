@@ -306,6 +306,8 @@ namespace MiraLin
 							discountedTotal.Discounted_Total = new double?(num3 - num3 * value1.Value / 100);
 						}
 					}
+					INVLine.IntTotal = new double?(Math.Round(INVLine.Total.Value / IVH.ExchangeRate.Value, 2));
+					INVLine.IntDiscountedTotal = new double?(Math.Round(INVLine.Discounted_Total.Value / IVH.ExchangeRate.Value, 2));
 				}
 				else if (num2 == -1 && !isSerialItem)
 				{
