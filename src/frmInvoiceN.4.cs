@@ -724,7 +724,7 @@ namespace MiraLin
 
                 //Moved from Printing proc
                 pnlScanLine.Visible = false;
-                for (int i = 0; i < pnlScanLine.Controls.Count; i++)
+                for (int i = pnlScanLine.Controls.Count - 1; i >= 0; i--)
                 {
                     pnlScanLine.Controls.RemoveAt(i);
                 }
