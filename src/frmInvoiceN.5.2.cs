@@ -116,18 +116,18 @@ namespace MiraLin
                         INVLine.Warehouse = Line.ItemWarehouse;
                         INVLine.CreditQty = 0;
                         INVLine.Serialnumber = Line.IsSerialItem ? Line.Serialnumber : string.Empty;
-                        // The international amounts are the selling price divided by the header
+                        // The international amounts are the local amounts divided by the header
                         // exchange rate. Example: 100 at a rate of 16.5 gives 6.06. An exchange
                         // rate of zero throws here.
                         INVLine.IntUnitPrice = Math.Round(inv.ASelling / (double)IVH.ExchangeRate, 2);
-                        INVLine.IntTotal = Math.Round(inv.ASelling / (double)IVH.ExchangeRate, 2);
-                        INVLine.IntDiscountedTotal = Math.Round(inv.ASelling / (double)IVH.ExchangeRate, 2);
+                        INVLine.IntTotal = Math.Round(Convert.ToDouble(INVLine.Total) / (double)IVH.ExchangeRate, 2);
+                        INVLine.IntDiscountedTotal = Math.Round(Convert.ToDouble(INVLine.Discounted_Total) / (double)IVH.ExchangeRate, 2);
                         INVLine.IsConsignment = false;
                         INVLine.InvQty = 0;
                         INVLine.ConsQty = 0;
                         INVLine.Units = Line.Units;
                         INVLine.PriceByUnit = Math.Round((double)inv.ASelling / INVLine.Units, 2);
-                        INVLine.UnitQty = Line.Units;
+                        INVLine.UnitQty = (double)INVLine.Quantity * Line.Units;
                         INVLine.IsAlias = true;
                         INVLine.Colour = inv.Colour;
                         INVLine.Size = inv.Size;
@@ -327,9 +327,9 @@ namespace MiraLin
             txtSubTotal.EditValue = Math.Round(SubTotal, 2);
 
             //calc discount %
-            TaxPerc = TotDiscounted / ThisList.Count;
+            TaxPerc = ThisList.Count > 0 ? TotDiscounted / ThisList.Count : 0;
             // The invoice discount percent is the plain mean of the line discount percentages and
-            // is not weighted by value. An empty list divides by zero.
+            // is not weighted by value. An empty list gives zero.
             txtDiscountPerc.EditValue = Math.Round(TaxPerc, 2);
 
             //calc discount
@@ -533,9 +533,8 @@ namespace MiraLin
                 {
                     // Cash is chosen when the customer is on hold, is not an account customer, or
                     // has credit checking enforced with no balance left. Otherwise the customer is
-                    // put on account. CustOnHold still holds its value from before, because it is
-                    // only set from this customer further down.
-                    IVH.PaymentType = CustOnHold ? "Cash" : !(bool)ThisCust.Account ? "Cash" :
+                    // put on account. The hold state is read from this customer.
+                    IVH.PaymentType = ThisCust.Hold.Value ? "Cash" : !(bool)ThisCust.Account ? "Cash" :
                                       !melvinix.PubClass.EnableCreditBalanceCheck ? "Account" : CustomerCommDL.GetCustEnforceCreditLimit(ThisCust.CustomerNumber) ?
                                       (CredBalance > 0 ? "Account" : "Cash") : "Account";
                 }
