@@ -81,12 +81,12 @@ namespace MiraLin
                 // Bills only the outstanding balance. For example, 10 received with 4 already
                 // invoiced gives a quantity of 6.
                 INVLine.Quantity = b.ReceivedQty - b.InvoiceQty;
-                // Prices are rounded to 2 decimals here. Totals are copied from the backorder as
-                // stored and are not recalculated from quantity and price.
+                // Prices are rounded to 2 decimals here. Totals are worked out for the outstanding
+                // quantity, keeping the backorder's discount in the same proportion.
                 INVLine.UnitPrice = Math.Round((double)b.UnitPrice, 2);
-                INVLine.Total = Math.Round((double)b.Total, 2);
+                INVLine.Total = Math.Round((double)INVLine.UnitPrice * (double)INVLine.Quantity, 2);
                 INVLine.Discount = b.Discount;
-                INVLine.Discounted_Total = Math.Round((double)b.DiscountedTotal, 2);
+                INVLine.Discounted_Total = (double)b.Total == 0 ? (double)INVLine.Total : Math.Round((double)INVLine.Total * (double)b.DiscountedTotal / (double)b.Total, 2);
                 INVLine.CostPrice =  InventoryDL.GetInventoryStandardCost(b.PartNumber);
                 // This assigns the field to itself, so LastReceivedCost keeps whatever default the
                 // new row was created with.
@@ -141,8 +141,8 @@ namespace MiraLin
 
         /// <summary>
         /// Copies the header and lines of an earlier invoice onto the current invoice. The source
-        /// is looked up by number and by the current customer. If nothing matches, RecurringIVH is
-        /// null and the first copy below throws.
+        /// is looked up by number and by the current customer. If nothing matches, nothing is
+        /// copied.
         /// </summary>
         private void LoadRecurringInvoiceTransactions(string RecurringInvoiceNumber)
         {
@@ -151,6 +151,10 @@ namespace MiraLin
             RecurringINVLines = new List<InvoiceLine>();
 
             RecurringIVH = FDB.InvoiceHeaders.Where(x => x.InvoiceNumber == RecurringInvoiceNumber && x.CustomerNumber == sCustomerNumber).FirstOrDefault();
+            if (RecurringIVH == null)
+            {
+                return;
+            }
 
             IVH.CustomerNumber = RecurringIVH.CustomerNumber; 
             IVH.CustomerName = RecurringIVH.CustomerName; 
@@ -340,8 +344,8 @@ namespace MiraLin
         /// <summary>
         /// Returns one entry for each invoice line whose item code type is exactly "GIFT CARD",
         /// using an ordinal, case-sensitive comparison. The selling value is the discounted total
-        /// of that line. Any exception is swallowed, so the caller can receive only the cards
-        /// collected up to the failure, or an empty list.
+        /// of that line. Any exception is reported to the user, and the caller then receives only
+        /// the cards collected up to the failure, or an empty list.
         /// </summary>
         public static List<FeroxGC.GC.GCLists> GetListGiftCardsInvoiceLine(string invoiceNumber, string custName, string custCell, string email, List<InvoiceLine> ILines)
         {
@@ -365,7 +369,9 @@ namespace MiraLin
                 }
             }
             catch (Exception ex)
-            {}
+            {
+                XtraMessageBox.Show(ex.Message, "Gift Cards", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
 
             return l;
         }
