@@ -40,9 +40,10 @@ namespace MiraLin
             InvAliases = new List<InventoryAliasList>();
             var frSA = new frmSelectAliases {Description = Line.Description, ItemCode = Line.ItemCode};
             frSA.ShowDialog();
-            if (frSA.DialogResult != DialogResult.OK) return;
+            if (frSA.DialogResult != DialogResult.OK) { frSA.Dispose(); return; }
 
             InvAliases = frSA.InvAliases;
+            frSA.Dispose();
             foreach (var item in InvAliases)
             {
                 double newitemtotal2 = 0;
@@ -134,11 +135,11 @@ namespace MiraLin
                     INVLine.CreditQty = 0;
                     INVLine.Serialnumber = Line.IsSerialItem ? Line.Serialnumber : string.Empty;
 
-                    // Each foreign-currency field is the selling price divided by
+                    // Each foreign-currency field is the matching local value divided by
                     // IVH.ExchangeRate, so 200 at a rate of 20 gives 10.
                     INVLine.IntUnitPrice = Math.Round(item.ASelling/(double) IVH.ExchangeRate, 2);
-                    INVLine.IntTotal = Math.Round(item.ASelling/(double) IVH.ExchangeRate, 2);
-                    INVLine.IntDiscountedTotal = Math.Round(item.ASelling/(double) IVH.ExchangeRate, 2);
+                    INVLine.IntTotal = Math.Round(INVLine.Total.Value/(double) IVH.ExchangeRate, 2);
+                    INVLine.IntDiscountedTotal = Math.Round(INVLine.Discounted_Total.Value/(double) IVH.ExchangeRate, 2);
 
                     INVLine.IsConsignment = false;
                     INVLine.InvQty = 0;
@@ -146,7 +147,7 @@ namespace MiraLin
 
                     INVLine.Units = Line.Units;
                     INVLine.PriceByUnit = Math.Round(item.ASelling/INVLine.Units, 2);
-                    INVLine.UnitQty = Line.Units;
+                    INVLine.UnitQty = INVLine.Quantity.Value * Line.Units;
 
                     INVLine.IsAlias = true;
                     INVLine.Colour = item.Colour;
@@ -551,12 +552,11 @@ namespace MiraLin
                     IVH.JobNumber = selq.JobNumber;
                 }
 
-                // CustOnHold is read here before it is reassigned from ThisCust.Hold further down,
-                // so this choice uses the value from before this load. On hold or a non-account
+                // The hold flag is read from the customer being loaded. On hold or a non-account
                 // customer gives Cash; with credit checks off it gives Account; if the customer
                 // enforces a limit, Account needs a positive CredBalance; otherwise it gives
                 // Account.
-                IVH.PaymentType = CustOnHold
+                IVH.PaymentType = (bool) ThisCust.Hold
                     ? "Cash"
                     : !ThisCust.Account ? "Cash" :
                     !melvinix.PubClass.EnableCreditBalanceCheck ? "Account" : 
@@ -603,6 +603,7 @@ namespace MiraLin
                     grpCurrency.Visible = false;
                 }
 
+                CustDiscount = 0;
                 if (!(ThisCust.Discount is null))
                 {
                     //  if no custdiscount set zero
@@ -611,8 +612,8 @@ namespace MiraLin
                         // This statement resets every customer row with a NULL Discount to 0, not
                         // only this customer.
                         db.ExecuteCommand("UPDATE Customer SET Discount = 0 WHERE Discount IS NULL");
-                        // CustDiscount changes only when the customer has a nonzero discount;
-                        // otherwise it keeps its previous value.
+                        // CustDiscount takes the customer's nonzero discount; otherwise it stays
+                        // zero.
                         CustDiscount = ThisCust.Discount.Value;
                     }
                 }
