@@ -60,7 +60,7 @@ namespace MiraLin
             {
                 LayByAgreement LAB = new LayByAgreement();
 
-                LAB = db.LayByAgreements.Where(x => x.InvoiceNumber == IVH.InvoiceNumber && x.TransCancelled == false).FirstOrDefault();
+                LAB = db.LayByAgreements.Where(x => x.InvoiceNumber == IVH.InvoiceNumber && x.TransCancelled == false && x.LayById != 0).FirstOrDefault();
 
                 MelvinixLayBy.frmViewAgreement view = new MelvinixLayBy.frmViewAgreement();
 
@@ -105,7 +105,10 @@ namespace MiraLin
                 using (new MelvinixDataContext())
                 {
                     frmSelectDate frmSD = new frmSelectDate();
-                    frmSD.ShowDialog();
+                    if (frmSD.ShowDialog() != DialogResult.OK)
+                    {
+                        return;
+                    }
                     DateTime ChangeDate = frmSD.DateFrom;
 
                     // The payment date, the 'Invoice' journal entry and the header dates are moved
