@@ -48,6 +48,11 @@ namespace MiraLin
 				.Where(x => x.InvoiceNumber == RecurringInvoiceNumber
 					&& x.CustomerNumber == sCustomerNumber).FirstOrDefault();
 
+			if (RecurringIVH == null)
+			{
+				return;
+			}
+
 			IVH.CustomerNumber = RecurringIVH.CustomerNumber;
 			IVH.CustomerName = RecurringIVH.CustomerName;
 			IVH.AccountNumber = RecurringIVH.AccountNumber;
@@ -142,7 +147,7 @@ namespace MiraLin
 				INVLine.Discount = i.Discount;
 				INVLine.Discounted_Total = Math.Round((double)i.Discounted_Total, 2);
 				INVLine.CostPrice = InventoryDL.GetInventoryStandardCost(i.PartNumber);
-				INVLine.LastReceivedCost = INVLine.LastReceivedCost;
+				INVLine.LastReceivedCost = i.LastReceivedCost;
 				INVLine.Warehouse = InventoryDLLINQ.GetItemWarehouse(i.PartNumber);
 				INVLine.CreditQty = 0;
 				INVLine.Serialnumber = string.Empty;
@@ -324,7 +329,8 @@ namespace MiraLin
 
 							if (IsAnyLoyaltyDiscount())
 							{
-								LoadBonusNOTMega(LoyaltyCardNumber);
+								if (!ISAnyMegBonus())
+									LoadBonusNOTMega(LoyaltyCardNumber);
 								LoadLoyaltyDiscount(LoyaltyCardNumber);
 								return;
 							}
@@ -373,7 +379,8 @@ namespace MiraLin
 							}
 							if (IsAnyLoyaltyDiscount())
 							{
-								LoadBonusNOTMega(LoyaltyCardNumber);
+								if (!ISAnyMegBonus())
+									LoadBonusNOTMega(LoyaltyCardNumber);
 								LoadLoyaltyDiscount(LoyaltyCardNumber);
 								return;
 							}
@@ -416,9 +423,8 @@ namespace MiraLin
 					{
 						if (XtraMessageBox.Show("Does Client have a Loyalty Card??", "MyBonus", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 						{
-							frmScanLoyaltyCard LFrm = new frmScanLoyaltyCard();
-							LFrm.ShowDialog();
-							if (LFrm.DialogResult == DialogResult.OK)
+							using (frmScanLoyaltyCard LFrm = new frmScanLoyaltyCard())
+							if (LFrm.ShowDialog() == DialogResult.OK)
 							{
 								Comm = LFrm.Comm;
 								LoyaltyCardNumber = LFrm.LBarcode;
@@ -669,6 +675,7 @@ namespace MiraLin
 							}
 							UpdateImageData(image, InvoiceNumber);
 						}
+						frmSiggen.Dispose();
 					}
 
 				}
