@@ -134,6 +134,7 @@ namespace MiraLin
                             }
                             UpdateImageData(Sig, InvoiceNumber);
                         }
+                        SC.Dispose();
                     }
                 }
             }
