@@ -379,16 +379,17 @@ namespace MiraLin
 			long numBytes = fInfo.Length;
 
 			//Open FileStream to read file
-			System.IO.FileStream fStream = new System.IO.FileStream(sPath, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-
+			using (System.IO.FileStream fStream = new System.IO.FileStream(sPath, System.IO.FileMode.Open, System.IO.FileAccess.Read))
 			//Use BinaryReader to read file stream into byte array.
-			System.IO.BinaryReader br = new System.IO.BinaryReader(fStream);
+			using (System.IO.BinaryReader br = new System.IO.BinaryReader(fStream))
+			{
 
 			//When you use BinaryReader, you need to supply number of bytes 
 			//to read from file.
 			//In this case we want to read entire file. 
 			//So supplying total number of bytes.
 			data = br.ReadBytes((int)numBytes);
+			}
 			return data;
 		}
 
@@ -732,6 +733,7 @@ namespace MiraLin
 															   MessageBoxIcon.Warning);
 			if (dr == System.Windows.Forms.DialogResult.Yes)
 			{
+				this.IsNew = true;
 				this.SupListCTL.btnAdd.Visible = false;
 				this.SupListCTL.btnCancelAdd.Visible = true;
 				this.SupDetailCTl.AddNewSupplier();
@@ -745,6 +747,7 @@ namespace MiraLin
 															   MessageBoxIcon.Warning);
 			if (dr == System.Windows.Forms.DialogResult.Yes)
 			{
+				this.IsNew = false;
 				this.SupListCTL.btnCancelAdd.Visible = false;
 				this.SupListCTL.btnAdd.Visible = true;
 				this.SupDetailCTl.CancelAddSupplier();
