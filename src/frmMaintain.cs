@@ -374,10 +374,10 @@ public partial class frmMaintain : XtraForm, IMaintainForm {
 
         //Get file length
         long lngLen = info.Length;
-        FileStream fs = new (sPath,FileMode.Open,FileAccess.Read);
+        using FileStream fs = new (sPath,FileMode.Open,FileAccess.Read);
 
         //Read file 
-        BinaryReader br = new (fs);
+        using BinaryReader br = new (fs);
         byte[] bytImage = br.ReadBytes((int)lngLen);
 
         return bytImage;
@@ -438,9 +438,10 @@ public partial class frmMaintain : XtraForm, IMaintainForm {
                 if (!InvListCTL.IsFiltering || InvListCTL.IsLoading) {
                     if (InvListCTL.lstInventory.SelectedValue != null) {
                         ThisDivision = InvDGTB.cmbDivisions.SelectedItem.ToString();
-                        this.ItemCode = InvListCTL.lstInventory.SelectedValue.ToString();
+                        string code = InvListCTL.lstInventory.SelectedValue.ToString();
                         InvDetailCTL.Division = this.ThisDivision;
-                        InvDetailCTL.LoadInvDetail(ItemCode);
+                        InvDetailCTL.LoadInvDetail(code);
+                        this.ItemCode = code;
                     }
                 }
             }
@@ -491,6 +492,13 @@ public partial class frmMaintain : XtraForm, IMaintainForm {
     /// do not duplicate entries; calibres are bound through the binding source instead of copied.
     /// </summary>
     private void bgwGTB_RunWorkerCompleted(object? sender, RunWorkerCompletedEventArgs e) {
+        if (e.Error != null) {
+            XtraMessageBox.Show("The item lookups could not be loaded - " + e.Error.Message,
+                                "Inventory Lookups",
+                                MessageBoxButtons.OK,
+                                MessageBoxIcon.Warning);
+            return;
+        }
         InvDetailCTL.cmbItemGroup.Properties.Items.Clear();
         foreach (Inventories.ItemGroup group in lstGroups) {
             InvDetailCTL.cmbItemGroup.Properties.Items.Add(group.Groups);
@@ -673,6 +681,7 @@ public partial class frmMaintain : XtraForm, IMaintainForm {
                 SupListCTL.btnCancelAdd.Visible = false;
                 SupListCTL.btnAdd.Visible = true;
                 SupDetailCTl.CancelAddSupplier();
+                melvinix.PubClass.SUPId = 0; //close without selecting a supplier
                 GC.Collect();
                 Dispose();
                 Close();
