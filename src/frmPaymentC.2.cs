@@ -25,7 +25,7 @@ namespace MiraLin
         /// <summary>
         /// Sets up the form for the payment source in PaymentFrom. It loads the customer or
         /// invoice, shows the balance owed, enables the allowed tender buttons, and then runs
-        /// CalculateChange. Any exception is swallowed, so a failed lookup leaves the form half set
+        /// CalculateChange. Any exception is shown in a message, and a failed lookup leaves the form half set
         /// up.
         /// </summary>
         private void frmPaymentC_Load(object sender, EventArgs e)
@@ -133,7 +133,7 @@ namespace MiraLin
 
                                 // Sum over a nullable column gives null for an empty set, so
                                 // .Value would throw. The Any check guards the account balance.
-                                // The legal balance further down has no such guard.
+                                // The legal balance further down treats a null sum as zero.
                                 if (DB.Journals.Any(x => x.Client == CustomerNumber))
                                 {
                                     CustBalance =
@@ -212,9 +212,9 @@ namespace MiraLin
                                 chkPayInvoice.Visible = false;
 
                                 // With no JournalLegals rows for this client, Sum is null and
-                                // .Value throws, so the rest of the setup is skipped.
+                                // the balance is taken as zero.
                                 tAmountDue =
-                                    DB.JournalLegals.Where(x => x.Client == CustomerNumber).Sum(x => x.Amount).Value;
+                                    DB.JournalLegals.Where(x => x.Client == CustomerNumber).Sum(x => x.Amount).GetValueOrDefault();
 
                                 tAmountDue = Math.Round(tAmountDue, 2);
                                 txtBalance.Text = tAmountDue.ToString();
@@ -387,6 +387,7 @@ namespace MiraLin
             }
             catch (Exception ex)
             {
+                XtraMessageBox.Show(ex.Message);
             }
             finally
             {
@@ -504,7 +505,7 @@ namespace MiraLin
                     // read. Tendered 50.00 against due 46.88 gives 3.12. The switch below reads
                     // the last character of this text, so the text's format decides what that
                     // character is.
-                    lblChange.Text = Math.Round(Total - tAmountDue, 2).ToString();
+                    lblChange.Text = Math.Round(Total - tAmountDue, 2).ToString("F2");
 
                     // Cash rounding to the nearest 0.05 by looking only at the last character of
                     // the change text. Digits 1-4 are raised to 5 and 6-9 to the next 0, so change
