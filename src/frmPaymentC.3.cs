@@ -104,10 +104,8 @@ namespace MiraLin
 
                     if (this.IsInternational)
                     {
-                        // Voucher and bank transfer pass through float before widening to double,
-                        // so they can differ slightly from the double-parsed boxes in the low
-                        // digits.
-                        FinancialDLLinq.InsertCustPayment(this.InvoiceNumber, datePayment, this.CustomerNumber, this.txtCustomerName.Text, this.txtAccountNumber.Text, this.txtJobNumber.Text, melvinix.PubClass.PUserName, this.dAmountDue, Convert.ToDouble(this.txtCash.Text), Convert.ToDouble(this.txtCheque.Text), Convert.ToDouble(this.txtCreditCard.Text), (double)Convert.ToSingle(this.txtVoucher.Text), (double)Convert.ToSingle(this.txtBankTransfer.Text), Convert.ToDouble(this.lblChange.Text), rstReceiptNumber, 0, this.txtPaymentType.Text, Convert.ToDouble(this.sAccount), melvinix.PubClass.TillName, melvinix.PubClass.CashDrawer, "0", Convert.ToDouble(this.txtLoyalty.Text), "", this.BranchCode);                            
+                        // Voucher and bank transfer are parsed as double, like the other boxes.
+                        FinancialDLLinq.InsertCustPayment(this.InvoiceNumber, datePayment, this.CustomerNumber, this.txtCustomerName.Text, this.txtAccountNumber.Text, this.txtJobNumber.Text, melvinix.PubClass.PUserName, this.dAmountDue, Convert.ToDouble(this.txtCash.Text), Convert.ToDouble(this.txtCheque.Text), Convert.ToDouble(this.txtCreditCard.Text), Convert.ToDouble(this.txtVoucher.Text), Convert.ToDouble(this.txtBankTransfer.Text), Convert.ToDouble(this.lblChange.Text), rstReceiptNumber, 0, this.txtPaymentType.Text, Convert.ToDouble(this.sAccount), melvinix.PubClass.TillName, melvinix.PubClass.CashDrawer, "0", Convert.ToDouble(this.txtLoyalty.Text), "", this.BranchCode);                            
                     }
                     else
                     {
@@ -249,7 +247,7 @@ namespace MiraLin
 
                                 // The ageing bucket is set by how many periods have passed before
                                 // the current period. The current period goes to bucket 1, a gap
-                                // of n goes to bucket n+1, and gaps over 5, or invoices in the
+                                // of n goes to bucket n+1, and gaps of 5 or more, or invoices in the
                                 // first period or earlier, go to bucket 5. Example: this period 7
                                 // and invoice period 4 gives gap 3 and bucket "04".
                                 if ((diff + 1).ToString() == melvinix.PubClass.PThisPeriod)
@@ -261,7 +259,7 @@ namespace MiraLin
                                     else
                                     {
                                         int calcperiod = Convert.ToInt32(melvinix.PubClass.PThisPeriod) - Convert.ToInt32(diff + 1);
-                                        if (calcperiod > 5)
+                                        if (calcperiod >= 5)
                                             ageingperiod = "5";
                                         else if (calcperiod == 0)
                                             ageingperiod = ageingperiod = "1";
