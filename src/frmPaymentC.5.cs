@@ -24,9 +24,9 @@ namespace MiraLin
                     // empty box, falls through to the parse path instead.
                     if (txtCash.Text == "0.00")
                     {
-                        // From "0.00" the result is written as a literal, so no parsing or culture
-                        // formatting happens on the first press.
-                        txtCash.Text = "0.01";
+                        // From "0.00" no parsing happens on the first press. The result is
+                        // formatted with the current culture so the next press reads it back.
+                        txtCash.Text = string.Format("{0:N}", 0.01m);
                     }
                     else
                     {
