@@ -581,9 +581,8 @@ namespace MiraLin
 
                 if (paid)
                 {
-                    // Update_payment is called only inside this branch. When the printer is not
-                    // online, the warning branch below runs instead and re-enables this button so
-                    // it can be pressed again.
+                    // When the printer is not online, the warning branch below runs instead. It
+                    // still saves the payment, without a receipt.
                     if (PrinterStatusHelper.CheckPrinterStatus(UserInfo.GetUserRecieptPrinter(PubClass.PUserName)).ToString() == "Online")
                     {
                         Update_payment();
@@ -637,10 +636,12 @@ namespace MiraLin
                     }
                     else
                     {
+                        Update_payment();
+
                         string Message = "Payment Processed - Receipt Printer : " + PubClass.PReceiptPrinter.Trim() + "  is not online. Please check the printer.";
 
                         XtraMessageBox.Show(Message, "Printer Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                        btnAccPrint.Enabled = true;
+                        btnAccPrint.Enabled = false;
                         // ReceiptPrinted is set false so later code knows no receipt came out for
                         // this payment.
                         PubClass.ReceiptPrinted = false;
@@ -713,6 +714,7 @@ namespace MiraLin
             // ShowDialog blocks until the refund form closes. Only then is Refund disabled and the
             // close timer started, so a refund cannot be issued twice from here.
             frm.ShowDialog();
+            frm.Dispose();
 
             btnRefund.Enabled = false;
             CloseTimer.Enabled = true;
