@@ -19,17 +19,18 @@ namespace MiraLin
         /// </summary>
         private void txtLoyalty_TextChanged(object sender, EventArgs e)
         {
-            double result = Convert.ToDouble(txtLoyalty.Text.Trim());
+            double result;
+            if (!double.TryParse(txtLoyalty.Text.Trim(), out result)) return;
 
             double amountDue = Convert.ToDouble(lblAmountDue.Text.Trim());
             if (TotalLoyaltyBalance > 0)
             {
                 if (result > 0)
                 {
-                    // Both branches set the text to a capped value. For example, with a balance of
-                    // 50.00 and 80.00 due the text becomes "50.00", and with 30.00 due it becomes
-                    // "30.00".
-                    if (amountDue >= TotalLoyaltyBalance)
+                    // Both branches set the text to a capped value when the typed value exceeds
+                    // the cap. For example, with a balance of 50.00 and 80.00 due the text becomes
+                    // "50.00", and with 30.00 due it becomes "30.00".
+                    if (amountDue >= TotalLoyaltyBalance && result > TotalLoyaltyBalance)
                     {
                         // Setting Text inside its own TextChanged handler raises the event again.
                         // That nested pass leaves the value as it is, because it is already at the
@@ -37,11 +38,11 @@ namespace MiraLin
                         txtLoyalty.Text = TotalLoyaltyBalance.ToString("N2");
                     }
                     else
-                    if (amountDue < TotalLoyaltyBalance)
+                    if (amountDue < TotalLoyaltyBalance && result > amountDue)
                     {
                         txtLoyalty.Text = (amountDue).ToString("N2");
                     }
-                    // RedemptionAmount is read back from the formatted text, so it carries the
+                    // RedemptionAmount is read back from the text, so a capped value carries the
                     // two-decimal rounding of "N2".
                     RedemptionAmount = Convert.ToDecimal(txtLoyalty.Text);
                 }
