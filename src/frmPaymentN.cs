@@ -1041,7 +1041,7 @@ namespace MiraLin
             // The first profile's membership number is shown; redemption looks up each community's
             // own member number.
             MembershipNumber = MPBalanceList[0].membershipNumber;
-            LoyaltyBalance = MBTotalRands;
+            LoyaltyBalance = MBTotalAGRI + MBTotalMYBO + MBTotalWM;
             ShowCardBalance("Loyalty balance (" + MembershipNumber + ")", LoyaltyBalance.ToString("C"));
 
             SetTendered(clsPaymentProcessing.PaymentMethodPayment.Loyalty, LoyaltyBalance);
@@ -1382,8 +1382,7 @@ namespace MiraLin
             if (fPaid)
                 LogPayment();
 
-            // For peer-fin and lay-by this is the result of InsertCustPayment; on every other path
-            // WritePayment sets it true or throws.
+            // WritePayment sets it true or throws, on every path.
             return fPaid;
         }
 
@@ -1676,13 +1675,16 @@ namespace MiraLin
                 // Peer-fin and lay-by use the loan id or the lay-by id as the document.
                 string Document = FinSettlementPayment ? LoanApplicationID.ToString() : LayByID.ToString();
 
-                // Writes a single payment row, with no journal or ageing entries, and fPaid
-                // follows the result of the insert.
+                // Writes a single payment row, with no journal or ageing entries; a false result
+                // of the insert throws, so the save is rolled back and reported.
                 fPaid = MelvinixDataLib.FinancialDLLinq.InsertCustPayment(Document, PaymentDate, CustomerNumber,
                     P.CustomerName, P.AccountNumber, "", melvinix.PubClass.PUserName, Settled,
                     Cash, Cheque, CreditCard, GiftCard, BankTransfer, Change, rstReceiptNumber,
                     0, P.PaymentTypeText, 0, melvinix.PubClass.TillName, melvinix.PubClass.CashDrawer,
                     "0", Loyalty, RedemptionAuthCode, BranchCode, conn);
+
+                if (!fPaid)
+                    throw new InvalidOperationException("The payment row could not be written.");
             }
         }
 
@@ -1758,7 +1760,7 @@ namespace MiraLin
             else
             {
                 long diff = System.Convert.ToInt32(melvinix.PubClass.PThisPeriod) - (monthsApart + 1);
-                agingP = diff > 5 ? 5 : (diff == 0 ? 1 : diff + 1);
+                agingP = diff > 4 ? 5 : (diff == 0 ? 1 : diff + 1);
             }
 
             // Both are written as two digits, such as 04.
