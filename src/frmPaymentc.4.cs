@@ -67,7 +67,13 @@ namespace MiraLin
             }
             catch (Exception)
             {
-
+                string Message = "Payment Processed - Receipt Printer : " + PubClass.PReceiptPrinter.Trim() + "  is not online. Please check the printer.";
+                XtraMessageBox.Show(Message, "Printer Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                PubClass.ReceiptPrinted = false;
+                PubClass.rCustomerNumber = CustomerNumber;
+                PubClass.rReceiptNumber = ReceiptNumber;
+                PubClass.rTotal = rTotal;
+                PubClass.rChange = rChange;
             }
         }
 
@@ -304,11 +310,10 @@ namespace MiraLin
                     }
                     else
                     {
-                        ErRMsg = LR.AgriResp;
-                        // UsedRandsAmount is rebuilt from the full RedemptionAmount each time, so
-                        // when several programmes fail only the last failure's amount is
-                        // subtracted, and ErRMsg holds only the last failure's response.
-                        UsedRandsAmount = RedemptionAmount - (decimal)LR.AgrAmount;
+                        ErRMsg = ErRMsg == "" ? LR.AgriResp : ErRMsg + "\r\n" + LR.AgriResp;
+                        // Each failed programme's amount is subtracted from UsedRandsAmount, and
+                        // ErRMsg collects every failure's response.
+                        UsedRandsAmount -= (decimal)LR.AgrAmount;
                         AgriComplete = false;
                     }
                 }
@@ -326,8 +331,8 @@ namespace MiraLin
                     }
                     else
                     {
-                        ErRMsg = LR.MyBResp;
-                        UsedRandsAmount = RedemptionAmount - (decimal)LR.MyBAmount;
+                        ErRMsg = ErRMsg == "" ? LR.MyBResp : ErRMsg + "\r\n" + LR.MyBResp;
+                        UsedRandsAmount -= (decimal)LR.MyBAmount;
                         MyBComplete = false;
                     }
                 }
@@ -345,8 +350,8 @@ namespace MiraLin
                     }
                     else
                     {
-                        ErRMsg = LR.WMResp;
-                        UsedRandsAmount = RedemptionAmount - (decimal)LR.WMAmount;
+                        ErRMsg = ErRMsg == "" ? LR.WMResp : ErRMsg + "\r\n" + LR.WMResp;
+                        UsedRandsAmount -= (decimal)LR.WMAmount;
                         WMComplete = false;
                     }
                 }
@@ -405,9 +410,8 @@ namespace MiraLin
                     foreach(var item in INL)
                     {
                         // Only invoices closed on or after this fixed cut-off earn points.
-                        // Convert.ToDateTime uses the current culture, so this day/month string
-                        // only parses as intended under a day-first culture.
-                        if(item.ClosedDate >= Convert.ToDateTime("15/04/2016 00:00: 01"))
+                        // The cut-off is built directly, so it does not depend on the culture.
+                        if(item.ClosedDate >= new DateTime(2016, 4, 15, 0, 0, 1))
                         {
                             // Invoices that already have a loyalty transaction are skipped, so the
                             // same invoice is not credited twice.
