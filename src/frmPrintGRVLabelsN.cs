@@ -61,9 +61,8 @@ namespace MiraLin
 
         private void bbtnViewInventory_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
-            // The row used here is the last one clicked, tracked by RowCellClick, not necessarily
-            // the row whose button was pressed.
-            var SCode = gvPrintLabels.GetRowCellValue(SelectedRow, "MasterItemCode").ToString().Trim();
+            // The row used here is the focused row, which is the row whose button was pressed.
+            var SCode = gvPrintLabels.GetRowCellValue(gvPrintLabels.FocusedRowHandle, "MasterItemCode").ToString().Trim();
             MiraLin.clsFormView.ViewInventory(SCode);
         }
 
@@ -82,14 +81,14 @@ namespace MiraLin
             }
             else
             {
-                // If loading fails, the error is ignored and _GList keeps whatever it already
-                // held, so the grid then shows the previous list or an empty one.
+                // If loading fails, the error is passed on to RunWorkerCompleted, which reports it,
+                // and _GList keeps whatever it already held.
                 try
                 {
                     _GList = Inventories.GetGRVLabelPrintList(GRVNumber);
                 }
                 catch (Exception)
-                { }
+                { throw; }
             }
             // The count is always returned as 0. Completion ignores the result and binds _GList.
             return Count;
@@ -98,6 +97,10 @@ namespace MiraLin
         private void bgwLoadList_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             // This runs on the UI thread, which is why binding happens here and not in DoWork.
+            if (e.Error != null)
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show("Could not load the GRV label list: " + e.Error.Message, "Load", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+            }
             bsGRVLabelPrint.DataSource = _GList;
             pgpProcessStock.Visible = false;
             btnPrintLabels.Enabled = true;
@@ -189,8 +192,8 @@ namespace MiraLin
 
             if (DResult == System.Windows.Forms.DialogResult.Yes)
             {
-                // The warning does not stop printing. It only fires when a grid price is below the
-                // stored one.
+                // The warning does not stop printing. It only fires when a grid price differs from
+                // the stored one.
                 if (HasSellingPriceChanged())
                 {
                     DevExpress.XtraEditors.XtraMessageBox.Show("Remember to Update Selling Price!", "Selling Price Changed", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
@@ -305,7 +308,7 @@ namespace MiraLin
         {
             SellingPriceChanged = false;
             // Every row in the list is checked, not just the selected rows. The check stops at the
-            // first row whose grid price is lower than the stored price.
+            // first row whose grid price differs from the stored price.
             var DataGRV = ((System.Collections.IEnumerable)bsGRVLabelPrint.List).OfType<Inventories.GRVLabelPrint>().ToList();
             foreach (var X in DataGRV)
             {
@@ -314,7 +317,7 @@ namespace MiraLin
                     // For variants, index 1 of the returned pair is compared as the selling price.
                     var S = InventoryDLLINQ.GetAliasCostAndSelling(X.ItemCode);
                     var Sell = S[1];
-                    if (X.SellingPrice < Sell)
+                    if (X.SellingPrice != Sell)
                     {
                         SellingPriceChanged = true;
                         return SellingPriceChanged;
@@ -323,7 +326,7 @@ namespace MiraLin
                 else
                 {
                     var Sell = InventoryDLLINQ.GetSellingPriceInventory(X.MasterItemCode);
-                    if (X.SellingPrice < Sell)
+                    if (X.SellingPrice != Sell)
                     {
                         SellingPriceChanged = true;
                         return SellingPriceChanged;
