@@ -322,6 +322,7 @@ namespace MiraLin
 				}
 				
 			}
+			frmSelAlias.Dispose();
 		}
 		void CurrencyManager_ItemChanged(object sender, ItemChangedEventArgs e)
 		{
@@ -332,12 +333,8 @@ namespace MiraLin
 			}
 			else
 			{
-				// An index of -1 signals a list reset rather than a single row change, so no
-				// totals are recalculated for it.
-				if(e.Index ==-1)
-				{
-					return;
-				}
+				// An index of -1 signals a list reset, such as a deleted row, and totals are
+				// recalculated for it as well.
 				// Closed orders keep their stored totals. Nothing on OH is recalculated for them.
 				if(!Closed)
 				{
@@ -483,6 +480,7 @@ namespace MiraLin
 				frmMaintain.SelectRequired = true;
 				frmMaintain.Text = "Maintain Suppliers";
 				frmMaintain.ShowDialog();
+				frmMaintain.Dispose();
 				// The supplier form reports the chosen supplier through PubClass.SUPId. A value of
 				// 0 means nothing was selected.
 				int SUPId = global::melvinix.PubClass.SUPId;
