@@ -248,7 +248,7 @@ namespace MiraLin
                 {
                     backOrderQty = 0;
                     // Answering Yes records one OrderLineBO link per backorder row against this
-                    // order number. The order line's own quantity is not changed here.
+                    // order number, and the summed quantity is added to the order line.
                     foreach (var boq in backOrdered)
                     {
                         backOrderQty += boq.BOQty;
@@ -263,6 +263,10 @@ namespace MiraLin
                         record.PartNumber = boq.IsAlias ? boq.AliasItemCode : boq.PartNumber;
                         record.PONotified = false;
                     }
+
+                    OLine.Quantity += backOrderQty;
+                    OLine.Total = Math.Round(Convert.ToDouble(OLine.Price) * Convert.ToDouble(OLine.Quantity), 2);
+                    OLine.IntTotal = OLine.Total / OH.ExchRate;
                 }
             }
         }
