@@ -169,7 +169,7 @@ namespace MiraLin
             {
                 try
                 {
-                    OH.DiscountPerc = Convert.ToDouble(txtDiscountPerc.Text);
+                    OH.DiscountPerc = Convert.ToDouble(txtDiscountPercInt.Text);
                     gridVLineItems.RefreshData();
                 }
                 catch (Exception ex)
@@ -525,6 +525,8 @@ namespace MiraLin
                     MelvinixDataLib.InventoryDL.UpdateInventoryWarehouseOOQty(OLine.PartNumber, (Qty - Grv), Wh, "+", conn);
                     MelvinixDataLib.InventoryDL.UpdateInventoryOOQtyFromWarehouse(OLine.PartNumber, conn);
                     MelvinixDataLib.InventoryDL.UpdateOrderLineWH(PONumber, OLine.PartNumber, Wh, conn);
+                    if (OLine.IsAlias)
+                        Inventories.UpdateAliasOnOrder(OLine.AliasItemcode, (Qty - Grv), conn);
                 }
                 else
                 {
