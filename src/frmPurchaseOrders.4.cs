@@ -233,7 +233,7 @@ namespace MiraLin
                     btnGRV.Visible = false;
                     ISL.Dispose();
                     pnlScanLine.Visible = false;
-                    for (int i = 0; i < pnlScanLine.Controls.Count; i++)
+                    for (int i = pnlScanLine.Controls.Count - 1; i >= 0; i--)
                         pnlScanLine.Controls.RemoveAt(i);
                 }
                 else
