@@ -120,6 +120,8 @@ namespace MiraLin
                     }
                 }
             }
+
+            frmIBT.Dispose();
         }
 
         /// <summary>
@@ -240,6 +242,7 @@ namespace MiraLin
                 // The order is reloaded on every confirmed change, even when no supplier was
                 // selected, so unsaved edits on screen may be replaced.
                 ExistingOrder(PONumber);
+                f.Dispose();
             }
         }
 
