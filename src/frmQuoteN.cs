@@ -415,7 +415,7 @@ namespace MiraLin
 			TaxTypeList = melvinix.PubClass.MyTaxTypes;
 			// NewQuoteCustProfile and JobCardQuote show the scan line at once, because NewQuote
 			// has already copied in the customer when IsFromCustomer or IsFromJobCard is set;
-			// plain NewQuote waits for btnCustomer. TempCustQuote loads nothing here.
+			// plain NewQuote waits for btnCustomer. TempCustQuote starts an empty header.
 			switch (QT)
 			{
 			case QuoteType.NewQuote:
@@ -442,6 +442,9 @@ namespace MiraLin
 				LoadScanLine();
 				break;
 			case QuoteType.TempCustQuote:
+				IsNewQuote = true;
+				IsSaved = false;
+				NewQuote();
 				break;
 			}
 			// The order matters: SetUpGrid and ButtonSetup overwrite part of what UserRights sets,
@@ -1056,9 +1059,12 @@ namespace MiraLin
 					colUnitPrice.OptionsColumn.AllowEdit = qQuotePriceOverride;
 					colDiscount.OptionsColumn.AllowEdit = qQuoteDiscount;
 					txtNotes.ReadOnly = false;
-					// Every editable quote gets the scan line, including a new quote before a
-					// customer is chosen.
-					LoadScanLine();
+					// Every editable quote gets the scan line, except a plain new quote before a
+					// customer is chosen; btnCustomer loads it then.
+					if (!IsNewQuote || QT != QuoteType.NewQuote || !string.IsNullOrEmpty(QH.CustomerNumber))
+					{
+						LoadScanLine();
+					}
 				}
 			}
 		}
@@ -1227,8 +1233,10 @@ namespace MiraLin
 				// The header entity raises no change events: the bound editors read it again.
 				bsQuoteHeader.ResetBindings(false);
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				XtraMessageBox.Show("The new quote could not be started:\r\n" + ex.Message, "Quotation", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				BeginInvoke((MethodInvoker)Close);
 			}
 		}
 
@@ -1290,8 +1298,8 @@ namespace MiraLin
 				// Alias-only scans are matched on AliasItemcode, and other scans on PartNumber.
 				obj = (Line.IsAliasOnly ? bsQuoteLine.List.OfType<QuoteLine>().ToList().Find((QuoteLine f) => f.AliasItemcode == Line.AliasItemCode) : bsQuoteLine.List.OfType<QuoteLine>().ToList().Find((QuoteLine f) => f.PartNumber == Line.ItemCode));
 				int num = bsQuoteLine.IndexOf(obj);
-				// A repeat scan adds one unit to the matching line. Neither this branch nor the
-				// one below runs for a serial item.
+				// A repeat scan adds one unit to the matching line. A serial item always gets a
+				// new line of its own below.
 				if (num > -1 && !isSerialItem)
 				{
 					double num2 = 0.0;
@@ -1322,7 +1330,7 @@ namespace MiraLin
 						QLine.DiscountedTotal = num2 - num2 * (double)QLine.Discount / 100.0;
 					}
 				}
-				else if (num == -1 && !isSerialItem)
+				else if (num == -1 || isSerialItem)
 				{
 					QLine = new QuoteLine();
 					bsQuoteLine.AddNew();
@@ -1702,12 +1710,12 @@ namespace MiraLin
 				switch (num)
 				{
 				case 1:
-					TotalSelling += Convert.ToInt32(gridView.GetRowCellValue(e.RowHandle, "TotalSelling"));
-					TotalCost += Convert.ToInt32(gridView.GetRowCellValue(e.RowHandle, "TotalCost"));
+					TotalSelling += Convert.ToDouble(gridView.GetRowCellValue(e.RowHandle, "TotalSelling"));
+					TotalCost += Convert.ToDouble(gridView.GetRowCellValue(e.RowHandle, "TotalCost"));
 					break;
 				case 2:
-					TotalSellingM += Convert.ToInt32(gridView.GetRowCellValue(e.RowHandle, "TotalSelling"));
-					TotalCostM += Convert.ToInt32(gridView.GetRowCellValue(e.RowHandle, "TotalCost"));
+					TotalSellingM += Convert.ToDouble(gridView.GetRowCellValue(e.RowHandle, "TotalSelling"));
+					TotalCostM += Convert.ToDouble(gridView.GetRowCellValue(e.RowHandle, "TotalCost"));
 					break;
 				}
 			}
