@@ -56,6 +56,8 @@ namespace MiraLin
         private void aceSetup_Click(object sender, EventArgs e)
         {
             // A fresh setup control on every click, so each opening starts without earlier state.
+            RISetup.btnClose.Click -= btnCloseSetup_Click;
+            RISetup.Dispose();
             RISetup = new ctrlRecurringInvoiceSetup();
             // Only this newest instance gets the close handler, which disposes whatever RISetup
             // then holds.
