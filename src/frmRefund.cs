@@ -130,6 +130,12 @@ namespace MiraLin
         /// </summary>
         private void btnRefund_Click(object sender, EventArgs e)
         {
+            double parsedCustAmt;
+            if (IsFromCust == true && !double.TryParse(txtRefundAmountCust.Text, out parsedCustAmt))
+            {
+                XtraMessageBox.Show("Please enter a valid refund amount.", "Refund", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             DialogResult result;
             result = XtraMessageBox.Show("Continue to Refund?", "Refund", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
             if (result == DialogResult.Yes)
@@ -383,6 +389,7 @@ namespace MiraLin
                 formrefundgc.GCList = temp;
                 formrefundgc.TopMost = false;
                 formrefundgc.ShowDialog();
+                formrefundgc.Dispose();
             }
         }
 
