@@ -73,9 +73,10 @@ namespace MiraLin
             txtRetailPrice.Text = Math.Round(LineTotalIncl, 2).ToString("N2");
 
             // The discount may not cut the excl total below 80% of cost. With 100.00 excl and cost
-            // 60.00 the cap is 100 - 48 = 52.00, and the percentage cap below is 52.00%.
-            seDiscountAmount.Properties.MaxValue = Convert.ToDecimal(Math.Round(LineTotalExcl - (TotalCost * 0.8), 2));
-            seDiscountPerc.Properties.MaxValue = Math.Round(((decimal)LineTotalExcl - ((decimal)(TotalCost * 0.8))) / (decimal)LineTotalExcl * 100, 2);
+            // 60.00 the excl cap is 100 - 48 = 52.00, which the amount editor holds with VAT added,
+            // and the percentage cap below is 52.00%.
+            seDiscountAmount.Properties.MaxValue = Convert.ToDecimal(Math.Round((LineTotalExcl - (TotalCost * 0.8)) * ((Convert.ToDouble(INVLine.TAX) / 100) + 1), 2));
+            seDiscountPerc.Properties.MaxValue = LineTotalExcl == 0 ? 0 : Math.Round(((decimal)LineTotalExcl - ((decimal)(TotalCost * 0.8))) / (decimal)LineTotalExcl * 100, 2);
 
             if (IsViewOnly)
             {
@@ -84,9 +85,9 @@ namespace MiraLin
             }
             else
             {
-                // A new line starts at 10% of the excl total, which also sets the percentage
-                // through EditValueChanged.
-                seDiscountAmount.Value = Convert.ToDecimal(Math.Round(LineTotalExcl * 0.1, 2));
+                // A new line starts at 10% of the excl total with VAT added, which also sets the
+                // percentage through EditValueChanged.
+                seDiscountAmount.Value = Convert.ToDecimal(Math.Round(LineTotalExcl * 0.1 * ((Convert.ToDouble(INVLine.TAX) / 100) + 1), 2));
             }
 
             btnAccept.Enabled = IsNew;
