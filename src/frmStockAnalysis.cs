@@ -70,6 +70,7 @@ namespace MiraLin {
                     // grid shows no rows.
                     AnaList = Inventories.AnalizeInventoryCost(FromDate, DivS, GrpS, TpeS, BrnS);
                 } catch (Exception) {
+                    throw;
                 }
             }
             return rowCount;
@@ -79,6 +80,9 @@ namespace MiraLin {
             // DoWork.
             this.bsItemQtyCostAnalysis.DataSource = AnaList;
             pgpProcessStock.Visible = false;
+            if (e.Error != null) {
+                XtraMessageBox.Show(e.Error.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void btnProcessInventory_Click(object sender, EventArgs e) {
