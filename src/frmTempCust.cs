@@ -246,7 +246,7 @@ namespace MiraLin
 
         private void lstExcelIndex_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // The row-start spin value is also used as the first column offset in the loop below.
+            // The row-start spin value is read here; the loop below covers every column from the first.
             int RowStart = (int)this.ExcelAddCTL.seRowStart.Value;
 
             if (this.ExcelAddCTL.lstExcelIndex.SelectedItem != null)
@@ -263,7 +263,7 @@ namespace MiraLin
             // Each combo gets one item per column, labelled with the column letter and that cell's
             // value, e.g. "C [Email]". The item's position is later used as a column offset into
             // the used range.
-            for (int j = RowStart; j < CurRange.ColumnCount; j++)
+            for (int j = 0; j < CurRange.ColumnCount; j++)
             {
                 //Load options for field selection
                 this.ExcelAddCTL.cmbMailField.Properties.Items.Add(new RadioGroupItem(
@@ -341,6 +341,13 @@ namespace MiraLin
             // Rows before RowStart, counted from the top of the used range, are skipped, such as a
             // header row.
             int RowStart = (int)this.ExcelAddCTL.seRowStart.Value;
+            if (ExcelAddCTL.cmbSurnameField.SelectedIndex < 0 || ExcelAddCTL.cmbNameField.SelectedIndex < 0 ||
+                ExcelAddCTL.cmbMailField.SelectedIndex < 0 || ExcelAddCTL.cmbIDField.SelectedIndex < 0 ||
+                ExcelAddCTL.cmbCell.SelectedIndex < 0)
+            {
+                XtraMessageBox.Show("Please select a column for every field before processing the file");
+                return;
+            }
             // Cleared first so processing the file again replaces the previous result instead of
             // adding to it.
             TempCustList.Clear();
