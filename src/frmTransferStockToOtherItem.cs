@@ -362,6 +362,7 @@ namespace MiraLin
                     }
                 }
             }
+            frm.Dispose();
         }
 
         private void LoadScanLine()
@@ -423,6 +424,11 @@ namespace MiraLin
 
         private void btnTransfer_Click(object sender, System.EventArgs e)
         {
+            if (string.IsNullOrEmpty(SelectedItemcode))
+            {
+                XtraMessageBox.Show("Please select the item to transfer stock to.", "Transfer", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             System.Windows.Forms.DialogResult result = DevExpress.XtraEditors.XtraMessageBox.Show("Continue to transfer stock to " + SelectedItemcode + " ?", "Transfer", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
             if (result == DialogResult.Yes)
             {
@@ -434,6 +440,7 @@ namespace MiraLin
 
                 pgpProcessStock.Visible = true;
                 btnTransfer.Enabled = false;
+                PartNumberLookUpEdit.Enabled = false;
                 // Guards against RunWorkerAsync throwing when a run is still in progress. The
                 // button is disabled first, so normally only one run starts.
                 if (!bgwTransfer.IsBusy)
@@ -532,13 +539,18 @@ namespace MiraLin
         }
 
         /// <summary>
-        /// This runs even if DoWork threw. The success message and the Print button appear whatever
-        /// e.Error holds. btnTransfer is not re-enabled here, so a second transfer needs the form
+        /// This runs even if DoWork threw. The success message and the Print button appear only
+        /// when e.Error is empty; otherwise the error is shown. btnTransfer is not re-enabled here, so a second transfer needs the form
         /// to be reopened.
         /// </summary>
         private void bgwTransfer_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             pgpProcessStock.Visible = false;
+            if (e.Error != null)
+            {
+                XtraMessageBox.Show("Transfer failed: " + e.Error.Message, "Transfer ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             XtraMessageBox.Show("Transfer Completed", "Transfer ", MessageBoxButtons.OK, MessageBoxIcon.Information);
             btnPrint.Visible = true;
 
