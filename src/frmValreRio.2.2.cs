@@ -20,6 +20,8 @@ namespace MiraLin
 
             // Uses the row last focused or clicked, as tracked by the three grid handlers below.
             object itm = grvDivisions.GetRowCellValue(SelectedRow, "Warehouse");
+            if (itm == null)
+                return;
             FeroxReports.frmSalesInvoiceList rpt = new FeroxReports.frmSalesInvoiceList();
             rpt.Division = itm.ToString().Trim();
             rpt.IsSalesByDiv = true;
