@@ -31,6 +31,8 @@ namespace MiraLin
             // Division is read from the Warehouse column of the tracked row and trimmed for both
             // the filter and the header.
             var Division = grvDivisions.GetRowCellValue(SelectedRow, "Warehouse");
+            if (Division == null)
+                return;
 
             var frmInvoices = AppNavigation.CreateSalesInvoiceList();
             frmInvoices.Division = Division.ToString().Trim();
@@ -43,6 +45,7 @@ namespace MiraLin
 
             // The caller waits here until the invoice list closes.
             frmInvoices.ShowDialog();
+            frmInvoices.Dispose();
         }
 
         private void grvDivisions_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)

@@ -43,7 +43,7 @@ namespace MiraLin
     }
 
     /// <summary>The sales invoices of one division between two dates (FeroxReports.frmSalesInvoiceList).</summary>
-    public interface ISalesInvoiceListForm
+    public interface ISalesInvoiceListForm : IDisposable
     {
         string Division { get; set; }
         bool IsSalesByDiv { get; set; }
