@@ -319,16 +319,16 @@ namespace MiraLin
             DateFrom = Convert.ToDateTime(deFrom.EditValue.ToString()).Date;
             DateTo = Convert.ToDateTime(deTo.EditValue.ToString()).Date;
             DateTo = DateTo.AddDays(1).Date;
-            // After a date is edited, the end of the range is one minute before the next midnight.
-            // With deTo on the 31st, DateTo is the 31st at 23:59:00, not 23:59:59 as set on load.
-            DateTo = DateTo.AddMinutes(-1);
+            // After a date is edited, the end of the range is one second before the next midnight.
+            // With deTo on the 31st, DateTo is the 31st at 23:59:59, as set on load.
+            DateTo = DateTo.AddSeconds(-1);
         }
 
         private void deTo_DateTimeChanged(object sender, EventArgs e)
         {
             DateTo = Convert.ToDateTime(deTo.EditValue.ToString()).Date;
             DateTo = DateTo.AddDays(1).Date;
-            DateTo = DateTo.AddMinutes(-1);
+            DateTo = DateTo.AddSeconds(-1);
         }
 
         private void btnPrint_Click(object sender, EventArgs e)
@@ -340,9 +340,9 @@ namespace MiraLin
             report.bsPayment.DataSource = PaymentList;
 
             report.Parameters["Company"].Value = FinancialDLLinq.GetTradingName();
-            // This uses the checkbox as it is when printing, not the ByDate value of the last
-            // load. Without a date range, both report dates are the time of printing.
-            if (chkByDate.Checked == true)	
+            // This uses the ByDate value of the last load, not the checkbox as it is when
+            // printing. Without a date range, both report dates are the time of printing.
+            if (ByDate == true)	
             {
                 report.Parameters["DateFrom"].Value = DateFrom;
                 report.Parameters["DateTo"].Value = DateTo;
@@ -421,7 +421,7 @@ namespace MiraLin
             report.bsPayment.DataSource = PaymentList;
 
             report.Parameters["Company"].Value = FinancialDLLinq.GetTradingName();
-            if (chkByDate.Checked == true)
+            if (ByDate == true)
             {
                 report.Parameters["DateFrom"].Value = DateFrom;
                 report.Parameters["DateTo"].Value = DateTo;
@@ -527,6 +527,15 @@ namespace MiraLin
         /// </summary>
         private void bgw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                ShowPP(false);
+                btnPrint.Enabled = false;
+                btnPreview.Enabled = false;
+                XtraMessageBox.Show(e.Error.Message, "Valrerio", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
             bsValrerioSummary.DataSource = CUSummary;
             bsPayment.DataSource = PaymentList;
 
