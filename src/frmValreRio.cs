@@ -326,14 +326,15 @@ namespace MiraLin
         private void btnGetValreRio_Click(object sender, EventArgs e)
         {
            
-            // A date-range view only reports, so Print and Preview are on and Cash Up is hidden.
+            // A date-range view only reports, so Print and Preview come on when the load completes
+            // and Cash Up is hidden.
             // The not-cashed-up view turns Print and Preview off until a cash-up is confirmed, so
             // the report is printed after the transactions have been marked.
             if (chkByDate.Checked == true)
             {
                 ByDate = true;
-                btnPrint.Enabled = true;
-                btnPreview.Enabled = true;
+                btnPrint.Enabled = false;
+                btnPreview.Enabled = false;
                 btnValreRio.Visible = false;
             }
             else 
@@ -355,24 +356,23 @@ namespace MiraLin
 
         /// <summary>
         /// Changing the From date also rebuilds DateTo from the To editor. Here the end is one
-        /// minute before the next midnight, for example 23:59 on the To date, not the 23:59:59 that
-        /// the Load handler sets.
+        /// second before the next midnight, 23:59:59 on the To date, as the Load handler sets.
         /// </summary>
         private void deFrom_DateTimeChanged(object sender, EventArgs e)
         {
             DateFrom = Convert.ToDateTime(deFrom.EditValue.ToString()).Date;
             DateTo = Convert.ToDateTime(deTo.EditValue.ToString()).Date;
             DateTo = DateTo.AddDays(1);
-            DateTo = DateTo.AddMinutes(-1);
+            DateTo = DateTo.AddSeconds(-1);
         }
 
         private void deTo_DateTimeChanged(object sender, EventArgs e)
         {
-            // The same rule applies here: the To date at 00:00, plus one day, minus one minute,
-            // gives 23:59 on that day.
+            // The same rule applies here: the To date at 00:00, plus one day, minus one second,
+            // gives 23:59:59 on that day.
             DateTo = Convert.ToDateTime(deTo.EditValue.ToString()).Date;
             DateTo = DateTo.AddDays(1);
-            DateTo = DateTo.AddMinutes(-1);
+            DateTo = DateTo.AddSeconds(-1);
         }
 
         private void btnPrint_Click(object sender, EventArgs e)
@@ -386,7 +386,7 @@ namespace MiraLin
             RP.bsPayment.DataSource = PaymentList;
             RP.Parameters["Company"].Value = FinancialDLLinq.GetTradingName();
             // Outside date mode there is no range, so both report dates show the current moment.
-            if (chkByDate.Checked == true)
+            if (ByDate == true)
             {
                 RP.Parameters["DateFrom"].Value = DateFrom;
                 RP.Parameters["DateTo"].Value = DateTo;
@@ -439,11 +439,12 @@ namespace MiraLin
 
         private void chkByDate_CheckedChanged(object sender, EventArgs e)
         {
-            // Clearing the checkbox brings Cash Up back only when a load has already completed.
+            // Clearing the checkbox brings Cash Up back only when a not-cashed-up load has already
+            // completed.
             // Ticking it always hides Cash Up, because a date range is never cashed up from here.
             if (chkByDate.Checked == false)
             {
-                if (GotValreRio == true)
+                if (GotValreRio == true && ByDate == false)
                 {
                     btnValreRio.Visible = true;
                 }
@@ -464,7 +465,7 @@ namespace MiraLin
             RP.bsValreRioWarehouseInfo.DataSource = WareHouseInfo;
             RP.bsPayment.DataSource = PaymentList;
             RP.Parameters["Company"].Value = FinancialDLLinq.GetTradingName();
-            if (chkByDate.Checked == true)
+            if (ByDate == true)
             {
                 RP.Parameters["DateFrom"].Value = DateFrom;
                 RP.Parameters["DateTo"].Value = DateTo;
@@ -573,11 +574,26 @@ namespace MiraLin
             // This runs on the UI thread after the worker finishes, so the grids are bound here
             // rather than in GetValreRio. The new list objects are assigned to the binding sources,
             // which replaces what the grids showed.
+            if (e.Error != null)
+            {
+                ShowPP(false);
+                XtraMessageBox.Show("The cash up could not be loaded: " + e.Error.Message, "Valrerio", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             bsValrerioSummary.DataSource = CUSummary;
             bsPayment.DataSource = PaymentList;
             bsValreRioWarehouseInfo.DataSource = WareHouseInfo;
             bsValreRioUserInfo.DataSource = UserInfo;
             GotValreRio = true;
+            if (ByDate == true)
+            {
+                btnPrint.Enabled = true;
+                btnPreview.Enabled = true;
+            }
+            else
+            {
+                btnValreRio.Enabled = true;
+            }
            
         }
 
