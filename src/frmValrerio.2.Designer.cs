@@ -140,7 +140,7 @@ namespace MiraLin
             this.textEdit1.Properties.ReadOnly = true;
             this.textEdit1.Size = new System.Drawing.Size(104, 22);
             this.textEdit1.TabIndex = 53;
-            this.textEdit2.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsValrerioSummary, "RefundsTotalExBT", true));
+            this.textEdit2.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsValrerioSummary, "RefundsTotalExBT", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation, "0", "N2"));
             this.textEdit2.EditValue = "0.00";
             this.textEdit2.Location = new System.Drawing.Point(294, 187);
             this.textEdit2.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
