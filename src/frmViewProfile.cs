@@ -42,6 +42,20 @@ namespace MiraLin
         public frmViewProfile()
         {
             InitializeComponent();
+            this.FormClosing += frmViewProfile_FormClosing;
+        }
+
+        private void frmViewProfile_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (IsInventory)
+            {
+                AddNewCancelled = InvDetailCTL.AddNewCancelled;
+                Itemcode = AddNewCancelled ? "CANCELLED" : InvDetailCTL._Partnumber;
+            }
+            if (IsSupplierPayment)
+            {
+                IsPaid = SuppPayments.IsPaid;
+            }
         }
 
         private void btnClose_Click(object sender, EventArgs e)
