@@ -643,12 +643,12 @@ namespace MiraLin
             }
         }
         /// <summary>
-        /// Once the type drop-down closes, the combo's SelectedText is passed to SetControls, which
-        /// adjusts the form for the cost-to-company type.
+        /// Once the type drop-down closes, the combo's Text, the chosen type, is passed to
+        /// SetControls, which adjusts the form for the cost-to-company type.
         /// </summary>
         private void cmbCCVType_Closed(object sender, ClosedEventArgs e)
         {
-            string CostToCompanyType = cmbCCVType.SelectedText;
+            string CostToCompanyType = cmbCCVType.Text;
             this.SetControls(CostToCompanyType);
         }
 
