@@ -428,11 +428,11 @@ namespace MiraLin
                         // same part can be told apart in the grid.
                         CCVLine.Description = Line.Description + " - " + item.Colour;
                         CCVLine.GRVQty = 0;
-                        // A new variant line takes the quantity from the picker, but its Total is
-                        // set for a single unit until the line totals are recalculated.
+                        // A new variant line takes the quantity from the picker, and its Total is
+                        // the cost of that quantity.
                         CCVLine.Quantity = item.Qty;
                         CCVLine.UnitPrice = Math.Round(Line.LRCost, 2);
-                        CCVLine.Total = Math.Round(Line.LRCost, 2);
+                        CCVLine.Total = Math.Round(Convert.ToDouble(Line.LRCost * CCVLine.Quantity), 2);
                         CCVLine.WareHouse = Line.ItemWarehouse;
                         CCVLine.GINNumber = "";
                         CCVLine.Dispatched = false;
