@@ -352,9 +352,10 @@ namespace MiraLin
                                 }).Distinct()
                                 .ToList();
 
-                    // This case and Short Supply do not change the combo or GRV textbox
-                    // visibility, so they keep whatever SetControls or an earlier call left.
+                    // The GRV label and combo are shown so a number can be picked from the list.
                     bsGRVNumbers.DataSource = GRVNos;
+                    lblGRVNumber.Visible = true;
+                    cmbGRVNumber.Visible = true;
                     lblPONumber.Visible = true;
                     txtPONumber.Visible = true;
                     txtSupplierInvNumber.Visible = true;
@@ -400,6 +401,8 @@ namespace MiraLin
                                 .ToList();
 
                     bsGRVNumbers.DataSource = GRVNos;
+                    lblGRVNumber.Visible = true;
+                    cmbGRVNumber.Visible = true;
                     lblPONumber.Visible = true;
                     txtPONumber.Visible = true;
                     break;
