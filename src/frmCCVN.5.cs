@@ -325,7 +325,7 @@ namespace MiraLin
 
                 // The supplier's credit note number is required because it is written to the
                 // accounts payable entry at the end of the transaction.
-                if (this.CCVH.SupCreditNoteNo == "")
+                if (string.IsNullOrEmpty(this.CCVH.SupCreditNoteNo))
                 {
                     XtraMessageBox.Show("Please enter the supplier Credit Note Number?", "Finalise", MessageBoxButtons.OK,
                                         MessageBoxIcon.Question);
