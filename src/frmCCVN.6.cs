@@ -701,8 +701,8 @@ namespace MiraLin
         /// </summary>
         private void ChangeVAT(DateTime SelectedDate)
         {
-            // The cutoff literal is parsed with the current culture's date format.
-            if (SelectedDate >= Convert.ToDateTime("01/04/2018 00:00:01")) // CHANGE VAT
+            // The new rate applies from the start of 1 April 2018.
+            if (SelectedDate >= new DateTime(2018, 4, 1)) // CHANGE VAT
             {
                 VAT = 15;
                 foreach (var Line in bsCCVLine.List.OfType<CCVLine>().ToList())
