@@ -459,7 +459,7 @@ namespace MiraLin
         /// <summary>
         /// Reserves the next claim number from the pool, creates a blank header through the binding
         /// source, and fills in the supplier when the caller asked for one. Any exception in the
-        /// block ends setup silently at the catch.
+        /// block is shown and the form closes.
         /// </summary>
         public void newCCV()
         {
@@ -593,8 +593,11 @@ namespace MiraLin
                     bsCCVHeader.ResetBindings(false);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                DevExpress.XtraEditors.XtraMessageBox.Show("New CCV could not be set up: " + ex.Message, "CCV",
+                    MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                Close();
             }
         }
 
