@@ -269,5 +269,48 @@ namespace MiraLin.Tests
                     Assert.False(db.CCVHeaders.Any(x => x.CCVNumber == frm.CCVNum));
             }
         }
+
+        [Fact]
+        public void ARetailUsageInvoiceTakesItsVATOutOfThePricesAndALineEditedAfterReopeningReachesTheTotal()
+        {
+            string item = NewCode("P");
+            Exec("INSERT INTO Inventory (PartNumber, Barcode, Description, InventoryType, UnitPrice, LastReceivedCost, TaxType, Active, OnHandQty, ConsOHQty, Units) VALUES ({0}, {0}, {0}, 'GEN', 115.0, 50.0, 'S', 1, 0, 10, 1)", item);
+            Exec("INSERT INTO InventoryWarehouse (PartNumber, Warehouse, OnHandQty, ConsOHQty, Active) VALUES ({0}, 'MAIN', 0, 10, 1)", item);
+            melvinix.PubClass.PUserName = "admin";
+            melvinix.PubClass.TillName = System.Configuration.ConfigurationManager.AppSettings["Till"] ?? "";
+            melvinix.PubClass.CashDrawer = System.Configuration.ConfigurationManager.AppSettings["CashDrawer"] ?? "";
+            using (MelvinixDataContext db = new MelvinixDataContext())
+                melvinix.PubClass.MyTaxTypes = db.TaxTypes.ToList();
+            string cons;
+            // The cash customer is vatable retail: its price of 115.00 includes 15.00 VAT.
+            using (var frm = new frmCaptureConsUsage { sCustomerNumber = "CASH", IsNewCons = true })
+            {
+                frm.Show();
+                Application.DoEvents();
+                Field<UserControls.ctrlItemScanLine>(frm, "ISL").EnterFromExternal(item);
+                using (CloseDialogs(new List<string>(), true))
+                    Click(frm, "btnSave");
+                cons = frm.ConsInvoiceNumber;
+            }
+            using (MelvinixDataContext db = new MelvinixDataContext())
+            {
+                InvoiceHeaderCon h = db.InvoiceHeaderCons.Single(x => x.ConsInvoiceNumber == cons);
+                Assert.Equal(new[] { 100m, 15m, 115m }, new[] { h.Exclusive, h.VAT, h.Inclusive });
+            }
+            // Reopened while open, a second unit typed into the line is what Save & Close books.
+            using (var frm = new frmCaptureConsUsage { ConsInvoiceNumber = cons, IsNewCons = false })
+            {
+                frm.Show();
+                Application.DoEvents();
+                var lines = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(frm, "gridControl1").MainView;
+                lines.FocusedRowHandle = 0;
+                lines.SetRowCellValue(0, "Quantity", 2d);
+                lines.UpdateCurrentRow();
+                using (CloseDialogs(new List<string>(), true))
+                    Click(frm, "btnSaveClose");
+            }
+            using (MelvinixDataContext db = new MelvinixDataContext())
+                Assert.Equal(230m, db.InvoiceHeaderCons.Single(x => x.ConsInvoiceNumber == cons).Inclusive);
+        }
     }
 }
