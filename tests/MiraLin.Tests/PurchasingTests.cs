@@ -710,5 +710,27 @@ namespace MiraLin.Tests
                 }
             }
         }
+
+        [Fact]
+        public void AClaimTurnedFromCustomerRepairToShortSupplyOffersItsGRVs()
+        {
+            string supp = AddSupplier(), item = AddItem(), grv = NewCode("GRV");
+            AddGRV(grv, supp, DateTime.Today, item, 3, 30);
+            Exec("UPDATE GRVLine SET ShortSupply = 1 WHERE GRVNumber = {0}", grv);
+            melvinix.PubClass.PUserName = "test";
+            using (var frm = new frmCCVN { CCVNum = "", IsFromSupplier = true, IsNewCCV = true, SupplierNumber = supp })
+            {
+                frm.Show();
+                var type = Find<DevExpress.XtraEditors.ComboBoxEdit>(frm, "cmbCCVType");
+                foreach (string picked in new[] { "Customer Repair", "Short Supply" })
+                {
+                    type.EditValue = picked;
+                    type.ShowPopup();
+                    type.ClosePopup();
+                }
+                Assert.True(Find<Control>(frm, "cmbGRVNumber").Visible);
+                Assert.True(Find<Control>(frm, "lblGRVNumber").Visible);
+            }
+        }
     }
 }
