@@ -400,7 +400,7 @@ namespace MiraLin
 
                 this.ClientSize = new Size(1200, 650);
                 this.scMain.PanelVisibility = SplitPanelVisibility.Both;
-                for (var x = 0; x < this.pnlPOList.Controls.Count; ++x)
+                for (var x = this.pnlPOList.Controls.Count - 1; x >= 0; --x)
                 {
                     this.pnlPOList.Controls.RemoveAt(x);
                 }
@@ -464,7 +464,7 @@ namespace MiraLin
         private void LoadScanLine()
         {
             pnlScanLine.Visible = true;
-            for (var x = 0; x < this.pnlScanLine.Controls.Count; ++x)
+            for (var x = this.pnlScanLine.Controls.Count - 1; x >= 0; --x)
             {
                 this.pnlScanLine.Controls.RemoveAt(x);
             }
