@@ -343,9 +343,9 @@ namespace MiraLin
                     bsGRVHeader.ResetBindings(false);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "GRV", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             SetButtons();
             SetUpGrid();
