@@ -53,6 +53,7 @@ namespace MiraLin
                     GVH.WarehouseShortName = STR[0].RequestingWareHouse;
 
                     GRVLines = new List<GRVLine>();
+                    bsGRVLine.DataSource = GRVLines;
 
                     foreach (var item in STR)
                     {
@@ -463,7 +464,7 @@ namespace MiraLin
                     // The effective VAT rate is derived from the line sums and reapplied to the
                     // subtotal less discount. For example, SubTotal 200 with VAT 20 gives 10.00%,
                     // so VAT stays 20. DiscountAmount is always 0 in this branch.
-                    double TempVar = SubTotal == 0 ? 0 : Math.Round((double)(VAT / SubTotal * 100), 2);
+                    double TempVar = SubTotal == 0 ? 0 : (double)(VAT / SubTotal * 100);
                     VAT = Math.Round((double)(SubTotal - DiscountAmount) * (Convert.ToDouble(TempVar) / 100), 2);
                     Exclusive = Math.Round((double)(SubTotal - DiscountAmount), 2);
 
