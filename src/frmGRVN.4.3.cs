@@ -191,9 +191,9 @@ namespace MiraLin
                                 }
                             }
 
-                            // The order line is marked complete only when the received quantity
-                            // equals the back order exactly.
-                            if (OrgQtyOrd == OrgQtyBO)
+                            // The order line is marked complete when the received quantity
+                            // reaches the back order.
+                            if (OrgQtyOrd >= OrgQtyBO)
                             {
                                 if (GLine.IsAlias == true)
                                 {
@@ -702,6 +702,7 @@ namespace MiraLin
             frmGRVSerial.IsNew = false;
             frmGRVSerial.GRVH = GVH;
             frmGRVSerial.ShowDialog();
+            frmGRVSerial.Dispose();
         }
 
         private void btnPO_Click(object sender, EventArgs e)
