@@ -307,8 +307,10 @@ namespace MiraLin
                     DMS.ViewFile(Guid.Parse(FID.ToString()));
                 }
             }
-            catch (Exception)
-            { }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void tabInv_SelectedPageChanged(object sender, TabPageChangedEventArgs e)
