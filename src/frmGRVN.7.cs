@@ -18,7 +18,8 @@ namespace MiraLin
             IntTransport = GRVLines.Where(x => x.PartNumber.ToUpper().Trim() == "TRANSPORT").Sum(x => (double)x.Total);
 
             OH = new MelvinixDataLib.OrderHeader();
-            OH = (from a in FDB.OrderHeaders where a.OrderNumber == GVH.OrderNumber select a).FirstOrDefault();
+            // No matching order gives an empty order header, and so an exchange rate of 1.
+            OH = (from a in FDB.OrderHeaders where a.OrderNumber == GVH.OrderNumber select a).FirstOrDefault() ?? new MelvinixDataLib.OrderHeader();
 
             btnImportCosts.Visible = true;
 
@@ -33,7 +34,7 @@ namespace MiraLin
 
             // The first argument is true only while ImportCostsDone is false, which matches the
             // Add or View button text set above.
-            var frm = AppForms.Require<AppForms.ImportCostFactory>(AppForms.ImportCost, "Import Cost").Invoke(!ImportCostsDone, (double)OH.ExchRate, IntTransport, GVH.GRVNumber.Trim(), GVH.OrderNumber.Trim(), GVH.DeliveryDate.Value.ToShortDateString(), Convert.ToDouble(GVH.SubTotal));
+            var frm = AppForms.Require<AppForms.ImportCostFactory>(AppForms.ImportCost, "Import Cost").Invoke(!ImportCostsDone, OH.ExchRate ?? 1, IntTransport, GVH.GRVNumber.Trim(), GVH.OrderNumber.Trim(), GVH.DeliveryDate.Value.ToShortDateString(), Convert.ToDouble(GVH.SubTotal));
 
             frm.StartPosition = FormStartPosition.CenterScreen;
             frm.FormBorderStyle = FormBorderStyle.FixedDialog;
