@@ -61,6 +61,12 @@ namespace MiraLin
                                 double col = (double)ln.BackOrder.Value;
                                 double q = ln.Qty.Value;
                                 string wh = ln.Warehouse;
+                                // A receipt that the save booked in the item's own warehouse, as
+                                // the item was not held in the line's, is reversed there too.
+                                if (!MelvinixDataLib.InventoryDLLINQ.IsItemInWarehouse(it, wh))
+                                {
+                                    wh = MelvinixDataLib.InventoryDLLINQ.GetItemWarehouse(it);
+                                }
 
                                 // Only the part still outstanding goes back to on-order: Qty 10
                                 // against BackOrder 4 restores 4, while on-hand below is reduced
