@@ -732,5 +732,77 @@ namespace MiraLin.Tests
                 Assert.True(Find<Control>(frm, "lblGRVNumber").Visible);
             }
         }
+
+        [Fact]
+        public void MoreReceivedThanOrderedCompletesTheOrderLine()
+        {
+            string supp = AddSupplier(), widget = AddItem();
+            string po = NewOrder(supp, widget);
+            using (var grv = new frmGRVN { GType = Classes.eNums.GRVType.eGRV, IsFromExternal = true, SelectedPONumber = po })
+            {
+                grv.Show();
+                Application.DoEvents();
+                var lines = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(grv, "gcGRVLines").MainView;
+                lines.FocusedRowHandle = 0;
+                // More than ordered: continue (yes).
+                Assert.Contains("Confirmation", Answer(() => { lines.SetRowCellValue(0, "Qty", 2d); lines.UpdateCurrentRow(); }));
+                var invoice = (DevExpress.XtraEditors.TextEdit)Find<Control>(grv, "txtInvoiceNumber");
+                invoice.EditValue = "INV-" + po;
+                invoice.DataBindings[0].WriteValue();
+                // Save: yes; print the GRV: no.
+                Answer(() => Find<Button>(grv, "btnSave").PerformClick(), null, "Yes", "No");
+            }
+            using (MelvinixDataContext db = new MelvinixDataContext())
+                Assert.True(db.OrderLines.Single(x => x.OrderNumber == po && x.PartNumber == widget).GRVComplete);
+        }
+
+        [Fact]
+        public void TwoGRVLinesOfOnePartOverWhatIsStillOutstandingAreReportedTogether()
+        {
+            string supp = AddSupplier(), widget = AddItem();
+            string po = NewOrder(supp, widget, widget);
+            Exec("INSERT INTO OrderLine (OrderNumber, PartNumber, Description, Quantity, GRVQty, BOQty, Price, Warehouse, InventoryType, IsAlias) VALUES ({0}, {1}, 'second', 2, 0, 0, 10, 'MAIN', 'GEN', 0)", po, widget);
+            List<string> seen;
+            using (var grv = new frmGRVN { GType = Classes.eNums.GRVType.eGRV, IsFromExternal = true, SelectedPONumber = po })
+            {
+                grv.Show();
+                Application.DoEvents();
+                // Another GRV receives the second line's 2 meanwhile: 2 of the 4 are still outstanding.
+                Exec("UPDATE OrderLine SET GRVQty = 2 WHERE OrderNumber = {0} AND Description = 'second'", po);
+                var lines = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(grv, "gcGRVLines").MainView;
+                Assert.Equal(2, lines.RowCount);
+                for (int i = 0; i < lines.RowCount; i++)
+                {
+                    lines.FocusedRowHandle = i;
+                    lines.SetRowCellValue(i, "Qty", i == 0 ? 2d : 1d);
+                    lines.UpdateCurrentRow();
+                }
+                var invoice = (DevExpress.XtraEditors.TextEdit)Find<Control>(grv, "txtInvoiceNumber");
+                invoice.EditValue = "INV-" + po;
+                invoice.DataBindings[0].WriteValue();
+                // Save: yes; save anyway: no (or print the GRV: no).
+                seen = Answer(() => Find<Button>(grv, "btnSave").PerformClick(), null, "Yes", "No");
+            }
+            Assert.Contains("Already Received", seen);
+            using (MelvinixDataContext db = new MelvinixDataContext())
+                Assert.False(db.GRVHeaders.Any(x => x.OrderNumber == po));
+        }
+
+        [Fact]
+        public void LabelsPrintedAfterAPriceIsRaisedInTheGridRemindToUpdateIt()
+        {
+            string supp = AddSupplier(), item = AddItem(), grv = NewCode("GRV");
+            AddGRV(grv, supp, DateTime.Today, item, 3, 30);
+            using (var frm = new frmPrintGRVLabelsN { GRVNumber = grv })
+            {
+                frm.Show();
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(frm, "gcPrintLabels").MainView;
+                WaitFor(() => view.RowCount == 1 && Find<Button>(frm, "btnPrintLabels").Enabled);
+                view.SetRowCellValue(0, "SellingPrice", 25d);
+                view.ClearSelection();
+                // Print: yes; no row is ticked, so nothing is printed after the reminder.
+                Assert.Contains("Selling Price Changed", Answer(() => Find<Button>(frm, "btnPrintLabels").PerformClick()));
+            }
+        }
     }
 }
