@@ -423,7 +423,8 @@ namespace MiraLin {
                 TransClosed = IVH.TransactionClosed;
                 // The header entity raises no change events: the bound editors read it again.
                 bsInvoiceHeader.ResetBindings(false);
-            } catch (Exception) {
+            } catch (Exception ex) {
+                DevExpress.XtraEditors.XtraMessageBox.Show(ex.ToString(), "Invoice", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
         #endregion  
@@ -442,9 +443,8 @@ namespace MiraLin {
                 if (IVH != null) {
                     AccountCust = Customers.IsCustAccount(IVH.CustomerNumber);
                     bsInvoiceHeader.DataSource = IVH;
-                    // This expression gives false when IsWholesale is true and otherwise takes the
-                    // stored value.
-                    IsWholesale = (IVH.IsWholesale == true ? false : IVH.IsWholesale) ? true : false;
+                    // The form's wholesale flag follows the header, as ISL.IsWholesale does below.
+                    IsWholesale = IVH.IsWholesale;
                     PT = IVH.PaymentType == "Cash" ? PaymentType.Cash : (IVH.PaymentType == "Account" ? PaymentType.Account : PaymentType.Cash);
                     VATable = IVH.NoVat;
                     lblVAT.Text = VATable ? "VAT" : "No VAT";
@@ -507,7 +507,8 @@ namespace MiraLin {
                     InvoiceNotFound = true;
                     DevExpress.XtraEditors.XtraMessageBox.Show("Invoice Not Found!","Invoice",MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
                 }
-            } catch (Exception) {
+            } catch (Exception ex) {
+                DevExpress.XtraEditors.XtraMessageBox.Show(ex.ToString(), "Invoice", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
         #endregion
