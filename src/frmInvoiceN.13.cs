@@ -371,13 +371,12 @@ namespace MiraLin
         {
             try
             {
-                // iDispatch starts at 0 on every call, and the event fires once per cell it is
-                // asked about. It is therefore 0 or 1, and the visibility set below reflects only
-                // the row and column of the current call.
-                int iDispatch = 0;
+                // iDispatch counts the invoice's serials whose register record is not yet
+                // dispatched, so the visibility set below reflects the whole invoice.
+                List<int> SerialRegIDs = bsInvoiceSerials.List.OfType<InvoiceSerial>().Select(x => x.FARegID).ToList();
+                int iDispatch = db.FIREARMSALLs.Count(x => SerialRegIDs.Contains(x.ID) && x.Dispatched == false);
                 {
-                    // Only the get-data pass for the unbound colDispatch column loads anything.
-                    // Any other column or a set-data pass leaves the count at 0.
+                    // Only the get-data pass for the unbound colDispatch column reads its row's flag.
                     if (e.Column.FieldName == "colDispatch" && e.IsGetData)
                     {
                         int FARegID = ((InvoiceSerial)e.Row).FARegID;
