@@ -254,6 +254,7 @@ namespace MiraLin
             Payment.RequiredDeposit = RequiredDeposit;
             Payment.ShowDialog();
             double DepR = Payment.RequiredDepositPaid;
+            Payment.Dispose();
             // The deposit counts as taken only when at least the required amount was paid. Closing
             // the payment dialog early returns false.
             if (DepR >= RequiredDeposit)
