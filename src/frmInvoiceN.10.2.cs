@@ -680,6 +680,7 @@ namespace MiraLin
                 // discount.
                 ExistingInvoice(InvoiceNumber);
             }
+            f.Dispose();
         }
         protected override void Dispose(bool disposing)
         {
