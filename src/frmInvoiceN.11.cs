@@ -325,6 +325,7 @@ namespace MiraLin
             // that check has not run, it keeps its earlier value.
             frm.RequiredDeposit = RequiredDeposit;
             frm.ShowDialog();
+            frm.Dispose();
 
             ExistingInvoice(IVH.InvoiceNumber);
         }
