@@ -434,5 +434,76 @@ namespace MiraLin.Tests
             using (MelvinixDataContext db = new MelvinixDataContext())
                 Assert.Equal(new[] { 0m, 7m }, db.InventoryVarCosts.Where(x => x.PartNumber == part).OrderBy(x => x.DateReceived).Select(x => x.Quantity).ToArray());
         }
+
+        [Fact]
+        public void ADiscountTypedInTheForeignCurrencyBoxIsSpreadOverTheLines()
+        {
+            string part = NewCode("P");
+            Exec("INSERT INTO Inventory (PartNumber, Barcode, Description, InventoryType, UnitPrice, LastReceivedCost, TaxType, Active, OnHandQty, Units) VALUES ({0}, {0}, 'Test torch', 'GEN', 115.0, 60.0, 'S', 1, 10, 1)", part);
+            Exec("INSERT INTO InventoryWarehouse (PartNumber, Warehouse, OnHandQty, Active) VALUES ({0}, 'MAIN', 10, 1)", part);
+            melvinix.PubClass.PUserName = "admin";
+            melvinix.PubClass.InvoiceMax = 10;
+            melvinix.PubClass.InvoiceDiscount = true;
+            using (MelvinixDataContext db = new MelvinixDataContext())
+                melvinix.PubClass.MyTaxTypes = db.TaxTypes.ToList();
+            List<string> boxes = new List<string>();
+            using (AnswerYes(boxes))
+            using (frmInvoiceN inv = new frmInvoiceN { IType = frmInvoiceN.InvoiceType.CashInvoice })
+            {
+                inv.Show();
+                Application.DoEvents();
+                Control scan = Find(inv, "txtScanLine");
+                scan.Text = part; Enter(scan);
+                // 5% typed into the foreign-currency discount box, the local one left at 0.
+                Control disc = Find(inv, "txtIntDiscPerc");
+                disc.Text = "5";
+                Enter(disc);
+                var lines = (DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)Find(inv, "gridControl1")).MainView;
+                Assert.Equal(5.0, Convert.ToDouble(lines.GetRowCellValue(0, "Discount")));
+                Assert.Equal("95.00", Find(inv, "txtExclusive").Text);
+            }
+        }
+
+        [Fact]
+        public void AnOpenedWholesaleInvoiceShowsItsPricesExclusiveOfVat()
+        {
+            melvinix.PubClass.PUserName = "admin";
+            string inv = AccountSaleWithTorch(false);
+            Exec("UPDATE InvoiceHeader SET IsWholesale = 1 WHERE InvoiceNumber = {0}", inv);
+            List<string> boxes = new List<string>();
+            using (AnswerYes(boxes))
+            using (frmInvoiceN frm = new frmInvoiceN { IType = frmInvoiceN.InvoiceType.ExistingInvoice, InvoiceNumber = inv })
+            {
+                frm.Show();
+                Application.DoEvents();
+                var lines = (DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)Find(frm, "gridControl1")).MainView;
+                Assert.Equal("Excl Unit Price", lines.Columns["UnitPrice"].Caption);
+            }
+        }
+
+        [Fact]
+        public void TheInvoiceListByDateForAllUsersShowsClosedSalesAfterCancelledWasTickedUnderOpen()
+        {
+            string inv = AccountSaleWithTorch(true);
+            using (frmInvoiceList frm = new frmInvoiceList())
+            {
+                frm.Show();
+                Application.DoEvents();
+                var type = (DevExpress.XtraEditors.RadioGroup)Find(frm, "rGroupTransType");
+                type.SelectedIndex = 1; type.SelectedIndex = 0;
+                var closed = (DevExpress.XtraEditors.RadioGroup)Find(frm, "rGroupTransClosed");
+                closed.SelectedIndex = 1; closed.SelectedIndex = 0;
+                // Cancelled is ticked while Open is chosen, then Closed hides the box.
+                ((DevExpress.XtraEditors.CheckEdit)Find(frm, "chkCancelled")).Checked = true;
+                closed.SelectedIndex = 1;
+                ((DevExpress.XtraEditors.CheckEdit)Find(frm, "chkByDate")).Checked = true;
+                ((DevExpress.XtraEditors.CheckEdit)Find(frm, "chkAllUsers")).Checked = true;
+                ((DevExpress.XtraEditors.LookUpEdit)Find(frm, "lueSalesperson")).EditValue = null;
+                ((DevExpress.XtraEditors.SimpleButton)Find(frm, "btnFilter")).PerformClick();
+                Application.DoEvents();
+                var grid = (DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)Find(frm, "gCInvoices")).MainView;
+                Assert.Contains(Enumerable.Range(0, grid.RowCount), i => (grid.GetRowCellValue(i, "InvoiceNumber") ?? "").ToString().Trim() == inv);
+            }
+        }
     }
 }
