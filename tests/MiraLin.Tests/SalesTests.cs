@@ -505,5 +505,34 @@ namespace MiraLin.Tests
                 Assert.Contains(Enumerable.Range(0, grid.RowCount), i => (grid.GetRowCellValue(i, "InvoiceNumber") ?? "").ToString().Trim() == inv);
             }
         }
+
+        [Fact]
+        public void TheSerialTabOffersDispatchWhileAnyFirearmOfTheInvoiceIsUndispatched()
+        {
+            melvinix.PubClass.PUserName = "admin";
+            string inv = AccountSaleWithTorch(true);
+            Exec("UPDATE InvoiceHeader SET IsWholesale = 1 WHERE InvoiceNumber = {0}", inv);
+            string reg = NewCode("FA");
+            // The first serial's firearm is still to go out, the second's has gone.
+            Exec("INSERT INTO FirearmsAll (SERNUM, Dispatched) VALUES ({0}, 0)", reg + "A");
+            Exec("INSERT INTO FirearmsAll (SERNUM, Dispatched) VALUES ({0}, 1)", reg + "B");
+            foreach (string s in new[] { "A", "B" })
+                Exec("INSERT INTO InvoiceSerials (FARegID, InvoiceNumber, PartNumber, SerialNumber, Warehouse) SELECT ID, {0}, 'TORCH', SERNUM, 'MAIN' FROM FirearmsAll WHERE SERNUM = {1}", inv, reg + s);
+            List<string> boxes = new List<string>();
+            using (AnswerYes(boxes))
+            using (frmInvoiceN frm = new frmInvoiceN { IType = frmInvoiceN.InvoiceType.ExistingInvoice, InvoiceNumber = inv })
+            {
+                frm.Show();
+                Application.DoEvents();
+                var tabs = Field<DevExpress.XtraTab.XtraTabControl>(frm, "xtraTabControl1");
+                tabs.SelectedTabPage = tabs.TabPages.Cast<DevExpress.XtraTab.XtraTabPage>().Single(x => x.Text == "Serial Numbers");
+                Application.DoEvents();
+                var serials = (DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)Find(frm, "gridCSerial")).MainView;
+                for (int i = 0; i < serials.RowCount; i++)
+                    serials.GetRowCellValue(i, "colDispatch");
+                Assert.True(Field<Control>(frm, "btnDispatchAll").Visible);
+                Assert.False(Field<Control>(frm, "btnPrintSerCustInfo").Visible);
+            }
+        }
     }
 }
