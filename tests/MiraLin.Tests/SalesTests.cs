@@ -534,5 +534,40 @@ namespace MiraLin.Tests
                 Assert.False(Field<Control>(frm, "btnPrintSerCustInfo").Visible);
             }
         }
+
+        [Fact]
+        public void AWholesalePriceThatMeetsTheMinimumMarginIsKept()
+        {
+            melvinix.PubClass.PUserName = "admin";
+            string inv = AccountSaleWithTorch(false);
+            Exec("UPDATE InvoiceHeader SET IsWholesale = 1 WHERE InvoiceNumber = {0}", inv);
+            Exec("UPDATE InvoiceLine SET CostPrice = 80, Serialnumber = '' WHERE InvoiceNumber = {0}", inv);
+            bool wasOn = MelvinixDataLib.InventoryDLLINQ.IsMinGPEnabled();
+            double wasGP = MelvinixDataLib.InventoryDLLINQ.GetMinGP();
+            Exec("UPDATE InventoryParameter SET EnableMinGP = 1, MinGP = 20");
+            try
+            {
+                List<string> boxes = new List<string>();
+                using (AnswerYes(boxes))
+                using (frmInvoiceN frm = new frmInvoiceN { IType = frmInvoiceN.InvoiceType.ExistingInvoice, InvoiceNumber = inv })
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    var lines = (DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)Find(frm, "gridControl1")).MainView;
+                    // 100 excluding VAT against a cost of 80 is the 20% minimum itself.
+                    lines.FocusedRowHandle = 0;
+                    lines.FocusedColumn = lines.Columns["UnitPrice"];
+                    lines.ShowEditor();
+                    lines.ActiveEditor.EditValue = "100";
+                    Assert.True(lines.CloseEditor());
+                    Application.DoEvents();
+                    Assert.Equal(100.0, Convert.ToDouble(lines.GetRowCellValue(0, "UnitPrice")));
+                }
+            }
+            finally
+            {
+                Exec("UPDATE InventoryParameter SET EnableMinGP = {0}, MinGP = {1}", wasOn, wasGP);
+            }
+        }
     }
 }
