@@ -290,8 +290,8 @@ namespace MiraLin
                     INVLine = new InvoiceLine();
                     INVLine = (InvoiceLine)bsInvoiceLine.Current;
                     // The total is rebuilt from the scanned unit price times the new quantity, and
-                    // the row's existing discount percentage is reapplied below. The Int amounts
-                    // are left as they were.
+                    // the row's existing discount percentage is reapplied below, and the Int
+                    // amounts follow the new totals.
                     INVLine.Quantity = INVLine.Quantity + 1;
                     INVLine.Total = Math.Round(Convert.ToDouble(Line.UnitPrice * INVLine.Quantity), 2);
                     INVLine.Units = Line.Units;
@@ -324,6 +324,8 @@ namespace MiraLin
                                 : total - (total * (double)INVLine.Discount / 100);
 
                     }
+                    INVLine.IntTotal = Math.Round((double)INVLine.Total / IVH.ExchangeRate.Value, 2);
+                    INVLine.IntDiscountedTotal = Math.Round((double)INVLine.Discounted_Total / IVH.ExchangeRate.Value, 2);
                 }
                 else if (i == -1 && !ItemIsSerialNumberd)
                 {
