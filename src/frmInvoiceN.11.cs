@@ -557,7 +557,7 @@ namespace MiraLin
             if (db.LayByAgreements.Any(x => x.InvoiceNumber == IVH.InvoiceNumber && x.TransCancelled == false && x.LayById != 0))
             {
                 LB = new LayByAgreement();
-                LB = db.LayByAgreements.Where(x => x.InvoiceNumber == IVH.InvoiceNumber && x.TransCancelled == false).FirstOrDefault();
+                LB = db.LayByAgreements.Where(x => x.InvoiceNumber == IVH.InvoiceNumber && x.TransCancelled == false && x.LayById != 0).FirstOrDefault();
                 var frm = new MelvinixLayBy.frmViewAgreement();
                 frm.LayById = LB.LayById;
                 frm.Show();
