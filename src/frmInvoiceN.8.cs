@@ -350,11 +350,11 @@ namespace MiraLin
                 // Example: received 10 and already invoiced 4 gives a quantity of 6.
                 INVLine.Quantity = BL.ReceivedQty - BL.InvoiceQty;// For the received Quantity
                 INVLine.UnitPrice = Math.Round(BL.UnitPrice.Value, 2);
-                // Total and discounted total are copied from the stored back-order line as they
-                // are, not recalculated for the outstanding quantity.
-                INVLine.Total = Math.Round(BL.Total.Value, 2);
+                // Total and discounted total are worked out for the outstanding quantity, keeping
+                // the back-order line's discount in the same proportion.
+                INVLine.Total = Math.Round(INVLine.UnitPrice.Value * INVLine.Quantity.Value, 2);
                 INVLine.Discount = BL.Discount;
-                INVLine.Discounted_Total = Math.Round(BL.DiscountedTotal.Value, 2);
+                INVLine.Discounted_Total = BL.Total.Value == 0 ? INVLine.Total.Value : Math.Round(INVLine.Total.Value * BL.DiscountedTotal.Value / BL.Total.Value, 2);
                 INVLine.CostPrice = InventoryDL.GetInventoryStandardCost(BL.PartNumber);
                 INVLine.LastReceivedCost = INVLine.CostPrice;
                 // Warehouse comes from the item lookup rather than the back-order line, and must
