@@ -142,6 +142,7 @@ namespace MiraLin
                     }
                 }
             }
+            frmSA.Dispose();
         }
 
         private int CheckAmmo(string Itemcode, string Description, out bool ValidLicense)
@@ -581,6 +582,7 @@ namespace MiraLin
                     grpCurrency.Visible = false;
                 }
 
+                CustDiscount = 0;
                 if (ThisCust.Discount != null && ThisCust.Discount != 0)
                 {
                     // Update to zero if null
