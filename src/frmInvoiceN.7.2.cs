@@ -242,7 +242,7 @@ namespace MiraLin
                 INVLine.Discount = b.Discount;
                 INVLine.Discounted_Total = Math.Round((double)b.Discounted_Total, 2);
                 INVLine.CostPrice = InventoryDL.GetInventoryStandardCost(b.PartNumber);
-                INVLine.LastReceivedCost = INVLine.LastReceivedCost;
+                INVLine.LastReceivedCost = b.LastReceivedCost;
                 INVLine.Warehouse = InventoryDLLINQ.GetItemWarehouse(b.PartNumber);
                 INVLine.CreditQty = 0;
                 INVLine.Serialnumber = "";
@@ -398,7 +398,7 @@ namespace MiraLin
                         LoyaltyCardNumber = FDL.General.CleanNumber(LoyaltyCardNumber);
                         // If any line qualifies for a promotion or carries a loyalty discount,
                         // promotion processing runs instead of the normal points accrual. When
-                        // both apply, LoadBonusNOTMega runs twice.
+                        // both apply, LoadBonusNOTMega runs once.
                         if (ISAnyMegBonus() || IsAnyLoyaltyDiscount())
                         {
                             if (ISAnyMegBonus()==true)
@@ -408,7 +408,8 @@ namespace MiraLin
                             }
                             if (IsAnyLoyaltyDiscount() ==true)
                             {
-                                LoadBonusNOTMega(LoyaltyCardNumber);
+                                if (!ISAnyMegBonus())
+                                    LoadBonusNOTMega(LoyaltyCardNumber);
                                 LoadLoyaltyDiscount(LoyaltyCardNumber);
                             }
                         }
@@ -463,7 +464,8 @@ namespace MiraLin
                                 }
                                 if (IsAnyLoyaltyDiscount() == true)
                                 {
-                                    LoadBonusNOTMega(LoyaltyCardNumber);
+                                    if (!ISAnyMegBonus())
+                                        LoadBonusNOTMega(LoyaltyCardNumber);
                                     LoadLoyaltyDiscount(LoyaltyCardNumber);
                                 }
                             }
@@ -554,6 +556,7 @@ namespace MiraLin
                                         }
                                     }
                                 }
+                                CL.Dispose();
                             }
                         }
                     }
