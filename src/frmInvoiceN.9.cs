@@ -259,8 +259,8 @@ namespace MiraLin
 		/// <summary>
 		/// Returns one entry per line whose item code type equals "GIFT CARD" exactly (ordinal,
 		/// case-sensitive); each entry carries the line's discounted total as its selling value and
-		/// the same customer name, cell number and e-mail. If any lookup throws, the entries
-		/// gathered up to that point are returned.
+		/// the same customer name, cell number and e-mail. If any lookup throws, the error is shown
+		/// and the entries gathered up to that point are returned.
 		/// </summary>
 		public static List<MelvinixGC.GC.GCLists> GetListGiftCardsInvoiceLine(string invoiceNumber, string custName, string custCell, string email, List<InvoiceLine> ILines)
 		{
@@ -285,8 +285,9 @@ namespace MiraLin
 					}
 				}
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				XtraMessageBox.Show(ex.Message, "Gift Cards", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 			return glist;
 		}
