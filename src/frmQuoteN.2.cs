@@ -144,9 +144,10 @@ namespace MiraLin
                     NewQuote();
                     LoadScanLine();
                     break;
-                // A TempCustQuote load sets up no header here. The form keeps the empty
-                // QuoteHeader created with the field, and the flags keep their defaults.
                 case QuoteType.TempCustQuote:
+                    IsNewQuote = true;
+                    IsSaved = false;
+                    NewQuote();
                     break;
             }
 
@@ -739,7 +740,10 @@ namespace MiraLin
                     this.colDiscount.OptionsColumn.AllowEdit = qQuoteDiscount;
                     this.txtNotes.ReadOnly = false;
 
-                    LoadScanLine();
+                    if (!IsNewQuote || QT != QuoteType.NewQuote || !string.IsNullOrEmpty(QH.CustomerNumber))
+                    {
+                        LoadScanLine();
+                    }
                 }
             }
         }
@@ -830,8 +834,7 @@ namespace MiraLin
         /// Takes the next quote number from the number pool and binds a new blank header. The pool
         /// returns "number,poolfield". The first part becomes the quote number, and the second is
         /// kept in PoolField so the number can later be marked used or cancelled. A number without
-        /// a comma makes numbers[1] throw, which the empty catch swallows and leaves the header
-        /// unset.
+        /// a comma makes numbers[1] throw; the error is shown and the form closes.
         /// </summary>
         private void NewQuote()
         {
@@ -930,8 +933,10 @@ namespace MiraLin
                     IsSaved = false;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                XtraMessageBox.Show("The new quote could not be started:\r\n" + ex.Message, "Quotation", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                BeginInvoke((Action)Close);
             }
         }
 
@@ -1035,8 +1040,8 @@ namespace MiraLin
 
                     int rowNo = bsQuoteLine.IndexOf(QD);
 
-                    // Serial items are never merged into an existing line. When the code already
-                    // exists, no line is added or changed for a serial scan.
+                    // Serial items are never merged into an existing line; each gets a new line
+                    // below.
                     if (rowNo > -1 && IsSerItem == false)
                     {
                         double TotalTotal = 0;
@@ -1070,7 +1075,7 @@ namespace MiraLin
                                 TotalTotal - (TotalTotal * (double)QLine.Discount / 100);
                         }
                     }
-                    else if (rowNo == -1 && IsSerItem == false)
+                    else if (rowNo == -1 || IsSerItem)
                     {
                         QLine = new QuoteLine();
 
@@ -1614,15 +1619,12 @@ namespace MiraLin
                 switch (val)
                 {
                     case 1:
-                        // Row values are converted with Convert.ToInt32, so each row's selling and
-                        // cost are rounded to whole units before summing. The footer percentages
-                        // can therefore differ slightly from the row figures.
-                        TotalSelling = TotalSelling + Convert.ToInt32(view.GetRowCellValue(e.RowHandle, "TotalSelling"));
-                        TotalCost = TotalCost + Convert.ToInt32(view.GetRowCellValue(e.RowHandle, "TotalCost"));
+                        TotalSelling = TotalSelling + Convert.ToDouble(view.GetRowCellValue(e.RowHandle, "TotalSelling"));
+                        TotalCost = TotalCost + Convert.ToDouble(view.GetRowCellValue(e.RowHandle, "TotalCost"));
                         break;
                     case 2:
-                        TotalSellingM = TotalSellingM + Convert.ToInt32(view.GetRowCellValue(e.RowHandle, "TotalSelling"));
-                        TotalCostM = TotalCostM + Convert.ToInt32(view.GetRowCellValue(e.RowHandle, "TotalCost"));
+                        TotalSellingM = TotalSellingM + Convert.ToDouble(view.GetRowCellValue(e.RowHandle, "TotalSelling"));
+                        TotalCostM = TotalCostM + Convert.ToDouble(view.GetRowCellValue(e.RowHandle, "TotalCost"));
                         break;
                 }
             }
