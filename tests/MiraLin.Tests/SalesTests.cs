@@ -569,5 +569,99 @@ namespace MiraLin.Tests
                 Exec("UPDATE InventoryParameter SET EnableMinGP = {0}, MinGP = {1}", wasOn, wasGP);
             }
         }
+
+        [Fact]
+        public void AnInvoiceFromAQuoteOfACustomerOnHoldIsACashSale()
+        {
+            melvinix.PubClass.PUserName = "admin";
+            string cust = NewCode("QH");
+            string quote = NewCode("QT");
+            Exec("INSERT INTO Customer (CustomerNumber, AccountNumber, CustomerName, Title, Initial, Account, Vatable, IsWholesale, IsInternational, Hold, AllowConsignment, CreditLimit, IsActive) " +
+                 "VALUES ({0}, {0}, 'Jones', 'Mr', 'K', 1, 1, 0, 0, 1, 0, 5000, 1)", cust);
+            Exec("INSERT INTO QuoteHeader (QuoteNumber, CustomerNumber, CustomerName, Address1, Accepted, Invoiced, TransactionClosed) VALUES ({0}, {1}, 'Mr K Jones', '2 Main Road', 1, 0, 0)", quote, cust);
+            Exec("INSERT INTO QuoteLine (QuoteNumber, PartNumber, Description, Quantity, UnitPrice, Total, Discount, DiscountedTotal, TAX, Warehouse) " +
+                 "VALUES ({0}, 'TORCH', 'Test torch', 1, 50, 50, 0, 50, 15, 'MAIN')", quote);
+            List<string> boxes = new List<string>();
+            using (AnswerYes(boxes))
+            using (frmInvoiceN frm = new frmInvoiceN { IType = frmInvoiceN.InvoiceType.QuoteInvoice, sCustomerNumber = cust, QuoteNumber = quote })
+            {
+                frm.Show();
+                Application.DoEvents();
+                // An account customer on hold is not put on account.
+                Assert.Equal("Cash", Find(frm, "cmbPaymentType").Text.Trim());
+            }
+        }
+
+        [Fact]
+        public void ABackOrderInvoiceBillsOnlyTheQuantityReceivedAndNotYetInvoiced()
+        {
+            melvinix.PubClass.PUserName = "admin";
+            string bo = NewCode("BO");
+            // 4 ordered at 50 (200), 3 received, 1 of them invoiced already: 2 are billed now.
+            Exec("INSERT INTO InventoryBackOrderLine (BONumber, PartNumber, Description, RequiredQty, ReceivedQty, InvoiceQty, GRVed, UnitPrice, Total, Discount, DiscountedTotal) " +
+                 "VALUES ({0}, 'TORCH', 'Test torch', 4, 3, 1, 1, 50, 200, 0, 200)", bo);
+            List<string> boxes = new List<string>();
+            using (AnswerYes(boxes))
+            using (frmInvoiceN frm = new frmInvoiceN { IType = frmInvoiceN.InvoiceType.BackOrderInvoice, sCustomerNumber = "CASH", QuoteNumber = bo })
+            {
+                frm.Show();
+                Application.DoEvents();
+                var lines = (DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)Find(frm, "gridControl1")).MainView;
+                Assert.Equal(2.0, Convert.ToDouble(lines.GetRowCellValue(0, "Quantity")));
+                Assert.Equal(100.0, Convert.ToDouble(lines.GetRowCellValue(0, "Total")));
+                Assert.Equal(100.0, Convert.ToDouble(lines.GetRowCellValue(0, "Discounted_Total")));
+            }
+        }
+
+        [Fact]
+        public void AnItemScannedTwiceCountsTwiceInTheForeignTotals()
+        {
+            string part = NewCode("P");
+            Exec("INSERT INTO Inventory (PartNumber, Barcode, Description, InventoryType, UnitPrice, LastReceivedCost, TaxType, Active, OnHandQty, Units) VALUES ({0}, {0}, 'Test torch', 'GEN', 115.0, 60.0, 'S', 1, 10, 1)", part);
+            Exec("INSERT INTO InventoryWarehouse (PartNumber, Warehouse, OnHandQty, Active) VALUES ({0}, 'MAIN', 10, 1)", part);
+            melvinix.PubClass.PUserName = "admin";
+            List<string> boxes = new List<string>();
+            using (AnswerYes(boxes))
+            using (frmInvoiceN inv = new frmInvoiceN { IType = frmInvoiceN.InvoiceType.CashInvoice })
+            {
+                inv.Show();
+                Application.DoEvents();
+                Control scan = Find(inv, "txtScanLine");
+                scan.Text = part; Enter(scan);
+                scan.Text = part; Enter(scan);
+                var lines = (DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)Find(inv, "gridControl1")).MainView;
+                Assert.Equal(1, lines.RowCount);
+                Assert.Equal(2.0, Convert.ToDouble(lines.GetRowCellValue(0, "Quantity")));
+                // The cash sale is at a rate of 1: the foreign totals are the local ones.
+                Assert.Equal(230.0, Convert.ToDouble(lines.GetRowCellValue(0, "IntTotal")));
+                Assert.Equal(230.0, Convert.ToDouble(lines.GetRowCellValue(0, "IntDiscountedTotal")));
+            }
+        }
+
+        [Fact]
+        public void AQuoteForATemporaryCustomerIsSavedWithItsScannedLine()
+        {
+            string part = NewCode("P");
+            Exec("INSERT INTO Inventory (PartNumber, Barcode, Description, InventoryType, UnitPrice, LastReceivedCost, TaxType, Active, OnHandQty, Units) VALUES ({0}, {0}, 'Test torch', 'GEN', 100.0, 60.0, 'S', 1, 10, 1)", part);
+            Exec("INSERT INTO InventoryWarehouse (PartNumber, Warehouse, OnHandQty, Active) VALUES ({0}, 'MAIN', 10, 1)", part);
+            melvinix.PubClass.PUserName = "admin";
+            string surname = NewCode("T");
+            List<string> boxes = new List<string>();
+            using (AnswerYes(boxes))
+            using (frmQuoteN frm = new frmQuoteN { QT = frmQuoteN.QuoteType.TempCustQuote, IsFromTemp = true, TempID = 7, CustName = "Ann", CustSurname = surname })
+            {
+                frm.Show();
+                Application.DoEvents();
+                Control scan = Find(frm, "txtScanLine");
+                scan.Text = part; Enter(scan);
+                ((Button)Find(frm, "btnSave")).PerformClick();
+                Application.DoEvents();
+            }
+            using (MelvinixDataContext db = new MelvinixDataContext())
+            {
+                string quote = db.ExecuteQuery<string>("SELECT TransNumber FROM TempCustTransaction WHERE CustSurname = {0}", surname).Single().Trim();
+                Assert.Equal(part, db.QuoteLines.Single(x => x.QuoteNumber == quote).PartNumber.Trim());
+            }
+        }
     }
 }
