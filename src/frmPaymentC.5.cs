@@ -54,7 +54,7 @@ namespace MiraLin
                 case clsPaymentProcessing.PaymentMethodPayment.Cheque:
                     if (txtCheque.Text == "0.00")
                     {
-                        txtCheque.Text = "0.01";
+                        txtCheque.Text = string.Format("{0:N}", 0.01m);
                     }
                     else
                     {
@@ -69,7 +69,7 @@ namespace MiraLin
                 case clsPaymentProcessing.PaymentMethodPayment.CreditCard:
                     if (txtCreditCard.Text == "0.00")
                     {
-                        txtCreditCard.Text = "0.01";
+                        txtCreditCard.Text = string.Format("{0:N}", 0.01m);
                     }
                     else
                     {
@@ -84,7 +84,7 @@ namespace MiraLin
                 case clsPaymentProcessing.PaymentMethodPayment.BankTransfer:
                     if (txtBankTransfer.Text == "0.00")
                     {
-                        txtBankTransfer.Text = "0.01";
+                        txtBankTransfer.Text = string.Format("{0:N}", 0.01m);
                     }
                     else
                     {
@@ -100,7 +100,7 @@ namespace MiraLin
                 case clsPaymentProcessing.PaymentMethodPayment.GiftCard:
                     if (txtVoucher.Text == "0.00")
                     {
-                        txtVoucher.Text = "0.01";
+                        txtVoucher.Text = string.Format("{0:N}", 0.01m);
                     }
                     else
                     {
@@ -115,7 +115,7 @@ namespace MiraLin
                 case clsPaymentProcessing.PaymentMethodPayment.LoyaltyCard:
                     if (txtLoyalty.Text == "0.00")
                     {
-                        txtLoyalty.Text = "0.01";
+                        txtLoyalty.Text = string.Format("{0:N}", 0.01m);
                     }
                     else
                     {
@@ -150,7 +150,7 @@ namespace MiraLin
                         // Convert.ToDecimal, where an empty box throws and the catch absorbs it.
                         if (txtCash.Text == "0.00")
                         {
-                            txtCash.Text = "0.02";
+                            txtCash.Text = string.Format("{0:N}", 0.02m);
                         }
                         else
                         {
@@ -169,7 +169,7 @@ namespace MiraLin
                     case clsPaymentProcessing.PaymentMethodPayment.Cheque:
                         if (txtCheque.Text == "0.00")
                         {
-                            txtCheque.Text = "0.02";
+                            txtCheque.Text = string.Format("{0:N}", 0.02m);
                         }
                         else
                         {
@@ -183,7 +183,7 @@ namespace MiraLin
                     case clsPaymentProcessing.PaymentMethodPayment.CreditCard:
                         if (txtCreditCard.Text == "0.00")
                         {
-                            txtCreditCard.Text = "0.02";
+                            txtCreditCard.Text = string.Format("{0:N}", 0.02m);
                         }
                         else
                         {
@@ -197,7 +197,7 @@ namespace MiraLin
                     case clsPaymentProcessing.PaymentMethodPayment.BankTransfer:
                         if (txtBankTransfer.Text == "0.00")
                         {
-                            txtBankTransfer.Text = "0.02";
+                            txtBankTransfer.Text = string.Format("{0:N}", 0.02m);
                         }
                         else
                         {
@@ -212,7 +212,7 @@ namespace MiraLin
                     case clsPaymentProcessing.PaymentMethodPayment.GiftCard:
                         if (txtVoucher.Text == "0.00")
                         {
-                            txtVoucher.Text = "0.02";
+                            txtVoucher.Text = string.Format("{0:N}", 0.02m);
                         }
                         else
                         {
@@ -226,7 +226,7 @@ namespace MiraLin
                     case clsPaymentProcessing.PaymentMethodPayment.LoyaltyCard:
                         if (txtLoyalty.Text == "0.00")
                         {
-                            txtLoyalty.Text = "0.02";
+                            txtLoyalty.Text = string.Format("{0:N}", 0.02m);
                         }
                         else
                         {
@@ -261,7 +261,7 @@ namespace MiraLin
                 case clsPaymentProcessing.PaymentMethodPayment.Cash:
                     if (txtCash.Text == "0.00")
                     {
-                        txtCash.Text = "0.03";
+                        txtCash.Text = string.Format("{0:N}", 0.03m);
                     }
                     else
                     {
@@ -279,7 +279,7 @@ namespace MiraLin
                 case clsPaymentProcessing.PaymentMethodPayment.Cheque:
                     if (txtCheque.Text == "0.00")
                     {
-                        txtCheque.Text = "0.03";
+                        txtCheque.Text = string.Format("{0:N}", 0.03m);
                     }
                     else
                     {
@@ -293,7 +293,7 @@ namespace MiraLin
                 case clsPaymentProcessing.PaymentMethodPayment.CreditCard:
                     if (txtCreditCard.Text == "0.00")
                     {
-                        txtCreditCard.Text = "0.03";
+                        txtCreditCard.Text = string.Format("{0:N}", 0.03m);
                     }
                     else
                     {
@@ -307,7 +307,7 @@ namespace MiraLin
                 case clsPaymentProcessing.PaymentMethodPayment.BankTransfer:
                     if (txtBankTransfer.Text == "0.00")
                     {
-                        txtBankTransfer.Text = "0.03";
+                        txtBankTransfer.Text = string.Format("{0:N}", 0.03m);
                     }
                     else
                     {
@@ -321,7 +321,7 @@ namespace MiraLin
                 case clsPaymentProcessing.PaymentMethodPayment.GiftCard:
                     if (txtVoucher.Text == "0.00")
                     {
-                        txtVoucher.Text = "0.03";
+                        txtVoucher.Text = string.Format("{0:N}", 0.03m);
                     }
                     else
                     {
@@ -335,7 +335,7 @@ namespace MiraLin
                 case clsPaymentProcessing.PaymentMethodPayment.LoyaltyCard:
                     if (txtLoyalty.Text == "0.00")
                     {
-                        txtLoyalty.Text = "0.03";
+                        txtLoyalty.Text = string.Format("{0:N}", 0.03m);
                     }
                     else
                     {
@@ -362,7 +362,7 @@ namespace MiraLin
                 case clsPaymentProcessing.PaymentMethodPayment.Cash:
                     if (txtCash.Text == "0.00")
                     {
-                        txtCash.Text = "0.04";
+                        txtCash.Text = string.Format("{0:N}", 0.04m);
                     }
                     else
                     {
@@ -378,7 +378,7 @@ namespace MiraLin
                 case clsPaymentProcessing.PaymentMethodPayment.Cheque:
                     if (txtCheque.Text == "0.00")
                     {
-                        txtCheque.Text = "0.04";
+                        txtCheque.Text = string.Format("{0:N}", 0.04m);
                     }
                     else
                     {
@@ -392,7 +392,7 @@ namespace MiraLin
                 case clsPaymentProcessing.PaymentMethodPayment.CreditCard:
                     if (txtCreditCard.Text == "0.00")
                     {
-                        txtCreditCard.Text = "0.04";
+                        txtCreditCard.Text = string.Format("{0:N}", 0.04m);
                     }
                     else
                     {
@@ -406,7 +406,7 @@ namespace MiraLin
                 case clsPaymentProcessing.PaymentMethodPayment.BankTransfer:
                     if (txtBankTransfer.Text == "0.00")
                     {
-                        txtBankTransfer.Text = "0.04";
+                        txtBankTransfer.Text = string.Format("{0:N}", 0.04m);
                     }
                     else
                     {
@@ -420,7 +420,7 @@ namespace MiraLin
                 case clsPaymentProcessing.PaymentMethodPayment.GiftCard:
                     if (txtVoucher.Text == "0.00")
                     {
-                        txtVoucher.Text = "0.04";
+                        txtVoucher.Text = string.Format("{0:N}", 0.04m);
                     }
                     else
                     {
@@ -434,7 +434,7 @@ namespace MiraLin
                 case clsPaymentProcessing.PaymentMethodPayment.LoyaltyCard:
                     if (txtLoyalty.Text == "0.00")
                     {
-                        txtLoyalty.Text = "0.04";
+                        txtLoyalty.Text = string.Format("{0:N}", 0.04m);
                     }
                     else
                     {
@@ -463,7 +463,7 @@ namespace MiraLin
                     // give the same value for a two-decimal culture.
                     if (txtCash.Text == "0.00")
                     {
-                        txtCash.Text = "0.05";
+                        txtCash.Text = string.Format("{0:N}", 0.05m);
                     }
                     else
                     {
@@ -477,7 +477,7 @@ namespace MiraLin
                 case clsPaymentProcessing.PaymentMethodPayment.Cheque:
                     if (txtCheque.Text == "0.00")
                     {
-                        txtCheque.Text = "0.05";
+                        txtCheque.Text = string.Format("{0:N}", 0.05m);
                     }
                     else
                     {
@@ -491,7 +491,7 @@ namespace MiraLin
                 case clsPaymentProcessing.PaymentMethodPayment.CreditCard:
                     if (txtCreditCard.Text == "0.00")
                     {
-                        txtCreditCard.Text = "0.05";
+                        txtCreditCard.Text = string.Format("{0:N}", 0.05m);
                     }
                     else
                     {
@@ -505,7 +505,7 @@ namespace MiraLin
                 case clsPaymentProcessing.PaymentMethodPayment.BankTransfer:
                     if (txtBankTransfer.Text == "0.00")
                     {
-                        txtBankTransfer.Text = "0.05";
+                        txtBankTransfer.Text = string.Format("{0:N}", 0.05m);
                     }
                     else
                     {
@@ -519,7 +519,7 @@ namespace MiraLin
                 case clsPaymentProcessing.PaymentMethodPayment.GiftCard:
                     if (txtVoucher.Text == "0.00")
                     {
-                        txtVoucher.Text = "0.05";
+                        txtVoucher.Text = string.Format("{0:N}", 0.05m);
                     }
                     else
                     {
@@ -533,7 +533,7 @@ namespace MiraLin
                 case clsPaymentProcessing.PaymentMethodPayment.LoyaltyCard:
                     if (txtLoyalty.Text == "0.00")
                     {
-                        txtLoyalty.Text = "0.05";
+                        txtLoyalty.Text = string.Format("{0:N}", 0.05m);
                     }
                     else
                     {
@@ -560,7 +560,7 @@ namespace MiraLin
                 case clsPaymentProcessing.PaymentMethodPayment.Cash:
                     if (txtCash.Text == "0.00")
                     {
-                        txtCash.Text = "0.06";
+                        txtCash.Text = string.Format("{0:N}", 0.06m);
                     }
                     else
                     {
@@ -576,7 +576,7 @@ namespace MiraLin
                 case clsPaymentProcessing.PaymentMethodPayment.Cheque:
                     if (txtCheque.Text == "0.00")
                     {
-                        txtCheque.Text = "0.06";
+                        txtCheque.Text = string.Format("{0:N}", 0.06m);
                     }
                     else
                     {
@@ -590,7 +590,7 @@ namespace MiraLin
                 case clsPaymentProcessing.PaymentMethodPayment.CreditCard:
                     if (txtCreditCard.Text == "0.00")
                     {
-                        txtCreditCard.Text = "0.06";
+                        txtCreditCard.Text = string.Format("{0:N}", 0.06m);
                     }
                     else
                     {
@@ -604,7 +604,7 @@ namespace MiraLin
                 case clsPaymentProcessing.PaymentMethodPayment.BankTransfer:
                     if (txtBankTransfer.Text == "0.00")
                     {
-                        txtBankTransfer.Text = "0.06";
+                        txtBankTransfer.Text = string.Format("{0:N}", 0.06m);
                     }
                     else
                     {
@@ -618,7 +618,7 @@ namespace MiraLin
                 case clsPaymentProcessing.PaymentMethodPayment.GiftCard:
                     if (txtVoucher.Text == "0.00")
                     {
-                        txtVoucher.Text = "0.06";
+                        txtVoucher.Text = string.Format("{0:N}", 0.06m);
                     }
                     else
                     {
@@ -632,7 +632,7 @@ namespace MiraLin
                 case clsPaymentProcessing.PaymentMethodPayment.LoyaltyCard:
                     if (txtLoyalty.Text == "0.00")
                     {
-                        txtLoyalty.Text = "0.06";
+                        txtLoyalty.Text = string.Format("{0:N}", 0.06m);
                     }
                     else
                     {
@@ -659,7 +659,7 @@ namespace MiraLin
                 case clsPaymentProcessing.PaymentMethodPayment.Cash:
                     if (txtCash.Text == "0.00")
                     {
-                        txtCash.Text = "0.07";
+                        txtCash.Text = string.Format("{0:N}", 0.07m);
                     }
                     else
                     {
@@ -673,7 +673,7 @@ namespace MiraLin
                 case clsPaymentProcessing.PaymentMethodPayment.Cheque:
                     if (txtCheque.Text == "0.00")
                     {
-                        txtCheque.Text = "0.07";
+                        txtCheque.Text = string.Format("{0:N}", 0.07m);
                     }
                     else
                     {
@@ -687,7 +687,7 @@ namespace MiraLin
                 case clsPaymentProcessing.PaymentMethodPayment.CreditCard:
                     if (txtCreditCard.Text == "0.00")
                     {
-                        txtCreditCard.Text = "0.07";
+                        txtCreditCard.Text = string.Format("{0:N}", 0.07m);
                     }
                     else
                     {
@@ -701,7 +701,7 @@ namespace MiraLin
                 case clsPaymentProcessing.PaymentMethodPayment.BankTransfer:
                     if (txtBankTransfer.Text == "0.00")
                     {
-                        txtBankTransfer.Text = "0.07";
+                        txtBankTransfer.Text = string.Format("{0:N}", 0.07m);
                     }
                     else
                     {
@@ -716,7 +716,7 @@ namespace MiraLin
                 case clsPaymentProcessing.PaymentMethodPayment.GiftCard:
                     if (txtVoucher.Text == "0.00")
                     {
-                        txtVoucher.Text = "0.07";
+                        txtVoucher.Text = string.Format("{0:N}", 0.07m);
                     }
                     else
                     {
@@ -730,7 +730,7 @@ namespace MiraLin
                 case clsPaymentProcessing.PaymentMethodPayment.LoyaltyCard:
                     if (txtLoyalty.Text == "0.00")
                     {
-                        txtLoyalty.Text = "0.07";
+                        txtLoyalty.Text = string.Format("{0:N}", 0.07m);
                     }
                     else
                     {
@@ -756,7 +756,7 @@ namespace MiraLin
                 case clsPaymentProcessing.PaymentMethodPayment.Cash:
                     if (txtCash.Text == "0.00")
                     {
-                        txtCash.Text = "0.08";
+                        txtCash.Text = string.Format("{0:N}", 0.08m);
                     }
                     else
                     {
@@ -770,7 +770,7 @@ namespace MiraLin
                 case clsPaymentProcessing.PaymentMethodPayment.Cheque:
                     if (txtCheque.Text == "0.00")
                     {
-                        txtCheque.Text = "0.08";
+                        txtCheque.Text = string.Format("{0:N}", 0.08m);
                     }
                     else
                     {
@@ -784,7 +784,7 @@ namespace MiraLin
                 case clsPaymentProcessing.PaymentMethodPayment.CreditCard:
                     if (txtCreditCard.Text == "0.00")
                     {
-                        txtCreditCard.Text = "0.08";
+                        txtCreditCard.Text = string.Format("{0:N}", 0.08m);
                     }
                     else
                     {
@@ -798,7 +798,7 @@ namespace MiraLin
                 case clsPaymentProcessing.PaymentMethodPayment.BankTransfer:
                     if (txtBankTransfer.Text == "0.00")
                     {
-                        txtBankTransfer.Text = "0.08";
+                        txtBankTransfer.Text = string.Format("{0:N}", 0.08m);
                     }
                     else
                     {
@@ -812,7 +812,7 @@ namespace MiraLin
                 case clsPaymentProcessing.PaymentMethodPayment.GiftCard:
                     if (txtVoucher.Text == "0.00")
                     {
-                        txtVoucher.Text = "0.08";
+                        txtVoucher.Text = string.Format("{0:N}", 0.08m);
                     }
                     else
                     {
@@ -826,7 +826,7 @@ namespace MiraLin
                 case clsPaymentProcessing.PaymentMethodPayment.LoyaltyCard:
                     if (txtLoyalty.Text == "0.00")
                     {
-                        txtLoyalty.Text = "0.08";
+                        txtLoyalty.Text = string.Format("{0:N}", 0.08m);
                     }
                     else
                     {
