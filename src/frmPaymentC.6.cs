@@ -32,7 +32,7 @@ namespace MiraLin
                 case clsPaymentProcessing.PaymentMethodPayment.Cash:
                     if (txtCash.Text == "0.00")
                     {
-                        txtCash.Text = "0.09";
+                        txtCash.Text = string.Format("{0:N}", 0.09m);
                     }
                     else
                     {
@@ -49,7 +49,7 @@ namespace MiraLin
                 case clsPaymentProcessing.PaymentMethodPayment.Cheque:
                     if (txtCheque.Text == "0.00")
                     {
-                        txtCheque.Text = "0.09";
+                        txtCheque.Text = string.Format("{0:N}", 0.09m);
                     }
                     else
                     {
@@ -63,7 +63,7 @@ namespace MiraLin
                 case clsPaymentProcessing.PaymentMethodPayment.CreditCard:
                     if (txtCreditCard.Text == "0.00")
                     {
-                        txtCreditCard.Text = "0.09";
+                        txtCreditCard.Text = string.Format("{0:N}", 0.09m);
                     }
                     else
                     {
@@ -77,7 +77,7 @@ namespace MiraLin
                 case clsPaymentProcessing.PaymentMethodPayment.BankTransfer:
                     if (txtBankTransfer.Text == "0.00")
                     {
-                        txtBankTransfer.Text = "0.09";
+                        txtBankTransfer.Text = string.Format("{0:N}", 0.09m);
                     }
                     else
                     {
@@ -91,7 +91,7 @@ namespace MiraLin
                 case clsPaymentProcessing.PaymentMethodPayment.GiftCard:
                     if (txtVoucher.Text == "0.00")
                     {
-                        txtVoucher.Text = "0.09";
+                        txtVoucher.Text = string.Format("{0:N}", 0.09m);
                     }
                     else
                     {
@@ -106,7 +106,7 @@ namespace MiraLin
                 case clsPaymentProcessing.PaymentMethodPayment.LoyaltyCard:
                     if (txtLoyalty.Text == "0.00")
                     {
-                        txtLoyalty.Text = "0.09";
+                        txtLoyalty.Text = string.Format("{0:N}", 0.09m);
                     }
                     else
                     {
