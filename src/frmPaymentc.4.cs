@@ -795,7 +795,7 @@ namespace MiraLin
                     }
 
                     txtGCBalance.Text = MBTotalRands.ToString("N2");
-                    TotalLoyaltyBalance = Convert.ToDouble(MBTotalRands);
+                    TotalLoyaltyBalance = Convert.ToDouble(MBTotalAGRI + MBTotalMYBO + MBTotalWM);
                 }
                 else
                 {
