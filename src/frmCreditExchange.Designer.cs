@@ -144,6 +144,7 @@ namespace MiraLin
                         CreditExchangeCreditLines.Add(CELine);
                     }
 
+                    CEH.CreditExchangeCreditLines.Clear();
                     CEH.CreditExchangeCreditLines.AddRange(CreditExchangeCreditLines);
                     bsCreditExchangeCreditLines.DataSource = CreditExchangeCreditLines;
 
