@@ -224,9 +224,9 @@ namespace MiraLin
                         bsCreditExchangeInvoiceLines.Position = index;
                         ILine = new CreditExchangeInvoiceLine();
                         ILine = (CreditExchangeInvoiceLine)bsCreditExchangeInvoiceLines.Current;
-                        // An existing variant line grows by one. A new variant line starts at the
-                        // quantity chosen in the dialog.
-                        ILine.Quantity = ILine.Quantity + 1;
+                        // An existing variant line grows by the quantity chosen in the dialog. A new
+                        // variant line starts at that quantity.
+                        ILine.Quantity = ILine.Quantity + item.Qty;
                         ILine.Total = Line.UnitPrice != 0 ? Math.Round(Convert.ToDouble(Line.UnitPrice * ILine.Quantity), 2) : Math.Round(Convert.ToDouble(Line.UnitPrice * ILine.Quantity), 2);
 
                         if (CEH.IsWholeSale)
