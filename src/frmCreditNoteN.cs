@@ -468,8 +468,8 @@ namespace MiraLin {
         /// Maps the invoice date to a two-character ageing bucket from its month offset to the
         /// first period. With PThisPeriod 6 and an invoice two months after the first period, diff
         /// is 2, diff + 1 is 3, x is 3 and the bucket is 04. An invoice in the current period gives
-        /// 01, one in or before the first period's month otherwise gives 05, and more than five
-        /// periods back is capped at 05.
+        /// 01, one before the first period's month gives 05, and five or more periods back is
+        /// capped at 05.
         /// </summary>
         private string GetAgeingPeriod(DateTime invoiceDate) {
             var diff = DateAndTime.DateDiff("m", melvinix.PubClass.PFirstPeriod, invoiceDate.ToShortDateString(), FirstDayOfWeek.System, FirstWeekOfYear.System);
@@ -479,11 +479,11 @@ namespace MiraLin {
             string Age;
             if ((diff + 1).ToString() == melvinix.PubClass.PThisPeriod) {
                 Age = "1";
-            } else if (diff < 1) {
+            } else if ((diff + 1) < 1) {
                 Age = "5";
             } else {
                 int x = Convert.ToInt32(melvinix.PubClass.PThisPeriod) - Convert.ToInt32(diff + 1);
-                Age = x > 5 ? "5" : x == 0 ? "1" : (x + 1).ToString();
+                Age = x >= 5 ? "5" : x == 0 ? "1" : (x + 1).ToString();
             }
 
             // Single-digit buckets are zero-padded, so 4 becomes 04 and the save reads the
