@@ -217,7 +217,7 @@ namespace MiraLin {
         /// <summary>
         /// Runs on each change to a bound line and rebuilds every line and the header totals from
         /// the whole list, not only the changed line. An index of -1 is ignored. After a committed
-        /// save IsSaved stops all recalculation. Any exception is caught without a message.
+        /// save IsSaved stops all recalculation. Any exception is caught and shown.
         /// </summary>
         private void CurrencyManager_ItemChanged(object sender, ItemChangedEventArgs e) {
             // Set when a serial line is zeroed because its FARegID is dispatched; the totals
@@ -345,7 +345,9 @@ namespace MiraLin {
                     }
                 }
             }
-            catch (Exception) { }
+            catch (Exception ex) {
+                DevExpress.XtraEditors.XtraMessageBox.Show("The credit totals could not be calculated: " + ex.Message, "Credit Note", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         /// <summary>
