@@ -1513,9 +1513,7 @@ namespace MiraLin
 
             System.DateTime PaymentDate = P.PaymentDate;
             double Cash = (double)P.Cash, Cheque = (double)P.Cheque, CreditCard = (double)P.CreditCard;
-            // Gift card and bank transfer go to the insert as float; the other amounts go as
-            // double.
-            float GiftCard = (float)P.GiftCard, BankTransfer = (float)P.BankTransfer;
+            double GiftCard = (double)P.GiftCard, BankTransfer = (double)P.BankTransfer;
             double Loyalty = (double)P.Loyalty, Change = (double)P.Change;
             // Example: due 97.42, cash 100.00 and change 2.60 settle 97.40. Card over-payment is
             // not taken off, so it stays in this figure.
