@@ -221,5 +221,51 @@ namespace MiraLin.Tests
                 Assert.False(frm.Visible);
             }
         }
+
+        [Fact]
+        public void AnAccountPaymentDatedFivePeriodsBackComesOffTheOldestAgeing()
+        {
+            SignIn();
+            string cust = NewCode("AC");
+            Exec("INSERT INTO Customer (CustomerNumber, CustomerName, Account, Ageing01, Ageing02, Ageing03, Ageing04, Ageing05) VALUES ({0}, 'One', 1, 0, 0, 0, 0, 200)", cust);
+            Exec("INSERT INTO Journal (Client, Amount, IntAmount, JournalDate, JournalDesc, Posted, Reference) VALUES ({0}, 200, 0, {1}, 'Invoice', 1, 'IV1')", cust, DateTime.Now);
+            // The year began six months ago, so this is period 7 and a payment dated in period 2
+            // is five periods back.
+            DateTime start = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(-6);
+            string first = melvinix.PubClass.PFirstPeriod, current = melvinix.PubClass.PThisPeriod;
+            bool accounting = melvinix.PubClass.Accounting;
+            melvinix.PubClass.PFirstPeriod = start.ToShortDateString();
+            melvinix.PubClass.PThisPeriod = "7";
+            melvinix.PubClass.Accounting = true;
+            List<string> boxes = new List<string>();
+            try
+            {
+                using (CloseDialogs(boxes))
+                using (frmPaymentN pay = new frmPaymentN
+                {
+                    PaymentFrom = clsPaymentProcessing.PaymentFrom.Account,
+                    PType = clsPaymentProcessing.PaymentTypePayment.Account,
+                    CustomerNumber = cust
+                })
+                {
+                    pay.Show();
+                    Application.DoEvents();
+                    Find<DevExpress.XtraEditors.DateEdit>(pay, "dtPaymentDate").EditValue = start.AddMonths(1).AddDays(9);
+                    Press(pay, "btnCash");
+                    Press(pay, "btnKeyExact");
+                    Press(pay, "btnAccept");
+                    Assert.True(pay.fPaid, string.Join(" | ", boxes));
+                }
+            }
+            finally
+            {
+                melvinix.PubClass.PFirstPeriod = first;
+                melvinix.PubClass.PThisPeriod = current;
+                melvinix.PubClass.Accounting = accounting;
+            }
+
+            using (MelvinixDataContext db = new MelvinixDataContext())
+                Assert.Equal(0.0, db.Customers.Where(x => x.CustomerNumber == cust).Select(x => x.Ageing05).Single(), 2);
+        }
     }
 }
