@@ -663,5 +663,46 @@ namespace MiraLin.Tests
                 Assert.Equal(part, db.QuoteLines.Single(x => x.QuoteNumber == quote).PartNumber.Trim());
             }
         }
+
+        [Fact]
+        public void AnAccountInvoiceFivePeriodsOldIsCreditedOffTheOldestAgeing()
+        {
+            Assert.True(frmLogin.SignIn("admin", "admin", out string message), message);
+            string cust = NewCode("AC");
+            string part = NewCode("P");
+            string inv = NewCode("IV");
+            // The year began six months ago, so this is period 7 and an invoice in period 2 is five periods old.
+            DateTime start = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(-6);
+            DateTime sold = start.AddMonths(1).AddDays(9);
+            melvinix.PubClass.PFirstPeriod = start.ToShortDateString();
+            melvinix.PubClass.PThisPeriod = "7";
+            Exec("INSERT INTO Customer (CustomerNumber, CustomerName, Account, Ageing01, Ageing02, Ageing03, Ageing04, Ageing05) VALUES ({0}, 'One', 1, 0, 0, 0, 0, 115)", cust);
+            Exec("INSERT INTO Inventory (PartNumber, Barcode, Description, InventoryType, UnitPrice, LastReceivedCost, TaxType, Active, OnHandQty, Units) VALUES ({0}, {0}, 'Test torch', 'GEN', 115.0, 60.0, 'S', 1, 10, 1)", part);
+            Exec("INSERT INTO InvoiceHeader (InvoiceNumber, CustomerNumber, CustomerName, AccountNumber, PaymentType, Salesman, InvoiceDate, ClosedDate, SubTotal, Exclusive, VAT, Inclusive, DiscountPerc, TransactionClosed, Cancelled, NoVat, IsWholesale, IsInternational, ExchangeRate, Batched) " +
+                 "VALUES ({0}, {1}, 'One', {1}, 'Account', 'admin', {2}, {2}, 100, 100, 15, 115, 0, 1, 0, 1, 0, 0, 1, 1)", inv, cust, sold);
+            Exec("INSERT INTO InvoiceLine (InvoiceNumber, PartNumber, Description, Quantity, CreditQty, UnitPrice, Total, Discount, Discounted_Total, TAX, Warehouse, Units, UnitQty) " +
+                 "VALUES ({0}, {1}, 'Test torch', 1, 0, 115, 115, 0, 115, 15, 'MAIN', 1, 1)", inv, part);
+            Exec("INSERT INTO Journal (Client, Amount, IntAmount, JournalDate, JournalDesc, Posted, Reference) VALUES ({0}, 115, 0, {1}, 'Invoice', 1, {2})", cust, sold, inv);
+
+            List<string> boxes = new List<string>();
+            using (AnswerYes(boxes))
+            using (frmCreditNoteN frm = new frmCreditNoteN { IsNew = true })
+            {
+                frm.Show();
+                Application.DoEvents();
+                Find(frm, "txtFindInvoice").Text = inv;
+                ((DevExpress.XtraEditors.SimpleButton)Find(frm, "btnFindInvoice")).PerformClick();
+                Application.DoEvents();
+                var lines = (DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)Find(frm, "gCCreditLines")).MainView;
+                lines.SetRowCellValue(0, "Quantity", 1);
+                Find(frm, "meNotes").Text = "Returned";
+                Application.DoEvents();
+                ((DevExpress.XtraEditors.SimpleButton)Find(frm, "btnSave")).PerformClick();
+                Application.DoEvents();
+            }
+
+            using (MelvinixDataContext db = new MelvinixDataContext())
+                Assert.Equal(0.0, db.Customers.Where(x => x.CustomerNumber == cust).Select(x => x.Ageing05).Single(), 2);
+        }
     }
 }
