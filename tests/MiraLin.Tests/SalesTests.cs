@@ -704,5 +704,24 @@ namespace MiraLin.Tests
             using (MelvinixDataContext db = new MelvinixDataContext())
                 Assert.Equal(0.0, db.Customers.Where(x => x.CustomerNumber == cust).Select(x => x.Ageing05).Single(), 2);
         }
+
+        [Fact]
+        public void ASpecialDiscountStartsAtTenPercentOfTheLineAndIsCappedWithItsVat()
+        {
+            melvinix.PubClass.PUserName = "admin";
+            // One torch at 115.00 with 15% VAT (100.00 excl) that cost 50.00.
+            var line = new InvoiceLine { PartNumber = "TORCH", Description = "Test torch", UnitPrice = 115, Quantity = 1, TAX = 15, LastReceivedCost = 50 };
+            using (frmSpecialDiscount frm = new frmSpecialDiscount { INVLine = line, InvoiceNumber = NewCode("IV"), CustomerNumber = "CASH", iInvoiceMax = 100 })
+            {
+                frm.Show();
+                Application.DoEvents();
+                var amount = (DevExpress.XtraEditors.SpinEdit)Find(frm, "seDiscountAmount");
+                Assert.Equal(11.50m, amount.Value);
+                Assert.Equal(10m, ((DevExpress.XtraEditors.SpinEdit)Find(frm, "seDiscountPerc")).Value);
+                // At most 60% of the excl total comes off (down to 80% of cost): 69.00 with VAT.
+                amount.Value = 69m;
+                Assert.Equal(69m, amount.Value);
+            }
+        }
     }
 }
