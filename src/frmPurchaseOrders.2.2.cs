@@ -248,8 +248,8 @@ namespace MiraLin
 				
 				if (result == System.Windows.Forms.DialogResult.Yes)
 				{
-					// The total is recounted, but only the OrderLineBO rows created below are
-					// kept.
+					// The total is recounted and added to the order line, beside the
+					// OrderLineBO rows created below.
 					TotalBOQty = 0;
 					foreach (BackOrderItemsNotOrdered Qty in BONotOrdered)
 					{
@@ -266,6 +266,7 @@ namespace MiraLin
 						OBO.PartNumber = Qty.IsAlias ? Qty.AliasItemCode : Qty.PartNumber;
 						OBO.PONotified = false;                                       
 					}
+					OLine.Quantity = OLine.Quantity + TotalBOQty;
 				}
 				
 			}
