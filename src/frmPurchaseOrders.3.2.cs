@@ -129,7 +129,7 @@ namespace MiraLin
             {
                 try
                 {
-                    OH.DiscountPerc = Convert.ToDouble(txtDiscountPerc.Text);
+                    OH.DiscountPerc = Convert.ToDouble(txtDiscountPercInt.Text);
                     gridVLineItems.RefreshData();
                 }
                 catch (Exception ex)
@@ -346,6 +346,10 @@ namespace MiraLin
                             MelvinixDataLib.InventoryDL.UpdateInventoryWarehouseOOQty(OLine.PartNumber, Qty - GRVQty, OH.WarehouseShortName.Trim(), "+");
                             MelvinixDataLib.InventoryDL.UpdateInventoryOOQtyFromWarehouse(OLine.PartNumber);
                             MelvinixDataLib.InventoryDL.UpdateOrderLineWH(PONumber, OLine.PartNumber, OH.WarehouseShortName.Trim());
+                            if (OLine.IsAlias == true)
+                            {
+                                Inventories.UpdateAliasOnOrder(OLine.AliasItemcode, Qty - GRVQty);
+                            }
                         }
                         else
                         {
@@ -354,8 +358,7 @@ namespace MiraLin
 
                             if (OLine.IsAlias == true)
                             {
-                                // Alias lines also raise the alias item's on-order quantity. This
-                                // is done only when the item stays in its own warehouse.
+                                // Alias lines also raise the alias item's on-order quantity.
                                 Inventories.UpdateAliasOnOrder(OLine.AliasItemcode, Qty - GRVQty);
                             }
                         }
