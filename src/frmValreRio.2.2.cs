@@ -31,6 +31,7 @@ namespace MiraLin
             rpt.DateFrom = DateFrom;
             rpt.DateTo = DateTo;
             rpt.ShowDialog();
+            rpt.Dispose();
         }
 
         private void grvDivisions_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
