@@ -287,13 +287,13 @@ namespace MiraLin
 
         private void btnGetValreRio_Click(object sender, EventArgs e)
         {
-            // A date-range view can be printed at once but cannot be cashed up. Only the
-            // not-yet-cashed-up view offers the cash-up button.
+            // A date-range view can be printed once its load completes but cannot be cashed up.
+            // Only the not-yet-cashed-up view offers the cash-up button.
             if (chkByDate.Checked == true)
             {
                 ByDate = true;
-                btnPrint.Enabled = true;
-                btnPreview.Enabled = true;
+                btnPrint.Enabled = false;
+                btnPreview.Enabled = false;
                 btnValreRio.Visible = false;
             }
             else
@@ -397,11 +397,11 @@ namespace MiraLin
 
         private void chkByDate_CheckedChanged(object sender, EventArgs e)
         {
-            // Unchecking shows the cash-up button only if a load has completed. Checking always
-            // hides it, matching btnGetValreRio_Click.
+            // Unchecking shows the cash-up button only if a not-yet-cashed-up load has completed.
+            // Checking always hides it, matching btnGetValreRio_Click.
             if (chkByDate.Checked == false)
             {
-                if (GotValreRio == true)
+                if (GotValreRio == true && ByDate == false)
                 {
                     btnValreRio.Visible = true;
                 }
@@ -545,6 +545,15 @@ namespace MiraLin
             // This flag lets chkByDate_CheckedChanged show the cash-up button again only after at
             // least one load has completed.
             GotValreRio = true;
+            if (ByDate == true)
+            {
+                btnPrint.Enabled = true;
+                btnPreview.Enabled = true;
+            }
+            else
+            {
+                btnValreRio.Enabled = true;
+            }
         }
 
         private void bgw_DoWork(object sender, DoWorkEventArgs e)
