@@ -334,6 +334,7 @@ namespace MiraLin
                     OLine.ROQ = (float) data[4];
                 }
             }
+            dlgListAlias.Dispose();
         }
 
         /// <summary>
@@ -343,9 +344,8 @@ namespace MiraLin
         private void CurrencyManager_ItemChanged(object sender, ItemChangedEventArgs e)
         {
             if (e == null) return;
-            // An index of -1 comes with list-wide notifications rather than a single-item change,
-            // so those are skipped, as are all changes once the order is closed.
-            if (e.Index == -1) return;
+            // An index of -1 comes with list-wide notifications, such as a deleted line, and
+            // recomputes as well; changes once the order is closed are skipped.
             if (!Closed)
             {
                 var OList = bsOrderLine.List.OfType<OrderLine>().ToList();
@@ -515,6 +515,7 @@ namespace MiraLin
                 dlgSearch.SelectRequired = true;
                 dlgSearch.Text = "Maintain Suppliers";
                 dlgSearch.ShowDialog();
+                dlgSearch.Dispose();
 
                 // SUPId is read after the picker closes. Zero means no supplier was chosen, and
                 // the header is then left unchanged.
