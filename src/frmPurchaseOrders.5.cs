@@ -296,6 +296,7 @@ namespace MiraLin
         {
             SupplierDocuments.frmImportIBT FIIBT = new SupplierDocuments.frmImportIBT();
             FIIBT.ShowDialog();
+            FIIBT.Dispose();
             if (FIIBT.DialogResult == DialogResult.OK)
             {
                 // Check whether this IBT is already on another purchase order.
@@ -514,6 +515,7 @@ namespace MiraLin
                 }
 
                 ExistingOrder(PONumber);
+                FMM.Dispose();
             }
         }
         private void chkUpdateProductSupplier_CheckedChanged(object sender, EventArgs e)
