@@ -804,5 +804,56 @@ namespace MiraLin.Tests
                 Assert.Contains("Selling Price Changed", Answer(() => Find<Button>(frm, "btnPrintLabels").PerformClick()));
             }
         }
+
+        [Fact]
+        public void TheBackOrderedQuantityTakenOnAScanGoesOnTheOrderLine()
+        {
+            string supp = AddSupplier(), widget = AddItem(), bo = NewCode("BO");
+            melvinix.PubClass.PUserName = "test";
+            melvinix.PubClass.PMyDefaultWH = "MAIN";
+            using (var frm = new frmPurchaseOrders { IsNewPO = true })
+            {
+                frm.Show();
+                Answer(() => Find<Button>(frm, "btnSupplier").PerformClick(), supp);
+                // A customer's back order of 3 for this supplier, open when the item is scanned.
+                Exec("INSERT INTO InventoryBackOrder (BONumber, BODate, CustomerName, Cancelled) VALUES ({0}, {1}, 'Customer', 0)", bo, DateTime.Today);
+                Exec("INSERT INTO InventoryBackOrderLine (BONumber, PartNumber, Description, RequiredQty, SupplierID, AliasItemcode, IsAlias) VALUES ({0}, {1}, 'line', 3, {2}, 'NA', 0)", bo, widget, supp);
+                var scan = (UserControls.ctrlItemScanLine)Find<Control>(frm, "txtScanLine").Parent;
+                // Yes: the back-ordered quantity is added to the scanned one.
+                Answer(() => { scan.EnterFromExternal(widget); Application.DoEvents(); });
+                Assert.Equal("40.00", Find<Control>(frm, "txtInclusive").Text);
+                Answer(() => Find<Button>(frm, "btnSave").PerformClick());
+                string po = Find<Control>(frm, "txtPONumber").Text;
+                using (MelvinixDataContext db = new MelvinixDataContext())
+                {
+                    Assert.Equal(4, db.OrderLines.Single(x => x.OrderNumber == po && x.PartNumber == widget).Quantity);
+                    Assert.True(db.InventoryBackOrderLines.Single(x => x.BONumber == bo).Ordered);
+                }
+            }
+        }
+
+        [Fact]
+        public void ALineDeletedFromAnOrderIsTakenOffItsTotals()
+        {
+            string supp = AddSupplier(), widget = AddItem(), gadget = AddItem();
+            melvinix.PubClass.PUserName = "test";
+            melvinix.PubClass.PMyDefaultWH = "MAIN";
+            using (var frm = new frmPurchaseOrders { IsNewPO = true })
+            {
+                frm.Show();
+                Answer(() => Find<Button>(frm, "btnSupplier").PerformClick(), supp);
+                var scan = (UserControls.ctrlItemScanLine)Find<Control>(frm, "txtScanLine").Parent;
+                foreach (string item in new[] { widget, gadget }) { scan.EnterFromExternal(item); Application.DoEvents(); }
+                Assert.Equal("20.00", Find<Control>(frm, "txtInclusive").Text);
+                var lines = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(frm, "gridControl1").MainView;
+                lines.FocusedRowHandle = 1;
+                lines.FocusedColumn = lines.Columns["colDelete"];
+                lines.ShowEditor();
+                var delete = (DevExpress.XtraEditors.ButtonEdit)lines.ActiveEditor;
+                Answer(() => delete.PerformClick(delete.Properties.Buttons[0]));
+                Assert.Equal(1, lines.RowCount);
+                Assert.Equal("10.00", Find<Control>(frm, "txtInclusive").Text);
+            }
+        }
     }
 }
