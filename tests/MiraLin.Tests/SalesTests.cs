@@ -723,5 +723,33 @@ namespace MiraLin.Tests
                 Assert.Equal(69m, amount.Value);
             }
         }
+
+        [Fact]
+        public void ACashUpOfADateRangeTakesAllOfItsLastDayAndIsNotOfferedForCashingUp()
+        {
+            // Taken at 23:59:30 on the last day of the range.
+            DateTime day = new DateTime(2001, 3, 4);
+            string inv = NewCode("I");
+            Exec("INSERT INTO Payment (InvoiceNumber, Receipt_Number, PaymentDate, CustomerNumber, Amount, Cash, Change, CreditCard, PaymentType, TillName, BranchCode, CashDrawer, [User], CashedUp) VALUES ({0}, {0}, {1}, 'CASH', 10, 10, 0, 0, 'Cash', 'T1', 'T1', '1', 'cashier', 1)", inv, day.AddSeconds(24 * 3600 - 30));
+            List<string> boxes = new List<string>();
+            using (CloseDialogs(boxes))
+            using (var frm = new frmValreRio())
+            {
+                frm.Show();
+                Application.DoEvents();
+                Field<DevExpress.XtraEditors.DateEdit>(frm, "deFrom").DateTime = day;
+                Field<DevExpress.XtraEditors.DateEdit>(frm, "deTo").DateTime = day;
+                var byDate = Field<DevExpress.XtraEditors.CheckEdit>(frm, "chkByDate");
+                byDate.Checked = true;
+                Field<DevExpress.XtraEditors.SimpleButton>(frm, "btnGetValreRio").PerformClick();
+                var bgw = Field<System.ComponentModel.BackgroundWorker>(frm, "bgw");
+                WaitFor(() => !bgw.IsBusy);
+                Application.DoEvents();
+                Assert.Contains(Field<BindingSource>(frm, "bsPayment").List.Cast<FinancialDLLinq.ValreRioPaymentInfo>(), p => p.InvoiceNumber.Trim() == inv);
+                // Unticked after a date range was loaded: Cash Up stays hidden.
+                byDate.Checked = false;
+                Assert.False(Field<DevExpress.XtraEditors.SimpleButton>(frm, "btnValreRio").Visible);
+            }
+        }
     }
 }
