@@ -46,7 +46,7 @@ namespace MiraLin
             // 
             // btnUpdateBarcode
             // 
-            this.btnUpdateBarcode.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.btnUpdateBarcode.DialogResult = System.Windows.Forms.DialogResult.None;
             this.btnUpdateBarcode.Dock = System.Windows.Forms.DockStyle.Right;
             this.btnUpdateBarcode.Image = ((System.Drawing.Image)(resources.GetObject("btnUpdateBarcode.Image")));
             this.btnUpdateBarcode.Location = new System.Drawing.Point(143, 2);

@@ -119,6 +119,7 @@ namespace MiraLin
                         CurrentBarcode,
                         NewBarcode,
                         "Inventory Barcode");
+                    DialogResult = System.Windows.Forms.DialogResult.OK;
                 }
                 catch (System.Exception ex)
                 {
