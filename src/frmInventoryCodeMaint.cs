@@ -105,8 +105,8 @@ namespace MiraLin
                     break;
                 case 1:
                     IsGroup = false;
-                    IsType = false;
-                    IsBrand = true;
+                    IsType = true;
+                    IsBrand = false;
                     lstCodes.DisplayMember = "Types";
                     lstCodes.ValueMember = "Types";
                     GTBLst = InventoryDLLINQ.GetTypeList();
@@ -175,8 +175,8 @@ namespace MiraLin
                     break;
                 case 1:
                     IsGroup = false;
-                    IsType = false;
-                    IsBrand = true;
+                    IsType = true;
+                    IsBrand = false;
                     lstCodes.DisplayMember = "Types";
                     lstCodes.ValueMember = "Types";
                     GTBLst = InventoryDLLINQ.GetTypeList();
