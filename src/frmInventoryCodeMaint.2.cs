@@ -221,15 +221,16 @@ namespace MiraLin
         /// </summary>
         private void lstCodes_DoubleClick(object sender, EventArgs e)
         {
+            object selectedCode = lstCodes.SelectedValue;
             for (int i = 0; i < pnlControls.Controls.Count; i++)
             {
                 pnlControls.Controls.RemoveAt(i);
             }
 
             // Nothing is opened when no row is selected, for example when the list is empty.
-            if (lstCodes.SelectedValue != null)
+            if (selectedCode != null)
             {
-                ItemName = lstCodes.SelectedValue.ToString();
+                ItemName = selectedCode.ToString();
 
                 switch (LastIndex)
                 {
