@@ -457,6 +457,7 @@ namespace MiraLin
             {
                 try
                 {
+                    Exception rebuildError = null;
                     switch (LastIndex)
                     {
                         case 0:
@@ -556,7 +557,7 @@ namespace MiraLin
                                 {
                                     // A failure on one group moves on to the next group instead of
                                     // stopping the whole refresh.
-                                    continue;
+                                    if (rebuildError == null) rebuildError = ex;
                                 }
 
                             }
@@ -613,7 +614,7 @@ namespace MiraLin
                                         {
                                             // A failed link insert, for example a duplicate pair,
                                             // skips only that pair.
-                                            continue;
+                                            if (rebuildError == null) rebuildError = ex;
                                         }
 
                                     }
@@ -645,7 +646,7 @@ namespace MiraLin
                                 }
                                 catch (Exception ex)
                                 {
-                                    continue;
+                                    if (rebuildError == null) rebuildError = ex;
                                 }
                             }
 
@@ -682,7 +683,7 @@ namespace MiraLin
                                 }
                                 catch (Exception ex)
                                 {
-                                    continue;
+                                    if (rebuildError == null) rebuildError = ex;
                                 }
                             }
 
@@ -731,7 +732,7 @@ namespace MiraLin
                                         }
                                         catch (Exception ex)
                                         {
-                                            continue;
+                                            if (rebuildError == null) rebuildError = ex;
                                         }
 
                                     }
@@ -761,7 +762,7 @@ namespace MiraLin
                                 }
                                 catch (Exception ex)
                                 {
-                                    continue;
+                                    if (rebuildError == null) rebuildError = ex;
                                 }
                             }
 
@@ -796,19 +797,20 @@ namespace MiraLin
                                 }
                                 catch (Exception ex)
                                 {
-                                    continue;
+                                    if (rebuildError == null) rebuildError = ex;
                                 }
 
                             }
 
                             break;
                     }
+                    if (rebuildError != null) throw rebuildError;
                 }
                 catch (Exception ex)
                 {
                     // Rethrowing puts the exception into RunWorkerCompleted's e.Error instead of
-                    // crashing the worker thread. The per-item catches above mean only setup
-                    // failures, such as the DELETE commands, reach this point.
+                    // crashing the worker thread. The per-item catches above keep the first
+                    // failure, which is thrown once the rest has been rebuilt.
                     throw;
                 }
             }
