@@ -469,9 +469,10 @@ namespace MiraLin
 					if (!this.InvListCTL.IsFiltering || this.InvListCTL.IsLoading)
 					{
 						this.ThisDivision = this.InvDGTB.cmbDivisions.SelectedItem.ToString();
-						this.ItemCode = this.InvListCTL.lstInventory.SelectedValue.ToString();
+						string code = this.InvListCTL.lstInventory.SelectedValue.ToString();
 						this.InvDetailCTL.Division = ThisDivision;
-						this.InvDetailCTL.LoadInvDetail(this.ItemCode);
+						this.InvDetailCTL.LoadInvDetail(code);
+						this.ItemCode = code;
 					}
 				}
 			}
