@@ -527,6 +527,11 @@ namespace MiraLin
 		/// </summary>
 		private void bgwGTB_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
 		{
+			if (e.Error != null)
+			{
+				DevExpress.XtraEditors.XtraMessageBox.Show("The item lookups could not be loaded - " + e.Error.Message, "Inventory Lookups", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				return;
+			}
 			this.InvDetailCTL.cmbItemGroup.Properties.Items.Clear();
 			foreach (MiraLin.Classes.Inventories.ItemGroup Group in lstGroups)
 			{
