@@ -725,6 +725,7 @@ namespace MiraLin
 					this.SupListCTL.btnCancelAdd.Visible = false;
 					this.SupListCTL.btnAdd.Visible = true;
 					this.SupDetailCTl.CancelAddSupplier();
+					PubClass.SUPId = 0;
 					System.GC.Collect();
 					this.Dispose();
 					this.Close();
