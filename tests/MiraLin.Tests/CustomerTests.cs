@@ -544,5 +544,31 @@ namespace MiraLin.Tests
             Assert.Null(Stored(twin));
             Assert.False(CustomerCommDL.CanDeleteCust(master));
         }
+    
+
+        [Fact]
+        public void ClosingTheNumberChangeAfterAnOwnNumberInUseFreesTheReservedPoolNumber()
+        {
+            string cust = NewCode("C"), taken = NewCode("C");
+            AddCustomer(cust, "0", "0");
+            AddCustomer(taken, "0", "0");
+            var boxes = new List<string>();
+            int pool;
+            using (CloseDialogs(boxes))
+            using (var change = new frmChangeCustNumber { CustNumber = cust, SC = frmChangeCustNumber.SuppOrCust.Cust })
+            {
+                change.Show();
+                Application.DoEvents();
+                pool = change.PoolField;
+                Find<DevExpress.XtraEditors.CheckEdit>(change, "chkOwnNumber").Checked = true;
+                Find<DevExpress.XtraEditors.TextEdit>(change, "txtNewNumber").Text = taken;
+                Find<DevExpress.XtraEditors.SimpleButton>(change, "btnChange").PerformClick();          // in use: refused
+                Find<DevExpress.XtraEditors.SimpleButton>(change, "btnCloseCustForm").PerformClick();
+            }
+            Assert.Single(boxes);
+            Assert.NotNull(Stored(cust));
+            using (MelvinixDataContext db = new MelvinixDataContext())
+                Assert.Equal(0, db.ExecuteQuery<int>("SELECT Status FROM NumberPool WHERE PoolField = {0}", pool).Single());   // free again
+        }
     }
 }

@@ -506,5 +506,26 @@ namespace MiraLin.Tests
             Assert.Equal(4, wh.OnHandQty);
             Assert.Equal(0, wh.OnOrderQty);
         }
+
+        [Fact]
+        public void ABarcodeLikeTheItemCodeIsRefusedWhileAnotherItemHoldsItAndTheRefusalKeepsTheDialogOpen()
+        {
+            string item = AddItem(), other = AddItem(), barcode = NewCode("N");
+            Exec("UPDATE Inventory SET Barcode = {0} WHERE PartNumber = {1}", item.ToLower(), other);
+            List<string> boxes = new List<string>();
+            using (AnswerYes(boxes))
+            using (var change = new frmChangeBarcode { ItemCode = item, CurrentBarcode = "B" + item })
+            {
+                change.Show();
+                change.txtNewBarcode.Text = item.ToLower();      // the item's own code, but another item's barcode: refused
+                change.btnUpdateBarcode.PerformClick();
+                Assert.Equal(new[] { "Duplicate Item:OK" }, boxes);
+                Assert.NotEqual(DialogResult.OK, change.DialogResult);
+                change.txtNewBarcode.Text = barcode;
+                change.btnUpdateBarcode.PerformClick();
+                Assert.Equal(DialogResult.OK, change.DialogResult);
+            }
+            Assert.Equal(barcode, Barcode(item));
+        }
     }
 }

@@ -88,5 +88,31 @@ namespace MiraLin.Tests
             Assert.Equal(-4, row.OHQty);                 // 1 normal + 3 consignment, none of it on consignment hand
             Assert.Equal(0, row.ConsOHQty);
         }
+    
+
+        [Fact]
+        public void ATransferWithNoTargetItemChosenIsRefusedAndMovesNoStock()
+        {
+            string from = NewCode("TF");
+            AddItem(from, "B" + from, 5);
+            melvinix.PubClass.PUserName = "admin";
+            using (MelvinixDataContext db = new MelvinixDataContext())
+                melvinix.PubClass.MyTaxTypes = db.TaxTypes.ToList();
+
+            List<string> boxes = new List<string>();
+            using (CloseDialogs(boxes, true))
+            using (var frm = new frmTransferStockToOtherItem())
+            {
+                frm.Show();
+                Application.DoEvents();
+                Field<UserControls.ctrlItemScanLine>(frm, "ISL").EnterFromExternal("B" + from);
+                Field<DevExpress.XtraEditors.SimpleButton>(frm, "btnTransfer").PerformClick();
+                var worker = Field<System.ComponentModel.BackgroundWorker>(frm, "bgwTransfer");
+                WaitFor(() => !worker.IsBusy);
+                Application.DoEvents();
+            }
+            Assert.Equal(5, OnHand("Inventory", from));
+            Assert.Equal(5, OnHand("InventoryWarehouse", from));
+        }
     }
 }
