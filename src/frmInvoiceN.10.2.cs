@@ -160,11 +160,6 @@ namespace MiraLin
 
                     // Set Read Only to True if Dispatched is True
                     e.Column.ColumnEdit.Enabled = FADispatched ? false : true;
-
-                    if (!FADispatched)
-                    {
-                        Dispatches++;
-                    }
                 }
 
                 if (Dispatches > 0)

@@ -387,11 +387,6 @@ namespace MiraLin
                         // The column's editor is enabled only while this item is not yet
                         // dispatched.
                         e.Column.ColumnEdit.Enabled = !FADispatched;
-
-                        if (!FADispatched)
-                        {
-                            iDispatch += 1;
-                        }
                     }
                 }
 
