@@ -21,7 +21,7 @@ using static MiraLin.Tests.TestKit;
 namespace MiraLin.Tests
 {
     /// <summary>
-    /// Issue 17, mail and viewers, through the program's classes: a mailbox saved in the mail store,
+    /// Mail and viewers, through the program's classes: a mailbox saved in the mail store,
     /// mail fetched from the local sink by ReceiveMail into the store, counted for the Mail Box button,
     /// read, linked and deleted as the mail list does; the viewers fed with bytes.
     /// Each test works as a user of its own, so the tests share nothing in the database.

@@ -9,7 +9,7 @@ using static MiraLin.Tests.TestKit;
 namespace MiraLin.Tests
 {
     /// <summary>
-    /// Issue 14, consignment: stock received on a consignment GRV for a supplier, sold, invoiced by
+    /// Consignment: stock received on a consignment GRV for a supplier, sold, invoiced by
     /// the supplier (usage invoice), counted (stock adjustment), analysed and moved to consignment.
     /// Each test makes its own supplier and item under fresh codes.
     /// </summary>

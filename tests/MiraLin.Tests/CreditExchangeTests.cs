@@ -12,7 +12,7 @@ using static MiraLin.Tests.TestKit;
 namespace MiraLin.Tests
 {
     /// <summary>
-    /// Issue 16, a credit exchange, through its screen as the main window opens it: a new note
+    /// A credit exchange, through its screen as the main window opens it: a new note
     /// reads the invoice the goods come back on and offers only the lines still left to credit;
     /// saving stays off while nothing comes back and nothing goes out.
     /// </summary>

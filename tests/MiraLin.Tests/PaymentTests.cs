@@ -9,7 +9,7 @@ using static MiraLin.Tests.TestKit;
 namespace MiraLin.Tests
 {
     /// <summary>
-    /// Issue 16, taking payment at the till, through the payment screens as the invoice opens them:
+    /// Taking payment at the till, through the payment screens as the invoice opens them:
     /// a cash sale paid with change and a card payment on frmPaymentN (its own save path), and a
     /// cash sale with change on the older tender screen frmPaymentC. Each first tries to accept
     /// before enough is tendered, which the screens refuse.

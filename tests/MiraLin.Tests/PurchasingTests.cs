@@ -10,7 +10,7 @@ using static MiraLin.Tests.TestKit;
 namespace MiraLin.Tests
 {
     /// <summary>
-    /// Issue 15, purchasing and receiving, through the classes the screens call: the CCV and GRV
+    /// Purchasing and receiving, through the classes the screens call: the CCV and GRV
     /// lists of the filter panels, an IBT brought onto a purchase order, the orders a new GRV can
     /// receive, alias stock inside a document's transaction, and import costs booked on a GRV.
     /// Each test makes its own supplier, items and documents under fresh codes.

@@ -12,7 +12,7 @@ using static MiraLin.Tests.TestKit;
 namespace MiraLin.Tests
 {
     /// <summary>
-    /// Issue 16, sales and till, through the classes the sales screens call: the salesman change
+    /// Sales and till, through the classes the sales screens call: the salesman change
     /// of an invoice and a credit note, the due date of a recurring invoice, the printer check
     /// before a receipt is printed, the open-sale, deposit, price-override, quote, credit-note and
     /// loyalty-redemption checks, and the cost lots a sale takes when it is closed.

@@ -14,7 +14,7 @@ using static MiraLin.Tests.TestKit;
 namespace MiraLin.Tests
 {
     /// <summary>
-    /// Issue 12, stock: quick-find, the item history tabs, the stock quantity and cost analysis, the item
+    /// Stock: quick-find, the item history tabs, the stock quantity and cost analysis, the item
     /// movement analysis with its on-hand adjustment, and the scan line. Each test makes its own item
     /// (under its own group) with a received GRV of 3 and a closed cash sale of 1 in warehouse MAIN.
     /// </summary>

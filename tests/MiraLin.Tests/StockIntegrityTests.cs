@@ -12,7 +12,7 @@ using static MiraLin.Tests.TestKit;
 namespace MiraLin.Tests
 {
     /// <summary>
-    /// Issue 12, stock integrity, through frmInventoryIntegrity as Stock > Stock integrity opens it: duplicate barcodes
+    /// Stock integrity, through frmInventoryIntegrity as Stock > Stock integrity opens it: duplicate barcodes
     /// merged into the item kept, a merged item's history moved to its master, duplicate item codes and duplicate alias
     /// barcodes listed. The faulty rows the program refuses to make (a shared barcode or code) are seeded by SQL under
     /// fresh codes.

@@ -9,7 +9,7 @@ using static MiraLin.Tests.TestKit;
 namespace MiraLin.Tests
 {
     /// <summary>
-    /// Issue 12, stock, through the screens the stock jobs use: maintain inventory codes, view an
+    /// Stock, through the screens the stock jobs use: maintain inventory codes, view an
     /// item's history, and edit an item's colours, sizes, aliases and alias quantities. Each test
     /// makes its own item and codes under fresh codes; message boxes are counted and closed.
     /// </summary>

@@ -11,7 +11,7 @@ using static MiraLin.Tests.TestKit;
 namespace MiraLin.Tests
 {
     /// <summary>
-    /// Issue 12, stock: move stock to another item code and print the transfer, through its screen, on items of its own.
+    /// Stock: move stock to another item code and print the transfer, through its screen, on items of its own.
     /// </summary>
     public class StockTransferTests
     {

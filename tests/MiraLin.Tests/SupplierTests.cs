@@ -12,7 +12,7 @@ using static MiraLin.Tests.TestKit;
 namespace MiraLin.Tests
 {
     /// <summary>
-    /// Issue 14, suppliers, through the classes the supplier screens call: capture a supplier
+    /// Suppliers, through the classes the supplier screens call: capture a supplier
     /// invoice, a journal and a debit note on the supplier's ledger, update the terms and
     /// discounts supplier payments uses, list consignment lines, import a usage report and update
     /// costs from a price list. Each test makes its own supplier and items under fresh codes.
