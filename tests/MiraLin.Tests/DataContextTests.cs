@@ -9,7 +9,7 @@ namespace MiraLin.Tests
     /// <summary>
     /// The LINQ to SQL DataContexts over the databases of db/ (SQL Server stand-in): an invoice with
     /// lines written and read back through MelvinixDataContext and its older name FeroxDataContext,
-    /// and the first commit's DashBoardDataContext and HistoryDCDataContext reading their tables.
+    /// and DashBoardDataContext and HistoryDCDataContext reading their tables.
     /// </summary>
     public class DataContextTests
     {

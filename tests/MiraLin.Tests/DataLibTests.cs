@@ -8,7 +8,7 @@ namespace MiraLin.Tests
 {
     /// <summary>
     /// The rules the data-access classes keep, on data in the database (SQL Server stand-in), seen
-    /// through the first commit's classes that call them (Inventories, History). Each test makes
+    /// through the classes that call them (Inventories, History). Each test makes
     /// its own item, customer or supplier under a fresh code.
     /// </summary>
     public class DataLibTests

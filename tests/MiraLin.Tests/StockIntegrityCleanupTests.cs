@@ -12,7 +12,7 @@ using static MiraLin.Tests.TestKit;
 namespace MiraLin.Tests
 {
     /// <summary>
-    /// Stock integrity tools (second half): items without a warehouse, deletable items, alias totals against the
+    /// Stock integrity cleanup tools: items without a warehouse, deletable items, alias totals against the
     /// master's on-hand, through Stock > Stock integrity on items each test seeds by SQL (the program makes none of these faults).
     /// </summary>
     public class StockIntegrityCleanupTests
