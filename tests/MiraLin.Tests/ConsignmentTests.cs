@@ -56,7 +56,7 @@ namespace MiraLin.Tests
         public void ASupplierUsageInvoiceBillsWhatWasSoldAndBooksThePayable()
         {
             ConsignmentStock(out string supp, out string item, 10, 3);
-            using (var frm = new frmConsignmentInvoiceC { SuppNum = supp, fAction = 0 })
+            using (var frm = new frmConsignmentInvoiceC { SuppNum = supp, fAction = (int)PubEnums.FAction.faAdd })
             {
                 frm.Show();
                 Application.DoEvents();
@@ -91,7 +91,7 @@ namespace MiraLin.Tests
             ConsignmentStock(out string supp, out string item, 10, 3);
             Exec("UPDATE Supplier SET Vatable = 0 WHERE SupplierNumber = {0}", supp);
             string cons;
-            using (var frm = new frmConsignmentInvoiceC { SuppNum = supp, fAction = 0 })
+            using (var frm = new frmConsignmentInvoiceC { SuppNum = supp, fAction = (int)PubEnums.FAction.faAdd })
             {
                 frm.Show();
                 Application.DoEvents();
@@ -99,7 +99,7 @@ namespace MiraLin.Tests
                     Click(frm, "btnSave");
                 cons = frm.ConsNum;
             }
-            using (var frm = new frmConsignmentInvoiceC { SuppNum = supp, ConsNum = cons, fAction = 1 })
+            using (var frm = new frmConsignmentInvoiceC { SuppNum = supp, ConsNum = cons, fAction = (int)PubEnums.FAction.faEdit })
             {
                 frm.Show();
                 Application.DoEvents();
@@ -136,7 +136,7 @@ namespace MiraLin.Tests
             // As frmCaptureConsUsage records the supplier's side of a customer's usage.
             Consignment.InsertConsignments("U" + item, Consignment.DocType.SUPP, item, 2, 80, 160, "NONE", supp, "MAIN", 80, "");
             Assert.Equal(8.0, Consignment.GetSupplierItemConsQty(item, supp));
-            using (var frm = new frmConsignmentInvoiceC { SuppNum = supp, fAction = 0 })
+            using (var frm = new frmConsignmentInvoiceC { SuppNum = supp, fAction = (int)PubEnums.FAction.faAdd })
             {
                 frm.Show();
                 Application.DoEvents();
