@@ -3,7 +3,7 @@
  * Password of User Accounts; their sign-in password when none is set). When the user is active,
  * holds the supervisor right and the password matches, the window closes with OK and leaves in
  * PubClass the supervisor's name (PSuperUserName) and the supervisor's invoice and quote limits,
- * which the invoice and quote screens then copy (frmInvoiceN.10, frmQuoteN). The signed-in user is
+ * which the invoice and quote screens then copy (frmInvoiceN.ButtonActions, frmQuoteN). The signed-in user is
  * not changed; the screens reload that user's own rights when they lock again.
  */
 using System;
