@@ -33,20 +33,20 @@ namespace MiraLin
                         // This parses with the current culture. An empty string throws
                         // FormatException, and text the culture cannot read throws as well. Here
                         // nothing catches the exception, so it leaves the click handler.
-                        decimal num = Convert.ToDecimal(txtCash.Text);
+                        decimal entered = Convert.ToDecimal(txtCash.Text);
                         // Multiplying by 10 shifts every digit one place left. This relies on the
                         // field always holding two decimals. Example: 12.34 becomes 123.40, which
                         // leaves the hundredths free for the pressed digit. A value near
                         // decimal.MaxValue throws OverflowException here.
-                        decimal num2 = num * 10;
+                        decimal shifted = entered * 10;
                         // The digit is added in cents, never in whole units, so pressing 1 adds
                         // 0.01. Example: 123.40 + 0.01 = 123.41.
-                        num2 = num2 + 0.01m;
+                        shifted = shifted + 0.01m;
                         // The "N" format uses the current culture's group and decimal separators
                         // and its default decimal digits. Example: 1234.56 shows as "1,234.56" in
                         // a culture with comma grouping, and the next press parses that text back
                         // with the same culture.
-                        txtCash.Text = string.Format("{0:N}", num2);
+                        txtCash.Text = string.Format("{0:N}", shifted);
                     }
                     break;
 
@@ -58,10 +58,10 @@ namespace MiraLin
                     }
                     else
                     {
-                        decimal num = Convert.ToDecimal(txtCheque.Text);
-                        decimal num2 = num * 10;
-                        num2 = num2 + 0.01m;
-                        txtCheque.Text = string.Format("{0:N}", num2);
+                        decimal entered = Convert.ToDecimal(txtCheque.Text);
+                        decimal shifted = entered * 10;
+                        shifted = shifted + 0.01m;
+                        txtCheque.Text = string.Format("{0:N}", shifted);
                     }
                     break;
 
@@ -73,10 +73,10 @@ namespace MiraLin
                     }
                     else
                     {
-                        decimal num = Convert.ToDecimal(txtCreditCard.Text);
-                        decimal num2 = num * 10;
-                        num2 = num2 + 0.01m;
-                        txtCreditCard.Text = string.Format("{0:N}", num2);
+                        decimal entered = Convert.ToDecimal(txtCreditCard.Text);
+                        decimal shifted = entered * 10;
+                        shifted = shifted + 0.01m;
+                        txtCreditCard.Text = string.Format("{0:N}", shifted);
                     }
                     break;
 
@@ -88,10 +88,10 @@ namespace MiraLin
                     }
                     else
                     {
-                        decimal num = Convert.ToDecimal(txtBankTransfer.Text);
-                        decimal num2 = num * 10;
-                        num2 = num2 + 0.01m;
-                        txtBankTransfer.Text = string.Format("{0:N}", num2);
+                        decimal entered = Convert.ToDecimal(txtBankTransfer.Text);
+                        decimal shifted = entered * 10;
+                        shifted = shifted + 0.01m;
+                        txtBankTransfer.Text = string.Format("{0:N}", shifted);
                     }
                     break;
 
@@ -104,10 +104,10 @@ namespace MiraLin
                     }
                     else
                     {
-                        decimal num = Convert.ToDecimal(txtVoucher.Text);
-                        decimal num2 = num * 10;
-                        num2 = num2 + 0.01m;
-                        txtVoucher.Text = string.Format("{0:N}", num2);
+                        decimal entered = Convert.ToDecimal(txtVoucher.Text);
+                        decimal shifted = entered * 10;
+                        shifted = shifted + 0.01m;
+                        txtVoucher.Text = string.Format("{0:N}", shifted);
                     }
                     break;
 
@@ -119,10 +119,10 @@ namespace MiraLin
                     }
                     else
                     {
-                        decimal num = Convert.ToDecimal(txtLoyalty.Text);
-                        decimal num2 = num * 10;
-                        num2 = num2 + 0.01m;
-                        txtLoyalty.Text = string.Format("{0:N}", num2);
+                        decimal entered = Convert.ToDecimal(txtLoyalty.Text);
+                        decimal shifted = entered * 10;
+                        shifted = shifted + 0.01m;
+                        txtLoyalty.Text = string.Format("{0:N}", shifted);
                     }
                     break;
             }
@@ -154,15 +154,15 @@ namespace MiraLin
                         }
                         else
                         {
-                            decimal num = Convert.ToDecimal(txtCash.Text);
+                            decimal entered = Convert.ToDecimal(txtCash.Text);
                             // Same one-place shift as in btn1_Click. Example: 45.6 becomes 456.0
                             // before the digit is added.
-                            decimal num2 = num * 10;
+                            decimal shifted = entered * 10;
                             // This adds two cents. Example: 456.00 + 0.02 = 456.02.
-                            num2 = num2 + 0.02m;
+                            shifted = shifted + 0.02m;
                             // "N" output depends on the current culture, including grouping
                             // separators from 1,000 upward.
-                            txtCash.Text = string.Format("{0:N}", num2);
+                            txtCash.Text = string.Format("{0:N}", shifted);
                         }
                         break;
 
@@ -173,10 +173,10 @@ namespace MiraLin
                         }
                         else
                         {
-                            decimal num = Convert.ToDecimal(txtCheque.Text);
-                            decimal num2 = num * 10;
-                            num2 = num2 + 0.02m;
-                            txtCheque.Text = string.Format("{0:N}", num2);
+                            decimal entered = Convert.ToDecimal(txtCheque.Text);
+                            decimal shifted = entered * 10;
+                            shifted = shifted + 0.02m;
+                            txtCheque.Text = string.Format("{0:N}", shifted);
                         }
                         break;
 
@@ -187,10 +187,10 @@ namespace MiraLin
                         }
                         else
                         {
-                            decimal num = Convert.ToDecimal(txtCreditCard.Text);
-                            decimal num2 = num * 10;
-                            num2 = num2 + 0.02m;
-                            txtCreditCard.Text = string.Format("{0:N}", num2);
+                            decimal entered = Convert.ToDecimal(txtCreditCard.Text);
+                            decimal shifted = entered * 10;
+                            shifted = shifted + 0.02m;
+                            txtCreditCard.Text = string.Format("{0:N}", shifted);
                         }
                         break;
 
@@ -201,10 +201,10 @@ namespace MiraLin
                         }
                         else
                         {
-                            decimal num = Convert.ToDecimal(txtBankTransfer.Text);
-                            decimal num2 = num * 10;
-                            num2 = num2 + 0.02m;
-                            txtBankTransfer.Text = string.Format("{0:N}", num2);
+                            decimal entered = Convert.ToDecimal(txtBankTransfer.Text);
+                            decimal shifted = entered * 10;
+                            shifted = shifted + 0.02m;
+                            txtBankTransfer.Text = string.Format("{0:N}", shifted);
                         }
                         break;
 
@@ -216,10 +216,10 @@ namespace MiraLin
                         }
                         else
                         {
-                            decimal num = Convert.ToDecimal(txtVoucher.Text);
-                            decimal num2 = num * 10;
-                            num2 = num2 + 0.02m;
-                            txtVoucher.Text = string.Format("{0:N}", num2);
+                            decimal entered = Convert.ToDecimal(txtVoucher.Text);
+                            decimal shifted = entered * 10;
+                            shifted = shifted + 0.02m;
+                            txtVoucher.Text = string.Format("{0:N}", shifted);
                         }
                         break;
 
@@ -230,10 +230,10 @@ namespace MiraLin
                         }
                         else
                         {
-                            decimal num = Convert.ToDecimal(txtLoyalty.Text);
-                            decimal num2 = num * 10;
-                            num2 = num2 + 0.02m;
-                            txtLoyalty.Text = string.Format("{0:N}", num2);
+                            decimal entered = Convert.ToDecimal(txtLoyalty.Text);
+                            decimal shifted = entered * 10;
+                            shifted = shifted + 0.02m;
+                            txtLoyalty.Text = string.Format("{0:N}", shifted);
                         }
                         break;
                 }
@@ -267,12 +267,12 @@ namespace MiraLin
                     {
                         // This is culture-sensitive parsing, and an empty field throws
                         // FormatException.
-                        decimal num = Convert.ToDecimal(txtCash.Text);
+                        decimal entered = Convert.ToDecimal(txtCash.Text);
                         // The amount shifts one place left to make room for the new hundredths
                         // digit.
-                        decimal num2 = num * 10;
-                        num2 = num2 + 0.03m;
-                        txtCash.Text = string.Format("{0:N}", num2);
+                        decimal shifted = entered * 10;
+                        shifted = shifted + 0.03m;
+                        txtCash.Text = string.Format("{0:N}", shifted);
                     }
                     break;
 
@@ -283,10 +283,10 @@ namespace MiraLin
                     }
                     else
                     {
-                        decimal num = Convert.ToDecimal(txtCheque.Text);
-                        decimal num2 = num * 10;
-                        num2 = num2 + 0.03m;
-                        txtCheque.Text = string.Format("{0:N}", num2);
+                        decimal entered = Convert.ToDecimal(txtCheque.Text);
+                        decimal shifted = entered * 10;
+                        shifted = shifted + 0.03m;
+                        txtCheque.Text = string.Format("{0:N}", shifted);
                     }
                     break;
 
@@ -297,10 +297,10 @@ namespace MiraLin
                     }
                     else
                     {
-                        decimal num = Convert.ToDecimal(txtCreditCard.Text);
-                        decimal num2 = num * 10;
-                        num2 = num2 + 0.03m;
-                        txtCreditCard.Text = string.Format("{0:N}", num2);
+                        decimal entered = Convert.ToDecimal(txtCreditCard.Text);
+                        decimal shifted = entered * 10;
+                        shifted = shifted + 0.03m;
+                        txtCreditCard.Text = string.Format("{0:N}", shifted);
                     }
                     break;
 
@@ -311,10 +311,10 @@ namespace MiraLin
                     }
                     else
                     {
-                        decimal num = Convert.ToDecimal(txtBankTransfer.Text);
-                        decimal num2 = num * 10;
-                        num2 = num2 + 0.03m;
-                        txtBankTransfer.Text = string.Format("{0:N}", num2);
+                        decimal entered = Convert.ToDecimal(txtBankTransfer.Text);
+                        decimal shifted = entered * 10;
+                        shifted = shifted + 0.03m;
+                        txtBankTransfer.Text = string.Format("{0:N}", shifted);
                     }
                     break;
 
@@ -325,10 +325,10 @@ namespace MiraLin
                     }
                     else
                     {
-                        decimal num = Convert.ToDecimal(txtVoucher.Text);
-                        decimal num2 = num * 10;
-                        num2 = num2 + 0.03m;
-                        txtVoucher.Text = string.Format("{0:N}", num2);
+                        decimal entered = Convert.ToDecimal(txtVoucher.Text);
+                        decimal shifted = entered * 10;
+                        shifted = shifted + 0.03m;
+                        txtVoucher.Text = string.Format("{0:N}", shifted);
                     }
                     break;
 
@@ -339,10 +339,10 @@ namespace MiraLin
                     }
                     else
                     {
-                        decimal num = Convert.ToDecimal(txtLoyalty.Text);
-                        decimal num2 = num * 10;
-                        num2 = num2 + 0.03m;
-                        txtLoyalty.Text = string.Format("{0:N}", num2);
+                        decimal entered = Convert.ToDecimal(txtLoyalty.Text);
+                        decimal shifted = entered * 10;
+                        shifted = shifted + 0.03m;
+                        txtLoyalty.Text = string.Format("{0:N}", shifted);
                     }
                     break;
             }
@@ -366,12 +366,12 @@ namespace MiraLin
                     }
                     else
                     {
-                        decimal num = Convert.ToDecimal(txtCash.Text);
+                        decimal entered = Convert.ToDecimal(txtCash.Text);
                         // Repeated presses grow the amount tenfold each time. Entering six digits
                         // from "0.00" gives at most 9,999.99.
-                        decimal num2 = num * 10;
-                        num2 = num2 + 0.04m;
-                        txtCash.Text = string.Format("{0:N}", num2);
+                        decimal shifted = entered * 10;
+                        shifted = shifted + 0.04m;
+                        txtCash.Text = string.Format("{0:N}", shifted);
                     }
                     break;
 
@@ -382,10 +382,10 @@ namespace MiraLin
                     }
                     else
                     {
-                        decimal num = Convert.ToDecimal(txtCheque.Text);
-                        decimal num2 = num * 10;
-                        num2 = num2 + 0.04m;
-                        txtCheque.Text = string.Format("{0:N}", num2);
+                        decimal entered = Convert.ToDecimal(txtCheque.Text);
+                        decimal shifted = entered * 10;
+                        shifted = shifted + 0.04m;
+                        txtCheque.Text = string.Format("{0:N}", shifted);
                     }
                     break;
 
@@ -396,10 +396,10 @@ namespace MiraLin
                     }
                     else
                     {
-                        decimal num = Convert.ToDecimal(txtCreditCard.Text);
-                        decimal num2 = num * 10;
-                        num2 = num2 + 0.04m;
-                        txtCreditCard.Text = string.Format("{0:N}", num2);
+                        decimal entered = Convert.ToDecimal(txtCreditCard.Text);
+                        decimal shifted = entered * 10;
+                        shifted = shifted + 0.04m;
+                        txtCreditCard.Text = string.Format("{0:N}", shifted);
                     }
                     break;
 
@@ -410,10 +410,10 @@ namespace MiraLin
                     }
                     else
                     {
-                        decimal num = Convert.ToDecimal(txtBankTransfer.Text);
-                        decimal num2 = num * 10;
-                        num2 = num2 + 0.04m;
-                        txtBankTransfer.Text = string.Format("{0:N}", num2);
+                        decimal entered = Convert.ToDecimal(txtBankTransfer.Text);
+                        decimal shifted = entered * 10;
+                        shifted = shifted + 0.04m;
+                        txtBankTransfer.Text = string.Format("{0:N}", shifted);
                     }
                     break;
 
@@ -424,10 +424,10 @@ namespace MiraLin
                     }
                     else
                     {
-                        decimal num = Convert.ToDecimal(txtVoucher.Text);
-                        decimal num2 = num * 10;
-                        num2 = num2 + 0.04m;
-                        txtVoucher.Text = string.Format("{0:N}", num2);
+                        decimal entered = Convert.ToDecimal(txtVoucher.Text);
+                        decimal shifted = entered * 10;
+                        shifted = shifted + 0.04m;
+                        txtVoucher.Text = string.Format("{0:N}", shifted);
                     }
                     break;
 
@@ -438,10 +438,10 @@ namespace MiraLin
                     }
                     else
                     {
-                        decimal num = Convert.ToDecimal(txtLoyalty.Text);
-                        decimal num2 = num * 10;
-                        num2 = num2 + 0.04m;
-                        txtLoyalty.Text = string.Format("{0:N}", num2);
+                        decimal entered = Convert.ToDecimal(txtLoyalty.Text);
+                        decimal shifted = entered * 10;
+                        shifted = shifted + 0.04m;
+                        txtLoyalty.Text = string.Format("{0:N}", shifted);
                     }
                     break;
             }
@@ -467,10 +467,10 @@ namespace MiraLin
                     }
                     else
                     {
-                        decimal num = Convert.ToDecimal(txtCash.Text);
-                        decimal num2 = num * 10;
-                        num2 = num2 + 0.05m;
-                        txtCash.Text = string.Format("{0:N}", num2);
+                        decimal entered = Convert.ToDecimal(txtCash.Text);
+                        decimal shifted = entered * 10;
+                        shifted = shifted + 0.05m;
+                        txtCash.Text = string.Format("{0:N}", shifted);
                     }
                     break;
 
@@ -481,10 +481,10 @@ namespace MiraLin
                     }
                     else
                     {
-                        decimal num = Convert.ToDecimal(txtCheque.Text);
-                        decimal num2 = num * 10;
-                        num2 = num2 + 0.05m;
-                        txtCheque.Text = string.Format("{0:N}", num2);
+                        decimal entered = Convert.ToDecimal(txtCheque.Text);
+                        decimal shifted = entered * 10;
+                        shifted = shifted + 0.05m;
+                        txtCheque.Text = string.Format("{0:N}", shifted);
                     }
                     break;
 
@@ -495,10 +495,10 @@ namespace MiraLin
                     }
                     else
                     {
-                        decimal num = Convert.ToDecimal(txtCreditCard.Text);
-                        decimal num2 = num * 10;
-                        num2 = num2 + 0.05m;
-                        txtCreditCard.Text = string.Format("{0:N}", num2);
+                        decimal entered = Convert.ToDecimal(txtCreditCard.Text);
+                        decimal shifted = entered * 10;
+                        shifted = shifted + 0.05m;
+                        txtCreditCard.Text = string.Format("{0:N}", shifted);
                     }
                     break;
 
@@ -509,10 +509,10 @@ namespace MiraLin
                     }
                     else
                     {
-                        decimal num = Convert.ToDecimal(txtBankTransfer.Text);
-                        decimal num2 = num * 10;
-                        num2 = num2 + 0.05m;
-                        txtBankTransfer.Text = string.Format("{0:N}", num2);
+                        decimal entered = Convert.ToDecimal(txtBankTransfer.Text);
+                        decimal shifted = entered * 10;
+                        shifted = shifted + 0.05m;
+                        txtBankTransfer.Text = string.Format("{0:N}", shifted);
                     }
                     break;
 
@@ -523,10 +523,10 @@ namespace MiraLin
                     }
                     else
                     {
-                        decimal num = Convert.ToDecimal(txtVoucher.Text);
-                        decimal num2 = num * 10;
-                        num2 = num2 + 0.05m;
-                        txtVoucher.Text = string.Format("{0:N}", num2);
+                        decimal entered = Convert.ToDecimal(txtVoucher.Text);
+                        decimal shifted = entered * 10;
+                        shifted = shifted + 0.05m;
+                        txtVoucher.Text = string.Format("{0:N}", shifted);
                     }
                     break;
 
@@ -537,10 +537,10 @@ namespace MiraLin
                     }
                     else
                     {
-                        decimal num = Convert.ToDecimal(txtLoyalty.Text);
-                        decimal num2 = num * 10;
-                        num2 = num2 + 0.05m;
-                        txtLoyalty.Text = string.Format("{0:N}", num2);
+                        decimal entered = Convert.ToDecimal(txtLoyalty.Text);
+                        decimal shifted = entered * 10;
+                        shifted = shifted + 0.05m;
+                        txtLoyalty.Text = string.Format("{0:N}", shifted);
                     }
                     break;
             }
@@ -564,12 +564,12 @@ namespace MiraLin
                     }
                     else
                     {
-                        decimal num = Convert.ToDecimal(txtCash.Text);
-                        decimal num2 = num * 10;
-                        num2 = num2 + 0.06m;
+                        decimal entered = Convert.ToDecimal(txtCash.Text);
+                        decimal shifted = entered * 10;
+                        shifted = shifted + 0.06m;
                         // The text written here is read back by Convert.ToDecimal on the next
                         // press, so the format and the parse must use the same culture.
-                        txtCash.Text = string.Format("{0:N}", num2);
+                        txtCash.Text = string.Format("{0:N}", shifted);
                     }
                     break;
 
@@ -580,10 +580,10 @@ namespace MiraLin
                     }
                     else
                     {
-                        decimal num = Convert.ToDecimal(txtCheque.Text);
-                        decimal num2 = num * 10;
-                        num2 = num2 + 0.06m;
-                        txtCheque.Text = string.Format("{0:N}", num2);
+                        decimal entered = Convert.ToDecimal(txtCheque.Text);
+                        decimal shifted = entered * 10;
+                        shifted = shifted + 0.06m;
+                        txtCheque.Text = string.Format("{0:N}", shifted);
                     }
                     break;
 
@@ -594,10 +594,10 @@ namespace MiraLin
                     }
                     else
                     {
-                        decimal num = Convert.ToDecimal(txtCreditCard.Text);
-                        decimal num2 = num * 10;
-                        num2 = num2 + 0.06m;
-                        txtCreditCard.Text = string.Format("{0:N}", num2);
+                        decimal entered = Convert.ToDecimal(txtCreditCard.Text);
+                        decimal shifted = entered * 10;
+                        shifted = shifted + 0.06m;
+                        txtCreditCard.Text = string.Format("{0:N}", shifted);
                     }
                     break;
 
@@ -608,10 +608,10 @@ namespace MiraLin
                     }
                     else
                     {
-                        decimal num = Convert.ToDecimal(txtBankTransfer.Text);
-                        decimal num2 = num * 10;
-                        num2 = num2 + 0.06m;
-                        txtBankTransfer.Text = string.Format("{0:N}", num2);
+                        decimal entered = Convert.ToDecimal(txtBankTransfer.Text);
+                        decimal shifted = entered * 10;
+                        shifted = shifted + 0.06m;
+                        txtBankTransfer.Text = string.Format("{0:N}", shifted);
                     }
                     break;
 
@@ -622,10 +622,10 @@ namespace MiraLin
                     }
                     else
                     {
-                        decimal num = Convert.ToDecimal(txtVoucher.Text);
-                        decimal num2 = num * 10;
-                        num2 = num2 + 0.06m;
-                        txtVoucher.Text = string.Format("{0:N}", num2);
+                        decimal entered = Convert.ToDecimal(txtVoucher.Text);
+                        decimal shifted = entered * 10;
+                        shifted = shifted + 0.06m;
+                        txtVoucher.Text = string.Format("{0:N}", shifted);
                     }
                     break;
 
@@ -636,10 +636,10 @@ namespace MiraLin
                     }
                     else
                     {
-                        decimal num = Convert.ToDecimal(txtLoyalty.Text);
-                        decimal num2 = num * 10;
-                        num2 = num2 + 0.06m;
-                        txtLoyalty.Text = string.Format("{0:N}", num2);
+                        decimal entered = Convert.ToDecimal(txtLoyalty.Text);
+                        decimal shifted = entered * 10;
+                        shifted = shifted + 0.06m;
+                        txtLoyalty.Text = string.Format("{0:N}", shifted);
                     }
                     break;
             }
@@ -663,10 +663,10 @@ namespace MiraLin
                     }
                     else
                     {
-                        decimal num = Convert.ToDecimal(txtCash.Text);
-                        decimal num2 = num * 10;
-                        num2 = num2 + 0.07m;
-                        txtCash.Text = string.Format("{0:N}", num2);
+                        decimal entered = Convert.ToDecimal(txtCash.Text);
+                        decimal shifted = entered * 10;
+                        shifted = shifted + 0.07m;
+                        txtCash.Text = string.Format("{0:N}", shifted);
                     }
                     break;
 
@@ -677,10 +677,10 @@ namespace MiraLin
                     }
                     else
                     {
-                        decimal num = Convert.ToDecimal(txtCheque.Text);
-                        decimal num2 = num * 10;
-                        num2 = num2 + 0.07m;
-                        txtCheque.Text = string.Format("{0:N}", num2);
+                        decimal entered = Convert.ToDecimal(txtCheque.Text);
+                        decimal shifted = entered * 10;
+                        shifted = shifted + 0.07m;
+                        txtCheque.Text = string.Format("{0:N}", shifted);
                     }
                     break;
 
@@ -691,10 +691,10 @@ namespace MiraLin
                     }
                     else
                     {
-                        decimal num = Convert.ToDecimal(txtCreditCard.Text);
-                        decimal num2 = num * 10;
-                        num2 = num2 + 0.07m;
-                        txtCreditCard.Text = string.Format("{0:N}", num2);
+                        decimal entered = Convert.ToDecimal(txtCreditCard.Text);
+                        decimal shifted = entered * 10;
+                        shifted = shifted + 0.07m;
+                        txtCreditCard.Text = string.Format("{0:N}", shifted);
                     }
                     break;
 
@@ -705,10 +705,10 @@ namespace MiraLin
                     }
                     else
                     {
-                        decimal num = Convert.ToDecimal(txtBankTransfer.Text);
-                        decimal num2 = num * 10;
-                        num2 = num2 + 0.07m;
-                        txtBankTransfer.Text = string.Format("{0:N}", num2);
+                        decimal entered = Convert.ToDecimal(txtBankTransfer.Text);
+                        decimal shifted = entered * 10;
+                        shifted = shifted + 0.07m;
+                        txtBankTransfer.Text = string.Format("{0:N}", shifted);
                     }
                     break;
 
@@ -720,10 +720,10 @@ namespace MiraLin
                     }
                     else
                     {
-                        decimal num = Convert.ToDecimal(txtVoucher.Text);
-                        decimal num2 = num * 10;
-                        num2 = num2 + 0.07m;
-                        txtVoucher.Text = string.Format("{0:N}", num2);
+                        decimal entered = Convert.ToDecimal(txtVoucher.Text);
+                        decimal shifted = entered * 10;
+                        shifted = shifted + 0.07m;
+                        txtVoucher.Text = string.Format("{0:N}", shifted);
                     }
                     break;
 
@@ -734,10 +734,10 @@ namespace MiraLin
                     }
                     else
                     {
-                        decimal num = Convert.ToDecimal(txtLoyalty.Text);
-                        decimal num2 = num * 10;
-                        num2 = num2 + 0.07m;
-                        txtLoyalty.Text = string.Format("{0:N}", num2);
+                        decimal entered = Convert.ToDecimal(txtLoyalty.Text);
+                        decimal shifted = entered * 10;
+                        shifted = shifted + 0.07m;
+                        txtLoyalty.Text = string.Format("{0:N}", shifted);
                     }
                     break;
             }
@@ -760,10 +760,10 @@ namespace MiraLin
                     }
                     else
                     {
-                        decimal num = Convert.ToDecimal(txtCash.Text);
-                        decimal num2 = num * 10;
-                        num2 = num2 + 0.08m;
-                        txtCash.Text = string.Format("{0:N}", num2);
+                        decimal entered = Convert.ToDecimal(txtCash.Text);
+                        decimal shifted = entered * 10;
+                        shifted = shifted + 0.08m;
+                        txtCash.Text = string.Format("{0:N}", shifted);
                     }
                     break;
 
@@ -774,10 +774,10 @@ namespace MiraLin
                     }
                     else
                     {
-                        decimal num = Convert.ToDecimal(txtCheque.Text);
-                        decimal num2 = num * 10;
-                        num2 = num2 + 0.08m;
-                        txtCheque.Text = string.Format("{0:N}", num2);
+                        decimal entered = Convert.ToDecimal(txtCheque.Text);
+                        decimal shifted = entered * 10;
+                        shifted = shifted + 0.08m;
+                        txtCheque.Text = string.Format("{0:N}", shifted);
                     }
                     break;
 
@@ -788,10 +788,10 @@ namespace MiraLin
                     }
                     else
                     {
-                        decimal num = Convert.ToDecimal(txtCreditCard.Text);
-                        decimal num2 = num * 10;
-                        num2 = num2 + 0.08m;
-                        txtCreditCard.Text = string.Format("{0:N}", num2);
+                        decimal entered = Convert.ToDecimal(txtCreditCard.Text);
+                        decimal shifted = entered * 10;
+                        shifted = shifted + 0.08m;
+                        txtCreditCard.Text = string.Format("{0:N}", shifted);
                     }
                     break;
 
@@ -802,10 +802,10 @@ namespace MiraLin
                     }
                     else
                     {
-                        decimal num = Convert.ToDecimal(txtBankTransfer.Text);
-                        decimal num2 = num * 10;
-                        num2 = num2 + 0.08m;
-                        txtBankTransfer.Text = string.Format("{0:N}", num2);
+                        decimal entered = Convert.ToDecimal(txtBankTransfer.Text);
+                        decimal shifted = entered * 10;
+                        shifted = shifted + 0.08m;
+                        txtBankTransfer.Text = string.Format("{0:N}", shifted);
                     }
                     break;
 
@@ -816,10 +816,10 @@ namespace MiraLin
                     }
                     else
                     {
-                        decimal num = Convert.ToDecimal(txtVoucher.Text);
-                        decimal num2 = num * 10;
-                        num2 = num2 + 0.08m;
-                        txtVoucher.Text = string.Format("{0:N}", num2);
+                        decimal entered = Convert.ToDecimal(txtVoucher.Text);
+                        decimal shifted = entered * 10;
+                        shifted = shifted + 0.08m;
+                        txtVoucher.Text = string.Format("{0:N}", shifted);
                     }
                     break;
 
@@ -830,10 +830,10 @@ namespace MiraLin
                     }
                     else
                     {
-                        decimal num = Convert.ToDecimal(txtLoyalty.Text);
-                        decimal num2 = num * 10;
-                        num2 = num2 + 0.08m;
-                        txtLoyalty.Text = string.Format("{0:N}", num2);
+                        decimal entered = Convert.ToDecimal(txtLoyalty.Text);
+                        decimal shifted = entered * 10;
+                        shifted = shifted + 0.08m;
+                        txtLoyalty.Text = string.Format("{0:N}", shifted);
                     }
                     break;
             }
