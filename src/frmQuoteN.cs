@@ -495,10 +495,10 @@ namespace MiraLin
 
 		private void xtraTabControl1_SelectedPageChanged(object sender, TabPageChangedEventArgs e)
 		{
-			string text = xtraTabControl1.SelectedTabPage.Text;
+			string selectedTab = xtraTabControl1.SelectedTabPage.Text;
 			// The costing list is rebuilt from the current lines each time the Costing tab opens,
 			// so it includes unsaved edits.
-			if (!(text == "Line Items") && text == "Costing")
+			if (!(selectedTab == "Line Items") && selectedTab == "Costing")
 			{
 				CLList = new List<InvoiceClass.CostingList>();
 				bsCostingList.Clear();
@@ -644,13 +644,13 @@ namespace MiraLin
 
 		private void btnTask_Click(object sender, EventArgs e)
 		{
-			string text = string.Empty;
+			string additionalRecipient = string.Empty;
 			// The task also goes to the quote's creator when that person is not the signed-in
 			// user; names are compared without case or outer spaces.
-			string text2 = txtUser.Text.ToUpper().Trim();
-			if (melvinix.PubClass.PUserName.ToUpper().Trim() != text2)
+			string quoteUser = txtUser.Text.ToUpper().Trim();
+			if (melvinix.PubClass.PUserName.ToUpper().Trim() != quoteUser)
 			{
-				text = text2;
+				additionalRecipient = quoteUser;
 			}
 			ITaskForm taskForm = AppNavigation.CreateTask();
 			taskForm.TopMost = false;
@@ -658,7 +658,7 @@ namespace MiraLin
 			taskForm.iTransactionType = "QUOTATION";
 			taskForm.iTransactionNumber = QH.QuoteNumber.Trim();
 			taskForm.iCustSupNumber = "CUST/" + QH.CustomerNumber.Trim();
-			taskForm.AdditionalRecipient = text;
+			taskForm.AdditionalRecipient = additionalRecipient;
 			taskForm.iName = QH.CustomerName.Trim();
 			taskForm.IsfromMainTask = false;
 			taskForm.StartPosition = FormStartPosition.CenterScreen;
@@ -777,9 +777,9 @@ namespace MiraLin
 						// Slot 7, and the loop checks Q0101 in turn.
 						while (FDB.ExecuteQuery<int>("SELECT COUNT(*) FROM QuoteHeader WHERE QuoteNumber = {0}", Number).Single() > 0)
 						{
-							string[] array = NumberPool.GetNextItemNumber(NumberPool.NumberType.Quote, conn).Split(',');
-							Number = array[0];
-							Slot = Convert.ToInt32(array[1]);
+							string[] numberAndSlot = NumberPool.GetNextItemNumber(NumberPool.NumberType.Quote, conn).Split(',');
+							Number = numberAndSlot[0];
+							Slot = Convert.ToInt32(numberAndSlot[1]);
 						}
 						QH.QuoteNumber = Number;
 						if (!inserts.Contains(QH))
@@ -915,26 +915,26 @@ namespace MiraLin
 		/// </summary>
 		private bool SetQuoteStatus(string sql, string what)
 		{
-			int num;
+			int rowsChanged;
 			try
 			{
 				// ExecuteCommand returns the number of rows changed; 0 means the WHERE conditions
 				// no longer held.
-				num = FDB.ExecuteCommand(sql, QH.QuoteNumber);
+				rowsChanged = FDB.ExecuteCommand(sql, QH.QuoteNumber);
 			}
 			catch (Exception ex)
 			{
 				XtraMessageBox.Show("The quote could not be marked " + what + ":\r\n" + ex.Message, "Quotation", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return false;
 			}
-			if (num == 0)
+			if (rowsChanged == 0)
 			{
 				XtraMessageBox.Show("The quote was not marked " + what + ": it was closed, rejected or invoiced meanwhile, maybe on another till.", "Quotation", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			}
 			// The quote is reloaded in every outcome so the screen shows the database's current
 			// state.
 			ExistingQuote(QH.QuoteNumber);
-			return num > 0;
+			return rowsChanged > 0;
 		}
 
 		/// <summary>
@@ -948,20 +948,20 @@ namespace MiraLin
 			{
 				return;
 			}
-			string text;
+			string invoicedNumber;
 			// A separate short-lived context is used because FDB already tracks this header and
 			// would return the values it has cached.
 			using (MelvinixDataContext melvinixDataContext = new MelvinixDataContext())
 			{
-				text = (from x in melvinixDataContext.QuoteHeaders
+				invoicedNumber = (from x in melvinixDataContext.QuoteHeaders
 				where x.QuoteNumber == QH.QuoteNumber && x.Invoiced
 				select x.InvoiceNumber).FirstOrDefault();
 			}
 			// FirstOrDefault gives null only when no invoiced row matches; an invoiced quote with
 			// a blank number gives an empty string, and the message then leaves out the number.
-			if (text != null)
+			if (invoicedNumber != null)
 			{
-				XtraMessageBox.Show("This quote is already invoiced" + ((text.Trim().Length > 0) ? (" on " + text.Trim()) : "") + ".", "Invoice Quote", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				XtraMessageBox.Show("This quote is already invoiced" + ((invoicedNumber.Trim().Length > 0) ? (" on " + invoicedNumber.Trim()) : "") + ".", "Invoice Quote", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				ExistingQuote(QH.QuoteNumber);
 				return;
 			}
@@ -1155,9 +1155,9 @@ namespace MiraLin
 				// later be marked used or cancelled.
 				QuoteNumber = NumberPool.GetNextItemNumber(NumberPool.NumberType.Quote, null);
 				Thread.Sleep(500);
-				string[] array = QuoteNumber.Split(',');
-				QuoteNumber = array[0].ToString();
-				PoolField = Convert.ToInt32(array[1].ToString());
+				string[] numberAndSlot = QuoteNumber.Split(',');
+				QuoteNumber = numberAndSlot[0].ToString();
+				PoolField = Convert.ToInt32(numberAndSlot[1].ToString());
 				// A fresh context, so nothing from an earlier quote is still tracked. The header
 				// is not queued for insert here but in SaveQuote.
 				FDB = new MelvinixDataContext();
@@ -1294,16 +1294,16 @@ namespace MiraLin
 			}
 			else if (!Line.IsAlias || Line.IsAliasOnly)
 			{
-				object obj = new object();
+				object existingLine = new object();
 				// Alias-only scans are matched on AliasItemcode, and other scans on PartNumber.
-				obj = (Line.IsAliasOnly ? bsQuoteLine.List.OfType<QuoteLine>().ToList().Find((QuoteLine f) => f.AliasItemcode == Line.AliasItemCode) : bsQuoteLine.List.OfType<QuoteLine>().ToList().Find((QuoteLine f) => f.PartNumber == Line.ItemCode));
-				int num = bsQuoteLine.IndexOf(obj);
+				existingLine = (Line.IsAliasOnly ? bsQuoteLine.List.OfType<QuoteLine>().ToList().Find((QuoteLine f) => f.AliasItemcode == Line.AliasItemCode) : bsQuoteLine.List.OfType<QuoteLine>().ToList().Find((QuoteLine f) => f.PartNumber == Line.ItemCode));
+				int lineIndex = bsQuoteLine.IndexOf(existingLine);
 				// A repeat scan adds one unit to the matching line. A serial item always gets a
 				// new line of its own below.
-				if (num > -1 && !isSerialItem)
+				if (lineIndex > -1 && !isSerialItem)
 				{
-					double num2 = 0.0;
-					bsQuoteLine.Position = num;
+					double amountExcl = 0.0;
+					bsQuoteLine.Position = lineIndex;
 					QLine = new QuoteLine();
 					QLine = (QuoteLine)bsQuoteLine.Current;
 					QuoteLine qLine = QLine;
@@ -1316,21 +1316,21 @@ namespace MiraLin
 					qLine2.Total = ((Line.UnitPrice == 0.0) ? Math.Round(Convert.ToDouble(Line.UnitPrice), 2) : Math.Round(Convert.ToDouble(Line.UnitPrice * QLine.Quantity), 2));
 					if (QH.IsWholesale || !TaxInclusiveRetail)
 					{
-						num2 = (double)QLine.Total;
-						QLine.DiscountedTotal = num2 - num2 * (double)QLine.Discount / 100.0;
+						amountExcl = (double)QLine.Total;
+						QLine.DiscountedTotal = amountExcl - amountExcl * (double)QLine.Discount / 100.0;
 					}
 					else if (QLine.TAX > 0.0)
 					{
-						num2 = (double)QLine.Total / (QLine.TAX / 100.0 + 1.0);
-						QLine.DiscountedTotal = (num2 - num2 * (double)QLine.Discount / 100.0) * (QLine.TAX / 100.0 + 1.0);
+						amountExcl = (double)QLine.Total / (QLine.TAX / 100.0 + 1.0);
+						QLine.DiscountedTotal = (amountExcl - amountExcl * (double)QLine.Discount / 100.0) * (QLine.TAX / 100.0 + 1.0);
 					}
 					else
 					{
-						num2 = (double)QLine.Total;
-						QLine.DiscountedTotal = num2 - num2 * (double)QLine.Discount / 100.0;
+						amountExcl = (double)QLine.Total;
+						QLine.DiscountedTotal = amountExcl - amountExcl * (double)QLine.Discount / 100.0;
 					}
 				}
-				else if (num == -1 || isSerialItem)
+				else if (lineIndex == -1 || isSerialItem)
 				{
 					QLine = new QuoteLine();
 					bsQuoteLine.AddNew();
@@ -1390,14 +1390,14 @@ namespace MiraLin
 			InvAliases = frmSelectAliases.InvAliases;
 			foreach (Inventories.InventoryAliasList alias in InvAliases)
 			{
-				double num = 0.0;
+				double amountExcl = 0.0;
 				// Each chosen variant adds one unit, merging into a line that already carries that
 				// alias code.
 				QuoteLine quoteLine = bsQuoteLine.List.OfType<QuoteLine>().ToList().Find((QuoteLine f) => f.AliasItemcode == alias.Alias);
-				int num2 = bsQuoteLine.IndexOf(quoteLine);
-				if (num2 > -1)
+				int lineIndex = bsQuoteLine.IndexOf(quoteLine);
+				if (lineIndex > -1)
 				{
-					bsQuoteLine.Position = num2;
+					bsQuoteLine.Position = lineIndex;
 					QLine = new QuoteLine();
 					QLine = (QuoteLine)bsQuoteLine.Current;
 					QuoteLine qLine = QLine;
@@ -1408,18 +1408,18 @@ namespace MiraLin
 					qLine2.Total = ((Line.UnitPrice == 0.0) ? Math.Round(Convert.ToDouble(Line.UnitPrice), 2) : Math.Round(Convert.ToDouble(Line.UnitPrice * QLine.Quantity), 2));
 					if (QH.IsWholesale || !TaxInclusiveRetail)
 					{
-						num = (double)QLine.Total;
-						QLine.DiscountedTotal = num - num * (double)QLine.Discount / 100.0;
+						amountExcl = (double)QLine.Total;
+						QLine.DiscountedTotal = amountExcl - amountExcl * (double)QLine.Discount / 100.0;
 					}
 					else if (QLine.TAX > 0.0)
 					{
-						num = (double)QLine.Total / (QLine.TAX / 100.0 + 1.0);
-						QLine.DiscountedTotal = (num - num * (double)QLine.Discount / 100.0) * (QLine.TAX / 100.0 + 1.0);
+						amountExcl = (double)QLine.Total / (QLine.TAX / 100.0 + 1.0);
+						QLine.DiscountedTotal = (amountExcl - amountExcl * (double)QLine.Discount / 100.0) * (QLine.TAX / 100.0 + 1.0);
 					}
 					else
 					{
-						num = (double)QLine.Total;
-						QLine.DiscountedTotal = num - num * (double)QLine.Discount / 100.0;
+						amountExcl = (double)QLine.Total;
+						QLine.DiscountedTotal = amountExcl - amountExcl * (double)QLine.Discount / 100.0;
 					}
 				}
 				else
@@ -1452,114 +1452,114 @@ namespace MiraLin
 
 		private void CalcTotals()
 		{
-			List<QuoteLine> list = bsQuoteLine.List.OfType<QuoteLine>().ToList();
-			double num = 0.0;
-			double num2 = 0.0;
-			double num3 = 0.0;
-			double num4 = 0.0;
-			double num5 = 0.0;
-			bool flag = QH.NoVat;
-			foreach (QuoteLine item in list)
+			List<QuoteLine> lines = bsQuoteLine.List.OfType<QuoteLine>().ToList();
+			double subTotal = 0.0;
+			double discountPercSum = 0.0;
+			double discount = 0.0;
+			double exclusive = 0.0;
+			double vat = 0.0;
+			bool noVat = QH.NoVat;
+			foreach (QuoteLine item in lines)
 			{
 				// The line amount is rebuilt from UnitPrice × Quantity rather than from the stored
 				// Total, so DiscountedTotal always follows those two values.
-				double num6 = Convert.ToDouble(item.UnitPrice) * Convert.ToDouble(item.Quantity);
-				double num7 = Convert.ToDouble(item.TAX);
-				double num8 = Convert.ToDouble(item.Discount);
-				double num9 = 0.0;
-				double num10 = 0.0;
+				double lineAmount = Convert.ToDouble(item.UnitPrice) * Convert.ToDouble(item.Quantity);
+				double taxPerc = Convert.ToDouble(item.TAX);
+				double discountPerc = Convert.ToDouble(item.Discount);
+				double amountExcl = 0.0;
+				double discountedTotal = 0.0;
 				if (QH.IsWholesale || !TaxInclusiveRetail)
 				{
-					num9 = num6;
-					num10 = num9 - num9 * num8 / 100.0;
+					amountExcl = lineAmount;
+					discountedTotal = amountExcl - amountExcl * discountPerc / 100.0;
 				}
 				else
 				{
 					// Retail example: 115 × 2 = 230 at 15% tax and 10% discount gives 200
 					// tax-free, then 180 discounted, then 207 stored as DiscountedTotal.
-					num9 = ((num7 > 0.0) ? (num6 / (num7 / 100.0 + 1.0)) : num6);
-					num10 = ((num7 > 0.0) ? ((num9 - num9 * num8 / 100.0) * (num7 / 100.0 + 1.0)) : (num9 - num9 * num8 / 100.0));
+					amountExcl = ((taxPerc > 0.0) ? (lineAmount / (taxPerc / 100.0 + 1.0)) : lineAmount);
+					discountedTotal = ((taxPerc > 0.0) ? ((amountExcl - amountExcl * discountPerc / 100.0) * (taxPerc / 100.0 + 1.0)) : (amountExcl - amountExcl * discountPerc / 100.0));
 				}
-				item.DiscountedTotal = Math.Round(num10, 2);
-				double num14 = Convert.ToDouble(item.TAX);
-				double num15 = Convert.ToDouble(item.DiscountedTotal);
-				double num16 = Convert.ToDouble(item.Total);
-				double num17 = Convert.ToDouble(item.Discount);
-				double num18 = 0.0;
-				double num19 = 0.0;
+				item.DiscountedTotal = Math.Round(discountedTotal, 2);
+				double lineTax = Convert.ToDouble(item.TAX);
+				double lineDiscountedTotal = Convert.ToDouble(item.DiscountedTotal);
+				double lineTotal = Convert.ToDouble(item.Total);
+				double lineDiscountPerc = Convert.ToDouble(item.Discount);
+				double lineVat = 0.0;
+				double lineExclusive = 0.0;
 				// VAT is counted only when QH.NoVat is true; otherwise a line adds no VAT, and its
 				// discounted total counts in full as exclusive.
 				if (QH.IsWholesale || !TaxInclusiveRetail)
 				{
-					if (flag)
+					if (noVat)
 					{
-						if (num14 > 0.0)
+						if (lineTax > 0.0)
 						{
 							// Wholesale prices exclude tax. For example, DiscountedTotal 90 at 15%
 							// adds 13.5 VAT and 90 exclusive.
-							num18 = num15 * (num14 / 100.0 + 1.0) - num15;
-							num19 = num15;
-							num17 = Convert.ToDouble(item.Discount);
+							lineVat = lineDiscountedTotal * (lineTax / 100.0 + 1.0) - lineDiscountedTotal;
+							lineExclusive = lineDiscountedTotal;
+							lineDiscountPerc = Convert.ToDouble(item.Discount);
 						}
 						else
 						{
-							num18 = 0.0;
-							num19 = num15;
-							num17 = Convert.ToDouble(item.Discount);
+							lineVat = 0.0;
+							lineExclusive = lineDiscountedTotal;
+							lineDiscountPerc = Convert.ToDouble(item.Discount);
 						}
 					}
 					else
 					{
-						num18 = 0.0;
-						num19 = num15;
-						num17 = Convert.ToDouble(item.Discount);
+						lineVat = 0.0;
+						lineExclusive = lineDiscountedTotal;
+						lineDiscountPerc = Convert.ToDouble(item.Discount);
 					}
 				}
-				else if (flag)
+				else if (noVat)
 				{
-					if (num14 > 0.0)
+					if (lineTax > 0.0)
 					{
 						// Continuing the retail example: Total 230 counts 200 toward the sub
 						// total, and DiscountedTotal 207 splits into 27 VAT and 180 exclusive.
-						num16 /= num14 / 100.0 + 1.0;
-						num18 = num15 - num15 / (num14 / 100.0 + 1.0);
-						num19 = num15 - num18;
-						num17 = Convert.ToDouble(item.Discount);
+						lineTotal /= lineTax / 100.0 + 1.0;
+						lineVat = lineDiscountedTotal - lineDiscountedTotal / (lineTax / 100.0 + 1.0);
+						lineExclusive = lineDiscountedTotal - lineVat;
+						lineDiscountPerc = Convert.ToDouble(item.Discount);
 					}
 					else
 					{
-						num18 = 0.0;
-						num19 = num15;
-						num17 = Convert.ToDouble(item.Discount);
+						lineVat = 0.0;
+						lineExclusive = lineDiscountedTotal;
+						lineDiscountPerc = Convert.ToDouble(item.Discount);
 					}
 				}
 				else
 				{
-					num18 = 0.0;
-					num19 = num15;
-					num17 = Convert.ToDouble(item.Discount);
+					lineVat = 0.0;
+					lineExclusive = lineDiscountedTotal;
+					lineDiscountPerc = Convert.ToDouble(item.Discount);
 				}
-				num += num16;
-				num5 += num18;
-				num2 += num17;
-				num4 += num19;
+				subTotal += lineTotal;
+				vat += lineVat;
+				discountPercSum += lineDiscountPerc;
+				exclusive += lineExclusive;
 			}
-			txtSubTotal.EditValue = Math.Round(num, 2);
+			txtSubTotal.EditValue = Math.Round(subTotal, 2);
 			// The header discount is the sub total minus the exclusive sum, not a sum of line
 			// percentages; in the retail example, 200 − 180 = 20.
-			num3 = num - num4;
-			txtDisc.EditValue = Math.Round(num3, 2);
-			txtExclusive.EditValue = Math.Round(num4, 2);
-			txtVAT.Text = Math.Round(num5, 2).ToString("N2");
+			discount = subTotal - exclusive;
+			txtDisc.EditValue = Math.Round(discount, 2);
+			txtExclusive.EditValue = Math.Round(exclusive, 2);
+			txtVAT.Text = Math.Round(vat, 2).ToString("N2");
 			// Inclusive is exclusive plus VAT (180 + 27 = 207 in the example). QH.Inclusive is a
 			// float, so the value is rounded before narrowing.
-			double num20 = num4 + num5;
-			txtInclusive.EditValue = Convert.ToDouble(num20);
-			QH.SubTotal = Math.Round(num, 2);
-			QH.Discount = Math.Round(num3, 2);
-			QH.Exclusive = Math.Round(num4, 2);
-			QH.VAT = Math.Round(num5, 2);
-			QH.Inclusive = (float)Math.Round(num20, 2);
+			double inclusive = exclusive + vat;
+			txtInclusive.EditValue = Convert.ToDouble(inclusive);
+			QH.SubTotal = Math.Round(subTotal, 2);
+			QH.Discount = Math.Round(discount, 2);
+			QH.Exclusive = Math.Round(exclusive, 2);
+			QH.VAT = Math.Round(vat, 2);
+			QH.Inclusive = (float)Math.Round(inclusive, 2);
 		}
 
 		private void ExistingQuote(string QuoteNumber)
@@ -1606,21 +1606,21 @@ namespace MiraLin
 		{
 			// Rewrites Total and DiscountedTotal of SelectedRow through the grid, using the same
 			// rules as CalcTotals; CalcTotals then runs over every line anyway.
-			double num = Convert.ToDouble(gVLineItems.GetRowCellValue(SelectedRow, "UnitPrice")) * Convert.ToDouble(gVLineItems.GetRowCellValue(SelectedRow, "Quantity"));
-			gVLineItems.SetRowCellValue(SelectedRow, "Total", num);
-			double num2 = Convert.ToDouble(gVLineItems.GetRowCellValue(SelectedRow, "TAX"));
-			double num3 = Convert.ToDouble(gVLineItems.GetRowCellValue(SelectedRow, "Discount"));
-			double num4 = 0.0;
+			double lineTotal = Convert.ToDouble(gVLineItems.GetRowCellValue(SelectedRow, "UnitPrice")) * Convert.ToDouble(gVLineItems.GetRowCellValue(SelectedRow, "Quantity"));
+			gVLineItems.SetRowCellValue(SelectedRow, "Total", lineTotal);
+			double taxPerc = Convert.ToDouble(gVLineItems.GetRowCellValue(SelectedRow, "TAX"));
+			double discountPerc = Convert.ToDouble(gVLineItems.GetRowCellValue(SelectedRow, "Discount"));
+			double amountExcl = 0.0;
 			double value = 0.0;
 			if (QH.IsWholesale || !TaxInclusiveRetail)
 			{
-				num4 = num;
-				value = num4 - num4 * num3 / 100.0;
+				amountExcl = lineTotal;
+				value = amountExcl - amountExcl * discountPerc / 100.0;
 			}
 			else
 			{
-				num4 = ((num2 > 0.0) ? (num / (num2 / 100.0 + 1.0)) : num);
-				value = ((num2 > 0.0) ? ((num4 - num4 * num3 / 100.0) * (num2 / 100.0 + 1.0)) : (num4 - num4 * num3 / 100.0));
+				amountExcl = ((taxPerc > 0.0) ? (lineTotal / (taxPerc / 100.0 + 1.0)) : lineTotal);
+				value = ((taxPerc > 0.0) ? ((amountExcl - amountExcl * discountPerc / 100.0) * (taxPerc / 100.0 + 1.0)) : (amountExcl - amountExcl * discountPerc / 100.0));
 			}
 			gVLineItems.SetRowCellValue(SelectedRow, "DiscountedTotal", value);
 			CalcTotals();
@@ -1697,7 +1697,7 @@ namespace MiraLin
 			GridView gridView = sender as GridView;
 			// The Tag comes from the summary items set up in InitializeComponent: 1 on the GPP
 			// column and 2 on the MUP column.
-			int num = Convert.ToInt32((e.Item as GridSummaryItem).Tag);
+			int summaryTag = Convert.ToInt32((e.Item as GridSummaryItem).Tag);
 			if (e.SummaryProcess == CustomSummaryProcess.Start)
 			{
 				TotalCost = 0.0;
@@ -1707,7 +1707,7 @@ namespace MiraLin
 			}
 			if (e.SummaryProcess == CustomSummaryProcess.Calculate)
 			{
-				switch (num)
+				switch (summaryTag)
 				{
 				case 1:
 					TotalSelling += Convert.ToDouble(gridView.GetRowCellValue(e.RowHandle, "TotalSelling"));
@@ -1726,7 +1726,7 @@ namespace MiraLin
 			// The percentages come from the column totals rather than an average of row
 			// percentages. For example, rows of 100/60 and 50/40 selling/cost give GP% (150 − 100)
 			// / 150 = 33.33 and markup (150 − 100) / 100 = 50.
-			switch (num)
+			switch (summaryTag)
 			{
 			case 1:
 				e.TotalValue = Math.Round((TotalSelling - TotalCost) / TotalSelling * 100.0, 2);
