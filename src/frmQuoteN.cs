@@ -1156,8 +1156,8 @@ namespace MiraLin
 				QuoteNumber = NumberPool.GetNextItemNumber(NumberPool.NumberType.Quote, null);
 				Thread.Sleep(500);
 				string[] numberAndSlot = QuoteNumber.Split(',');
-				QuoteNumber = numberAndSlot[0].ToString();
-				PoolField = Convert.ToInt32(numberAndSlot[1].ToString());
+				QuoteNumber = numberAndSlot[0];
+				PoolField = Convert.ToInt32(numberAndSlot[1]);
 				// A fresh context, so nothing from an earlier quote is still tracked. The header
 				// is not queued for insert here but in SaveQuote.
 				FDB = new MelvinixDataContext();
@@ -1294,7 +1294,7 @@ namespace MiraLin
 			}
 			else if (!Line.IsAlias || Line.IsAliasOnly)
 			{
-				object existingLine = new object();
+				object existingLine;
 				// Alias-only scans are matched on AliasItemcode, and other scans on PartNumber.
 				existingLine = (Line.IsAliasOnly ? bsQuoteLine.List.OfType<QuoteLine>().ToList().Find((QuoteLine f) => f.AliasItemcode == Line.AliasItemCode) : bsQuoteLine.List.OfType<QuoteLine>().ToList().Find((QuoteLine f) => f.PartNumber == Line.ItemCode));
 				int lineIndex = bsQuoteLine.IndexOf(existingLine);
@@ -1308,12 +1308,10 @@ namespace MiraLin
 					QLine = (QuoteLine)bsQuoteLine.Current;
 					QuoteLine qLine = QLine;
 					double? quantity = QLine.Quantity;
-					double num3 = 1.0;
-					qLine.Quantity = quantity + num3;
-					QuoteLine qLine2 = QLine;
+					qLine.Quantity = quantity + 1.0;
 					// Total becomes the scanned unit price times the new quantity, rounded; a zero
 					// price gives a Total of 0.
-					qLine2.Total = ((Line.UnitPrice == 0.0) ? Math.Round(Convert.ToDouble(Line.UnitPrice), 2) : Math.Round(Convert.ToDouble(Line.UnitPrice * QLine.Quantity), 2));
+					QLine.Total = ((Line.UnitPrice == 0.0) ? Math.Round(Line.UnitPrice, 2) : Math.Round(Convert.ToDouble(Line.UnitPrice * QLine.Quantity), 2));
 					if (QH.IsWholesale || !TaxInclusiveRetail)
 					{
 						amountExcl = (double)QLine.Total;
@@ -1402,10 +1400,8 @@ namespace MiraLin
 					QLine = (QuoteLine)bsQuoteLine.Current;
 					QuoteLine qLine = QLine;
 					double? quantity = QLine.Quantity;
-					double num3 = 1.0;
-					qLine.Quantity = quantity + num3;
-					QuoteLine qLine2 = QLine;
-					qLine2.Total = ((Line.UnitPrice == 0.0) ? Math.Round(Convert.ToDouble(Line.UnitPrice), 2) : Math.Round(Convert.ToDouble(Line.UnitPrice * QLine.Quantity), 2));
+					qLine.Quantity = quantity + 1.0;
+					QLine.Total = ((Line.UnitPrice == 0.0) ? Math.Round(Line.UnitPrice, 2) : Math.Round(Convert.ToDouble(Line.UnitPrice * QLine.Quantity), 2));
 					if (QH.IsWholesale || !TaxInclusiveRetail)
 					{
 						amountExcl = (double)QLine.Total;
@@ -1554,7 +1550,7 @@ namespace MiraLin
 			// Inclusive is exclusive plus VAT (180 + 27 = 207 in the example). QH.Inclusive is a
 			// float, so the value is rounded before narrowing.
 			double inclusive = exclusive + vat;
-			txtInclusive.EditValue = Convert.ToDouble(inclusive);
+			txtInclusive.EditValue = inclusive;
 			QH.SubTotal = Math.Round(subTotal, 2);
 			QH.Discount = Math.Round(discount, 2);
 			QH.Exclusive = Math.Round(exclusive, 2);
