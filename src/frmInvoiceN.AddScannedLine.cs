@@ -152,7 +152,7 @@ namespace MiraLin
                     INVLine.Quantity = 1;
                     // A fresh row always starts at quantity 1 with no discount, so Total and
                     // Discounted_Total both equal the unit price rounded to two places.
-                    INVLine.TAX = Convert.ToDouble(Line.TaxPercentage);
+                    INVLine.TAX = Line.TaxPercentage;
                     INVLine.UnitPrice = Math.Round(Line.UnitPrice, 2);
                     INVLine.Total = Math.Round(Line.UnitPrice, 2);
                     INVLine.Discount = 0;
@@ -227,7 +227,7 @@ namespace MiraLin
                     INVLine.PartNumber = Line.ItemCode;
                     INVLine.Description = Line.Description.Length > 49 ? Line.Description.Substring(0, 48) : Line.Description;
                     INVLine.Quantity = 1;
-                    INVLine.TAX = Convert.ToDouble(Line.TaxPercentage);
+                    INVLine.TAX = Line.TaxPercentage;
                     INVLine.UnitPrice = Math.Round(Line.UnitPrice, 2);
                     INVLine.Total = Math.Round(Line.UnitPrice, 2);
                     INVLine.Discount = 0;
@@ -361,7 +361,7 @@ namespace MiraLin
                     INVLine.PartNumber = Line.ItemCode;
                     INVLine.Description = Line.Description.Length > 49 ? Line.Description.Substring(0, 48) : Line.Description;
                     INVLine.Quantity = 1;
-                    INVLine.TAX = Convert.ToDouble(Line.TaxPercentage);
+                    INVLine.TAX = Line.TaxPercentage;
                     INVLine.UnitPrice = Math.Round(Line.UnitPrice, 2);
                     INVLine.Total = Math.Round(Line.UnitPrice, 2);
                     INVLine.Discount = 0;
@@ -424,7 +424,7 @@ namespace MiraLin
                     INVLine.PartNumber = Line.ItemCode;
                     INVLine.Description = Line.Description.Length > 49 ? Line.Description.Substring(0, 48) : Line.Description;
                     INVLine.Quantity = 1;
-                    INVLine.TAX = Convert.ToDouble(Line.TaxPercentage);
+                    INVLine.TAX = Line.TaxPercentage;
                     INVLine.UnitPrice = Math.Round(Line.UnitPrice, 2);
                     INVLine.Total = Math.Round(Line.UnitPrice, 2);
                     INVLine.Discount = 0;
@@ -486,7 +486,7 @@ namespace MiraLin
                     INVLine.PartNumber = Line.ItemCode;
                     INVLine.Description = Line.Description.Length > 49 ? Line.Description.Substring(0, 48) : Line.Description;
                     INVLine.Quantity = 1;
-                    INVLine.TAX = Convert.ToDouble(Line.TaxPercentage);
+                    INVLine.TAX = Line.TaxPercentage;
                     INVLine.UnitPrice = Math.Round(Line.UnitPrice, 2);
                     INVLine.Total = Math.Round(Line.UnitPrice, 2);
                     INVLine.Discount = 0;

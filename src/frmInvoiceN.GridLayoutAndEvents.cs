@@ -635,7 +635,7 @@ namespace MiraLin
                         return;
                     }
 
-                    double eanDisc = (double)Convert.ToDouble(txtDiscountPerc.Text);
+                    double eanDisc = Convert.ToDouble(txtDiscountPerc.Text);
                     // The percentage is capped at iInvoiceMax. With a maximum of 10, typing 15
                     // applies 10 and the box shows "10.00".
                     if (eanDisc > iInvoiceMax)
@@ -688,7 +688,7 @@ namespace MiraLin
                         return;
                     }
 
-                    double ointDisc = (double)Convert.ToDouble(txtIntDiscPerc.Text);
+                    double ointDisc = Convert.ToDouble(txtIntDiscPerc.Text);
                     if (ointDisc > iInvoiceMax)
                     {
                         ointDisc = iInvoiceMax;

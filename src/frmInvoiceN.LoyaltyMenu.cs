@@ -40,10 +40,9 @@ namespace MiraLin
           return;
         }
         double? discount = invoiceLine.Discount;
-        double num2 = 0;
         // A line is refused only when Discount has a value above zero. A null Discount gives 0
         // from GetValueOrDefault and has no value, so it passes, as does 0.
-        if (discount.GetValueOrDefault() > num2 & discount.HasValue)
+        if (discount.GetValueOrDefault() > 0 & discount.HasValue)
         {
           XtraMessageBox.Show("There is already discount given for this item. Loyalty discount is therefore not allowed.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
           return;

@@ -361,7 +361,7 @@ namespace MiraLin
             // 103.50 and the rounding box shows -0.04.
             var rounding = roundnum(totnumerator,(Rounding/100));
             txtRounding.EditValue = rounding - totnumerator;
-            txtInclusive.EditValue = Convert.ToDouble(rounding);
+            txtInclusive.EditValue = rounding;
        
             IsDiscounted = totaldiscount > 0;
 
