@@ -317,14 +317,12 @@ namespace MiraLin
 
                     if (FinSettlementPayment)
                     {
-                        bool flag1 = FinancialDLLinq.InsertCustPayment(this.LoanApplicationID.ToString(), datePayment, this.CustomerNumber, this.txtCustomerName.Text, this.txtAccountNumber.Text, this.txtJobNumber.Text, melvinix.PubClass.PUserName, this.dAmountDue, Convert.ToDouble(this.txtCash.Text), Convert.ToDouble(this.txtCheque.Text), Convert.ToDouble(this.txtCreditCard.Text), Convert.ToDouble(this.txtVoucher.Text), Convert.ToDouble(this.txtBankTransfer.Text), Convert.ToDouble(this.lblChange.Text), rstReceiptNumber, 0, this.txtPaymentType.Text, Convert.ToDouble(this.sAccount), melvinix.PubClass.TillName, melvinix.PubClass.CashDrawer, "0", Convert.ToDouble(this.txtLoyalty.Text), RedemptionAuthCode, this.BranchCode);
-                        this.fPaid = flag1;
+                        this.fPaid = FinancialDLLinq.InsertCustPayment(this.LoanApplicationID.ToString(), datePayment, this.CustomerNumber, this.txtCustomerName.Text, this.txtAccountNumber.Text, this.txtJobNumber.Text, melvinix.PubClass.PUserName, this.dAmountDue, Convert.ToDouble(this.txtCash.Text), Convert.ToDouble(this.txtCheque.Text), Convert.ToDouble(this.txtCreditCard.Text), Convert.ToDouble(this.txtVoucher.Text), Convert.ToDouble(this.txtBankTransfer.Text), Convert.ToDouble(this.lblChange.Text), rstReceiptNumber, 0, this.txtPaymentType.Text, Convert.ToDouble(this.sAccount), melvinix.PubClass.TillName, melvinix.PubClass.CashDrawer, "0", Convert.ToDouble(this.txtLoyalty.Text), RedemptionAuthCode, this.BranchCode);
                     }
 
                     if (this.LayByPayment)
                     {
-                        bool flag2 = FinancialDLLinq.InsertCustPayment(this.LayByID.ToString(), datePayment, this.CustomerNumber, this.txtCustomerName.Text, this.txtAccountNumber.Text, this.txtJobNumber.Text, melvinix.PubClass.PUserName, this.dAmountDue, Convert.ToDouble(this.txtCash.Text), Convert.ToDouble(this.txtCheque.Text), Convert.ToDouble(this.txtCreditCard.Text), Convert.ToDouble(this.txtVoucher.Text), Convert.ToDouble(this.txtBankTransfer.Text), Convert.ToDouble(this.lblChange.Text), rstReceiptNumber, 0, this.txtPaymentType.Text, Convert.ToDouble(this.sAccount), melvinix.PubClass.TillName, melvinix.PubClass.CashDrawer, "0", Convert.ToDouble(this.txtLoyalty.Text), RedemptionAuthCode, this.BranchCode);
-                        this.fPaid = flag2;
+                        this.fPaid = FinancialDLLinq.InsertCustPayment(this.LayByID.ToString(), datePayment, this.CustomerNumber, this.txtCustomerName.Text, this.txtAccountNumber.Text, this.txtJobNumber.Text, melvinix.PubClass.PUserName, this.dAmountDue, Convert.ToDouble(this.txtCash.Text), Convert.ToDouble(this.txtCheque.Text), Convert.ToDouble(this.txtCreditCard.Text), Convert.ToDouble(this.txtVoucher.Text), Convert.ToDouble(this.txtBankTransfer.Text), Convert.ToDouble(this.lblChange.Text), rstReceiptNumber, 0, this.txtPaymentType.Text, Convert.ToDouble(this.sAccount), melvinix.PubClass.TillName, melvinix.PubClass.CashDrawer, "0", Convert.ToDouble(this.txtLoyalty.Text), RedemptionAuthCode, this.BranchCode);
                     }
                 }
                 // The paid flag is shared globally so the caller can see the outcome after this
