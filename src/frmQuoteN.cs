@@ -1607,18 +1607,18 @@ namespace MiraLin
 			double taxPerc = Convert.ToDouble(gVLineItems.GetRowCellValue(SelectedRow, "TAX"));
 			double discountPerc = Convert.ToDouble(gVLineItems.GetRowCellValue(SelectedRow, "Discount"));
 			double amountExcl = 0.0;
-			double value = 0.0;
+			double discountedTotal = 0.0;
 			if (QH.IsWholesale || !TaxInclusiveRetail)
 			{
 				amountExcl = lineTotal;
-				value = amountExcl - amountExcl * discountPerc / 100.0;
+				discountedTotal = amountExcl - amountExcl * discountPerc / 100.0;
 			}
 			else
 			{
 				amountExcl = ((taxPerc > 0.0) ? (lineTotal / (taxPerc / 100.0 + 1.0)) : lineTotal);
-				value = ((taxPerc > 0.0) ? ((amountExcl - amountExcl * discountPerc / 100.0) * (taxPerc / 100.0 + 1.0)) : (amountExcl - amountExcl * discountPerc / 100.0));
+				discountedTotal = ((taxPerc > 0.0) ? ((amountExcl - amountExcl * discountPerc / 100.0) * (taxPerc / 100.0 + 1.0)) : (amountExcl - amountExcl * discountPerc / 100.0));
 			}
-			gVLineItems.SetRowCellValue(SelectedRow, "DiscountedTotal", value);
+			gVLineItems.SetRowCellValue(SelectedRow, "DiscountedTotal", discountedTotal);
 			CalcTotals();
 		}
 
@@ -1658,8 +1658,8 @@ namespace MiraLin
 			{
 			case 4:
 			{
-				double value = Convert.ToDouble(gVLineItems.GetRowCellValue(rowHandle, "UnitPrice")) * Convert.ToDouble(gVLineItems.GetRowCellValue(rowHandle, "Quantity"));
-				gVLineItems.SetRowCellValue(rowHandle, "Total", value);
+				double lineTotal = Convert.ToDouble(gVLineItems.GetRowCellValue(rowHandle, "UnitPrice")) * Convert.ToDouble(gVLineItems.GetRowCellValue(rowHandle, "Quantity"));
+				gVLineItems.SetRowCellValue(rowHandle, "Total", lineTotal);
 				CalculateLineTotals();
 				break;
 			}
