@@ -1306,9 +1306,7 @@ namespace MiraLin
 					bsQuoteLine.Position = lineIndex;
 					QLine = new QuoteLine();
 					QLine = (QuoteLine)bsQuoteLine.Current;
-					QuoteLine qLine = QLine;
-					double? quantity = QLine.Quantity;
-					qLine.Quantity = quantity + 1.0;
+					QLine.Quantity = QLine.Quantity + 1.0;
 					// Total becomes the scanned unit price times the new quantity, rounded; a zero
 					// price gives a Total of 0.
 					QLine.Total = ((Line.UnitPrice == 0.0) ? Math.Round(Line.UnitPrice, 2) : Math.Round(Convert.ToDouble(Line.UnitPrice * QLine.Quantity), 2));
@@ -1398,9 +1396,7 @@ namespace MiraLin
 					bsQuoteLine.Position = lineIndex;
 					QLine = new QuoteLine();
 					QLine = (QuoteLine)bsQuoteLine.Current;
-					QuoteLine qLine = QLine;
-					double? quantity = QLine.Quantity;
-					qLine.Quantity = quantity + 1.0;
+					QLine.Quantity = QLine.Quantity + 1.0;
 					QLine.Total = ((Line.UnitPrice == 0.0) ? Math.Round(Line.UnitPrice, 2) : Math.Round(Convert.ToDouble(Line.UnitPrice * QLine.Quantity), 2));
 					if (QH.IsWholesale || !TaxInclusiveRetail)
 					{
