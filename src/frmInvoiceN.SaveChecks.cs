@@ -40,14 +40,14 @@ namespace MiraLin
 		/// </summary>
 		private bool NegativeLinesApproved()
 		{
-			List<InvoiceLine> list = NegativeLines();
-			if (list.Count == 0)
+			List<InvoiceLine> negativeLines = NegativeLines();
+			if (negativeLines.Count == 0)
 			{
 				return true;
 			}
 			// The joined text is the approval key: if any negative line's text changes, it no
 			// longer matches the stored text and the supervisor is asked again.
-			string negativeLineText = string.Join("\r\n", list.Select(NegativeLineText));
+			string negativeLineText = string.Join("\r\n", negativeLines.Select(NegativeLineText));
 			if (NegativeApprovedLines == negativeLineText)
 			{
 				return true;
