@@ -332,21 +332,21 @@ namespace MiraLin
 
                 foreach (IBTToPO Line in FIIBT.IBTToPOLines)
                 {
-                    object obj = new object();
+                    object ExistingLine = new object();
                     //See if the order table has this line already
                     if (Line.IsAlias)
                     {
                         // Alias lines match on alias item code and other lines on part number;
                         // when nothing matches, Find yields no line and the new-line branch is
                         // taken through Pos.
-                        obj = bsOrderLine.List.OfType<OrderLine>().ToList().Find(f => f.AliasItemcode == Line.AliasItemcode);
+                        ExistingLine = bsOrderLine.List.OfType<OrderLine>().ToList().Find(f => f.AliasItemcode == Line.AliasItemcode);
                     }
                     else
                     {
-                        obj = bsOrderLine.List.OfType<OrderLine>().ToList().Find(f => f.PartNumber == Line.LocalItemCode);
+                        ExistingLine = bsOrderLine.List.OfType<OrderLine>().ToList().Find(f => f.PartNumber == Line.LocalItemCode);
                     }
 
-                    int Pos = bsOrderLine.IndexOf(obj);
+                    int Pos = bsOrderLine.IndexOf(ExistingLine);
                     if (Pos > -1)
                     {
                         //Exists just need to add to the qty
@@ -407,18 +407,18 @@ namespace MiraLin
         {
             foreach (clsSupplierPayments.GRVListItem Line in GRVPOItems)
             {
-                object obj = new object();
+                object ExistingLine = new object();
                 //See if the order table has this line already
                 if (Line.IsAlias)
                 {
-                    obj = bsOrderLine.List.OfType<OrderLine>().ToList().Find(f => f.AliasItemcode == Line.AliasItemcode);
+                    ExistingLine = bsOrderLine.List.OfType<OrderLine>().ToList().Find(f => f.AliasItemcode == Line.AliasItemcode);
                 }
                 else
                 {
-                    obj = bsOrderLine.List.OfType<OrderLine>().ToList().Find(f => f.PartNumber == Line.ItemCode);
+                    ExistingLine = bsOrderLine.List.OfType<OrderLine>().ToList().Find(f => f.PartNumber == Line.ItemCode);
                 }
 
-                int Pos = bsOrderLine.IndexOf(obj);
+                int Pos = bsOrderLine.IndexOf(ExistingLine);
                 if (Pos > -1)
                 {
                     //Exists just need to add to the qty
