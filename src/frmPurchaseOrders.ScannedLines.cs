@@ -352,10 +352,10 @@ namespace MiraLin
                 double s_subTotal = 0,
                     s_vat = 0,
                     s_itmAmt = 0,
-                    backOrderPrice,
-                    discountAmount;
+                    discountPerc,
+                    discountedVat;
                 var isNoVatApplicable = OH.NoVat;
-                backOrderPrice = OH.DiscountPerc;
+                discountPerc = OH.DiscountPerc;
 
                 double discount = 0,
                     exChRate = txtExchRate.Text == "" ? 1 : Convert.ToDouble(txtExchRate.Text),
@@ -369,13 +369,13 @@ namespace MiraLin
                     // against it. Lowering it below GRVQty snaps it back.
                     if (l.Quantity < l.GRVQty)
                         l.Quantity = l.GRVQty;
-                    var t = Convert.ToDouble(l.Price) * Convert.ToDouble(l.Quantity);
+                    var lineTotal = Convert.ToDouble(l.Price) * Convert.ToDouble(l.Quantity);
                     var taxPercentage = Convert.ToDouble(l.TAX);
                     double vatAmt = 0,
                         amtExVat = 0,
                         amtInclVat = 0;
                     amtExVat = 0;
-                    amtExVat = t;
+                    amtExVat = lineTotal;
                     l.Total = amtExVat;
                     l.IntTotal = Convert.ToDouble(l.IntPrice) * Convert.ToDouble(l.Quantity);
                     taxPercentage = Convert.ToDouble(l.TAX);
@@ -412,25 +412,25 @@ namespace MiraLin
                 }
 
                 total = s_subTotal;
-                // backOrderPrice holds the header discount percentage, and the expression comes
+                // discountPerc holds the header discount percentage, and the expression comes
                 // down to total times that percentage, e.g. 10 percent of 200 gives 20.
-                if (backOrderPrice > 0)
-                    discount = total - (total - total * backOrderPrice / 100);
+                if (discountPerc > 0)
+                    discount = total - (total - total * discountPerc / 100);
 
                 // The effective VAT rate is taken from the undiscounted lines and applied to the
-                // discounted amount. Traced: total 200, line VAT 30, 10 percent discount: v = 15,
-                // the VAT figure is 180 times 0.15 = 27, the exclusive figure is 180, and the
-                // inclusive figure is 207.
-                var v = total != 0 ? Math.Round(s_vat / total * 100, 2) : 0;
-                discountAmount = Math.Round((total - discount) * (Convert.ToDouble(v) / 100), 2);
-                // From here s_vat holds the discounted exclusive amount and discountAmount holds
+                // discounted amount. Traced: total 200, line VAT 30, 10 percent discount:
+                // vatRate = 15, the VAT figure is 180 times 0.15 = 27, the exclusive figure is 180,
+                // and the inclusive figure is 207.
+                var vatRate = total != 0 ? Math.Round(s_vat / total * 100, 2) : 0;
+                discountedVat = Math.Round((total - discount) * (Convert.ToDouble(vatRate) / 100), 2);
+                // From here s_vat holds the discounted exclusive amount and discountedVat holds
                 // the VAT, which is how they are written to OH below.
                 s_vat = Math.Round(total - discount, 2);
-                totalVAT = s_vat + discountAmount;
+                totalVAT = s_vat + discountedVat;
                 OH.SubTotal = Math.Round(total, 2);
                 OH.Discount = discount;
                 OH.Exclusive = Math.Round(s_vat, 2);
-                OH.VAT = Math.Round(discountAmount, 2);
+                OH.VAT = Math.Round(discountedVat, 2);
                 OH.Inclusive = Math.Round(totalVAT, 2);
 
 
@@ -442,9 +442,9 @@ namespace MiraLin
                     OH.IntSubTotal = total > 0 ? Math.Round((decimal) total / (decimal) exChRate, 2) : 0;
                     OH.InternationalDiscount =
                         discount > 0 ? Math.Round(discount / exChRate, 2) : 0;
-                    OH.DiscountPerc = Math.Round(backOrderPrice, 2);
+                    OH.DiscountPerc = Math.Round(discountPerc, 2);
                     OH.IntExclusive = s_vat > 0 ? Math.Round((decimal) s_vat / (decimal) exChRate, 2) : 0;
-                    OH.IntVAT = discountAmount > 0 ? Math.Round((decimal) discountAmount / (decimal) exChRate, 2) : 0;
+                    OH.IntVAT = discountedVat > 0 ? Math.Round((decimal) discountedVat / (decimal) exChRate, 2) : 0;
                     OH.IntInclusive = totalVAT > 0 ? Math.Round((decimal) totalVAT / (decimal) exChRate, 2) : 0;
                 }
 
