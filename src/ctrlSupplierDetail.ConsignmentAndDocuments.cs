@@ -394,7 +394,7 @@ namespace MiraLin
         private long LoadCons(BackgroundWorker worker, DoWorkEventArgs e)
         {
             // do the actual work
-            long l = 0;
+            long result = 0;
 
             String sDocType;
             Double dTransTotal;
@@ -479,7 +479,7 @@ namespace MiraLin
                     CurrentValue = CurrentValue + (quantity * conlastrecipt);
                 }
             }
-            return l;
+            return result;
         }
 
         private void bgwCons_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)

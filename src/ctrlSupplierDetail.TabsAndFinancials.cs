@@ -662,9 +662,9 @@ namespace MiraLin
             else
             {
                 // The received cost is unit cost times units. For example, 2.50 × 12 gives 30.00.
-                double d = Convert.ToDouble(gridVItemsSupplied.GetRowCellValue(SelectedRow, "UnitCost"))
+                double receivedCost = Convert.ToDouble(gridVItemsSupplied.GetRowCellValue(SelectedRow, "UnitCost"))
                                    * Convert.ToDouble(gridVItemsSupplied.GetRowCellValue(SelectedRow, "Units"));
-                gridVItemsSupplied.SetRowCellValue(SelectedRow, "LastRecCost", d);
+                gridVItemsSupplied.SetRowCellValue(SelectedRow, "LastRecCost", receivedCost);
                 CalculateLineTotals();
             }
         }

@@ -377,7 +377,7 @@ namespace MiraLin
         }
         private long LoadBO(BackgroundWorker worker, DoWorkEventArgs e)
         {
-            long i = 0;
+            long result = 0;
 
             // Cancellation is only checked once, before the query starts; a running query cannot
             // be stopped.
@@ -401,7 +401,7 @@ namespace MiraLin
                 }
             }
 
-            return i;
+            return result;
         }
         private void bgwLoadBO_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
