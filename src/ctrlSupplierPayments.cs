@@ -396,18 +396,18 @@ namespace MiraLin
 
                                 // The returned text holds the number and its pool entry separated
                                 // by a comma. The pool entry is kept for SetAsUsedPoolNumber. Text
-                                // without a comma makes s[1] throw.
-                                var s = PaymentNumber.Split(',');
-                                PaymentNumber = s[0].ToString();
-                                PaymentPoolField = Convert.ToInt32(s[1].ToString());
+                                // without a comma makes paymentPool[1] throw.
+                                var paymentPool = PaymentNumber.Split(',');
+                                PaymentNumber = paymentPool[0].ToString();
+                                PaymentPoolField = Convert.ToInt32(paymentPool[1].ToString());
 
                                 NumberPool.CheckPool(NumberPool.PrefixField.DisbursementNumPrefix, NumberPool.NumberField.DisbursementPrefixField, NumberPool.NumberType.CashDisbursement);
 
                                 DisbursementNumber = NumberPool.GetNextItemNumber(NumberPool.NumberType.CashDisbursement);
 
-                                var d = DisbursementNumber.Split(',');
-                                DisbursementNumber = d[0].ToString();
-                                DisbPoolField = Convert.ToInt32(d[1].ToString());
+                                var disbursementPool = DisbursementNumber.Split(',');
+                                DisbursementNumber = disbursementPool[0].ToString();
+                                DisbPoolField = Convert.ToInt32(disbursementPool[1].ToString());
                             }
 
                             // The first pass sums OtherDebit over credit-type rows into
@@ -682,10 +682,10 @@ namespace MiraLin
         /// </summary>
         private void rgPaymentOption_SelectedIndexChanged(object sender, EventArgs e)
         {
-            var o = sender as DevExpress.XtraEditors.RadioGroup;
-            if (o != null)
+            var radioGroup = sender as DevExpress.XtraEditors.RadioGroup;
+            if (radioGroup != null)
             {
-                switch (o.SelectedIndex)
+                switch (radioGroup.SelectedIndex)
                 {
                     case 0:
                         PM = PaymentMethod.EFT;
