@@ -467,15 +467,15 @@ namespace MiraLin
                     }
 
 
-                    int x = bsCreditExchangeInvoiceLines.IndexOf(item);
+                    int Pos = bsCreditExchangeInvoiceLines.IndexOf(item);
 
-                    if (x > -1)
+                    if (Pos > -1)
                     {
                         double tot = 0.00;
 
                         // Moving Position makes the matched line the binding source's Current
                         // item, which is how ILine gets hold of it.
-                        bsCreditExchangeInvoiceLines.Position = x;
+                        bsCreditExchangeInvoiceLines.Position = Pos;
 
                         ILine = new CreditExchangeInvoiceLine();
                         ILine = (CreditExchangeInvoiceLine)bsCreditExchangeInvoiceLines.Current;
@@ -520,7 +520,7 @@ namespace MiraLin
 
                         }
                     }
-                    else if (x == -1)
+                    else if (Pos == -1)
                     {
                         ILine = new CreditExchangeInvoiceLine();
                         bsCreditExchangeInvoiceLines.AddNew();
@@ -598,14 +598,14 @@ namespace MiraLin
                     double tot = 0.00;
 
                     // Each chosen variant is matched to an existing line by its alias code.
-                    var Line1 = bsCreditExchangeInvoiceLines.List.OfType<CreditExchangeInvoiceLine>().ToList()
+                    var ExistingLine = bsCreditExchangeInvoiceLines.List.OfType<CreditExchangeInvoiceLine>().ToList()
                           .Find(f => f.AliasItemcode == item.Alias);
 
-                    int x = bsCreditExchangeInvoiceLines.IndexOf(Line1);
+                    int Pos = bsCreditExchangeInvoiceLines.IndexOf(ExistingLine);
 
-                    if (x > -1)
+                    if (Pos > -1)
                     {
-                        bsCreditExchangeInvoiceLines.Position = x;
+                        bsCreditExchangeInvoiceLines.Position = Pos;
 
                         ILine = new CreditExchangeInvoiceLine();
                         ILine = (CreditExchangeInvoiceLine)bsCreditExchangeInvoiceLines.Current;
