@@ -39,11 +39,11 @@ namespace MiraLin.Classes
             txtServer.Text = ConfigurationManager.AppSettings["BulkMailSMTPServer"] ?? "";
             int port;
             spnPort.Value = int.TryParse(ConfigurationManager.AppSettings["BulkMailSMTPServerPort"], out port) ? port : 25;
-            bool flag;
-            chkAuth.Checked = bool.TryParse(ConfigurationManager.AppSettings["BulkMailSMTPrequireAuth"], out flag) && flag;
+            bool enabled;
+            chkAuth.Checked = bool.TryParse(ConfigurationManager.AppSettings["BulkMailSMTPrequireAuth"], out enabled) && enabled;
             txtUser.Text = ConfigurationManager.AppSettings["BulkMailSMTPUser"] ?? "";
             txtPassword.Text = ConfigurationManager.AppSettings["BulkMailSMTPPassword"] ?? "";
-            chkSSL.Checked = bool.TryParse(ConfigurationManager.AppSettings["BulkMailSMTPSSL"], out flag) && flag;
+            chkSSL.Checked = bool.TryParse(ConfigurationManager.AppSettings["BulkMailSMTPSSL"], out enabled) && enabled;
             chkAuth_CheckedChanged(null, null);
         }
 
