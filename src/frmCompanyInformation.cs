@@ -576,12 +576,12 @@ namespace MiraLin
 
         private void rgLogo_SelectedIndexChanged(object sender, EventArgs e)
         {
-            RadioGroup r = sender as RadioGroup;
-            if (r != null)
+            RadioGroup radioGroup = sender as RadioGroup;
+            if (radioGroup != null)
             {
                 // Index 0 selects the main logo and 1 the label logo. Any other index, including
                 // -1 when nothing is selected, keeps the previous choice.
-                switch (r.SelectedIndex)
+                switch (radioGroup.SelectedIndex)
                 {
                     case 0:
                         loption = LogoOption.Main;
