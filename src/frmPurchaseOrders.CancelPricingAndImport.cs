@@ -114,7 +114,7 @@ namespace MiraLin
                         string PartNum = Line.PartNumber;
                         // Only the part not yet received is still on order: 10 ordered with 4
                         // already received releases 6.
-                        double Qty = ((double)Line.Quantity.Value - (double)Line.GRVQty.Value);
+                        double Qty = (Line.Quantity.Value - Line.GRVQty.Value);
 
                         // External jobs are skipped.
                         if (PartNum != "" && txtJobNumber.Text != "EXTERNAL")
@@ -205,7 +205,7 @@ namespace MiraLin
                 // Handle 4 recomputes Total as Price times Quantity before the shared totals
                 // routine runs, e.g. 12.50 x 4 gives 50.
                 case 4:
-                    Total = Convert.ToDouble((object)gridVLineItems.GetRowCellValue(row, "Price")) * Convert.ToDouble((object)gridVLineItems.GetRowCellValue(row, "Quantity"));
+                    Total = Convert.ToDouble(gridVLineItems.GetRowCellValue(row, "Price")) * Convert.ToDouble(gridVLineItems.GetRowCellValue(row, "Quantity"));
                     gridVLineItems.SetRowCellValue(row, "Total", Total);
                     CalculateLineTotals();
                     break;
@@ -215,7 +215,7 @@ namespace MiraLin
                     // gives 100.05.
                     if (IsInternational && tgSwitchCurrency.IsOn)
                     {
-                        double IntPrice = Convert.ToDouble((object)gridVLineItems.GetRowCellValue(row, "IntPrice"));
+                        double IntPrice = Convert.ToDouble(gridVLineItems.GetRowCellValue(row, "IntPrice"));
                         gridVLineItems.SetRowCellValue(row, "Price", Math.Round(((decimal)IntPrice * (decimal)OH.ExchRate), 2));
                     }
 
@@ -228,7 +228,7 @@ namespace MiraLin
                     // by the rate, e.g. 100 at 15 gives 6.67.
                     if (IsInternational && !tgSwitchCurrency.IsOn)
                     {
-                        double Price = Convert.ToDouble((object)gridVLineItems.GetRowCellValue(row, "Price"));
+                        double Price = Convert.ToDouble(gridVLineItems.GetRowCellValue(row, "Price"));
                         gridVLineItems.SetRowCellValue(row, "IntPrice", Math.Round(((decimal)Price / (decimal)OH.ExchRate), 2));
                         ChangedByLocal = false;
                     }
@@ -389,7 +389,7 @@ namespace MiraLin
                         OLine.InventoryType = Line.InvType;
                         OLine.BOQty = 0;
                         OLine.BONumber = "";
-                        OLine.TAX = (double)Line.TAX;
+                        OLine.TAX = Line.TAX;
                         OLine.IsAlias = Line.IsAlias;
                         OLine.Colour = Line.Colour;
                         OLine.Size = Line.Size;

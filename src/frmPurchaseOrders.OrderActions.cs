@@ -64,7 +64,7 @@ namespace MiraLin
                 // The back order is marked only when this order covers its whole quantity. For
                 // example, an order line of 2 against a back order of 3 is skipped and stays
                 // unmarked.
-                if ((double)OL.Quantity.Value < BOLine.BOQty)
+                if (OL.Quantity.Value < BOLine.BOQty)
                     continue;
 
                 if (IsAlias)
@@ -141,7 +141,7 @@ namespace MiraLin
                         // Quantity minus GRVQty. Because GRVQty is 0 here, an ordered 10 takes 10
                         // off on order. The item total is then rebuilt from the warehouses and
                         // recalculated.
-                        MelvinixDataLib.InventoryDL.UpdateInventoryWarehouseOOQty(DelLine.PartNumber, (double)DelLine.Quantity.Value - (double)DelLine.GRVQty.Value, DelLine.Warehouse, "-", conn);
+                        MelvinixDataLib.InventoryDL.UpdateInventoryWarehouseOOQty(DelLine.PartNumber, DelLine.Quantity.Value - DelLine.GRVQty.Value, DelLine.Warehouse, "-", conn);
                         MelvinixDataLib.InventoryDL.UpdateInventoryOOQtyFromWarehouse(DelLine.PartNumber, conn);
                         MelvinixDataLib.InventoryDL.RecalcOnOrder(DelLine.PartNumber, conn);
                     }, 120);
@@ -328,7 +328,7 @@ namespace MiraLin
                             if (OL == null)
                                 continue;
 
-                            if ((double)OL.Quantity.Value < BOLine.BOQty)
+                            if (OL.Quantity.Value < BOLine.BOQty)
                                 continue;
 
                             if (IsAlias)
@@ -553,7 +553,7 @@ namespace MiraLin
                             // example, stored 10 and edited 6 gives -4, so 4 is taken off the
                             // warehouse on-order figure with "-". Editing to 13 instead adds 3
                             // with "+".
-                            double QtyChange = (double)OL.Quantity.Value - (double)NOL.Quantity.Value;
+                            double QtyChange = OL.Quantity.Value - NOL.Quantity.Value;
                             if (QtyChange != 0)
                             {
                                 if (QtyChange < 0)

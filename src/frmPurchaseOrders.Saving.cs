@@ -500,8 +500,8 @@ namespace MiraLin
         {
             // Quantity minus GRVQty is the amount still on order; Quantity 10 with GRVQty 0 adds
             // 10.
-            double Qty = (double)OLine.Quantity.Value;
-            double Grv = (double)OLine.GRVQty.Value;
+            double Qty = OLine.Quantity.Value;
+            double Grv = OLine.GRVQty.Value;
             // The line's own warehouse, used when the item is not being added to the order's
             // warehouse.
             string OldWh = OLine.Warehouse;

@@ -422,7 +422,7 @@ namespace MiraLin
                 // vatRate = 15, the VAT figure is 180 times 0.15 = 27, the exclusive figure is 180,
                 // and the inclusive figure is 207.
                 var vatRate = total != 0 ? Math.Round(s_vat / total * 100, 2) : 0;
-                discountedVat = Math.Round((total - discount) * (Convert.ToDouble(vatRate) / 100), 2);
+                discountedVat = Math.Round((total - discount) * (vatRate / 100), 2);
                 // From here s_vat holds the discounted exclusive amount and discountedVat holds
                 // the VAT, which is how they are written to OH below.
                 s_vat = Math.Round(total - discount, 2);
