@@ -679,7 +679,7 @@ namespace MiraLin
             string ItemCode = gridVItemsSupplied.GetRowCellValue(SelectedRow, "ItemCode").ToString();
             // The tax percentage is looked up per item from TaxTypeList, so items in the same grid
             // can carry different rates.
-            double TaxPerc = Convert.ToDouble((double)InventoryDLLINQ.GetItemTAXPercentage(ItemCode, TaxTypeList));
+            double TaxPerc = InventoryDLLINQ.GetItemTAXPercentage(ItemCode, TaxTypeList);
             double Cost = Convert.ToDouble(gridVItemsSupplied.GetRowCellValue(SelectedRow, "LastRecCost"));
             double Markup = Convert.ToDouble(gridVItemsSupplied.GetRowCellValue(SelectedRow, "CurrentMarkUp"));
             double Sell = Convert.ToDouble(gridVItemsSupplied.GetRowCellValue(SelectedRow, "CurrentSelling"));

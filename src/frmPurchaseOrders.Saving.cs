@@ -110,7 +110,7 @@ namespace MiraLin
                             // single number; the individual links are the OrderLineBO rows added
                             // below.
                             OLine.BONumber = "NA";
-                            OLine.TAX = (double)MelvinixDataLib.InventoryDLLINQ.GetItemTAXPercentage(GroupItems[0].PartNumber, TaxTypeList);
+                            OLine.TAX = MelvinixDataLib.InventoryDLLINQ.GetItemTAXPercentage(GroupItems[0].PartNumber, TaxTypeList);
 
                             OLine.IsAlias = GroupItems[0].IsAlias;
                             OLine.Colour = GroupItems[0].Colour;
