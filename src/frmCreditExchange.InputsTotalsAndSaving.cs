@@ -322,7 +322,7 @@ namespace MiraLin
                         // The per-unit price is taken from the discounted line total: 100.00 over
                         // 3 units gives 33.33. A missing Quantity, Discounted_Total or CreditQty
                         // throws and ends the load.
-                        CEC.UnitPrice = Math.Round((double)Line.Discounted_Total.Value / (double)Line.Quantity.Value, 2);
+                        CEC.UnitPrice = Math.Round(Line.Discounted_Total.Value / Line.Quantity.Value, 2);
                         CEC.Total = 0.00;
                         CEC.CreditQty = Line.CreditQty.Value;
                         CEC.Warehouse = Line.Warehouse;
