@@ -398,16 +398,16 @@ namespace MiraLin
                                 // by a comma. The pool entry is kept for SetAsUsedPoolNumber. Text
                                 // without a comma makes paymentPool[1] throw.
                                 var paymentPool = PaymentNumber.Split(',');
-                                PaymentNumber = paymentPool[0].ToString();
-                                PaymentPoolField = Convert.ToInt32(paymentPool[1].ToString());
+                                PaymentNumber = paymentPool[0];
+                                PaymentPoolField = Convert.ToInt32(paymentPool[1]);
 
                                 NumberPool.CheckPool(NumberPool.PrefixField.DisbursementNumPrefix, NumberPool.NumberField.DisbursementPrefixField, NumberPool.NumberType.CashDisbursement);
 
                                 DisbursementNumber = NumberPool.GetNextItemNumber(NumberPool.NumberType.CashDisbursement);
 
                                 var disbursementPool = DisbursementNumber.Split(',');
-                                DisbursementNumber = disbursementPool[0].ToString();
-                                DisbPoolField = Convert.ToInt32(disbursementPool[1].ToString());
+                                DisbursementNumber = disbursementPool[0];
+                                DisbPoolField = Convert.ToInt32(disbursementPool[1]);
                             }
 
                             // The first pass sums OtherDebit over credit-type rows into
