@@ -260,9 +260,9 @@ namespace MiraLin
             this.iWareHouse = this.DefaultWarehouse;
 
             this.MaxDiscount = melvinix.PubClass.InvoiceMax;
-            // fAction becomes 1 when it equals faEdit and 0 otherwise. The switch below then
-            // matches that value against faAdd and faEdit.
-            this.fAction = Convert.ToInt32(this.fAction) == (int)MiraLin.PubEnums.FAction.faEdit ? 1 : 0;
+            // fAction stays faEdit when it equals faEdit and becomes faAdd otherwise. The switch
+            // below then matches that value against faAdd and faEdit.
+            this.fAction = this.fAction == (int)MiraLin.PubEnums.FAction.faEdit ? (int)MiraLin.PubEnums.FAction.faEdit : (int)MiraLin.PubEnums.FAction.faAdd;
             this.TaxTypeList = melvinix.PubClass.MyTaxTypes;
 
             switch (this.fAction)
