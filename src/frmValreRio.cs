@@ -302,9 +302,9 @@ namespace MiraLin
             // The printer setup is looked up by user name and by a workstation key, which is the
             // trimmed processor ID with TillName appended. A till on a shared PC therefore gets
             // its own entry.
-            string h = PCIdent.GetProcessorID();
+            string ProcessorID = PCIdent.GetProcessorID();
 
-            UserPrintersL = MelvinixDataLib.UserInfo.GetUserPrinters(UserName, h.Trim() + TillName);
+            UserPrintersL = MelvinixDataLib.UserInfo.GetUserPrinters(UserName, ProcessorID.Trim() + TillName);
 
             if (UserPrintersL != null)
             {
