@@ -27,43 +27,43 @@ namespace MiraLin.Classes
         }
         public static SuppTermsDisc GetSupplierTermsDisc(string SupplierNumber)
         {
-            SuppTermsDisc ReturnList = new SuppTermsDisc();
+            SuppTermsDisc ReturnTerms = new SuppTermsDisc();
 
 
             using (MelvinixDataContext context = new MelvinixDataContext())
             {
-                Supplier objectsupplier = new Supplier();
+                Supplier ThisSupplier = new Supplier();
                 
-                objectsupplier= context.Suppliers.Where(x=> x.SupplierNumber == SupplierNumber).FirstOrDefault();
+                ThisSupplier= context.Suppliers.Where(x=> x.SupplierNumber == SupplierNumber).FirstOrDefault();
                 
 
                 // PaymentTerms and SettlementTerms are read with .Value and throw when null, as
                 // does an unknown supplier number, because FirstOrDefault then returns null. The
                 // two discounts fall back to 0.
-                ReturnList.PaymentTerms = (double)objectsupplier.PaymentTerms.Value;
-                ReturnList.SettlementTerms = (double)objectsupplier.SettlementTerms.Value;
-                ReturnList.CODDiscount = objectsupplier.CODDiscount == null ? 0 : (double)objectsupplier.CODDiscount.Value; 
-                ReturnList.TradeDiscount = objectsupplier.TradeDiscount == null ? 0 : (double)objectsupplier.TradeDiscount.Value;
+                ReturnTerms.PaymentTerms = (double)ThisSupplier.PaymentTerms.Value;
+                ReturnTerms.SettlementTerms = (double)ThisSupplier.SettlementTerms.Value;
+                ReturnTerms.CODDiscount = ThisSupplier.CODDiscount == null ? 0 : (double)ThisSupplier.CODDiscount.Value; 
+                ReturnTerms.TradeDiscount = ThisSupplier.TradeDiscount == null ? 0 : (double)ThisSupplier.TradeDiscount.Value;
             }
-            return ReturnList;
+            return ReturnTerms;
         }
         /// <summary>
         /// Returns null when the supplier number is not found.
         /// </summary>
         public static SupplierNote GetSupplierNotes(string SupplierNumber)
         {
-            SupplierNote ReturnList = new SupplierNote();
+            SupplierNote ReturnNote = new SupplierNote();
 
             
             using (MelvinixDataContext context = new MelvinixDataContext())
             {
-                ReturnList = context.Suppliers.Where(S => S.SupplierNumber == SupplierNumber).Select(S => new SupplierNote
+                ReturnNote = context.Suppliers.Where(S => S.SupplierNumber == SupplierNumber).Select(S => new SupplierNote
                 {
                     Note = S.Notes
                 }).FirstOrDefault();
             }
 
-            return ReturnList;
+            return ReturnNote;
         }
         public static List<SuppInvoice> GetPayableInvoices(string SupplierNumber, bool IsInternational)
         {
