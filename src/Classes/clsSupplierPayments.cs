@@ -40,10 +40,10 @@ namespace MiraLin.Classes
                 // PaymentTerms and SettlementTerms are read with .Value and throw when null, as
                 // does an unknown supplier number, because FirstOrDefault then returns null. The
                 // two discounts fall back to 0.
-                ReturnTerms.PaymentTerms = (double)ThisSupplier.PaymentTerms.Value;
-                ReturnTerms.SettlementTerms = (double)ThisSupplier.SettlementTerms.Value;
-                ReturnTerms.CODDiscount = ThisSupplier.CODDiscount == null ? 0 : (double)ThisSupplier.CODDiscount.Value; 
-                ReturnTerms.TradeDiscount = ThisSupplier.TradeDiscount == null ? 0 : (double)ThisSupplier.TradeDiscount.Value;
+                ReturnTerms.PaymentTerms = ThisSupplier.PaymentTerms.Value;
+                ReturnTerms.SettlementTerms = ThisSupplier.SettlementTerms.Value;
+                ReturnTerms.CODDiscount = ThisSupplier.CODDiscount == null ? 0 : ThisSupplier.CODDiscount.Value; 
+                ReturnTerms.TradeDiscount = ThisSupplier.TradeDiscount == null ? 0 : ThisSupplier.TradeDiscount.Value;
             }
             return ReturnTerms;
         }
