@@ -11,7 +11,7 @@ using MiraLin.UserControls.Mail;
 namespace MiraLin
 {
     /// <summary>
-    /// The parts of the customer profile that the other pieces use but none declares: the constructor, the root
+    /// The designer side of the customer profile: the constructor, the root
     /// InitializeComponent (Part1 creates every control, Part2, 3, 4 and 6 set them up in their own files, Part5 lays out
     /// the header, the contact and loyalty panel and the tab pages), the controls, the history and module tabs it
     /// hosts, and the state of a new customer being added.
