@@ -63,17 +63,17 @@ namespace MiraLin.UserControls
         {
             //full take on payment...
             //get info about what next
-            object temp;
-            temp = gvAgreement.GetRowCellValue(gvAgreement.FocusedRowHandle, "CustomerNumber");
-            object temp2;
-            temp2 = gvAgreement.GetRowCellValue(gvAgreement.FocusedRowHandle, "LayById");
+            object customerNumber;
+            customerNumber = gvAgreement.GetRowCellValue(gvAgreement.FocusedRowHandle, "CustomerNumber");
+            object layById;
+            layById = gvAgreement.GetRowCellValue(gvAgreement.FocusedRowHandle, "LayById");
             //open pf payment for this customer
             MelvinixLayBy.frmBranchPayment frm = new MelvinixLayBy.frmBranchPayment();
-            frm.CustomerNumber = temp.ToString();
+            frm.CustomerNumber = customerNumber.ToString();
             frm.IsPaymentOnly = true;
             frm.IsFromCustProfile = true;
             // Convert.ToInt32 turns a null cell value into 0 rather than throwing.
-            frm.LayByID = Convert.ToInt32(temp2);
+            frm.LayByID = Convert.ToInt32(layById);
 
             frm.ShowDialog();
         }
@@ -127,16 +127,16 @@ namespace MiraLin.UserControls
 
         private void bbtnViewInvoice_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
-            object temp;
-            temp = gvAgreement.GetRowCellValue(SelectedRow, "InvoiceNumber");
+            object invoiceNumber;
+            invoiceNumber = gvAgreement.GetRowCellValue(SelectedRow, "InvoiceNumber");
 
 
             // "NONE" and "0" both mean no invoice exists, so nothing opens for them.
-            if (temp.ToString() != "NONE" && temp.ToString() != "0")
+            if (invoiceNumber.ToString() != "NONE" && invoiceNumber.ToString() != "0")
             {
                  
 
-                clsFormView.ViewInvoice(temp.ToString());
+                clsFormView.ViewInvoice(invoiceNumber.ToString());
 
             }
 
@@ -172,12 +172,12 @@ namespace MiraLin.UserControls
         {
             try
             {
-                object temp5;
-                temp5 = DetailViewPayment.GetRowCellValue(SelectedRow, "JournalType");
+                object journalType;
+                journalType = DetailViewPayment.GetRowCellValue(SelectedRow, "JournalType");
 
                 // Refund journals have no receipt of their own to show; only payment rows can be
                 // opened.
-                if(temp5.ToString() == "Refund")
+                if(journalType.ToString() == "Refund")
                 {
                     DevExpress.XtraEditors.XtraMessageBox.Show("Select the Payment record to view Payment", "Payment", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
@@ -247,16 +247,16 @@ namespace MiraLin.UserControls
             DialogResult dr = DevExpress.XtraEditors.XtraMessageBox.Show("Continue to Request a Realse?", "Release", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (dr == DialogResult.Yes)
             {
-                object temp;
-                temp = gvAgreement.GetRowCellValue(SelectedRow, "CustomerNumber");
-                object temp2 = gvAgreement.GetRowCellValue(SelectedRow, "LayById");
+                object customerNumber;
+                customerNumber = gvAgreement.GetRowCellValue(SelectedRow, "CustomerNumber");
+                object layById = gvAgreement.GetRowCellValue(SelectedRow, "LayById");
 
 
                 MelvinixLayBy.frmRequestRelease frm = new MelvinixLayBy.frmRequestRelease();
                 // Direct unboxing needs the cell to hold an int; a null or other numeric type
                 // throws here.
-                frm.LayById = (int)temp2;
-                frm.CustomerNumber = temp.ToString();
+                frm.LayById = (int)layById;
+                frm.CustomerNumber = customerNumber.ToString();
                 frm.ShowDialog();
 
 
@@ -268,11 +268,11 @@ namespace MiraLin.UserControls
             DialogResult dr = DevExpress.XtraEditors.XtraMessageBox.Show("Continue to Request a Statement?", "Statement", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (dr == DialogResult.Yes)
             {
-                object temp2 = gvAgreement.GetRowCellValue(SelectedRow, "LayById");
+                object layById = gvAgreement.GetRowCellValue(SelectedRow, "LayById");
  
 
                 MelvinixLayBy.frmViewStatement frm = new MelvinixLayBy.frmViewStatement();
-                frm.LayById = (int)temp2;
+                frm.LayById = (int)layById;
                 frm.ShowDialog();
 
 
@@ -291,13 +291,13 @@ namespace MiraLin.UserControls
                 string cancelReason = GetCancelReason();
                 if (cancelReason != "")
                 {
-                    object temp;
-                    temp = gvAgreement.GetRowCellValue(SelectedRow, "CustomerNumber");
-                    object temp2 = gvAgreement.GetRowCellValue(SelectedRow, "LayById");
+                    object customerNumber;
+                    customerNumber = gvAgreement.GetRowCellValue(SelectedRow, "CustomerNumber");
+                    object layById = gvAgreement.GetRowCellValue(SelectedRow, "LayById");
 
 
                     MelvinixLayBy.frmRequestCancellation frm = new MelvinixLayBy.frmRequestCancellation();
-                    frm.LayById = (int)temp2;
+                    frm.LayById = (int)layById;
                     frm.ShowDialog();
 
 
@@ -329,14 +329,14 @@ namespace MiraLin.UserControls
             DialogResult dr = DevExpress.XtraEditors.XtraMessageBox.Show("Continue to Request a Settlement?", "Settlement", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (dr == DialogResult.Yes)
             {
-                object temp;
-                temp = gvAgreement.GetRowCellValue(SelectedRow, "CustomerNumber");
-                object temp2 = gvAgreement.GetRowCellValue(SelectedRow, "LayById");
+                object customerNumber;
+                customerNumber = gvAgreement.GetRowCellValue(SelectedRow, "CustomerNumber");
+                object layById = gvAgreement.GetRowCellValue(SelectedRow, "LayById");
 
 
                 MelvinixLayBy.frmRequestSettlement frm = new MelvinixLayBy.frmRequestSettlement();
-                frm.LayById = (int)temp2;
-                frm.CustomerNumber = temp.ToString();
+                frm.LayById = (int)layById;
+                frm.CustomerNumber = customerNumber.ToString();
                 frm.ShowDialog();
 
 
@@ -370,10 +370,10 @@ namespace MiraLin.UserControls
             DialogResult dr = DevExpress.XtraEditors.XtraMessageBox.Show("Continue to Resubmit this Payment?", "Payment", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (dr == DialogResult.Yes)
             {
-                int tempId = (int)DetailViewPayment.GetRowCellValue(SelectedRow, "Id");
-                object temp = DetailViewPayment.GetRowCellValue(SelectedRow, "Client");
-                object temp6 = DetailViewPayment.GetRowCellValue(SelectedRow, "LayById");
-                object temp2 = DetailViewPayment.GetRowCellValue(SelectedRow, "ReceiptNumber");
+                int paymentId = (int)DetailViewPayment.GetRowCellValue(SelectedRow, "Id");
+                object client = DetailViewPayment.GetRowCellValue(SelectedRow, "Client");
+                object layById = DetailViewPayment.GetRowCellValue(SelectedRow, "LayById");
+                object receiptNumber = DetailViewPayment.GetRowCellValue(SelectedRow, "ReceiptNumber");
             }
         }
 
