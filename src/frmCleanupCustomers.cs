@@ -52,7 +52,7 @@ namespace MiraLin
         /// </summary>
         private long LoadC(BackgroundWorker worker, DoWorkEventArgs e)
         {
-            long z = 0;
+            long result = 0;
 
             // Cancellation is checked once before the work starts, never inside the work itself.
             if (worker.CancellationPending == true)
@@ -72,7 +72,7 @@ namespace MiraLin
                     throw;
                 }
             }
-            return z;
+            return result;
         }
 
         private void bgwLoadC_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -118,7 +118,7 @@ namespace MiraLin
 
         private long GetToCleanList(BackgroundWorker worker, DoWorkEventArgs e)
         {
-            long z = 0;
+            long result = 0;
 
             if (worker.CancellationPending == true)
             {
@@ -130,9 +130,9 @@ namespace MiraLin
                 {
                     foreach (var item in CList)
                     {
-                        var bl = CustomerCommDL.CanDeleteCust(item.CustomerNumber);
+                        var canDelete = CustomerCommDL.CanDeleteCust(item.CustomerNumber);
 
-                        if(bl == true)
+                        if(canDelete == true)
                         {
                             // CListToClean is filled on the worker thread and only bound to the
                             // grid in RunWorkerCompleted, so it must not be touched by the UI
@@ -148,7 +148,7 @@ namespace MiraLin
                     throw;
                 }
             }
-            return z;
+            return result;
         }
 
         private void bgwGetCustToCleanup_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -169,11 +169,11 @@ namespace MiraLin
 
         private void btnCleanupCustomers_Click(object sender, EventArgs e)
         {
-            DialogResult dz = XtraMessageBox.Show("Continue to delete customers?", "Delete", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            DialogResult result = XtraMessageBox.Show("Continue to delete customers?", "Delete", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
             // Deletion runs only on an explicit Yes; if a cleanup is already running the click is
             // ignored.
-            if (dz == System.Windows.Forms.DialogResult.Yes)
+            if (result == System.Windows.Forms.DialogResult.Yes)
             {
                 if (bgwCleanupCustomers.IsBusy != true)
                 {
@@ -192,7 +192,7 @@ namespace MiraLin
 
         private long CleanupCust(BackgroundWorker worker, DoWorkEventArgs e)
         {
-            long z = 0;
+            long result = 0;
 
             if (worker.CancellationPending == true)
             {
@@ -214,7 +214,7 @@ namespace MiraLin
                     throw;
                 }
             }
-            return z;
+            return result;
         }
         
         private void bgwCleanupCustomers_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
