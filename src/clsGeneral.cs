@@ -96,8 +96,7 @@ namespace MiraLin
             int i;
             double b, bb, p, q, y, pdf;
 
-            double temp = (x - mean) / sigma;
-            double x1 = temp;
+            double x1 = (x - mean) / sigma;
             double ZABS = Math.Abs(x1);
 
             double[] p1 = {  
