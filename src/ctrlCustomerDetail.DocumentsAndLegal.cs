@@ -531,11 +531,11 @@ namespace MiraLin
 
         private void btnMailLegal_Click(object sender, EventArgs e)
         {
-            // Uses StatementPeriod value 5 together with the control's ByDate, DateFrom, DateTo
+            // Uses StatementPeriod.All together with the control's ByDate, DateFrom, DateTo
             // and IncludeCredits settings. Answering Yes to the prompt also attaches the period's
             // invoices.
             CustomerStatement.StatementPeriod sp = 0;
-            sp = (CustomerStatement.StatementPeriod)5;
+            sp = CustomerStatement.StatementPeriod.All;
 
             if (XtraMessageBox.Show("Include Invoices for selected period?", "Invoice", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
@@ -551,14 +551,14 @@ namespace MiraLin
         {
             // Uses the same StatementPeriod value as the legal mail button.
             CustomerStatement.StatementPeriod sp = 0;
-            sp = (CustomerStatement.StatementPeriod)5;
+            sp = CustomerStatement.StatementPeriod.All;
             CustomerStatement.EMailLegalStatement(_CustNumber, sp);
         }
 
         private void btnPrintLegal_Click(object sender, EventArgs e)
         {
             CustomerStatement.StatementPeriod sp = 0;
-            sp = (CustomerStatement.StatementPeriod)5;
+            sp = CustomerStatement.StatementPeriod.All;
             // Prints the legal statement with the same period value and true as the last argument.
             CustomerStatement.PrintLegalStatement(_CustNumber, sp, true);
         }
