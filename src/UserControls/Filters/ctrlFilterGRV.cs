@@ -457,7 +457,7 @@ namespace MiraLin.UserControls.Filters
 
             GRV.IsNewGRV = false;
             GRV.GRVNum = grvNumber.ToString();
-            GRV.GType = (eNums.GRVType)(1);
+            GRV.GType = eNums.GRVType.Existing;
 
             GRV.Show();
         }
