@@ -3,7 +3,7 @@
  * txtScanLine_KeyDown does all the work on Enter: it resets the per-scan fields, decides whether
  * the key is a serial number or an item code, checks a serial's status rows (which FillSerialList
  * loads into SList), then reads the inventory record, warehouse, price, cost and on-hand
- * quantities and builds the line. Every early exit jumps to the Here6 label, which sets the result
+ * quantities and builds the line. Every early exit jumps to the ShowScanResult label, which sets the result
  * label and the NotFound flag. EnterFromExternal and the search button feed a code into the same
  * handler, and btnViewFA_Click reuses the register ID and serial number left by the last scan.
  * Load or EnterFromExternal must run first so that the tax types, the default warehouse and the
@@ -130,7 +130,7 @@ namespace MiraLin.UserControls {
         string OpenInvFARegID = "0";
         /// <summary>
         /// Set true only when no part number resolves, and set false when one does. It is mirrored
-        /// into chkNotFound at Here6.
+        /// into chkNotFound at ShowScanResult.
         /// </summary>
         public bool NotFound = false;
         /// <summary>
@@ -167,7 +167,7 @@ namespace MiraLin.UserControls {
         string SerialNum = string.Empty;
         /// <summary>
         /// Starts as the raw key and is replaced by the resolved item code. An empty or null value
-        /// at Here6 means the item was not found.
+        /// at ShowScanResult means the item was not found.
         /// </summary>
         string PartNumber = string.Empty;
         /// <summary>
@@ -218,7 +218,7 @@ namespace MiraLin.UserControls {
                     MelvinixDataLib.InventoryDLLINQ.ItemPriceAndCost itemp = new MelvinixDataLib.InventoryDLLINQ.ItemPriceAndCost();
 
 
-                    // The check box shows the previous scan's result until Here6 updates it.
+                    // The check box shows the previous scan's result until ShowScanResult updates it.
                     chkNotFound.Checked = NotFound;
                     NotFoundItem = txtScanLine.Text.Trim();
                     // Price, cost, description and the serial flag are cleared so that nothing
@@ -278,7 +278,7 @@ namespace MiraLin.UserControls {
                         //This is used to identify serial number in transaction line
                         IsScanned = SerialNumbers.Contains(SerialNum.Trim());
                         if (IsScanned == true) {
-                            goto Here6;
+                            goto ShowScanResult;
                         } else {
 
                             //Firearm not on file.
@@ -287,7 +287,7 @@ namespace MiraLin.UserControls {
                                 OpenInvFARegID = "0";
                                 foundSerial = false;
                                 btnViewFA.Visible = true;
-                                goto Here6;
+                                goto ShowScanResult;
 
                             } else {
 
@@ -310,7 +310,7 @@ namespace MiraLin.UserControls {
                                         foundSerial = false;
                                         lblSerialResult.ForeColor = Color.Red;
                                         btnViewFA.Visible = true;
-                                        goto Here6;
+                                        goto ShowScanResult;
                                     } else {
                                         lblSerialResult.Text = "Item is Available.";
                                         lblSerialResult.ForeColor = Color.Green;
@@ -330,7 +330,7 @@ namespace MiraLin.UserControls {
 
                                         foundSerial = false;
                                         btnViewFA.Visible = true;
-                                        goto Here6;
+                                        goto ShowScanResult;
                                     } else {
                                         SerialList ssold = SList.Find(x => x.Status == "DISPATCHED");
                                         if (ssold != null) {
@@ -341,7 +341,7 @@ namespace MiraLin.UserControls {
 
                                             foundSerial = false;
                                             btnViewFA.Visible = true;
-                                            goto Here6;
+                                            goto ShowScanResult;
                                         } else {
                                             SerialList opinv = SList.Find(x => x.Status == "OPENINVOICE");
                                             if (opinv != null) {
@@ -352,7 +352,7 @@ namespace MiraLin.UserControls {
                                                 foundSerial = false;
                                                 btnViewFA.Visible = true;
                                                 SerialOpenInvoice = true;
-                                                goto Here6;
+                                                goto ShowScanResult;
                                             } else {
                                                 // CCVRETURN also sets SerialOpenInvoice, yet it
                                                 // leaves the view button hidden.
@@ -365,7 +365,7 @@ namespace MiraLin.UserControls {
                                                     lblSerialResult.ForeColor = Color.Red;
                                                     btnViewFA.Visible = false;
                                                     SerialOpenInvoice = true;
-                                                    goto Here6;
+                                                    goto ShowScanResult;
                                                 } else {
                                                     SerialList auction = SList.Find(x => x.Status == "AUCTION");
                                                     if (auction != null) {
@@ -376,7 +376,7 @@ namespace MiraLin.UserControls {
                                                         lblSerialResult.ForeColor = Color.Red;
                                                         btnViewFA.Visible = false;
                                                         SerialOpenInvoice = false;
-                                                        goto Here6;
+                                                        goto ShowScanResult;
                                                     }
                                                 }
                                             }
@@ -412,23 +412,23 @@ namespace MiraLin.UserControls {
                         }
 
                         // An item tracked by serial, scanned by its item code, is refused unless
-                        // AllowSerialItemSelect is set. Here6 then asks for the serial number.
+                        // AllowSerialItemSelect is set. ShowScanResult then asks for the serial number.
                         IsSerialInvItem = MelvinixDataLib.InventoryDLLINQ.IsSerialInvItem(PartNumber);
 
                         if (IsSerialInvItem == true ) {
                             if (!AllowSerialItemSelect) {
-                                goto Here6;
+                                goto ShowScanResult;
                             } 
                         }
                         // An empty or null code from GetItemCode ends as "ITEM NOT FOUND".
                         if (PartNumber == "" || PartNumber == null) {
-                            goto Here6;
+                            goto ShowScanResult;
                         }
                     }
 
                     invlst = MelvinixDataLib.InventoryDLLINQ.GetInventoryItem(PartNumber);
 
-                    // Returns without passing Here6, so the label, NotFound and ISCLine all keep
+                    // Returns without passing ShowScanResult, so the label, NotFound and ISCLine all keep
                     // the previous scan's values.
                     if (invlst == null) {
                         DevExpress.XtraEditors.XtraMessageBox.Show("The itemcode - " + PartNumber + " is not in the inventory. Please correct this in the Inventory.", "Inventory Item", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
@@ -571,7 +571,7 @@ namespace MiraLin.UserControls {
 
                     // Common exit for every jump and for the normal flow. A repeat scan is checked
                     // first, then an unresolved code, and only then is the line built.
-                    Here6:
+                    ShowScanResult:
 
                     if (IsScanned == true) {
                         // The box is cleared so that the next scan starts from empty text.
