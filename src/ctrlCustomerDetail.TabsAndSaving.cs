@@ -43,8 +43,7 @@ namespace MiraLin
                     // also turns an existing \r\n into \r\r\n, so the second Replace collapses it
                     // back: a\r\nb\nc becomes a\r\r\nb\r\nc and then a\r\nb\r\nc. The text is
                     // saved back before LoadCust, so the notes box shows the normalised version.
-                    string str = MelvinixDataLib.CustomerCommDL.GetCustNotes(_CustNumber);
-                    string notes = str.Replace("\n", "\r\n");
+                    string notes = MelvinixDataLib.CustomerCommDL.GetCustNotes(_CustNumber).Replace("\n", "\r\n");
                     notes = notes.Replace("\r\r\n", "\r\n");
                     MelvinixDataLib.CustomerCommDL.ReplaceCustNotes(_CustNumber, notes);
                     if (!IsNewCust)
