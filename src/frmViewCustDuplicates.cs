@@ -121,8 +121,8 @@ namespace MiraLin
 
         private void btnMerge_Click(object sender, EventArgs e)
         {
-            DialogResult resul = XtraMessageBox.Show("These changes can not be reversed! Continue to Merge Selected Records?", "Merge", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
-            if (resul == DialogResult.Yes)
+            DialogResult result = XtraMessageBox.Show("These changes can not be reversed! Continue to Merge Selected Records?", "Merge", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+            if (result == DialogResult.Yes)
             {
                 var masterChecked = CDetail.Any(x => x.IsMaster);
                 if (masterChecked)
