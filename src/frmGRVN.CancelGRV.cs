@@ -57,26 +57,26 @@ namespace MiraLin
                             //Remove Main Warehouse OnOrder amounts
                             foreach (MelvinixDataLib.GRVLine ln in GRVLines)
                             {
-                                string it = ln.PartNumber;
-                                double col = (double)ln.BackOrder.Value;
-                                double q = ln.Qty.Value;
-                                string wh = ln.Warehouse;
+                                string partNumber = ln.PartNumber;
+                                double backOrder = (double)ln.BackOrder.Value;
+                                double receivedQty = ln.Qty.Value;
+                                string warehouse = ln.Warehouse;
                                 // A receipt that the save booked in the item's own warehouse, as
                                 // the item was not held in the line's, is reversed there too.
-                                if (!MelvinixDataLib.InventoryDLLINQ.IsItemInWarehouse(it, wh))
+                                if (!MelvinixDataLib.InventoryDLLINQ.IsItemInWarehouse(partNumber, warehouse))
                                 {
-                                    wh = MelvinixDataLib.InventoryDLLINQ.GetItemWarehouse(it);
+                                    warehouse = MelvinixDataLib.InventoryDLLINQ.GetItemWarehouse(partNumber);
                                 }
 
                                 // Only the part still outstanding goes back to on-order: Qty 10
                                 // against BackOrder 4 restores 4, while on-hand below is reduced
                                 // by the full 10.
-                                double qty = q > col ? col : q;
+                                double qty = receivedQty > backOrder ? backOrder : receivedQty;
 
-                                MelvinixDataLib.InventoryDL.UpdateInventoryWarehouseOOQty(it, qty, wh, "+", conn);
+                                MelvinixDataLib.InventoryDL.UpdateInventoryWarehouseOOQty(partNumber, qty, warehouse, "+", conn);
                                 // Recomputes the item's overall on-order from its warehouse rows,
                                 // so it must come after the warehouse update.
-                                MelvinixDataLib.InventoryDL.UpdateInventoryOOQtyFromWarehouse(it, conn);
+                                MelvinixDataLib.InventoryDL.UpdateInventoryOOQtyFromWarehouse(partNumber, conn);
 
                                 //Alias
                                 if (ln.IsAlias)
@@ -90,28 +90,28 @@ namespace MiraLin
                                 if (IsConsGRV)
                                 {
                                     //Remove Main Warehouse - OnHand Consignment
-                                    MelvinixDataLib.InventoryDL.UpdateInventoryWarehouseQtyOHCons(it, q, wh, "-", "GRV", conn);
-                                    MelvinixDataLib.InventoryDL.UpdateInventoryQtyFromWarehouseCons(it, "GRV", conn);
+                                    MelvinixDataLib.InventoryDL.UpdateInventoryWarehouseQtyOHCons(partNumber, receivedQty, warehouse, "-", "GRV", conn);
+                                    MelvinixDataLib.InventoryDL.UpdateInventoryQtyFromWarehouseCons(partNumber, "GRV", conn);
 
                                     //Remove from Consignment
-                                    MelvinixDataLib.Consignment.DeleteConsignmentsGRVItem(grvNo, it, conn);
+                                    MelvinixDataLib.Consignment.DeleteConsignmentsGRVItem(grvNo, partNumber, conn);
 
                                     //Alias Warehouse OnHandSold
                                     if (ln.IsAlias)
                                     {
-                                        Inventories.UpdateAliasConsOHReceived(ln.AliasItemcode, q * -1, wh, conn);
+                                        Inventories.UpdateAliasConsOHReceived(ln.AliasItemcode, receivedQty * -1, warehouse, conn);
                                     }
                                 }
                                 else
                                 {
                                     //Remove Main Warehouse OnHand
-                                    MelvinixDataLib.InventoryDL.UpdateInventoryWarehouseQtyOH(it, q, wh, "-", "GRV", conn);
-                                    MelvinixDataLib.InventoryDL.UpdateInventoryQtyFromWarehouse(it, "GRV", conn);
+                                    MelvinixDataLib.InventoryDL.UpdateInventoryWarehouseQtyOH(partNumber, receivedQty, warehouse, "-", "GRV", conn);
+                                    MelvinixDataLib.InventoryDL.UpdateInventoryQtyFromWarehouse(partNumber, "GRV", conn);
 
                                     //Alias Warehouse OnHandReceived
                                     if (ln.IsAlias)
                                     {
-                                        Inventories.UpdateAliasOHReceived(ln.AliasItemcode, q * -1, wh, conn);
+                                        Inventories.UpdateAliasOHReceived(ln.AliasItemcode, receivedQty * -1, warehouse, conn);
                                     }
                                 }
                             }
@@ -119,14 +119,14 @@ namespace MiraLin
                             //Delete Free Issue Serial Lines
                             foreach (MelvinixDataLib.InventorySerialNumber itrans in GRVSerialLines)
                             {
-                                string sl = itrans.SerialNumber;
-                                int reg = itrans.FARegID.Value;
+                                string serialNumber = itrans.SerialNumber;
+                                int faRegID = itrans.FARegID.Value;
 
                                 // Each serial's GRV transaction, firearm register entry and serial
                                 // row are removed by serial number and register ID.
-                                MelvinixDataLib.InvoiceDL.SerialTransactionDelete(itrans.Warehouse, sl, MelvinixDataLib.InvoiceDL.TransType.GRV, conn);
-                                MelvinixDataLib.FirearmsDL.FirearmsRegisterDelete(sl, reg, conn);
-                                MelvinixDataLib.InventoryDL.DeleteFromInventorySerialNumber(sl, reg, conn);
+                                MelvinixDataLib.InvoiceDL.SerialTransactionDelete(itrans.Warehouse, serialNumber, MelvinixDataLib.InvoiceDL.TransType.GRV, conn);
+                                MelvinixDataLib.FirearmsDL.FirearmsRegisterDelete(serialNumber, faRegID, conn);
+                                MelvinixDataLib.InventoryDL.DeleteFromInventorySerialNumber(serialNumber, faRegID, conn);
                             }
 
 

@@ -402,9 +402,9 @@ namespace MiraLin
         string partNumber = oLine.IsAlias ? oLine.AliasItemcode : oLine.PartNumber;
         foreach (OrderLineBO orderLineBo in orderLineBoList.Where<OrderLineBO>((Func<OrderLineBO, bool>) (x => x.PartNumber == partNumber)))
         {
-          double[] numArray = BOPrep[(oLine.IsAlias ? "A|" : "P|") + orderLineBo.PartNumber + "|" + orderLineBo.BONumber];
-          double grvedQty = numArray[0];
-          double openQty = numArray[1];
+          double[] boFigures = BOPrep[(oLine.IsAlias ? "A|" : "P|") + orderLineBo.PartNumber + "|" + orderLineBo.BONumber];
+          double grvedQty = boFigures[0];
+          double openQty = boFigures[1];
           double boQty = orderLineBo.BOQty;
           if (openQty > 0.0)
           {
@@ -435,17 +435,17 @@ namespace MiraLin
       if (XtraMessageBox.Show("Notify client with SMS?", "SMS", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) != DialogResult.Yes)
         return;
       List<OrderLineBO> oblines = new List<OrderLineBO>();
-      List<OrderLineBO> list1 = this.bsOrderLineBO.List.OfType<OrderLineBO>().ToList<OrderLineBO>();
-      foreach (string item in list1.Select<OrderLineBO, string>((Func<OrderLineBO, string>) (x => x.BONumber)).Distinct<string>().ToList<string>())
+      List<OrderLineBO> screenLines = this.bsOrderLineBO.List.OfType<OrderLineBO>().ToList<OrderLineBO>();
+      foreach (string boNumber in screenLines.Select<OrderLineBO, string>((Func<OrderLineBO, string>) (x => x.BONumber)).Distinct<string>().ToList<string>())
       {
         // The flags are read from the objects loaded on screen, so the database updates below do
         // not change which lines count as un-notified during this call.
-        oblines = list1.Where<OrderLineBO>((Func<OrderLineBO, bool>) (x => !x.GRVNotified && x.BONumber == item)).ToList<OrderLineBO>();
+        oblines = screenLines.Where<OrderLineBO>((Func<OrderLineBO, bool>) (x => !x.GRVNotified && x.BONumber == boNumber)).ToList<OrderLineBO>();
         if (oblines.Count > 0)
         {
           foreach (OrderLineBO orderLineBo in oblines)
             this.FDB.ExecuteCommand("UPDATE OrderLineBO set GRVNotified = 1 WHERE OLBOID = {0}", (object) orderLineBo.OLBOID);
-          this.SendBOSMS(item);
+          this.SendBOSMS(boNumber);
         }
       }
     }
@@ -459,18 +459,18 @@ namespace MiraLin
     {
       // Only the first matching back-order header is used, for the customer's name and number.
       InventoryBackOrder inventoryBackOrder = this.FDB.InventoryBackOrders.Where<InventoryBackOrder>((System.Linq.Expressions.Expression<Func<InventoryBackOrder, bool>>) (x => x.BONumber == BONumber)).FirstOrDefault<InventoryBackOrder>();
-      List<InventoryBackOrderLine> list = this.FDB.InventoryBackOrderLines.Where<InventoryBackOrderLine>((System.Linq.Expressions.Expression<Func<InventoryBackOrderLine, bool>>) (x => x.BONumber == BONumber)).ToList<InventoryBackOrderLine>();
-      string str1 = "";
+      List<InventoryBackOrderLine> boLines = this.FDB.InventoryBackOrderLines.Where<InventoryBackOrderLine>((System.Linq.Expressions.Expression<Func<InventoryBackOrderLine, bool>>) (x => x.BONumber == BONumber)).ToList<InventoryBackOrderLine>();
+      string itemsText = "";
       List<GRVLine> InvoiceLines = this.bsGRVLine.List.OfType<GRVLine>().ToList<GRVLine>();
-      if (list.Count > 0)
+      if (boLines.Count > 0)
       {
-        int num = 1;
-        foreach (InventoryBackOrderLine backOrderLine in list)
+        int itemNo = 1;
+        foreach (InventoryBackOrderLine backOrderLine in boLines)
         {
           if (InvoiceLines.Any<GRVLine>((Func<GRVLine, bool>) (x =>x.PartNumber == backOrderLine.PartNumber && x.Qty > 0.0)))
           {
-            str1 = str1 + "Item: " + num.ToString() + ": " + backOrderLine.Description + "\r\n";
-            ++num;
+            itemsText = itemsText + "Item: " + itemNo.ToString() + ": " + backOrderLine.Description + "\r\n";
+            ++itemNo;
           }
         }
       }
@@ -480,7 +480,7 @@ namespace MiraLin
       // message names the customer, the back-order number, the received items and the company.
       string DestinationCell = General.FormatMobileNumber(CustomerNumberCode);
       string CustomerName = inventoryBackOrder.CustomerName;
-      string messageBody = string.Format("Dear {0} \r\nYour items on backorder {1} have been received.\r\n Items received:\r\n {2} \r\n You are welcome to collect it from our store. \r\nThank you for your support..\r\n\r\nKind Regards\r\n{3}", (object) CustomerName, (object) BONumber, (object) str1, (object) compName);
+      string messageBody = string.Format("Dear {0} \r\nYour items on backorder {1} have been received.\r\n Items received:\r\n {2} \r\n You are welcome to collect it from our store. \r\nThank you for your support..\r\n\r\nKind Regards\r\n{3}", (object) CustomerName, (object) BONumber, (object) itemsText, (object) compName);
       string[] DestCells = new string[1]
       {
         DestinationCell
@@ -533,12 +533,12 @@ namespace MiraLin
 
     private void btnNewTask_Click(object sender, EventArgs e)
     {
-      string str1 = "";
+      string additionalRecipient = "";
       // The GRV's capturing user is added as an extra recipient only when that user differs from
       // the current one; both names are trimmed and compared in upper case.
-      string upper = this.GVH.User.ToUpper().Trim();
-      if (melvinix.PubClass.PUserName.ToUpper().Trim() != upper)
-        str1 = upper;
+      string grvUser = this.GVH.User.ToUpper().Trim();
+      if (melvinix.PubClass.PUserName.ToUpper().Trim() != grvUser)
+        additionalRecipient = grvUser;
       ITaskForm iTaskForm = AppNavigation.CreateTask();
       iTaskForm.iAction = 1;
       iTaskForm.iTransactionType = "GRV";
@@ -547,7 +547,7 @@ namespace MiraLin
       // in the centre of the screen.
       iTaskForm.iCustSupNumber = "SUP/" + this.GVH.SupplierNumber.Trim();
       iTaskForm.iName = this.txtSupName.Text.Trim();
-      iTaskForm.AdditionalRecipient = str1;
+      iTaskForm.AdditionalRecipient = additionalRecipient;
       iTaskForm.IsfromMainTask = false;
       iTaskForm.StartPosition = FormStartPosition.CenterScreen;
       iTaskForm.FormBorderStyle = FormBorderStyle.FixedDialog;

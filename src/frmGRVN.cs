@@ -623,22 +623,22 @@ namespace MiraLin
                 // go to AddAliasLines.
                 if (!Line.IsAlias || Line.IsAliasOnly)
                 {
-                    var o = new object();
+                    var match = new object();
                     // An alias-only scan matches rows by alias code, so each size or colour keeps
                     // its own row. A plain scan matches by part number.
                     if (Line.IsAliasOnly)
-                        o = this.bsGRVLine.List.OfType<GRVLine>()
+                        match = this.bsGRVLine.List.OfType<GRVLine>()
                             .
                             ToList()
                             .Find(delegate(GRVLine f) { return f.AliasItemcode == Line.AliasItemCode; });
                     else
-                        o = this.bsGRVLine.List.OfType<GRVLine>()
+                        match = this.bsGRVLine.List.OfType<GRVLine>()
                             .
                             ToList()
                             .Find(delegate(GRVLine f) { return f.PartNumber == Line.ItemCode; });
 
                     // An index above -1 means a matching row exists and is updated in place.
-                    var iFind = this.bsGRVLine.IndexOf(o);
+                    var iFind = this.bsGRVLine.IndexOf(match);
                     if (iFind > -1)
                     {
                         // Moving Position makes the matched row current, so the cast reads it.
