@@ -72,10 +72,10 @@ namespace MiraLin
                                 melvinixDataContext.ExecuteCommand("DELETE FROM SerialTransaction where TransactionNumber = {0} AND SerialNumber = {1} AND TransactionType = 'CCV'", (object)this.CCVH.CCVNumber, (object)DelSerial.SerialNumber);
                             }
                             // A line with CCVLineID 0 has never been stored, so no delete runs and
-                            // num is 0; stock is added back only when a stored row was actually
-                            // removed.
-                            int num = DelLine.CCVLineID != 0 ? melvinixDataContext.ExecuteCommand("DELETE FROM CCVLine where CCVLineID = {0}", (object)DelLine.CCVLineID) : 0;
-                            if (num > 0)
+                            // deletedRows is 0; stock is added back only when a stored row was
+                            // actually removed.
+                            int deletedRows = DelLine.CCVLineID != 0 ? melvinixDataContext.ExecuteCommand("DELETE FROM CCVLine where CCVLineID = {0}", (object)DelLine.CCVLineID) : 0;
+                            if (deletedRows > 0)
                             {
                                 // The line quantity is added back ("+") to the line's warehouse
                                 // and the item total is then refreshed from its warehouses;
@@ -152,38 +152,38 @@ namespace MiraLin
             {
                 return;
             }
-            // str1 ends up as the number actually used, while strA keeps the number held when
-            // saving began so a change can be reported.
-            string str1 = this.CCVH.CCVNumber;
-            string strA = str1;
+            // ccvNumber ends up as the number actually used, while originalCCVNum keeps the number
+            // held when saving began so a change can be reported.
+            string ccvNumber = this.CCVH.CCVNumber;
+            string originalCCVNum = ccvNumber;
             // NumberSlot starts as the held pool slot and changes only if a new number is drawn in
             // the loop below.
             int NumberSlot = this.PoolField;
             string GRVNumber = this.cmbGRVNumber.Text.Trim();
             string supplierNumber = this.CCVH.SupplierNumber;
             DateTime CCVDate = this.dtCCVDate.DateTime;
-            Dictionary<string, string> dictionary = new Dictionary<string, string>();
+            Dictionary<string, string> ItemGroups = new Dictionary<string, string>();
             // These reads run before the transaction, so a failure here stops the save before
             // anything is written.
             try
             {
-                DateTime dateTime = CCVDate;
+                DateTime ageingDate = CCVDate;
                 // Ageing is based on the supplier invoice date of the chosen GRV; when the GRV box
                 // holds the text CCV, the CCV date is used instead.
                 if (GRVNumber != "CCV")
                 {
-                    dateTime = GRV.GetSupInvDate(GRVNumber);
+                    ageingDate = GRV.GetSupInvDate(GRVNumber);
                 }
-                AgeingPeriod = FinancialDL.GetSupplierAgeingPeriod(supplierNumber, dateTime);
+                AgeingPeriod = FinancialDL.GetSupplierAgeingPeriod(supplierNumber, ageingDate);
                 FirearmsGroup = FirearmsDL.GetFirearmsInventoryGroup();
                 // Item groups are cached per part number for serials with a nonzero FARegID, so
                 // three serials of one part and one of another need only two lookups; SaveSerLines
                 // receives this map.
                 foreach (CCVSerial ccvSerial in this.bsCCVSerial.List.OfType<CCVSerial>().Where<CCVSerial>((Func<CCVSerial, bool>)(x => x.FARegID != 0)))
                 {
-                    if (!dictionary.ContainsKey(ccvSerial.PartNumber))
+                    if (!ItemGroups.ContainsKey(ccvSerial.PartNumber))
                     {
-                        dictionary[ccvSerial.PartNumber] = InventoryDL.GetInventoryItemGroup(ccvSerial.PartNumber);
+                        ItemGroups[ccvSerial.PartNumber] = InventoryDL.GetInventoryItemGroup(ccvSerial.PartNumber);
                     }
                 }
             }
@@ -213,27 +213,27 @@ namespace MiraLin
                         {
                             throw new TimeoutException("Another till is busy saving a CCV. Please try again.");
                         }
-                        string[] strArray;
+                        string[] numberAndSlot;
                         // Keeps drawing from the pool while the number is blank or already in
                         // CCVHeader; the pool returns "number,slot". Example: if another save
                         // already stored the held number, the count is 1, a new number is drawn,
                         // and the loop stops once the count is 0.
-                        while (string.IsNullOrWhiteSpace(str1) || this.FDB.ExecuteQuery<int>("SELECT COUNT(*) FROM CCVHeader WHERE CCVNumber = {0}", (object)str1).Single<int>() > 0)
+                        while (string.IsNullOrWhiteSpace(ccvNumber) || this.FDB.ExecuteQuery<int>("SELECT COUNT(*) FROM CCVHeader WHERE CCVNumber = {0}", (object)ccvNumber).Single<int>() > 0)
                         {
-                            strArray = NumberPool.GetNextItemNumber(NumberPool.NumberType.CCV, conn).Split(',');
-                            str1 = strArray[0];
-                            NumberSlot = Convert.ToInt32(strArray[1]);
+                            numberAndSlot = NumberPool.GetNextItemNumber(NumberPool.NumberType.CCV, conn).Split(',');
+                            ccvNumber = numberAndSlot[0];
+                            NumberSlot = Convert.ToInt32(numberAndSlot[1]);
                         }
                         // The chosen number is copied to the header, lines and serials before
                         // SubmitChanges so every row is stored under it.
-                        this.CCVH.CCVNumber = str1;
-                        foreach (MelvinixDataLib.CCVLine source in this.bsCCVLine.List.OfType<MelvinixDataLib.CCVLine>())
+                        this.CCVH.CCVNumber = ccvNumber;
+                        foreach (MelvinixDataLib.CCVLine ccvLine in this.bsCCVLine.List.OfType<MelvinixDataLib.CCVLine>())
                         {
-                            source.CCVNumber = str1;
+                            ccvLine.CCVNumber = ccvNumber;
                         }
                         foreach (CCVSerial ccvSerial in this.bsCCVSerial.List.OfType<CCVSerial>())
                         {
-                            ccvSerial.CCVNumber = str1;
+                            ccvSerial.CCVNumber = ccvNumber;
                         }
                         // The header is queued for insert only if it is not already pending, so it
                         // is never inserted twice.
@@ -249,8 +249,8 @@ namespace MiraLin
                     this.SaveLines(conn);
                     // The result sets isFirearm after commit, which drives the dispatch prompt at
                     // the end.
-                    SerialsHoldFirearm = this.SaveSerLines(conn, FirearmsGroup, dictionary);
-                    this.PostSupplierLedger(conn, str1, GRVNumber, supplierNumber, CCVDate, AgeingPeriod);
+                    SerialsHoldFirearm = this.SaveSerLines(conn, FirearmsGroup, ItemGroups);
+                    this.PostSupplierLedger(conn, ccvNumber, GRVNumber, supplierNumber, CCVDate, AgeingPeriod);
                 }), 120);
             }
             catch (Exception ex)
@@ -276,21 +276,21 @@ namespace MiraLin
             // saved CCV.
             if (this.IsNewCCV)
             {
-                this.CCVNum = str1;
+                this.CCVNum = ccvNumber;
                 this.PoolField = NumberSlot;
                 try
                 {
-                    NumberPool.SetAsUsedPoolNumber(str1, NumberSlot, NumberPool.NumberType.CCV);
+                    NumberPool.SetAsUsedPoolNumber(ccvNumber, NumberSlot, NumberPool.NumberType.CCV);
                     NumberPool.CheckPool(NumberPool.PrefixField.CCVPrefix, NumberPool.NumberField.CCV, NumberPool.NumberType.CCV);
                 }
                 catch (Exception ex)
                 {
                 }
-                // str1 differs from strA only when the loop drew a new number because the held one
-                // was blank or taken.
-                if (str1 != strA)
+                // ccvNumber differs from originalCCVNum only when the loop drew a new number because
+                // the held one was blank or taken.
+                if (ccvNumber != originalCCVNum)
                 {
-                    XtraMessageBox.Show("Number " + strA + " was already used, so this CCV was saved as " + str1 + ".", "CCV", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    XtraMessageBox.Show("Number " + originalCCVNum + " was already used, so this CCV was saved as " + ccvNumber + ".", "CCV", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             }
             // Audit entries are written outside the transaction with a null connection; the amount
@@ -298,10 +298,10 @@ namespace MiraLin
             try
             {
                 AuditTrail auditTrail = new AuditTrail();
-                auditTrail.Log(DateTime.Now, melvinix.PubClass.PUserName, AuditTrail.FunctionType.Capture, AuditTrail.ActionType.CaptureCCV, str1, AuditTrail.ObjectType.CCV, GRVNumber, "", string.Format("{0:0.00}", (object)this.CCVH.Inclusive.GetValueOrDefault()), (string)this.CCVH.CCVType + " to " + supplierNumber, (SqlConnection)null);
+                auditTrail.Log(DateTime.Now, melvinix.PubClass.PUserName, AuditTrail.FunctionType.Capture, AuditTrail.ActionType.CaptureCCV, ccvNumber, AuditTrail.ObjectType.CCV, GRVNumber, "", string.Format("{0:0.00}", (object)this.CCVH.Inclusive.GetValueOrDefault()), (string)this.CCVH.CCVType + " to " + supplierNumber, (SqlConnection)null);
                 if (overReturnTag != null)
                 {
-                    auditTrail.Log(DateTime.Now, melvinix.PubClass.PUserName, AuditTrail.FunctionType.Capture, AuditTrail.ActionType.ApproveCCVOverReturn, str1, AuditTrail.ObjectType.CCV, GRVNumber, "", "", overReturnTag, (SqlConnection)null);
+                    auditTrail.Log(DateTime.Now, melvinix.PubClass.PUserName, AuditTrail.FunctionType.Capture, AuditTrail.ActionType.ApproveCCVOverReturn, ccvNumber, AuditTrail.ObjectType.CCV, GRVNumber, "", "", overReturnTag, (SqlConnection)null);
                 }
             }
             catch (Exception ex)
@@ -329,7 +329,7 @@ namespace MiraLin
             if (isFirearm && XtraMessageBox.Show("Continue to Dispatch this/these Firearms?", "CCV", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 new MelvinixFAC.frmDispatchCCVFirearms()
                 {
-                    CCVNumber = str1,
+                    CCVNumber = ccvNumber,
                     CCVDate = CCVDate,
                     SupplierNumber = supplierNumber
                 }.ShowDialog();
@@ -469,8 +469,8 @@ namespace MiraLin
             {
                 case 5:
                 case 6:
-                    double num = Convert.ToDouble(this.gVCCVLine.GetRowCellValue(rowHandle, "UnitPrice")) * Convert.ToDouble(this.gVCCVLine.GetRowCellValue(rowHandle, "Quantity"));
-                    this.gVCCVLine.SetRowCellValue(rowHandle, "Total", (object)num);
+                    double lineTotal = Convert.ToDouble(this.gVCCVLine.GetRowCellValue(rowHandle, "UnitPrice")) * Convert.ToDouble(this.gVCCVLine.GetRowCellValue(rowHandle, "Quantity"));
+                    this.gVCCVLine.SetRowCellValue(rowHandle, "Total", (object)lineTotal);
                     break;
             }
         }

@@ -320,9 +320,9 @@ namespace MiraLin
             Note = null;
             // A blank GRV number, or the value "CCV", leaves nothing to compare against, so the
             // check passes. Claim types outside the four listed pass as well.
-            var grep = (CCVH.GRVNumber ?? "").Trim();
+            var grvNumber = (CCVH.GRVNumber ?? "").Trim();
             if ((CCVH.CCVType != "Damaged Stock" && CCVH.CCVType != "Not Ordered Not Required" && CCVH.CCVType != "Stock Return" && CCVH.CCVType != "Short Supply")
-                || grep == "" || grep == "CCV") return true;
+                || grvNumber == "" || grvNumber == "CCV") return true;
             // This claim's own number is excluded from the "already returned" sum, so re-saving an
             // existing claim does not count its saved lines against itself.
             var thisCcv = (CCVH.CCVNumber ?? "").Trim();
@@ -344,7 +344,7 @@ namespace MiraLin
                     // always over.
                     double received = db.ExecuteQuery<double>(
                         "SELECT CAST(ISNULL(SUM(Qty), 0) AS float) FROM GRVLine WHERE GRVNumber = {0} AND PartNumber = {1} AND (CASE WHEN ISNULL(IsAlias, 0) = 1 THEN AliasItemcode ELSE 'NA' END) = {2}",
-                        grep, grp.Key.P, grp.Key.A).Single();
+                        grvNumber, grp.Key.P, grp.Key.A).Single();
                     // Sums the same item on other claims for this GRV whose DISPNotePrinted flag
                     // is not set, limited to the same four types. ExistingCCV treats that flag as
                     // cancelled.
@@ -353,7 +353,7 @@ namespace MiraLin
                       + "WHERE h.GRVNumber = {0} AND h.CCVNumber <> {1} AND ISNULL(h.DISPNotePrinted, 0) = 0 AND l.PartNumber = {2} "
                       + "AND (CASE WHEN ISNULL(l.IsAlias, 0) = 1 THEN l.AliasItemcode ELSE 'NA' END) = {3} "
                       + "AND h.CCVType IN ('Damaged Stock', 'Not Ordered Not Required', 'Stock Return', 'Short Supply')",
-                        grep, thisCcv, grp.Key.P, grp.Key.A).Single();
+                        grvNumber, thisCcv, grp.Key.P, grp.Key.A).Single();
                     double qty = grp.Sum(x => x.Quantity ?? 0);
                     // Example: received 10, other claims 4, this claim 7, and 7 > 10 - 4 + 0.0001,
                     // so the item is listed. A quantity of 6 passes. The small margin keeps a
@@ -372,7 +372,7 @@ namespace MiraLin
             }
             if (over.Count == 0) return true;
             // Answering No stops the save at once, with Note still null.
-            if (DevExpress.XtraEditors.XtraMessageBox.Show("More is being sent back than GRV " + grep + " received:\r\n" + string.Join("\r\n", over)
+            if (DevExpress.XtraEditors.XtraMessageBox.Show("More is being sent back than GRV " + grvNumber + " received:\r\n" + string.Join("\r\n", over)
                 + "\r\n\r\nThe supplier would be asked for credit on stock it did not supply on this GRV. A supervisor must approve it and give a reason. Continue?",
                 "More Than Received", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Warning) != System.Windows.Forms.DialogResult.Yes) return false;
             // A null from either prompt means no approval or no reason, and the method returns
@@ -383,9 +383,9 @@ namespace MiraLin
             if (reason == null) return false;
             // Note carries the approval and the full list of items over the limit. The header's
             // SNotes, which is bound to the form, gets only the approval line.
-            Note = "More than GRV " + grep + " received sent back, approved by " + supervisor + ": " + reason
+            Note = "More than GRV " + grvNumber + " received sent back, approved by " + supervisor + ": " + reason
                 + "\r\n" + string.Join("\r\n", over);
-            CCVH.SNotes = ((CCVH.SNotes ?? string.Empty) + "\r\nMore than GRV " + grep + " received sent back, approved by " + supervisor + ": " + reason).Trim();
+            CCVH.SNotes = ((CCVH.SNotes ?? string.Empty) + "\r\nMore than GRV " + grvNumber + " received sent back, approved by " + supervisor + ": " + reason).Trim();
             return true;
         }
         /// <summary>True if no line has a quantity or cost below zero, and something is claimed - a quantity on
