@@ -67,14 +67,14 @@ namespace MiraLin
                                 // serial and transaction rows are deleted and its object type is
                                 // set to GRV, all on the same connection.
                                 InventoryDL.UpdateInvSerialNumObjectTypeFA(DelLine.CCVNumber, InventoryDL.ObjectType.CCV, DelSerial.FARegID, conn);
-                                melvinixDataContext.ExecuteCommand("DELETE FROM CCVSerials where CCVNumber = {0} AND FARegID = {1}", (object)this.CCVH.CCVNumber, (object)DelSerial.FARegID);
-                                melvinixDataContext.ExecuteCommand("UPDATE InventorySerialNumber set ObjectType = 'GRV' where FARegID = {0}", (object)DelSerial.FARegID);
-                                melvinixDataContext.ExecuteCommand("DELETE FROM SerialTransaction where TransactionNumber = {0} AND SerialNumber = {1} AND TransactionType = 'CCV'", (object)this.CCVH.CCVNumber, (object)DelSerial.SerialNumber);
+                                melvinixDataContext.ExecuteCommand("DELETE FROM CCVSerials where CCVNumber = {0} AND FARegID = {1}", this.CCVH.CCVNumber, DelSerial.FARegID);
+                                melvinixDataContext.ExecuteCommand("UPDATE InventorySerialNumber set ObjectType = 'GRV' where FARegID = {0}", DelSerial.FARegID);
+                                melvinixDataContext.ExecuteCommand("DELETE FROM SerialTransaction where TransactionNumber = {0} AND SerialNumber = {1} AND TransactionType = 'CCV'", this.CCVH.CCVNumber, DelSerial.SerialNumber);
                             }
                             // A line with CCVLineID 0 has never been stored, so no delete runs and
                             // deletedRows is 0; stock is added back only when a stored row was
                             // actually removed.
-                            int deletedRows = DelLine.CCVLineID != 0 ? melvinixDataContext.ExecuteCommand("DELETE FROM CCVLine where CCVLineID = {0}", (object)DelLine.CCVLineID) : 0;
+                            int deletedRows = DelLine.CCVLineID != 0 ? melvinixDataContext.ExecuteCommand("DELETE FROM CCVLine where CCVLineID = {0}", DelLine.CCVLineID) : 0;
                             if (deletedRows > 0)
                             {
                                 // The line quantity is added back ("+") to the line's warehouse
@@ -209,7 +209,7 @@ namespace MiraLin
                         // Melvinix.NewCCVHeader until the transaction ends, so two saves cannot
                         // settle on the same free number; a negative result, for example after
                         // waiting 20000 ms, means the lock was not granted.
-                        if (this.FDB.ExecuteQuery<int>("DECLARE @r int; EXEC @r = sp_getapplock @Resource = {0}, @LockMode = 'Exclusive', @LockOwner = 'Transaction', @LockTimeout = 20000; SELECT @r;", (object)"Melvinix.NewCCVHeader").Single<int>() < 0)
+                        if (this.FDB.ExecuteQuery<int>("DECLARE @r int; EXEC @r = sp_getapplock @Resource = {0}, @LockMode = 'Exclusive', @LockOwner = 'Transaction', @LockTimeout = 20000; SELECT @r;", "Melvinix.NewCCVHeader").Single<int>() < 0)
                         {
                             throw new TimeoutException("Another till is busy saving a CCV. Please try again.");
                         }
@@ -218,7 +218,7 @@ namespace MiraLin
                         // CCVHeader; the pool returns "number,slot". Example: if another save
                         // already stored the held number, the count is 1, a new number is drawn,
                         // and the loop stops once the count is 0.
-                        while (string.IsNullOrWhiteSpace(ccvNumber) || this.FDB.ExecuteQuery<int>("SELECT COUNT(*) FROM CCVHeader WHERE CCVNumber = {0}", (object)ccvNumber).Single<int>() > 0)
+                        while (string.IsNullOrWhiteSpace(ccvNumber) || this.FDB.ExecuteQuery<int>("SELECT COUNT(*) FROM CCVHeader WHERE CCVNumber = {0}", ccvNumber).Single<int>() > 0)
                         {
                             numberAndSlot = NumberPool.GetNextItemNumber(NumberPool.NumberType.CCV, conn).Split(',');
                             ccvNumber = numberAndSlot[0];

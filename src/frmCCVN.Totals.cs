@@ -43,10 +43,7 @@ namespace MiraLin
                 Double _tot = Math.Round((Convert.ToDouble(l.UnitPrice) * Convert.ToDouble(l.Quantity)), 2, MidpointRounding.AwayFromZero);
                 var _tax = Convert.ToDouble(l.TAX);
 
-                Double t = 0;
-                t = _tot;
-
-                l.Total = t;
+                l.Total = _tot;
 
                 _taxAmount = Convert.ToDouble(l.TAX);
                 _total = Convert.ToDouble(l.Total);

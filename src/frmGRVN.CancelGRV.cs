@@ -58,7 +58,7 @@ namespace MiraLin
                             foreach (MelvinixDataLib.GRVLine ln in GRVLines)
                             {
                                 string partNumber = ln.PartNumber;
-                                double backOrder = (double)ln.BackOrder.Value;
+                                double backOrder = ln.BackOrder.Value;
                                 double receivedQty = ln.Qty.Value;
                                 string warehouse = ln.Warehouse;
                                 // A receipt that the save booked in the item's own warehouse, as

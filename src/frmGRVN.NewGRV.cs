@@ -124,15 +124,15 @@ namespace MiraLin
                             // give 60.
                             _GRVLine.CurrentMarkup = Line.TaxPercentage > 0 
 
-                                ? Math.Round((((double)(double)(_GRVLine.CurrentSelling / (((double)Line.TaxPercentage / (double)100) + 1)) - Convert.ToDouble(_GRVLine.LastReceivedCost)) / Convert.ToDouble(_GRVLine.LastReceivedCost)) * (double)100, 2)
-                                : Math.Round((((double)(double)_GRVLine.CurrentSelling - Convert.ToDouble(_GRVLine.LastReceivedCost)) / Convert.ToDouble(_GRVLine.LastReceivedCost)) * (double)100, 2);
+                                ? Math.Round((((double)(_GRVLine.CurrentSelling / (((double)Line.TaxPercentage / (double)100) + 1)) - Convert.ToDouble(_GRVLine.LastReceivedCost)) / Convert.ToDouble(_GRVLine.LastReceivedCost)) * (double)100, 2)
+                                : Math.Round((((double)_GRVLine.CurrentSelling - Convert.ToDouble(_GRVLine.LastReceivedCost)) / Convert.ToDouble(_GRVLine.LastReceivedCost)) * (double)100, 2);
                         }
 
                         _GRVLine.SuggestedRetail = _GRVLine.CurrentSelling;
                         _GRVLine.IsFromPO = false;
                         // On-hand shown is the sum of normal and consignment on-hand quantities.
                         _GRVLine.CurrentOnHand = Line.OnHandQty + Line.ConsOHQty;
-                        _GRVLine.TAX = (double)(double)Line.TaxPercentage;
+                        _GRVLine.TAX = (double)Line.TaxPercentage;
 
 
                         // alias
@@ -548,8 +548,8 @@ namespace MiraLin
                                         // tax percentage from InventoryDLLINQ.
                                         _GRVLine.CurrentMarkup = itemTaxPerc > 0 
 
-                                            ? Math.Round((((double)(double)(_GRVLine.CurrentSelling / ((double)(itemTaxPerc / 100d) + 1)) - Convert.ToDouble(_GRVLine.LastReceivedCost)) / Convert.ToDouble(_GRVLine.LastReceivedCost)) * 100, 2)
-                                            : Math.Round((((double)(double)_GRVLine.CurrentSelling - Convert.ToDouble(_GRVLine.LastReceivedCost)) / Convert.ToDouble(_GRVLine.LastReceivedCost)) * 100, 2);
+                                            ? Math.Round((((double)(_GRVLine.CurrentSelling / ((double)(itemTaxPerc / 100d) + 1)) - Convert.ToDouble(_GRVLine.LastReceivedCost)) / Convert.ToDouble(_GRVLine.LastReceivedCost)) * 100, 2)
+                                            : Math.Round((((double)_GRVLine.CurrentSelling - Convert.ToDouble(_GRVLine.LastReceivedCost)) / Convert.ToDouble(_GRVLine.LastReceivedCost)) * 100, 2);
                                     }
                                     _GRVLine.SuggestedRetail = _GRVLine.CurrentSelling;
 

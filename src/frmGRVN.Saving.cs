@@ -150,9 +150,9 @@ namespace MiraLin
             // A transfer request is marked completed and transferred. Otherwise the purchase order
             // is flagged as received and its receipt count goes up by one.
             if (this.IsFromTransferRequest)
-              this.FDB.ExecuteCommand("UPDATE TransferRequestHeader set Completed = 1, StockTransfered = 1 WHERE TRNumber = {0} AND FromBranchCode = {1}", (object) this.TransferRequestNumber, (object) this.RequestingBranchCode);
+              this.FDB.ExecuteCommand("UPDATE TransferRequestHeader set Completed = 1, StockTransfered = 1 WHERE TRNumber = {0} AND FromBranchCode = {1}", this.TransferRequestNumber, this.RequestingBranchCode);
             else
-              this.FDB.ExecuteCommand("UPDATE OrderHeader set GRV = 1, GRVCount = GRVCount + 1 WHERE OrderNumber = {0}", (object) this.PONumber);
+              this.FDB.ExecuteCommand("UPDATE OrderHeader set GRV = 1, GRVCount = GRVCount + 1 WHERE OrderNumber = {0}", this.PONumber);
             this.SaveLines(conn, Prep, AmmoSupplier, VarCostEnabled, GRVDiscountPerc, GRVDate);
             if (!string.IsNullOrWhiteSpace(this.PONumber))
               MelvinixDataLib.GRV.CloseOrderIfReceived(this.PONumber, conn);
@@ -265,10 +265,9 @@ namespace MiraLin
       foreach (GRVLine oLine in this.GRVLines)
       {
         double? qty = oLine.Qty;
-        double zero = 0.0;
         // A null quantity counts as zero, so only lines with a positive received quantity are
         // written and posted.
-        if (qty.GetValueOrDefault() > zero & qty.HasValue)
+        if (qty.GetValueOrDefault() > 0.0 & qty.HasValue)
         {
           // Descriptions are cut to their first 49 characters before the line is written.
           if (oLine.Description.Length > 49)
@@ -287,9 +286,9 @@ namespace MiraLin
           {
             GRVLinePrep grvLinePrep = Prep[oLine];
             string partNumber = oLine.PartNumber;
-            double backOrderQty = (double) oLine.BackOrder.Value;
-            double receivedQty = (double) oLine.Qty.Value;
-            double received = (double) oLine.DiscountedTotal;
+            double backOrderQty = oLine.BackOrder.Value;
+            double receivedQty = oLine.Qty.Value;
+            double received = oLine.DiscountedTotal;
             // Unit cost is the line's discounted total divided by its quantity; for example 300 /
             // 4 gives 75.
             double unitCost = received / receivedQty;
@@ -383,7 +382,7 @@ namespace MiraLin
         // Every line's in-transit row for this request and branch is marked processed, whatever
         // its quantity.
         if (this.IsFromTransferRequest)
-          this.FDB.ExecuteCommand("UPDATE TransferStockInTransit set Processed = 1 WHERE TRNumber = {0} AND RequestingBranch = {1} AND ItemCode = {2}", (object) this.TransferRequestNumber, (object) this.RequestingBranchCode, (object) oLine.PartNumber);
+          this.FDB.ExecuteCommand("UPDATE TransferStockInTransit set Processed = 1 WHERE TRNumber = {0} AND RequestingBranch = {1} AND ItemCode = {2}", this.TransferRequestNumber, this.RequestingBranchCode, oLine.PartNumber);
       }
     }
 
@@ -444,7 +443,7 @@ namespace MiraLin
         if (oblines.Count > 0)
         {
           foreach (OrderLineBO orderLineBo in oblines)
-            this.FDB.ExecuteCommand("UPDATE OrderLineBO set GRVNotified = 1 WHERE OLBOID = {0}", (object) orderLineBo.OLBOID);
+            this.FDB.ExecuteCommand("UPDATE OrderLineBO set GRVNotified = 1 WHERE OLBOID = {0}", orderLineBo.OLBOID);
           this.SendBOSMS(boNumber);
         }
       }
@@ -504,8 +503,7 @@ namespace MiraLin
         firearmsSapn.SAPTYPE = clsSAP350.SAPReportType.eDispatchSAP;
         firearmsSapn.DispatchDate = Convert.ToDateTime(this.txtGRVDate.Text);
         firearmsSapn.IsUsedFA = false;
-        Form form = (Form) firearmsSapn;
-        form.Show();
+        firearmsSapn.Show();
       }
       else
         XtraMessageBox.Show("Firearm Control Module not Licensed. Please contact Melvinix Software Solutions for a license.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -527,8 +525,7 @@ namespace MiraLin
       frmCcvn.IsNewCCV = true;
       frmCcvn.CCVTypeString = "Short Supply";
       frmCcvn.SupplierNumber = this.GVH.SupplierNumber.Trim();
-      Form form = (Form) frmCcvn;
-      form.ShowDialog();
+      frmCcvn.ShowDialog();
     }
 
     private void btnNewTask_Click(object sender, EventArgs e)
