@@ -14,8 +14,8 @@ namespace MiraLin
 
         private void txtDiscountPerc_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            // Key value 13 is Enter; any other key leaves the totals alone.
-            if (e.KeyValue == 13)
+            // Only Enter recalculates; any other key leaves the totals alone.
+            if (e.KeyValue == (int)System.Windows.Forms.Keys.Enter)
             {
                 CalculateDiscountPerc();
                 DiscountByAmount = false;
@@ -128,7 +128,7 @@ namespace MiraLin
 
         private void txtDiscount_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyValue == (int)System.Windows.Forms.Keys.Enter)
             {
                 CalculateDiscountByAmount();
                 DiscountByAmount = true;

@@ -159,8 +159,8 @@ namespace MiraLin
             this.btnCCV.Visible = IsSaved ? true : false;
             // The cancel button also needs the CancelGRV permission flag.
             this.btnCancelGRV.Visible = IsSaved && melvinix.PubClass.CancelGRV ? true : false;
-            // GType 0 hides the new-task button.
-            this.btnNewTask.Visible = GType == 0 ? false : true;
+            // GType New hides the new-task button.
+            this.btnNewTask.Visible = GType == eNums.GRVType.New ? false : true;
 
             this.txtDiscountPerc.ReadOnly = IsSaved ? true : false;
             this.txtDiscount.ReadOnly = IsSaved ? true : false;
@@ -249,7 +249,7 @@ namespace MiraLin
         }
 
         /// <summary>
-        /// Creates a new voucher when GType is 0 and then applies buttons and grid setup. Those two
+        /// Creates a new voucher when GType is New and then applies buttons and grid setup. Those two
         /// calls are outside the try block, so they run even when setup fails part-way and the
         /// empty catch swallows the error.
         /// </summary>
@@ -257,7 +257,7 @@ namespace MiraLin
         {
             try
             {
-                if (GType == 0)
+                if (GType == eNums.GRVType.New)
                 {
                     // The pool is checked before a number is taken, with half-second pauses around
                     // the request.
@@ -420,7 +420,7 @@ namespace MiraLin
                     var hasInvoice = false;
                     btnPO.Visible = true;
 
-                    if (GType == 0)
+                    if (GType == eNums.GRVType.New)
                     {
                         // A new data context is created for each load, replacing the one from
                         // newGRV.
