@@ -474,9 +474,9 @@ namespace MiraLin
                     System.Threading.Thread.Sleep(500);
                     // The pool's reply holds the number and the pool field, separated by a comma.
                     // Example: "N1,42" gives CCVNum "N1" and PoolField 42.
-                    string[] n = CCVNum.Split(',');
-                    CCVNum = n[0].ToString();
-                    this.PoolField = Convert.ToInt32(n[1].ToString());
+                    string[] numberAndSlot = CCVNum.Split(',');
+                    CCVNum = numberAndSlot[0].ToString();
+                    this.PoolField = Convert.ToInt32(numberAndSlot[1].ToString());
 
                     FDB = new MelvinixDataLib.MelvinixDataContext();
 

@@ -752,10 +752,10 @@ namespace MiraLin
             DialogResult answer = XtraMessageBox.Show("Continue to synchronise Inventory, Cost and Selling to Master Branch?", "Confirmation", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
             if (answer == DialogResult.Yes)
             {
-                MelvinixInterBranch.frmSyncStockToMaster S = new MelvinixInterBranch.frmSyncStockToMaster();
-                S.GRVNumber = GVH.GRVNumber;
+                MelvinixInterBranch.frmSyncStockToMaster frm = new MelvinixInterBranch.frmSyncStockToMaster();
+                frm.GRVNumber = GVH.GRVNumber;
                 // The sync form is shown modeless and is handed only the GRV number.
-                S.Show();
+                frm.Show();
             }
         }
 

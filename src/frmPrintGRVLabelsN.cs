@@ -133,17 +133,17 @@ namespace MiraLin
                             var SCode = gvPrintLabels.GetRowCellValue(ri, "MasterItemCode").ToString().Trim();
                             var IC = gvPrintLabels.GetRowCellValue(ri, "ItemCode").ToString().Trim();
                             var Ia = Convert.ToBoolean(gvPrintLabels.GetRowCellValue(ri, "IsAlias").ToString().Trim());
-                            var C = Convert.ToDouble(gvPrintLabels.GetRowCellValue(ri, "Cost").ToString().Trim());
-                            var S = Convert.ToDouble(gvPrintLabels.GetRowCellValue(ri, "SellingPrice").ToString().Trim());
+                            var Cost = Convert.ToDouble(gvPrintLabels.GetRowCellValue(ri, "Cost").ToString().Trim());
+                            var Selling = Convert.ToDouble(gvPrintLabels.GetRowCellValue(ri, "SellingPrice").ToString().Trim());
 
-                            Inventories.SetInventoryCost(SCode, C);
-                            InventoryDL.UpdateInventorySelling(SCode, S);
+                            Inventories.SetInventoryCost(SCode, Cost);
+                            InventoryDL.UpdateInventorySelling(SCode, Selling);
                             // A variant also holds its own cost and selling price, so both are
                             // written to the variant as well as to the master item.
                             if (Ia)
                             {
-                                Inventories.SetAliasSelling(IC, S);
-                                Inventories.SetAliasCost(IC, C);
+                                Inventories.SetAliasSelling(IC, Selling);
+                                Inventories.SetAliasCost(IC, Cost);
                             }
                         }
                         else
@@ -151,10 +151,10 @@ namespace MiraLin
                             var MU = Convert.ToDouble(seMarkup.Value);
                             var SCode = gvPrintLabels.GetRowCellValue(ri, "MasterItemCode").ToString().Trim();
                             var IC = gvPrintLabels.GetRowCellValue(ri, "ItemCode").ToString().Trim();
-                            var C = Convert.ToDouble(gvPrintLabels.GetRowCellValue(ri, "Cost").ToString().Trim());
+                            var Cost = Convert.ToDouble(gvPrintLabels.GetRowCellValue(ri, "Cost").ToString().Trim());
                             var Ia = Convert.ToBoolean(gvPrintLabels.GetRowCellValue(ri, "IsAlias").ToString().Trim());
 
-                            Inventories.SetInventoryCost(SCode, C);
+                            Inventories.SetInventoryCost(SCode, Cost);
                             // The new margin is stored before GetInventoryNewSelling is read, and
                             // that price is then written as the item's selling price. Swapping
                             // these calls would read a price that ignores the markup just entered.
@@ -164,7 +164,7 @@ namespace MiraLin
                             if (Ia)
                             {
                                 Inventories.SetAliasSelling(IC, Sell);
-                                Inventories.SetAliasCost(IC, C);
+                                Inventories.SetAliasCost(IC, Cost);
                             }
                         }
                     }
@@ -315,8 +315,8 @@ namespace MiraLin
                 if (X.IsAlias)
                 {
                     // For variants, index 1 of the returned pair is compared as the selling price.
-                    var S = InventoryDLLINQ.GetAliasCostAndSelling(X.ItemCode);
-                    var Sell = S[1];
+                    var CostAndSelling = InventoryDLLINQ.GetAliasCostAndSelling(X.ItemCode);
+                    var Sell = CostAndSelling[1];
                     if (X.SellingPrice != Sell)
                     {
                         SellingPriceChanged = true;
