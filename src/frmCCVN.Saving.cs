@@ -57,7 +57,7 @@ namespace MiraLin
             {
                 try
                 {
-                    SharedTransaction.Run((MelvinixDataContext)this.FDB, (Action<SqlConnection>)(conn =>
+                    SharedTransaction.Run(this.FDB, conn =>
                     {
                         using (MelvinixDataContext melvinixDataContext = new MelvinixDataContext((IDbConnection)conn))
                         {
@@ -94,7 +94,7 @@ namespace MiraLin
                                 }
                             }
                         }
-                    }), 120);
+                    }, 120);
                 }
                 catch (Exception ex)
                 {
@@ -179,7 +179,7 @@ namespace MiraLin
                 // Item groups are cached per part number for serials with a nonzero FARegID, so
                 // three serials of one part and one of another need only two lookups; SaveSerLines
                 // receives this map.
-                foreach (CCVSerial ccvSerial in this.bsCCVSerial.List.OfType<CCVSerial>().Where<CCVSerial>((Func<CCVSerial, bool>)(x => x.FARegID != 0)))
+                foreach (CCVSerial ccvSerial in this.bsCCVSerial.List.OfType<CCVSerial>().Where<CCVSerial>(x => x.FARegID != 0))
                 {
                     if (!ItemGroups.ContainsKey(ccvSerial.PartNumber))
                     {
@@ -201,7 +201,7 @@ namespace MiraLin
             {
                 // The header, lines, serials and ledger postings all run through this one call on
                 // the same conn, and the catch below treats any exception as nothing kept.
-                SharedTransaction.Run((MelvinixDataContext)this.FDB, (Action<SqlConnection>)(conn =>
+                SharedTransaction.Run(this.FDB, conn =>
                 {
                     if (this.IsNewCCV)
                     {
@@ -251,7 +251,7 @@ namespace MiraLin
                     // the end.
                     SerialsHoldFirearm = this.SaveSerLines(conn, FirearmsGroup, ItemGroups);
                     this.PostSupplierLedger(conn, ccvNumber, GRVNumber, supplierNumber, CCVDate, AgeingPeriod);
-                }), 120);
+                }, 120);
             }
             catch (Exception ex)
             {

@@ -38,7 +38,7 @@ namespace MiraLin
         return;
       // A NaN markup fails the == 0.0 test, because NaN compares unequal to everything, so the
       // string test catches it. One bad line, even one with no quantity, blocks the whole save.
-      if (this.GRVLines.Any<GRVLine>((Func<GRVLine, bool>) (x => x.CurrentMarkup == 0.0 || x.CurrentMarkup.ToString() == "NaN")))
+      if (this.GRVLines.Any<GRVLine>(x => x.CurrentMarkup == 0.0 || x.CurrentMarkup.ToString() == "NaN"))
       {
         XtraMessageBox.Show("Please check the Markup column for any 'NaN' or '0' values. Update the values to a valid markup percentage.", "Markup Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
         return;
@@ -91,7 +91,7 @@ namespace MiraLin
         {
           Prep = this.PrepareGRVLines(this.GRVLines);
           BOPrep = this.PrepareBOLines(this.GRVLines);
-          if (Prep.Values.Any<GRVLinePrep>((Func<GRVLinePrep, bool>) (x =>x.IsGTBAmmo)))
+          if (Prep.Values.Any<GRVLinePrep>(x =>x.IsGTBAmmo))
             AmmoSupplier = AmmoClass.GetSupplierDetails(this.GVH.SupplierNumber.Trim());
           VarCostEnabled = Inventories.IsInvVarCostAndDateEnabled();
           GRVDiscountPerc = Convert.ToDouble(this.txtDiscountPerc.Text);
@@ -106,7 +106,7 @@ namespace MiraLin
         {
           // Every write in this lambda uses conn inside one transaction, so a throw at any step
           // undoes all of them together.
-          SharedTransaction.Run(this.FDB, (Action<SqlConnection>) (conn =>
+          SharedTransaction.Run(this.FDB, conn =>
           {
             // The app lock is owned by the transaction and is released at commit or rollback.
             // sp_getapplock returns a negative value when the lock is not granted within 20000 ms,
@@ -160,12 +160,12 @@ namespace MiraLin
             // two lines for one part trigger one recalculation. Transfers skip this step.
             if (!this.IsFromTransferRequest)
             {
-              foreach (string partNumber in Prep.Keys.Select<GRVLine, string>((Func<GRVLine, string>) (x => x.PartNumber)).Distinct<string>())
+              foreach (string partNumber in Prep.Keys.Select<GRVLine, string>(x => x.PartNumber).Distinct<string>())
                 InventoryDL.RecalcOnOrder(partNumber, conn);
             }
             if (this.IsBOrder)
               this.SaveBOLines(conn, BOPrep);
-          }), 120);
+          }, 120);
         }
         catch (Exception ex)
         {
@@ -399,7 +399,7 @@ namespace MiraLin
         double receivedQty = oLine.Qty.GetValueOrDefault();
         // Match the back-order line by the alias or the primary item code.
         string partNumber = oLine.IsAlias ? oLine.AliasItemcode : oLine.PartNumber;
-        foreach (OrderLineBO orderLineBo in orderLineBoList.Where<OrderLineBO>((Func<OrderLineBO, bool>) (x => x.PartNumber == partNumber)))
+        foreach (OrderLineBO orderLineBo in orderLineBoList.Where<OrderLineBO>(x => x.PartNumber == partNumber))
         {
           double[] boFigures = BOPrep[(oLine.IsAlias ? "A|" : "P|") + orderLineBo.PartNumber + "|" + orderLineBo.BONumber];
           double grvedQty = boFigures[0];
@@ -435,11 +435,11 @@ namespace MiraLin
         return;
       List<OrderLineBO> oblines = new List<OrderLineBO>();
       List<OrderLineBO> screenLines = this.bsOrderLineBO.List.OfType<OrderLineBO>().ToList<OrderLineBO>();
-      foreach (string boNumber in screenLines.Select<OrderLineBO, string>((Func<OrderLineBO, string>) (x => x.BONumber)).Distinct<string>().ToList<string>())
+      foreach (string boNumber in screenLines.Select<OrderLineBO, string>(x => x.BONumber).Distinct<string>().ToList<string>())
       {
         // The flags are read from the objects loaded on screen, so the database updates below do
         // not change which lines count as un-notified during this call.
-        oblines = screenLines.Where<OrderLineBO>((Func<OrderLineBO, bool>) (x => !x.GRVNotified && x.BONumber == boNumber)).ToList<OrderLineBO>();
+        oblines = screenLines.Where<OrderLineBO>(x => !x.GRVNotified && x.BONumber == boNumber).ToList<OrderLineBO>();
         if (oblines.Count > 0)
         {
           foreach (OrderLineBO orderLineBo in oblines)
@@ -457,8 +457,8 @@ namespace MiraLin
     private void SendBOSMS(string BONumber)
     {
       // Only the first matching back-order header is used, for the customer's name and number.
-      InventoryBackOrder inventoryBackOrder = this.FDB.InventoryBackOrders.Where<InventoryBackOrder>((System.Linq.Expressions.Expression<Func<InventoryBackOrder, bool>>) (x => x.BONumber == BONumber)).FirstOrDefault<InventoryBackOrder>();
-      List<InventoryBackOrderLine> boLines = this.FDB.InventoryBackOrderLines.Where<InventoryBackOrderLine>((System.Linq.Expressions.Expression<Func<InventoryBackOrderLine, bool>>) (x => x.BONumber == BONumber)).ToList<InventoryBackOrderLine>();
+      InventoryBackOrder inventoryBackOrder = this.FDB.InventoryBackOrders.Where<InventoryBackOrder>(x => x.BONumber == BONumber).FirstOrDefault<InventoryBackOrder>();
+      List<InventoryBackOrderLine> boLines = this.FDB.InventoryBackOrderLines.Where<InventoryBackOrderLine>(x => x.BONumber == BONumber).ToList<InventoryBackOrderLine>();
       string itemsText = "";
       List<GRVLine> InvoiceLines = this.bsGRVLine.List.OfType<GRVLine>().ToList<GRVLine>();
       if (boLines.Count > 0)
@@ -466,7 +466,7 @@ namespace MiraLin
         int itemNo = 1;
         foreach (InventoryBackOrderLine backOrderLine in boLines)
         {
-          if (InvoiceLines.Any<GRVLine>((Func<GRVLine, bool>) (x =>x.PartNumber == backOrderLine.PartNumber && x.Qty > 0.0)))
+          if (InvoiceLines.Any<GRVLine>(x =>x.PartNumber == backOrderLine.PartNumber && x.Qty > 0.0))
           {
             itemsText = itemsText + "Item: " + itemNo.ToString() + ": " + backOrderLine.Description + "\r\n";
             ++itemNo;
