@@ -108,7 +108,7 @@ namespace MiraLin
             // is still the line read above.
             if (DelSerial != null)
             {
-                this.bsCCVSerial.RemoveAt(this.bsCCVSerial.IndexOf((object)DelSerial));
+                this.bsCCVSerial.RemoveAt(this.bsCCVSerial.IndexOf(DelSerial));
             }
             this.bsCCVLine.RemoveCurrent();
         }
@@ -237,7 +237,7 @@ namespace MiraLin
                         }
                         // The header is queued for insert only if it is not already pending, so it
                         // is never inserted twice.
-                        if (!this.FDB.GetChangeSet().Inserts.Contains((object)this.CCVH))
+                        if (!this.FDB.GetChangeSet().Inserts.Contains(this.CCVH))
                         {
                             this.FDB.CCVHeaders.InsertOnSubmit(this.CCVH);
                         }
@@ -298,7 +298,7 @@ namespace MiraLin
             try
             {
                 AuditTrail auditTrail = new AuditTrail();
-                auditTrail.Log(DateTime.Now, melvinix.PubClass.PUserName, AuditTrail.FunctionType.Capture, AuditTrail.ActionType.CaptureCCV, ccvNumber, AuditTrail.ObjectType.CCV, GRVNumber, "", string.Format("{0:0.00}", (object)this.CCVH.Inclusive.GetValueOrDefault()), (string)this.CCVH.CCVType + " to " + supplierNumber, (SqlConnection)null);
+                auditTrail.Log(DateTime.Now, melvinix.PubClass.PUserName, AuditTrail.FunctionType.Capture, AuditTrail.ActionType.CaptureCCV, ccvNumber, AuditTrail.ObjectType.CCV, GRVNumber, "", string.Format("{0:0.00}", this.CCVH.Inclusive.GetValueOrDefault()), this.CCVH.CCVType + " to " + supplierNumber, (SqlConnection)null);
                 if (overReturnTag != null)
                 {
                     auditTrail.Log(DateTime.Now, melvinix.PubClass.PUserName, AuditTrail.FunctionType.Capture, AuditTrail.ActionType.ApproveCCVOverReturn, ccvNumber, AuditTrail.ObjectType.CCV, GRVNumber, "", "", overReturnTag, (SqlConnection)null);
@@ -346,7 +346,7 @@ namespace MiraLin
         {
             // Inclusive.Value throws when the header has no amount, which ends the surrounding
             // transaction with nothing kept.
-            double ccvAmount = (double)this.CCVH.Inclusive.Value;
+            double ccvAmount = this.CCVH.Inclusive.Value;
             switch (this.CCVH.CCVType)
             {
                 case "Customer Repair":
@@ -470,7 +470,7 @@ namespace MiraLin
                 case 5:
                 case 6:
                     double lineTotal = Convert.ToDouble(this.gVCCVLine.GetRowCellValue(rowHandle, "UnitPrice")) * Convert.ToDouble(this.gVCCVLine.GetRowCellValue(rowHandle, "Quantity"));
-                    this.gVCCVLine.SetRowCellValue(rowHandle, "Total", (object)lineTotal);
+                    this.gVCCVLine.SetRowCellValue(rowHandle, "Total", lineTotal);
                     break;
             }
         }

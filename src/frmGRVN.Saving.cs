@@ -117,7 +117,7 @@ namespace MiraLin
               // time on another PC is handed a different number.
               if (this.FDB.ExecuteQuery<int>("DECLARE @r int; EXEC @r = sp_getapplock @Resource = {0}, @LockMode = 'Exclusive', @LockOwner = 'Transaction', @LockTimeout = 20000; SELECT @r;", new object[1]
               {
-                (object) "Melvinix.NewGRVHeader"
+                "Melvinix.NewGRVHeader"
               }).Single<int>() < 0)
                 throw new TimeoutException("Another till is busy saving a GRV. Please try again.");
               string grvNumber = this.GRVNum;
@@ -126,7 +126,7 @@ namespace MiraLin
               // grvNumber X100 and NumberSlot 4. If X100 is also taken, it draws again.
               while (string.IsNullOrWhiteSpace(grvNumber) || this.FDB.ExecuteQuery<int>("SELECT COUNT(*) FROM GRVHeader WHERE GRVNumber = {0}", new object[1]
               {
-                (object) grvNumber
+                grvNumber
               }).Single<int>() > 0)
               {
                 string[] parts = NumberPool.GetNextItemNumber(NumberPool.NumberType.GRVNumber, conn).Split(',');
@@ -141,7 +141,7 @@ namespace MiraLin
                 grvLine.GRVNumber = grvNumber;
               // This keeps the header from being queued for insert twice when it is already
               // pending in the change set.
-              if (!this.FDB.GetChangeSet().Inserts.Contains((object) this.GVH))
+              if (!this.FDB.GetChangeSet().Inserts.Contains(this.GVH))
                 this.FDB.GRVHeaders.InsertOnSubmit(this.GVH);
             }
             // The header and any other tracked edits are written before the order update and line
@@ -479,7 +479,7 @@ namespace MiraLin
       // message names the customer, the back-order number, the received items and the company.
       string DestinationCell = General.FormatMobileNumber(CustomerNumberCode);
       string CustomerName = inventoryBackOrder.CustomerName;
-      string messageBody = string.Format("Dear {0} \r\nYour items on backorder {1} have been received.\r\n Items received:\r\n {2} \r\n You are welcome to collect it from our store. \r\nThank you for your support..\r\n\r\nKind Regards\r\n{3}", (object) CustomerName, (object) BONumber, (object) itemsText, (object) compName);
+      string messageBody = string.Format("Dear {0} \r\nYour items on backorder {1} have been received.\r\n Items received:\r\n {2} \r\n You are welcome to collect it from our store. \r\nThank you for your support..\r\n\r\nKind Regards\r\n{3}", CustomerName, BONumber, itemsText, compName);
       string[] DestCells = new string[1]
       {
         DestinationCell
