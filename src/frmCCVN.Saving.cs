@@ -194,7 +194,7 @@ namespace MiraLin
             }
             // The header is flagged closed before SubmitChanges so the flag is stored with it; the
             // catch below resets it if the transaction fails.
-            this.CCVH.TransactionClosed = new bool?(true);
+            this.CCVH.TransactionClosed = true;
             this.CCVH.Processed = false;
             bool SerialsHoldFirearm = false;
             try
@@ -257,7 +257,7 @@ namespace MiraLin
             {
                 // The rollback does not undo in-memory changes such as the new number, so the
                 // flags are reset, saving is disabled and the user is told to close and recapture.
-                this.CCVH.TransactionClosed = new bool?(false);
+                this.CCVH.TransactionClosed = false;
                 this.TransactionClosed = false;
                 this.Processed = false;
                 this.SaveFailed = true;

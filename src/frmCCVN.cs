@@ -493,7 +493,7 @@ namespace MiraLin
                     CCVH.SupInvNumber = "";
                     CCVH.SupCreditNoteNo = "";
                     CCVH.User = this.UserName;
-                    CCVH.CCVDate = (DateTime?)(DateTime.Now);
+                    CCVH.CCVDate = DateTime.Now;
                     CCVH.SupplierNumber = "";
                     CCVH.SupplierName = "";
                     CCVH.SupAccountNumber = "";
@@ -526,7 +526,7 @@ namespace MiraLin
                     CCVH.IsConsignment = false;
                     CCVH.Posted = false;
                     CCVH.Processed = false;
-                    CCVH.ProcessedDate = (DateTime?)DateTime.Now;
+                    CCVH.ProcessedDate = DateTime.Now;
 
                     // The GRV and PO controls start hidden. Choosing a type or a GRV decides what
                     // is shown later.
