@@ -63,13 +63,13 @@ namespace MiraLin
                 }
 
                 // A line counts as already saved when a stored row has the same CCVLineID and a
-                // non-null part number. lCCVL then decides both whether the line is inserted and
-                // whether stock moves for it below.
-                bool lCCVL = (from IL in this.FDB.CCVLines
-                              where IL.CCVLineID == this.CCVLine.CCVLineID
-                              select IL.PartNumber).FirstOrDefault() != null;
+                // non-null part number. lLineSaved then decides both whether the line is inserted
+                // and whether stock moves for it below.
+                bool lLineSaved = (from IL in this.FDB.CCVLines
+                                   where IL.CCVLineID == this.CCVLine.CCVLineID
+                                   select IL.PartNumber).FirstOrDefault() != null;
 
-                if (!lCCVL)
+                if (!lLineSaved)
                 {
                     // Only new lines with a quantity above zero are queued for insert.
                     if (this.CCVLine.Quantity > 0)
@@ -84,7 +84,7 @@ namespace MiraLin
 
                 // a line that has just been saved has already had its stock movement
                 // written; saving it again doubles the quantity taken out of the warehouse
-                if (!lCCVL)
+                if (!lLineSaved)
                 {
                     // The CCV type picks which counters move. For consignment stock every branch
                     // uses the consignment counters and writes a consignment record under the CCV
@@ -258,12 +258,12 @@ namespace MiraLin
                     this.SerLine = Line;
                     // A serial counts as saved when this CCV already has a stored row with the
                     // same FARegID and a non-null serial number.
-                    bool lCCVS = (from x in this.FDB.CCVSerials
-                                  where x.FARegID == Line.FARegID
-                                      && x.CCVNumber == this.CCVH.CCVNumber
-                                  select x.SerialNumber).FirstOrDefault()!= null;
+                    bool lSerialSaved = (from x in this.FDB.CCVSerials
+                                         where x.FARegID == Line.FARegID
+                                             && x.CCVNumber == this.CCVH.CCVNumber
+                                         select x.SerialNumber).FirstOrDefault()!= null;
 
-                    if (!lCCVS)
+                    if (!lSerialSaved)
                     {
                         string lGrp;
                         // TryGetValue leaves lGrp null for a part missing from ItemGroups. An
