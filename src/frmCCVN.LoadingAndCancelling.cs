@@ -58,35 +58,35 @@ namespace MiraLin
             CCVH.IsConsignment = GRVH.IsConsignment;
             CCVH.SupInvNumber = GRVH.InvoiceNo;
 
-            var Temp = new List<GRVLine>();
+            var grvLines = new List<GRVLine>();
 
-            // For Overcharged, Temp stays empty and no lines are added; only the header fields
+            // For Overcharged, grvLines stays empty and no lines are added; only the header fields
             // above are filled.
             if (CCVTypeString != "Overcharged")
             {
                 // Each type selects a different subset, always in GLineID order. Short Supply
                 // takes lines flagged ShortSupply, Not Ordered Not Required takes lines flagged
                 // NotONotR, and Damaged Stock or Stock Return take every line of the GRV. Any
-                // other type string leaves Temp empty.
+                // other type string leaves grvLines empty.
                 if (CCVTypeString == "Short Supply")
-                    Temp =
+                    grvLines =
                         FDBLookup.GRVLines.Where(x => x.GRVNumber == GRVNumber)
                                  .Where(x => x.ShortSupply == true)
                                  .OrderBy(x => x.GLineID)
                                  .ToList();
                 if (CCVTypeString == "Not Ordered Not Required")
-                    Temp =
+                    grvLines =
                         FDBLookup.GRVLines.Where(x => x.GRVNumber == GRVNumber)
                                  .Where(x => x.NotONotR == true)
                                  .OrderBy(x => x.GLineID)
                                  .ToList();
                 if (CCVTypeString == "Damaged Stock" || CCVTypeString == "Stock Return")
-                    Temp =
+                    grvLines =
                         FDBLookup.GRVLines.Where(x => x.GRVNumber == GRVNumber)
                                  .OrderBy(x => x.GLineID)
                                  .ToList();
 
-                foreach (var item in Temp)
+                foreach (var item in grvLines)
                 {
 
                     // Serialised items get one line per unit, each with GRVQty 1, so every unit
