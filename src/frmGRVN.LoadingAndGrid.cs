@@ -404,7 +404,7 @@ namespace MiraLin
                 List<GRVLine> Lines = bsGRVLine.List.OfType<GRVLine>().ToList();
                 double subtot = 0;
                 double vat = 0;
-                double totExlTipAndVat = 0;
+                double totExclVat = 0;
 
                 bool noVat = GVH.NoVat;
                 var discPerc = GVH.DiscountPerc.GetValueOrDefault();
@@ -419,30 +419,30 @@ namespace MiraLin
                         double taxPerc = line.TAX;
 
                         double LineVat;
-                        double LineTotalExTipAndVat;
+                        double LineTotalExclVat;
 
                         if (noVat)
                         {
                             if (taxPerc > 0)
                             {
                                 LineVat = (lineDiscounted * ((taxPerc / 100) + 1) - lineDiscounted);
-                                LineTotalExTipAndVat = lineDiscounted;
+                                LineTotalExclVat = lineDiscounted;
                             }
                             else
                             {
                                 LineVat = 0;
-                                LineTotalExTipAndVat = lineDiscounted;
+                                LineTotalExclVat = lineDiscounted;
                             }
                         }
                         else
                         {
                             LineVat = 0;
-                            LineTotalExTipAndVat = lineDiscounted;
+                            LineTotalExclVat = lineDiscounted;
                         }
 
                         subtot += lineDiscounted;
                         vat += LineVat;
-                        totExlTipAndVat += LineTotalExTipAndVat;
+                        totExclVat += LineTotalExclVat;
                     }
                 }
 
@@ -469,17 +469,17 @@ namespace MiraLin
                     // applied again to the subtotal. Example: lines of 90 at 15 % and 210 at 0 %
                     // give 13.5 / 300 = 4.5 %, so 300 * 0.045 = 13.5, and inclusive comes to
                     // 313.5. discountAmount is always zero on this path.
-                    double tempvat = subtot == 0 ? 0 : vat / subtot * 100;
+                    double effectiveVatRate = subtot == 0 ? 0 : vat / subtot * 100;
 
-                    vat = Math.Round((subtot - discountAmount) * (tempvat / 100), 2);
+                    vat = Math.Round((subtot - discountAmount) * (effectiveVatRate / 100), 2);
 
 
-                    totExlTipAndVat = Math.Round(subtot - discountAmount, 2);
-                    double totIncl = totExlTipAndVat + vat;
+                    totExclVat = Math.Round(subtot - discountAmount, 2);
+                    double totIncl = totExclVat + vat;
 
                     GVH.SubTotal = Math.Round(subtot, 2);
                     GVH.Discount = discountAmount;
-                    GVH.Exclusive = Math.Round(totExlTipAndVat, 2);
+                    GVH.Exclusive = Math.Round(totExclVat, 2);
                     GVH.VAT = Math.Round(vat, 2);
                     GVH.Inclusive = Math.Round(totIncl, 2);
 
