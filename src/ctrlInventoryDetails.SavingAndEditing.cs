@@ -30,9 +30,9 @@ namespace MiraLin
         private void btnSave_Click(object sender, EventArgs e)
         {
             this.Saved = false;
-            // flag is true only between queuing the insert and a successful SubmitChanges, so the
+            // insertPending is true only between queuing the insert and a successful SubmitChanges, so the
             // catch can tell whether db still holds a pending insert.
-            bool flag = false;
+            bool insertPending = false;
             try
             {
                 // Validate and EndEdit push the values still held in the focused editor and the
@@ -105,13 +105,13 @@ namespace MiraLin
                 if (wh == null) return;
 
                 SetFirearmFields(this.NewItem);   // capture the calibre/action/FA type before the single save
-                flag = true;
+                insertPending = true;
                 // The item and its warehouse row are queued together, so the one SubmitChanges
                 // writes both in a single transaction and a failure leaves neither.
                 this.db.Inventories.InsertOnSubmit(this.NewItem);
                 AddNewItemWarehouseRow(wh);
                 this.db.SubmitChanges();
-                flag = false;
+                insertPending = false;
                 this.db.GetChangeSet();
                 // From here the control switches to view mode for the item that now exists: the
                 // code becomes read-only, Update, duplicate and barcode buttons appear, and Save
@@ -138,7 +138,7 @@ namespace MiraLin
             }
             catch (System.Exception ex)
             {
-                if (flag)
+                if (insertPending)
                 {
                     /* A failed save leaves the insert in the shared data context - start over with a fresh one. */
                     this.db = new MelvinixDataContext();
