@@ -243,14 +243,14 @@ namespace MiraLin
         /// </summary>
         public static double RoundSell(double price)
         {
-            decimal d = (decimal)price;
+            decimal decimalPrice = (decimal)price;
             // This decimal constructor builds 5 with one decimal place, which is 0.5.
             decimal interval = new decimal(5, 0, 0, false, 1);
             double result = 0.0;
             // 7.30 leaves a remainder of 0.30, which is not below 0.25, so it becomes 7.00 + 0.50
             // = 7.50. 7.20 leaves 0.20 and becomes 7.00. A remainder of exactly 0.25 rounds up.
             if (price <= 10.0)
-                result = (double)(d - (d % interval) + ((d % interval) < (interval / new decimal(2)) ? decimal.Zero : interval));
+                result = (double)(decimalPrice - (decimalPrice % interval) + ((decimalPrice % interval) < (interval / new decimal(2)) ? decimal.Zero : interval));
             else
                 result = Math.Round(price / 10.0) * 10.0 - 1.0;
             return result;
@@ -706,10 +706,10 @@ namespace MiraLin
                         // A positive FARegID prints through PrintSerialLabel by that id. A missing
                         // id becomes 0, and the row prints by its serial number through
                         // PrintSerialLabelNONFA.
-                        int n = Convert.ToInt32(this.gvSerialLables.GetRowCellValue(rowHandle, "FARegID") ?? 0);
-                        if (MelvinixDataLib.General.IsNumeric(n.ToString()) && n > 0)
+                        int faRegId = Convert.ToInt32(this.gvSerialLables.GetRowCellValue(rowHandle, "FARegID") ?? 0);
+                        if (MelvinixDataLib.General.IsNumeric(faRegId.ToString()) && faRegId > 0)
                         {
-                            FALabels.PrintSerialLabel(n, this.ThisPar.LogoLabels.ToArray(), System.Convert.ToInt32(this.ThisPar.Label1Width), System.Convert.ToInt32(this.ThisPar.Label1Height), this.chkPrintPrice.Checked, this.chkSpecialPrice.Checked);
+                            FALabels.PrintSerialLabel(faRegId, this.ThisPar.LogoLabels.ToArray(), System.Convert.ToInt32(this.ThisPar.Label1Width), System.Convert.ToInt32(this.ThisPar.Label1Height), this.chkPrintPrice.Checked, this.chkSpecialPrice.Checked);
                             continue;
                         }
                         FALabels.PrintSerialLabelNONFA(SerNo.Trim(), this.ThisPar.LogoLabels.ToArray(), System.Convert.ToInt32(this.ThisPar.Label1Width), System.Convert.ToInt32(this.ThisPar.Label1Height), this.chkPrintPrice.Checked, this.chkSpecialPrice.Checked);
