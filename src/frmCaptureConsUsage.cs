@@ -289,18 +289,18 @@ namespace MiraLin
             if (Line.IsAlias == false || Line.IsAliasOnly == true)
             {
                 //Check Item in List  
-                object obj = new object();
+                object existingLine = new object();
 
                 // Alias-only scans are matched by alias code, and all other scans by part number.
                 // Only the result of the lookup below is used.
-                obj = bsInvoiceLineCons.List.OfType<InvoiceLineCon>().ToList().Find(f => f.PartNumber == Line.ItemCode);
+                existingLine = bsInvoiceLineCons.List.OfType<InvoiceLineCon>().ToList().Find(f => f.PartNumber == Line.ItemCode);
 
                 if (Line.IsAliasOnly == true)
-                    obj = bsInvoiceLineCons.List.OfType<InvoiceLineCon>().ToList().Find(f => f.AliasItemcode == Line.AliasItemCode);
+                    existingLine = bsInvoiceLineCons.List.OfType<InvoiceLineCon>().ToList().Find(f => f.AliasItemcode == Line.AliasItemCode);
                 else
-                    obj = bsInvoiceLineCons.List.OfType<InvoiceLineCon>().ToList().Find(f => f.PartNumber == Line.ItemCode);
+                    existingLine = bsInvoiceLineCons.List.OfType<InvoiceLineCon>().ToList().Find(f => f.PartNumber == Line.ItemCode);
 
-                int Index = bsInvoiceLineCons.IndexOf(obj);
+                int Index = bsInvoiceLineCons.IndexOf(existingLine);
                 double Total = 0;
 
                 // A matching existing line is incremented by one instead of adding a duplicate
@@ -432,9 +432,9 @@ namespace MiraLin
                 {
                     double Total = 0;
                     //Check Item in List  
-                    object obj = new object();
-                    obj = bsInvoiceLineCons.List.OfType<InvoiceLineCon>().ToList().Find(f => f.AliasItemcode == item.Alias);
-                    int Index = bsInvoiceLineCons.IndexOf(obj);
+                    object existingLine = new object();
+                    existingLine = bsInvoiceLineCons.List.OfType<InvoiceLineCon>().ToList().Find(f => f.AliasItemcode == item.Alias);
+                    int Index = bsInvoiceLineCons.IndexOf(existingLine);
                     // Alias lines are merged by alias code, so the same alias picked again adds
                     // its quantity to the existing row.
                     if (Index > -1)
