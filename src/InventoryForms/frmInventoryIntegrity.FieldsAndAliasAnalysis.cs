@@ -665,10 +665,10 @@ namespace MiraLin.InventoryForms
             else
             {
 
-                object obj = _gridView.GetRow(rowHandle);
+                object mergedRow = _gridView.GetRow(rowHandle);
                 // A row that is not a MergedItem makes the as-cast null and this throws.
-                SelectedMergedItemCode = (obj as MergedItem).AltPartNumber;
-                SelectedMergedBarcode = (obj as MergedItem).AltBarcode;
+                SelectedMergedItemCode = (mergedRow as MergedItem).AltPartNumber;
+                SelectedMergedBarcode = (mergedRow as MergedItem).AltBarcode;
 
                 LoadMergedAuditTrail();
             }
