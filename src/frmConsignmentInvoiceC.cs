@@ -117,9 +117,9 @@ namespace MiraLin
                 // and the second identifies the pool entry used later to cancel or mark it used.
                 ConsNum = NumberPool.GetNextItemNumber(NumberPool.NumberType.CONSINV, null);
                 System.Threading.Thread.Sleep(500);
-                string[] a = ConsNum.Split(',');
-                ConsNum = a[0].ToString();
-                PoolField = Convert.ToInt32(a[1].ToString());
+                string[] poolParts = ConsNum.Split(',');
+                ConsNum = poolParts[0].ToString();
+                PoolField = Convert.ToInt32(poolParts[1].ToString());
                 CSH = new MelvinixDataLib.ConsignmentTable();
 
                 bsConsignmentHeader.AddNew();
