@@ -784,21 +784,21 @@ namespace MiraLin
                                     {
                                         if (CalcQty < 0)
                                         {
-                                            InventoryDL.UpdateInventoryWarehouseQtyOHCons(item.PartNumber, (double)CalcQty * -1,
+                                            InventoryDL.UpdateInventoryWarehouseQtyOHCons(item.PartNumber, CalcQty * -1,
                                                                                                        item.WareHouse, "+", "Stock to consignment");
                                                 if (item.IsAlias)
                                                 {
-                                                Inventories.UpdateAliasConsOHReceived(item.AliasItemcode, (double)CalcQty, item.WareHouse);
+                                                Inventories.UpdateAliasConsOHReceived(item.AliasItemcode, CalcQty, item.WareHouse);
                                                 }
                                         }
 
                                         if (CalcQty > 0)
                                         {
-                                            InventoryDL.UpdateInventoryWarehouseQtyOHCons(item.PartNumber, (double)CalcQty, item.WareHouse,
+                                            InventoryDL.UpdateInventoryWarehouseQtyOHCons(item.PartNumber, CalcQty, item.WareHouse,
                                                                                                    "-", "Stock to consignment");
                                                 if (item.IsAlias)
                                                 {
-                                                Inventories.UpdateAliasConsOHOUT(item.AliasItemcode, (double)CalcQty, item.WareHouse, null);
+                                                Inventories.UpdateAliasConsOHOUT(item.AliasItemcode, CalcQty, item.WareHouse, null);
                                                 }
                                         }
 
@@ -819,21 +819,21 @@ namespace MiraLin
                                     {
                                         if (CalcQty < 0)
                                         {
-                                            InventoryDL.UpdateInventoryWarehouseQtyOH(item.PartNumber, (double)CalcQty * -1,
+                                            InventoryDL.UpdateInventoryWarehouseQtyOH(item.PartNumber, CalcQty * -1,
                                                                                                item.WareHouse, "+", "Stock to consignment");
                                                 if (item.IsAlias)
                                                 {
-                                                Inventories.UpdateAliasOHReceived(item.AliasItemcode, (double)CalcQty, item.WareHouse);
+                                                Inventories.UpdateAliasOHReceived(item.AliasItemcode, CalcQty, item.WareHouse);
                                                 }
                                         }
 
                                         if (CalcQty > 0)
                                         {
-                                            InventoryDL.UpdateInventoryWarehouseQtyOH(item.PartNumber, (double)CalcQty,
+                                            InventoryDL.UpdateInventoryWarehouseQtyOH(item.PartNumber, CalcQty,
                                                 item.WareHouse, "-", "Stock to consignment");
                                                 if (item.IsAlias)
                                                 {
-                                                Inventories.UpdateAliasOHOut(item.AliasItemcode, (double)CalcQty, item.WareHouse, null);
+                                                Inventories.UpdateAliasOHOut(item.AliasItemcode, CalcQty, item.WareHouse, null);
                                                 }
                                         }
 
