@@ -308,11 +308,11 @@ namespace MiraLin
         {
             // The raw SQL bypasses change tracking. {0} is sent as a command parameter, and the
             // date comes from the database server's clock.
-            this.db.ExecuteCommand("UPDATE Inventory SET LastActionDate = GETDATE() WHERE PartNumber = {0}", (object)this._Partnumber);
+            this.db.ExecuteCommand("UPDATE Inventory SET LastActionDate = GETDATE() WHERE PartNumber = {0}", this._Partnumber);
             // GetOriginalEntityState is non-null only for an entity attached to db. Refresh with
             // KeepChanges then reads the new date while keeping the unsaved edits in CurrentItem.
             if (this.CurrentItem != null && this.db.Inventories.GetOriginalEntityState(this.CurrentItem) != null)
-                this.db.Refresh(RefreshMode.KeepChanges, (object)this.CurrentItem);
+                this.db.Refresh(RefreshMode.KeepChanges, this.CurrentItem);
         }
 
         /* True for the firearm group, which runs the FA number/SSS/caliber-action workflows. */
@@ -461,7 +461,7 @@ namespace MiraLin
                                                  where x.AssPartNumber.ToUpper() == this._Partnumber.ToUpper()
                                                  orderby x.PartNumber
                                                  select x).ToList();
-                            this.bsInventoryAssembly.DataSource = (object)this.AssemblyList;
+                            this.bsInventoryAssembly.DataSource = this.AssemblyList;
                             this.LoadScanLine();
                         }
                         return;
