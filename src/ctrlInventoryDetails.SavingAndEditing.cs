@@ -244,13 +244,12 @@ namespace MiraLin
         public static double RoundSell(double price)
         {
             decimal decimalPrice = (decimal)price;
-            // This decimal constructor builds 5 with one decimal place, which is 0.5.
-            decimal interval = new decimal(5, 0, 0, false, 1);
+            decimal interval = 0.5m;
             double result = 0.0;
             // 7.30 leaves a remainder of 0.30, which is not below 0.25, so it becomes 7.00 + 0.50
             // = 7.50. 7.20 leaves 0.20 and becomes 7.00. A remainder of exactly 0.25 rounds up.
             if (price <= 10.0)
-                result = (double)(decimalPrice - (decimalPrice % interval) + ((decimalPrice % interval) < (interval / new decimal(2)) ? decimal.Zero : interval));
+                result = (double)(decimalPrice - (decimalPrice % interval) + ((decimalPrice % interval) < (interval / 2m) ? decimal.Zero : interval));
             else
                 result = Math.Round(price / 10.0) * 10.0 - 1.0;
             return result;

@@ -505,7 +505,7 @@ namespace MiraLin
             NewItem.Standard = false;
             NewItem.Category = false;
             NewItem.Markup = false;
-            NewItem.MarkUpPerc = new decimal(0);
+            NewItem.MarkUpPerc = 0m;
             NewItem.Metal = false;
             NewItem.NonStockItem = false;
             NewItem.Notes = "";
