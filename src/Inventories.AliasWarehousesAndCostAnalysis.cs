@@ -351,8 +351,7 @@ namespace MiraLin
                 }
             }
             // Labels are ordered so that all aliases of the same master item sit together.
-            List<GRVLabelPrint> SortedList = LPrint.OrderBy(x => x.MasterItemCode).ThenBy(x => x.ItemCode).ToList();
-            return SortedList;
+            return LPrint.OrderBy(x => x.MasterItemCode).ThenBy(x => x.ItemCode).ToList();
         }
         public static List<ItemQtyCostAnalysis> AnalizeInventoryCost(DateTime FromDate, string Division, string Group, string Type, string Brand)
         {

@@ -156,8 +156,7 @@ namespace MiraLin
             }
 
 
-            List<ItemQtyAnalysis> mBalanceList = AnaBag.ToList();
-            return mBalanceList;
+            return AnaBag.ToList();
 
         }
 
