@@ -662,11 +662,11 @@ namespace MiraLin
                     }
                 }
                 //post financial transactions
-                FinancialDLLinq.InsertCustJournal(IVH.CustomerNumber, System.DateTime.Now, "Invoice Cons Usage", IVH.ConsInvoiceNumber, (double)Convert.ToDouble(IVH.Inclusive), IVH.ConsInvoiceNumber, "", 0, melvinix.PubClass.PUserName);
+                FinancialDLLinq.InsertCustJournal(IVH.CustomerNumber, System.DateTime.Now, "Invoice Cons Usage", IVH.ConsInvoiceNumber, Convert.ToDouble(IVH.Inclusive), IVH.ConsInvoiceNumber, "", 0, melvinix.PubClass.PUserName);
 
                 // The journal entry and the account payment both use the header Inclusive, so they
                 // must match the totals last calculated on screen.
-                FinancialDLLinq.InsertCustPayment(IVH.ConsInvoiceNumber, System.DateTime.Now, IVH.CustomerNumber, txtCustName.Text, "", "", melvinix.PubClass.PUserName, (double)Convert.ToDouble(IVH.Inclusive), 0, 0, 0, 0, 0, 0, "Acc Cons Usage", 0, "Account", (double)Convert.ToDouble(IVH.Inclusive), melvinix.PubClass.TillName, melvinix.PubClass.CashDrawer, "", 0, "", "NA");
+                FinancialDLLinq.InsertCustPayment(IVH.ConsInvoiceNumber, System.DateTime.Now, IVH.CustomerNumber, txtCustName.Text, "", "", melvinix.PubClass.PUserName, Convert.ToDouble(IVH.Inclusive), 0, 0, 0, 0, 0, 0, "Acc Cons Usage", 0, "Account", Convert.ToDouble(IVH.Inclusive), melvinix.PubClass.TillName, melvinix.PubClass.CashDrawer, "", 0, "", "NA");
 
                 Saved = true;
 
