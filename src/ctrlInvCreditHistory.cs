@@ -91,7 +91,7 @@ namespace MiraLin
 			// SelectedRow is the last handle reported by the focus, cell-click or row-click
 			// events, so the credit note opened is the one for that row, which need not be the row
 			// whose button was pressed if those events have not fired yet.
-			object T = gVCreditHistory .GetRowCellValue (SelectedRow ,
+			object creditNoteNo = gVCreditHistory .GetRowCellValue (SelectedRow ,
 			"CreditNoteNo" );
 			frmCreditNoteN f = new frmCreditNoteN ();
 			f .IsFromInvoice = false;
@@ -99,7 +99,7 @@ namespace MiraLin
 			// GetRowCellValue returns null when SelectedRow is not a valid row handle or the cell
 			// is empty, and ToString on that null throws; the form is only constructed and shown
 			// after this line succeeds.
-			f .CreditNoteNumber = T .ToString ();
+			f .CreditNoteNumber = creditNoteNo .ToString ();
 			f .Show ();
 		}
 
@@ -108,8 +108,8 @@ namespace MiraLin
 		{
 		// Same rule as the credit note button: the invoice number comes from the row last recorded
 		// in SelectedRow, and a null cell value throws before ViewInvoice is reached.
-		object T = gVCreditHistory .GetRowCellValue (SelectedRow ,"InvoiceNo");
-		clsFormView .ViewInvoice (T .ToString ());
+		object invoiceNo = gVCreditHistory .GetRowCellValue (SelectedRow ,"InvoiceNo");
+		clsFormView .ViewInvoice (invoiceNo .ToString ());
 		}
 
 	private	void btnPrintHistory_Click (object sender ,EventArgs e )
