@@ -153,8 +153,8 @@ namespace MiraLin
         {
             // Stores the new index first, so every later handler, including the background job,
             // follows the radio selection.
-            RadioGroup a = sender as RadioGroup;
-            LastIndex = a.SelectedIndex;
+            RadioGroup radioGroup = sender as RadioGroup;
+            LastIndex = radioGroup.SelectedIndex;
             switch (LastIndex)
             {
                 case 0:
