@@ -296,16 +296,16 @@ namespace MiraLin.InventoryForms
                 using (MelvinixDataContext db = new MelvinixDataContext())
                 {
                     InventoryData InvGst = new InventoryData();
-                    InventoryData l = InventoryItem;
+                    InventoryData restoredItem = InventoryItem;
                     // Inserts the InventoryItem built by LoadMergedAuditTrail, then its warehouse
                     // row, then drops the alternate-number link so the restored code stands on its
                     // own.
-                    InventoryDLLINQ.InsertInventoryLineCustom(l);
+                    InventoryDLLINQ.InsertInventoryLineCustom(restoredItem);
 
                     // An empty warehouse selection falls back to the HUNTING warehouse; a null
                     // SelectedMasterWH is not equal to "" and is passed through.
                     var wh = SelectedMasterWH == "" ? "HUNTING" : SelectedMasterWH;  
-                    InventoryDLLINQ.InsertInventoryWarehouseLineCustom(l, wh);
+                    InventoryDLLINQ.InsertInventoryWarehouseLineCustom(restoredItem, wh);
                     
                     db.ExecuteCommand("Delete from InventoryAltNumbers where AltPartNumber = {0} AND AltBarcode = {1}", SelectedMergedItemCode, SelectedMergedBarcode);
                 }
