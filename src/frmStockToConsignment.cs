@@ -333,10 +333,10 @@ namespace MiraLin
                 if (IsNewCCV)
                 {
                    
-                    DialogResult f = XtraMessageBox.Show("New CCV not saved! Do you want to cancel this CCV?", "Save",
+                    DialogResult answer = XtraMessageBox.Show("New CCV not saved! Do you want to cancel this CCV?", "Save",
                             MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
 
-                    if (f == DialogResult.Yes)
+                    if (answer == DialogResult.Yes)
                     {
                         // Returning the reserved number to the pool uses the PoolField captured in
                         // newCCV. It only happens for a new, unclosed CCV that the user chooses to
@@ -435,8 +435,8 @@ namespace MiraLin
         {
             if (!Processed)
             {
-                DialogResult f = XtraMessageBox.Show("Continue to Delete the selected line?", "Remove Line", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
-                if (f == DialogResult.Yes)
+                DialogResult answer = XtraMessageBox.Show("Continue to Delete the selected line?", "Remove Line", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+                if (answer == DialogResult.Yes)
                 {
                     CCVLine CCVLine = (CCVLine)bsCCVLine.Current;
 
@@ -503,11 +503,11 @@ namespace MiraLin
         private void btnSave_Click(object sender, EventArgs e)
         {
 
-                DialogResult f;
+                DialogResult answer;
                 try
                 {
-                    f = XtraMessageBox.Show("Continue to save this CCV?", "Save", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                    if (f == DialogResult.Yes)
+                    answer = XtraMessageBox.Show("Continue to save this CCV?", "Save", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                    if (answer == DialogResult.Yes)
                     {
                         Validate();
                         bsCCVHeader.EndEdit();
@@ -708,9 +708,9 @@ namespace MiraLin
 
         private void btnUpdate_Click(object sender, EventArgs e)
         {
-            var f = XtraMessageBox.Show("Continue to Finalise this CCV?", "Finalise", MessageBoxButtons.YesNo,
+            var answer = XtraMessageBox.Show("Continue to Finalise this CCV?", "Finalise", MessageBoxButtons.YesNo,
                 MessageBoxIcon.Question);
-            if (f == DialogResult.Yes)
+            if (answer == DialogResult.Yes)
             {
                 // Finalising requires the supplier credit note number, because it is written to
                 // AccountsPayable.SupInvNo at the end.
@@ -1128,8 +1128,8 @@ namespace MiraLin
             {
                 if (isFirearm == true)
                 {
-                    DialogResult f = XtraMessageBox.Show("Continue to Dispatch this/these Firearms?", "Invoice", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
-                    if (f == DialogResult.Yes)
+                    DialogResult answer = XtraMessageBox.Show("Continue to Dispatch this/these Firearms?", "Invoice", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+                    if (answer == DialogResult.Yes)
                     {
                         MelvinixFAC.frmDispatchCCVFirearms f1 = new MelvinixFAC.frmDispatchCCVFirearms();
                         f1.CCVNumber = txtCCVNumber.Text.Trim();
@@ -1148,8 +1148,8 @@ namespace MiraLin
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
-                DialogResult f = XtraMessageBox.Show("Do you want to cancel this CCV?", "Cancel", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
-                if (f == DialogResult.Yes)
+                DialogResult answer = XtraMessageBox.Show("Do you want to cancel this CCV?", "Cancel", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+                if (answer == DialogResult.Yes)
                 {
                     // Cancelling requires a reason in Notes. Without one, the notes box is
                     // unlocked so the user can type it.
