@@ -45,9 +45,9 @@ namespace MiraLin.InventoryForms
         // Remove Duplicated Items in list
         private void btnRemoveDuplicateItem_Click(object sender, EventArgs e)
         {
-            DialogResult d = XtraMessageBox.Show("Continue to Remove Selected Record?", "Duplicate Record", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            DialogResult answer = XtraMessageBox.Show("Continue to Remove Selected Record?", "Duplicate Record", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
-            if (d == DialogResult.Yes)
+            if (answer == DialogResult.Yes)
             {
                 // Commits any pending checkbox edit in the grid to the bound DuplicateItems
                 // objects, so the Keep and Remove ticks read below include the last click.
@@ -575,9 +575,9 @@ namespace MiraLin.InventoryForms
 
         private void btnRemoveSelectedDIC_Click(object sender, EventArgs e)
         {
-            DialogResult d = XtraMessageBox.Show("Continue to Remove Selected Record?", "Duplicate Record", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            DialogResult answer = XtraMessageBox.Show("Continue to Remove Selected Record?", "Duplicate Record", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
-            if (d == DialogResult.Yes)
+            if (answer == DialogResult.Yes)
             {
                 MelvinixDataContext idc = new MelvinixDataContext();
 
