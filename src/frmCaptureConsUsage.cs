@@ -570,8 +570,8 @@ namespace MiraLin
             {
                 if (IsNewCons == true)
                 {
-                    DialogResult R = XtraMessageBox.Show("New Consignment Usage Invoice is not saved! Do you want to cancel this Invoice?", "Save", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
-                    if (R == DialogResult.Yes)
+                    DialogResult answer = XtraMessageBox.Show("New Consignment Usage Invoice is not saved! Do you want to cancel this Invoice?", "Save", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+                    if (answer == DialogResult.Yes)
                     {
                         // The reserved pool number is handed back only when the user confirms
                         // cancelling a new, unsaved invoice. Answering No leaves the form open and
@@ -589,9 +589,9 @@ namespace MiraLin
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            DialogResult R = XtraMessageBox.Show("Continue to save this Consignment Invoice?", "Save", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            DialogResult answer = XtraMessageBox.Show("Continue to save this Consignment Invoice?", "Save", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
-            if (R == DialogResult.Yes)
+            if (answer == DialogResult.Yes)
             {
                 try
                 {
@@ -626,9 +626,9 @@ namespace MiraLin
 
         private void btnSaveClose_Click(object sender, EventArgs e)
         {
-            DialogResult R = XtraMessageBox.Show("Continue to save and close this Consignment Invoice?", "Save & Close", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            DialogResult answer = XtraMessageBox.Show("Continue to save and close this Consignment Invoice?", "Save & Close", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
-            if (R == DialogResult.Yes)
+            if (answer == DialogResult.Yes)
             {
                 this.Validate();
                 bsInvoiceLineCons.EndEdit();
