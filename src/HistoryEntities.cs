@@ -4,8 +4,8 @@ using System.Data.Linq.Mapping;
 
 namespace MiraLin
 {
-    // History entities of HistoryDCDataContext (NewDataSQL) that the first commit names but
-    // lacks. Like CustInvoiceHist and GRVHeaderHist, each reads a live table of the database.
+    // History entities of HistoryDCDataContext (NewDataSQL) that its tables and the history
+    // lookups name. Like CustInvoiceHist and GRVHeaderHist, each reads a live table of the database.
 
     [Table(Name = "dbo.InventoryBackOrder")]
     public partial class CustBackOrderHist

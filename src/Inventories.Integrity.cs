@@ -1,5 +1,5 @@
 /*
- * Inventory integrity lookups the first commit calls but lacks: the merged-item list
+ * Inventory integrity lookups: the merged-item list
  * (InventoryAltNumbers), moving an item's audit trail to another code, and the warehouse stock of an
  * item before and after a cleanup, so the change is written to the stock ledger.
  */

@@ -1,5 +1,5 @@
 /*
- * Designer part of ctrlInventoryDetails, which the first commit lacks: the controls its other
+ * Designer part of ctrlInventoryDetails: the controls its other
  * parts use, laid out plainly. The header holds the item's code, description, barcode, codes and
  * option boxes (bound to bsDetails, the item being shown or added); the tabs hold costing and
  * pricing, warehouses, aliases, serial numbers, suppliers, back orders, statistics, assembly

@@ -1,5 +1,5 @@
 /*
- * Handlers of ctrlInventoryDetails that its designer part wires and its other built parts lack.
+ * Handlers of ctrlInventoryDetails that its designer part wires.
  * The background load of the lookups, which Load starts through bgwGTB: groups, types, brands,
  * firearm types, calibres, models and actions are read off the UI thread into the lists the
  * control declares, then put in the combos when the worker completes. Cancel Add abandons a new

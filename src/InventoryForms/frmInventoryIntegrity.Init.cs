@@ -1,6 +1,6 @@
 /*
- * Root of the frmInventoryIntegrity designer. The first commit keeps the form's designer in parts
- * (InitializeComponentPart2 to Part7) that set up controls nobody creates; this part declares the
+ * Root of the frmInventoryIntegrity designer. The form's designer lies in parts
+ * (InitializeComponentPart2 to Part7) that set up controls they do not create; this part declares the
  * controls the parts and the code use, creates them, runs the parts, and adds what they leave out:
  * the form's own settings, its close bar and tabs, the background workers' handlers, the buttons
  * of the orphan-alias and shared-alias-barcode tools.
