@@ -1,5 +1,5 @@
 /*
- * Designer part of ctrlSupplierDetail, which the first commit lacks: the controls and fields its
+ * Designer part of ctrlSupplierDetail: the controls and fields its
  * other parts use, laid out plainly. The header holds the supplier number and name (bound to
  * bsSupplier, the supplier being shown or added), the save/update buttons and the document
  * buttons; the tabs hold the details, history, notes, financials (unpaid invoices and their GRV

@@ -1,5 +1,5 @@
 /*
- * Designer part of ctrlSupplierPayments, which the first commit lacks: the controls and fields its
+ * Designer part of ctrlSupplierPayments: the controls and fields its
  * other parts use, laid out plainly. Tab "Payment Processing" lists the supplier's unpaid invoices
  * (select the ones to pay) above the payment panel (discount, amount, reference, bank account,
  * date, method); tab "GRV Items" reviews the items of the selected invoices' GRVs and creates a

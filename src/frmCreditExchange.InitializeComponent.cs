@@ -1,7 +1,7 @@
 /*
- * Designer part of the credit exchange screen (frmCreditExchange). The first commit holds its code
- * pieces and control fields (frmCreditExchange.cs) but not this part (the file it has under this
- * name is code), so the controls are created and laid out plainly here: the invoice the goods come
+ * Designer part of the credit exchange screen (frmCreditExchange), whose control fields stand in
+ * frmCreditExchange.cs (frmCreditExchange.Designer.cs is another version of code, not built). The
+ * controls are created and laid out plainly here: the invoice the goods come
  * back on and the note's header bound to bsCreditExchangeHeader, the grid of returned lines
  * (credit lines; the returned Quantity is column 5), the scan line, the grid of exchange lines
  * (invoice lines; Quantity, UnitPrice and Discount are columns 4, 5 and 7), the totals and the

@@ -1,5 +1,5 @@
 /*
- * Designer part of the goods-received voucher (the first commit has none for its main version):
+ * Designer part of the goods-received voucher:
  * creates the controls that frmGRVN.cs declares, lays them out plainly (header, lines tabs,
  * totals, buttons; the order picker in the left panel, shown for new GRVs from transactions),
  * binds the header fields to bsGRVHeader and the grids to their binding sources, and wires the

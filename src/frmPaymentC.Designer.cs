@@ -1,7 +1,6 @@
 /*
- * Designer part of the older cashier tender screen (frmPaymentC). The first commit holds its code
- * pieces and control fields (frmPaymentC.cs) but not this part, so the controls are created and
- * laid out plainly here: the header (customer, account, invoice or picked invoices, date, cashier,
+ * Designer part of the older cashier tender screen (frmPaymentC), whose control fields stand in
+ * frmPaymentC.cs. The controls are created and laid out plainly here: the header (customer, account, invoice or picked invoices, date, cashier,
  * payment type, reference, required deposit), the invoice totals bound to the invoice header, the
  * account panel, the tender buttons (F2-F7), the tender boxes, the change, the gift card / loyalty
  * balance, the keypad and the Accept / Accept & Print / Refund / Exit buttons. Every handler the
