@@ -1,6 +1,5 @@
 using MiraLin;
 using MelvinixDataLib;
-using MelvinixDataLib;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;

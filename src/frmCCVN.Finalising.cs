@@ -22,7 +22,6 @@ using MelvinixPrinting.Classes;
 using MiraLin.Classes;
 using MiraLin.UserControls;
 using static MelvinixDataLib.User;
-using System.Collections.Generic;
 using System.Data.SqlClient;
 
 namespace MiraLin

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Layout;
-using System.Collections.Generic;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraBars;
 using System.Linq.Expressions;
