@@ -1,7 +1,6 @@
 /*
  * Designer part of the credit exchange screen (frmCreditExchange), whose control fields stand in
- * frmCreditExchange.cs (frmCreditExchange.Designer.cs is another version of code, not built). The
- * controls are created and laid out plainly here: the invoice the goods come
+ * frmCreditExchange.cs. The controls are created and laid out plainly here: the invoice the goods come
  * back on and the note's header bound to bsCreditExchangeHeader, the grid of returned lines
  * (credit lines; the returned Quantity is column 5), the scan line, the grid of exchange lines
  * (invoice lines; Quantity, UnitPrice and Discount are columns 4, 5 and 7), the totals and the
