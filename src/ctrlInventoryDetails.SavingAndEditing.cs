@@ -159,14 +159,14 @@ namespace MiraLin
         {
             if (XtraMessageBox.Show("Continue to add this note to Item note?", "Add Note", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes && !(this.meAddNotes.Text == string.Empty))
             {
-                string Text = this.meNotes.Text;
-                string text = this.meAddNotes.Text;
-                text = DateTime.Now.ToString() + ": NOTE : Added By " + this.ThisUser.ToUpper() + " : " + text;
+                string existingNotes = this.meNotes.Text;
+                string notes = this.meAddNotes.Text;
+                notes = DateTime.Now.ToString() + ": NOTE : Added By " + this.ThisUser.ToUpper() + " : " + notes;
                 // Newest first: existing notes "A" plus a new note "B" become "<time>: NOTE :
                 // Added By USER : B", a line break, then "A".
-                text = text + "\r\n" + Text;
-                this.meNotes.Text = text;
-                Inventories.UpdateInventoryNotes(this._Partnumber, text);
+                notes = notes + "\r\n" + existingNotes;
+                this.meNotes.Text = notes;
+                Inventories.UpdateInventoryNotes(this._Partnumber, notes);
                 this.meAddNotes.Text = "";
             }
         }
@@ -387,10 +387,10 @@ namespace MiraLin
             // another tab is chosen. Nothing loads without a selected tab or a current item.
             this.pnlBackOrders.Controls.Clear();
             if (this.tcInventory.SelectedTabPage == null || this.CurrentItem == null) return;
-            string text = this.tcInventory.SelectedTabPage.Text;
-            if (text != null)
+            string selectedTab = this.tcInventory.SelectedTabPage.Text;
+            if (selectedTab != null)
             {
-                switch (text.Length)
+                switch (selectedTab.Length)
                 {
                     case 6:
                     case 11:
@@ -400,15 +400,15 @@ namespace MiraLin
                     case 17:
                         return;
                     case 7:
-                        switch (text[0])
+                        switch (selectedTab[0])
                         {
                             case 'A':
-                                if (text == "Aliases") this.LoadAliases();
+                                if (selectedTab == "Aliases") this.LoadAliases();
                                 return;
                         }
                         return;
                     case 8:
-                        if (text == "Serial #")
+                        if (selectedTab == "Serial #")
                         {
                             // The serial control's IsFirearm setting and the integrity-check
                             // button both follow the item's group.
@@ -422,21 +422,21 @@ namespace MiraLin
                         }
                         return;
                     case 9:
-                        switch (text[0])
+                        switch (selectedTab[0])
                         {
                             case 'S':
-                                if (text == "Suppliers") this.LoadItemSuppliers();
+                                if (selectedTab == "Suppliers") this.LoadItemSuppliers();
                                 return;
                             case 'W':
-                                if (text == "Warehouse") this.LoadWarehouses();
+                                if (selectedTab == "Warehouse") this.LoadWarehouses();
                                 return;
                         }
                         return;
                     case 10:
-                        switch (text[0])
+                        switch (selectedTab[0])
                         {
                             case 'B':
-                                if (text == "BackOrders")
+                                if (selectedTab == "BackOrders")
                                 {
                                     this.InvBOCTL.Dock = DockStyle.Fill;
                                     this.InvBOCTL.LoadBackOrders(this._Partnumber);
@@ -444,12 +444,12 @@ namespace MiraLin
                                 }
                                 return;
                             case 'S':
-                                if (text == "Statistics") this.SetUpChart();
+                                if (selectedTab == "Statistics") this.SetUpChart();
                                 return;
                         }
                         return;
                     case 14:
-                        if (text == "Assembly Items")
+                        if (selectedTab == "Assembly Items")
                         {
                             // A fresh context on each visit reads the assembly rows as the
                             // database holds them now, not from db's cached entities. ToUpper on
@@ -467,7 +467,7 @@ namespace MiraLin
                     case 18:
                         // The caption holds "&&", the escape for a literal ampersand, so its
                         // length is 18.
-                        if (text == "Costing && Pricing") this.CalcGPMU();
+                        if (selectedTab == "Costing && Pricing") this.CalcGPMU();
                         return;
                 }
             }
