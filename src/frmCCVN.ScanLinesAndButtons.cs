@@ -214,7 +214,7 @@ namespace MiraLin
             #endregion NotTally
             else if (!Line.IsAlias || Line.IsAliasOnly)
             {
-                object item = new object();
+                object item;
                 if (Line.IsAliasOnly)
                 {
                     // An alias-only scan is matched against existing rows by alias code, so

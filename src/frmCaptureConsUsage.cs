@@ -289,7 +289,7 @@ namespace MiraLin
             if (Line.IsAlias == false || Line.IsAliasOnly == true)
             {
                 //Check Item in List  
-                object existingLine = new object();
+                object existingLine;
 
                 // Alias-only scans are matched by alias code, and all other scans by part number.
                 // Only the result of the lookup below is used.
@@ -432,7 +432,7 @@ namespace MiraLin
                 {
                     double Total = 0;
                     //Check Item in List  
-                    object existingLine = new object();
+                    object existingLine;
                     existingLine = bsInvoiceLineCons.List.OfType<InvoiceLineCon>().ToList().Find(f => f.AliasItemcode == item.Alias);
                     int Index = bsInvoiceLineCons.IndexOf(existingLine);
                     // Alias lines are merged by alias code, so the same alias picked again adds

@@ -453,7 +453,7 @@ namespace MiraLin
                 }
                 else if (!Line.IsAlias || Line.IsAliasOnly)
                 {
-                    object item = new object();
+                    object item;
 
                     if (Line.IsAliasOnly)
                     {

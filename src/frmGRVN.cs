@@ -623,7 +623,7 @@ namespace MiraLin
                 // go to AddAliasLines.
                 if (!Line.IsAlias || Line.IsAliasOnly)
                 {
-                    var match = new object();
+                    object match;
                     // An alias-only scan matches rows by alias code, so each size or colour keeps
                     // its own row. A plain scan matches by part number.
                     if (Line.IsAliasOnly)

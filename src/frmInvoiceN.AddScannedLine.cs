@@ -262,7 +262,7 @@ namespace MiraLin
 
                 // Declared as object so that either search result can be assigned. If nothing
                 // matched, it ends up null and IndexOf returns -1.
-                var FindLine = new object();
+                object FindLine;
                 // Alias-only scans match an existing row by alias item code, and other scans by
                 // part number. The same item scanned under different alias codes therefore lands
                 // on separate rows.

@@ -172,7 +172,7 @@ namespace MiraLin
 					if (melvinix.PubClass.MyBonusM && (Customers.CustomerHasLoyaltyCard(CustNo) == true)
 					   && FinancialDLLinq.GetMoolahMemberfeeEnable() == true)
 					{
-						var result = new object();
+						object result;
 						result = bsInvoiceLine.List.OfType<InvoiceLine>().ToList()
 							.Find((InvoiceLine f) => f.PartNumber == "MOOLAHMCC");
 						if (bsInvoiceLine.IndexOf(result) == -1)

@@ -134,7 +134,7 @@ namespace MiraLin {
                     // customer holds a loyalty card and member fees are enabled.
                     if ((melvinix.PubClass.MyBonusM) && MelvinixDataLib.Customers.CustomerHasLoyaltyCard(sCustomerNumber)) {
                         if (MelvinixDataLib.FinancialDLLinq.GetMoolahMemberfeeEnable()) {
-                            object TransactionType = new object();
+                            object TransactionType;
                             // Find returns null when no line has this part number, and
                             // IndexOf(null) gives -1, so the fee is added only when the list does
                             // not already hold it.

@@ -332,7 +332,7 @@ namespace MiraLin
 
                 foreach (IBTToPO Line in FIIBT.IBTToPOLines)
                 {
-                    object ExistingLine = new object();
+                    object ExistingLine;
                     //See if the order table has this line already
                     if (Line.IsAlias)
                     {
@@ -407,7 +407,7 @@ namespace MiraLin
         {
             foreach (clsSupplierPayments.GRVListItem Line in GRVPOItems)
             {
-                object ExistingLine = new object();
+                object ExistingLine;
                 //See if the order table has this line already
                 if (Line.IsAlias)
                 {

@@ -168,7 +168,7 @@ namespace MiraLin
             {
                 // Find returns null when there is no match, and bsData.IndexOf(null) gives -1,
                 // which leads to the new-row branch.
-                object RowItem = new object();
+                object RowItem;
                 if (Line.IsAliasOnly)
                 {
                     RowItem = bsData.List
