@@ -199,6 +199,33 @@ namespace MiraLin.Tests
             Assert.Empty(stored);
         }
 
+        /// <summary>A mail received from outside for a new account, shown in that account's mail list on a form.</summary>
+        static MiraLin.UserControls.Mail.ctrlMailList ShowReceived(System.Windows.Forms.Form host, string html, params MailAttachmentData[] attachments)
+        {
+            string account = TestKit.NewCode("C");
+            var mail = new MailRecord { UserName = "mailtests", FromAddress = "stranger@example.net", ToAddress = "shop@example.com", Subject = "Order query", BodyHtml = html, LinkType = "C", AccountNumber = account };
+            mail.Attachments.AddRange(attachments);
+            new MailStore().StoreReceived(mail);
+            var list = new MiraLin.UserControls.Mail.ctrlMailList { Dock = System.Windows.Forms.DockStyle.Fill };
+            host.Controls.Add(list);
+            host.Show();
+            list.ShowAccount("C", account);
+            return list;
+        }
+
+        [Fact]
+        public void ThePreviewOfAReceivedMailKeepsItsTextButNoScriptInAnyForm()
+        {
+            using (var host = new System.Windows.Forms.Form())
+            {
+                var list = ShowReceived(host, "<p>Please see the order.</p><img src=\"x\"onerror=\"alert(1)\"><svg/onload=alert(2)>"
+                    + "<scr<script></script>ipt>alert(3)</script><svg><script href=\"data:,alert(4)\"/></svg><a href=\"java&#9;script:alert(5)\">order</a>");
+                string preview = File.ReadAllText(TestKit.Field<string>(list, "_previewFile"));
+                Assert.Contains("<p>Please see the order.</p>", preview);
+                Assert.DoesNotMatch(@"(?i)<script|[\s/""']on[a-z]+\s*=|java&#9;script", preview);
+            }
+        }
+
         [Fact]
         public void TestLogsInAndCountsTheMailbox()
         {

@@ -238,9 +238,9 @@ namespace MiraLin.UserControls.Mail
         #region Preview
 
         private const string Font = "font-family:'Segoe UI',Tahoma,Arial,sans-serif;";
-        private static readonly Regex Scripts = new Regex(@"<script\b[^>]*>.*?</script\s*>|<(?:iframe|object|embed|applet|form)\b[^>]*>(?:.*?</(?:iframe|object|embed|applet|form)\s*>)?|<(?:base|link|meta)\b[^>]*>", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.CultureInvariant);
-        private static readonly Regex EventAttributes = new Regex(@"\son[a-z]+\s*=\s*(?:""[^""]*""|'[^']*'|[^\s>]+)", RegexOptions.IgnoreCase | RegexOptions.CultureInvariant);
-        private static readonly Regex ScriptUrls = new Regex(@"(?:java|vb)script\s*:", RegexOptions.IgnoreCase | RegexOptions.CultureInvariant);
+        private static readonly Regex Scripts = new Regex(@"<script\b[^>]*>(?:.*?</script\b[^>]*>)?|<(?:iframe|object|embed|applet|form)\b[^>]*>(?:.*?</(?:iframe|object|embed|applet|form)\b[^>]*>)?|<(?:base|link|meta)\b[^>]*>", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.CultureInvariant);
+        private static readonly Regex EventAttributes = new Regex(@"(?<=[\s/""'])on[a-z]+\s*=\s*(?:""[^""]*""|'[^']*'|[^\s>]+)", RegexOptions.IgnoreCase | RegexOptions.CultureInvariant);
+        private static readonly Regex ScriptUrls = new Regex(@"(?:java|vb)(?:\s|&#?\w+;?)*script(?:\s|&#?\w+;?)*(?::|&colon;|&#0*58;?|&#x0*3a;?)", RegexOptions.IgnoreCase | RegexOptions.CultureInvariant);
         private static readonly Regex Styles = new Regex(@"<style\b[^>]*>.*?</style\s*>", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.CultureInvariant);
         private static readonly Regex Body = new Regex(@"<body\b[^>]*>(.*)</body\s*>", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.CultureInvariant);
         private static readonly Regex Links = new Regex(@"(https?://[^\s<>""]+|www\.[^\s<>""]+)", RegexOptions.IgnoreCase | RegexOptions.CultureInvariant);
@@ -276,17 +276,18 @@ namespace MiraLin.UserControls.Mail
             if (!string.IsNullOrWhiteSpace(d.BodyHtml))
             {
                 string markup = d.BodyHtml;
-                // Styles are cut off from the body and moved to the head
-                markup = Scripts.Replace(markup, "");
-                markup = EventAttributes.Replace(markup, "");
+                // Styles are cut off from the body and moved to the head; what is cut leaves a space, so
+                // the pieces on either side never join into a new tag or attribute
+                markup = Scripts.Replace(markup, " ");
+                markup = EventAttributes.Replace(markup, " ");
                 markup = ScriptUrls.Replace(markup, "blocked:");
                 foreach (Match s in Styles.Matches(markup))
                 {
                     html.Append(s.Value);
                 }
                 Match between = Body.Match(markup);
-                body = Styles.Replace(between.Success ? between.Groups[1].Value : markup, "");
-                body = Regex.Replace(body, @"</?(?:html|head|body)\b[^>]*>", "", RegexOptions.IgnoreCase);
+                body = Styles.Replace(between.Success ? between.Groups[1].Value : markup, " ");
+                body = Regex.Replace(body, @"</?(?:html|head|body)\b[^>]*>", " ", RegexOptions.IgnoreCase);
                 // Inline pictures are pointed at files in the preview folder
                 body = InlinePictures(body, d.Attachments);
             }
