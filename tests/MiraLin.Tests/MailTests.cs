@@ -227,6 +227,22 @@ namespace MiraLin.Tests
         }
 
         [Fact]
+        public void OpeningAProgramAttachedToAMailAsksFirstAndLaunchesNothingWhenTheUserSaysNo()
+        {
+            var said = new List<string>();
+            using (var host = new System.Windows.Forms.Form())
+            {
+                var list = ShowReceived(host, "<p>The invoice is attached.</p>", new MailAttachmentData { FileName = "invoice.exe", ContentType = "application/octet-stream", Data = new byte[] { 0x4d, 0x5a } });
+                using (TestKit.CloseDialogs(said, Note: box => TestKit.Field<string>(box, "msgbox_text")))
+                {
+                    TestKit.Find<DevExpress.XtraEditors.SimpleButton>(list, "btnOpenAttachment").PerformClick();
+                    TestKit.WaitFor(() => said.Count > 0);
+                }
+            }
+            Assert.StartsWith("invoice.exe is a program or script.", Assert.Single(said));
+        }
+
+        [Fact]
         public void TestLogsInAndCountsTheMailbox()
         {
             string err;

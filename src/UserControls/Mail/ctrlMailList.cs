@@ -865,6 +865,8 @@ namespace MiraLin.UserControls.Mail
 
         #region Attachments
 
+        private static readonly string[] RunnableTypes = { ".exe", ".com", ".bat", ".cmd", ".scr", ".pif", ".cpl", ".msi", ".msp", ".msc", ".jar", ".js", ".jse", ".vb", ".vbs", ".vbe", ".wsf", ".wsh", ".ws", ".wsc", ".sct", ".hta", ".ps1", ".psm1", ".reg", ".inf", ".lnk", ".url", ".scf", ".chm", ".application", ".appref-ms", ".gadget", ".settingcontent-ms" };
+
         private static int FileIconIndex(MailAttachmentInfo a)
         {
             if (a.IsImage)
@@ -929,6 +931,13 @@ namespace MiraLin.UserControls.Mail
         {
             MailAttachmentInfo a = SelectedAttachment;
             if (a == null)
+            {
+                return;
+            }
+            // A program or script would run as soon as Windows opens it: only when the user says so
+            if (RunnableTypes.Contains(Path.GetExtension(SafeFileName(a.FileName).TrimEnd('.', ' ')).ToLowerInvariant())
+                && XtraMessageBox.Show(a.FileName + " is a program or script. Opening it runs it, and one from an unknown sender can harm this computer.\r\n\r\nOpen it anyway?",
+                    "Attachment", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
             {
                 return;
             }
