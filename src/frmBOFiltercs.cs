@@ -7,6 +7,7 @@ using MelvinixDataLib;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace MiraLin
@@ -60,6 +61,8 @@ namespace MiraLin
         private String Tpe = "*";
         private String Brn = "*";
         private String SelectedCustomer = "";
+        private String SelectedSupplier = "";
+        private String SelectedItem = "*";
         private String SelectedUser = "";
         private Boolean ByDate = false;
         #endregion
@@ -126,10 +129,13 @@ namespace MiraLin
         {
             DateFrom = DTP.DateFrom;
             DateTo = DTP.DateTo;
+            SelectedCustomer = CTL.sleCustomerList.EditValue.ToString();
+            SelectedSupplier = SL.SelectedSupplier.Trim();
+            SelectedItem = ITL.sleItemList.EditValue.ToString();
 
-            // DateFrom and DateTo are copied from the picker on the UI thread just above, because
-            // the worker must not touch controls. On the load at form open they are still DateTime
-            // default values.
+            // The dates and the customer, supplier and item picks are copied from the controls on
+            // the UI thread just above, because the worker must not touch controls. On the load at
+            // form open the dates are still DateTime default values.
             if (!bgwLoadBO.IsBusy)
             {
                 pgpProcessSalesByStoc.Visible = true;
@@ -389,11 +395,16 @@ namespace MiraLin
             {
                 try
                 {
-                    // The query receives only dates, the date switch, the four stock-group values
-                    // and the selected user; the status and by-filter flags, SelectedCustomer and
-                    // the supplier and item lists never reach it. It runs on the worker thread, so
-                    // every field it reads must be set before RunWorkerAsync.
-                    BOList = MelvinixDataLib.TransactionsDLLinq.FilterbackOrders(DateFrom, DateTo, ByDate, Div, Grp, Tpe, Brn, SelectedUser.ToUpper().Trim());
+                    // The query receives the dates, the date switch, the four stock-group values
+                    // and the selected user; the status and the customer, supplier and item picks
+                    // are applied to its lines here. The query leaves out cancelled back orders and
+                    // returns no closed state, so Cancelled and Closed list nothing. It runs on the
+                    // worker thread, so every field it reads must be set before RunWorkerAsync.
+                    BOList = MelvinixDataLib.TransactionsDLLinq.FilterbackOrders(DateFrom, DateTo, ByDate, Div, Grp, Tpe, Brn, SelectedUser.ToUpper().Trim())
+                        .Where(x => (All || Ordered && x.Ordered || OrderPlaced && x.OrderPlaced || GRV && x.GRVed || Invoiced && x.Invoiced)
+                                    && (!ByCust || SelectedCustomer == "*" || x.CustomerNumber == SelectedCustomer)
+                                    && (!BySupp || SelectedSupplier == "" || x.SupplierID == SelectedSupplier)
+                                    && (!ByItem || SelectedItem == "*" || x.PartNumber == SelectedItem)).ToList();
                 }
                 catch (Exception)
                 {

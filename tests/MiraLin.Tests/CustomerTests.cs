@@ -488,6 +488,30 @@ namespace MiraLin.Tests
         }
 
         [Fact]
+        public void TheBackOrderScreenListsOnlyThePickedCustomersLinesOfThePickedStatus()
+        {
+            string cust = NewCode("C"), other = NewCode("C");
+            foreach (string c in new[] { cust, other })
+            {
+                Exec("INSERT INTO InventoryBackOrder (BODate, BONumber, Cancelled, CustomerNumber, CustomerName, [User]) VALUES (GETDATE(), {0}, 0, {0}, 'Tester', 'test')", c);
+                Exec("INSERT INTO InventoryBackOrderLine (BONumber, PartNumber, RequiredQty, Ordered) VALUES ({0}, 'ORDERED', 1, 1), ({0}, 'WAITING', 1, 0)", c);
+            }
+            using (var bo = new frmBOFiltercs())
+            {
+                bo.Show();
+                Func<bool> idle = () => !Find<Control>(bo, "pgpProcessSalesByStoc").Visible;
+                WaitFor(idle);
+                Find<DevExpress.XtraEditors.RadioGroup>(bo, "rgByFilter").SelectedIndex = 1;
+                Find<DevExpress.XtraEditors.RadioGroup>(bo, "rgBOMain").SelectedIndex = 1;
+                Field<ctrCustomerList>(bo, "CTL").sleCustomerList.EditValue = cust;
+                Find<DevExpress.XtraEditors.SimpleButton>(bo, "btnFilter").PerformClick();
+                WaitFor(idle);
+                var line = Field<BindingSource>(bo, "bsBOFilter").List.Cast<TransactionsDLLinq.BOFilter>().Single();
+                Assert.Equal(new[] { cust, "ORDERED" }, new[] { line.CustomerNumber, line.PartNumber });
+            }
+        }
+
+        [Fact]
         public void TheFilterDropDownsListCustomersItemsAndUsers()
         {
             string cust = NewCode("C");
