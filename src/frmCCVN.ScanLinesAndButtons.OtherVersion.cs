@@ -411,9 +411,8 @@ namespace MiraLin
                         bsCCVLine.Position = lineIndex;
                         CCVLine = new CCVLine();
                         CCVLine = (CCVLine)bsCCVLine.Current;
-                        // A variant already listed goes up by 1, whatever quantity was picked in
-                        // the dialog.
-                        CCVLine.Quantity += 1;
+                        // A variant already listed goes up by the quantity picked in the dialog.
+                        CCVLine.Quantity += item.Qty;
                         CCVLine.Total = Math.Round(Convert.ToDouble(Line.LRCost * CCVLine.Quantity), 2);
                     }
                     else

@@ -467,9 +467,9 @@ namespace MiraLin
 
                     int LineIndex = bsCCVLine.IndexOf(LineItem);
 
-                    // A variant already on the voucher has its quantity raised by one and its
-                    // Total recalculated as LRCost times the new quantity, rounded to two
-                    // decimals.
+                    // A variant already on the voucher has its quantity raised by the quantity
+                    // picked and its Total recalculated as LRCost times the new quantity, rounded
+                    // to two decimals.
                     if (LineIndex > -1)
                     {
 
@@ -477,7 +477,7 @@ namespace MiraLin
                         CCVLine = new MelvinixDataLib.CCVLine();
                         CCVLine = (CCVLine)bsCCVLine.Current;
 
-                        CCVLine.Quantity = CCVLine.Quantity + 1;
+                        CCVLine.Quantity = CCVLine.Quantity + item.Qty;
                         CCVLine.Total = Math.Round(Convert.ToDouble(Line.LRCost * CCVLine.Quantity), 2);
 
                     }
