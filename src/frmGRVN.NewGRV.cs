@@ -369,7 +369,7 @@ namespace MiraLin
                 GVH.AccountNumber = ThisSupp.DefaultExpenseAccount;
                 GVH.Address1 = ThisSupp.Address1;
                 GVH.Address2 = ThisSupp.Address2;
-                GVH.Address3 = ThisSupp.Address4;
+                GVH.Address3 = ThisSupp.Address3;
                 GVH.Address4 = ThisSupp.Address4;
                 GVH.AddressCode = ThisSupp.AddressCode;
                 GVH.NoVat = ThisSupp.Vatable;

@@ -734,6 +734,18 @@ namespace MiraLin.Tests
         }
 
         [Fact]
+        public void ANewGRVFromASupplierTakesEachOfItsAddressLines()
+        {
+            string supp = AddSupplier();
+            Exec("UPDATE Supplier SET Address3 = 'Line three', Address4 = 'Line four' WHERE SupplierNumber = {0}", supp);
+            using (var grv = new frmGRVN { IsNewGRV = true, IsFromExt = true, IsFromSupplier = true, SupplierNumber = supp, GRVNum = "", GType = Classes.eNums.GRVType.New })
+            {
+                grv.Show();
+                Assert.Equal(new[] { "Line three", "Line four" }, new[] { Find<Control>(grv, "txtAdd3").Text, Find<Control>(grv, "txtAdd4").Text });
+            }
+        }
+
+        [Fact]
         public void MoreReceivedThanOrderedCompletesTheOrderLine()
         {
             string supp = AddSupplier(), widget = AddItem();
