@@ -370,9 +370,7 @@ namespace MiraLin
             IVH.DiscountPerc = Math.Round(TaxPerc, 2);
             IVH.IntExclusive = Math.Round((decimal)AddingDiscounts / (decimal)IVH.ExchangeRate, 2);
             IVH.IntVAT = Math.Round((decimal)VAT / (decimal)IVH.ExchangeRate, 2);
-            // This overwrites the Rounding value set above with the figure divided by the exchange
-            // rate.
-            IVH.Rounding = Math.Round((roundedNumber - ToRound) / (double)IVH.ExchangeRate, 2);
+            IVH.Rounding = Math.Round(roundedNumber - ToRound, 2);
             IVH.IntInclusive = Math.Round((decimal)roundedNumber / (decimal)IVH.ExchangeRate, 2);
             // InvoiceTotal follows the rounded inclusive amount held on the header.
             InvoiceTotal = (double)IVH.Inclusive;

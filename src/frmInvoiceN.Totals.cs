@@ -380,7 +380,7 @@ namespace MiraLin
             IVH.DiscountPerc = Math.Round(discPerc, 2);
             IVH.IntExclusive = Math.Round((decimal) discountedTotal/(decimal) IVH.ExchangeRate.Value, 2);
             IVH.IntVAT = Math.Round((decimal) vatTotal/(decimal) IVH.ExchangeRate.Value, 2);
-            IVH.Rounding = Math.Round((rounding - totnumerator)/IVH.ExchangeRate.Value, 2);
+            IVH.Rounding = Math.Round(rounding - totnumerator, 2);
             IVH.IntInclusive = Math.Round((decimal) rounding/(decimal) IVH.ExchangeRate.Value, 2); 
 
 

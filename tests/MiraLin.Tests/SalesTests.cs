@@ -639,6 +639,37 @@ namespace MiraLin.Tests
         }
 
         [Fact]
+        public void AForeignCurrencyInvoiceKeepsItsRoundingInLocalCurrency()
+        {
+            string part = NewCode("P");
+            Exec("INSERT INTO Inventory (PartNumber, Barcode, Description, InventoryType, UnitPrice, LastReceivedCost, TaxType, Active, OnHandQty, Units) VALUES ({0}, {0}, 'Test torch', 'GEN', 15.43, 6.0, 'S', 1, 10, 1)", part);
+            Exec("INSERT INTO InventoryWarehouse (PartNumber, Warehouse, OnHandQty, Active) VALUES ({0}, 'MAIN', 10, 1)", part);
+            melvinix.PubClass.PUserName = "admin";
+            string inv = AccountSaleWithTorch(false);
+            Exec("UPDATE InvoiceHeader SET IsInternational = 1, ExchangeRate = 2 WHERE InvoiceNumber = {0}", inv);
+            double was = FinancialDLLinq.GetRounding();
+            // The company rounds to 0.10.
+            Exec("UPDATE Parameter SET Rounding = 10");
+            List<string> boxes = new List<string>();
+            try
+            {
+                using (AnswerYes(boxes))
+                using (frmInvoiceN frm = new frmInvoiceN { IType = frmInvoiceN.InvoiceType.ExistingInvoice, InvoiceNumber = inv })
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Control scan = Find(frm, "txtScanLine");
+                    scan.Text = part; Enter(scan);
+                    var header = Field<InvoiceHeader>(frm, "IVH");
+                    // 100 and 15.43 round to 115.40 at 0.10: the header keeps the local -0.03, not it over the rate of 2.
+                    Assert.Equal(115.4m, header.Inclusive);
+                    Assert.Equal(-0.03, header.Rounding);
+                }
+            }
+            finally { Exec("UPDATE Parameter SET Rounding = {0}", was); }
+        }
+
+        [Fact]
         public void AQuoteForATemporaryCustomerIsSavedWithItsScannedLine()
         {
             string part = NewCode("P");
