@@ -168,11 +168,10 @@ namespace MiraLin
 
                             // A live finance contract decides release on its own, and lay-by is
                             // only checked when there is none. AllowItemRelease is then read from
-                            // the first finance row for the invoice, without the cancelled filter
-                            // used in this test.
+                            // the first live finance row for the invoice.
                             if (db.PFFinances.Any(x => x.InvoiceNumber == IVH.InvoiceNumber && x.ContractCancelled == false))
                             {
-                                ReleasedByFinance = db.PFFinances.Where(x => x.InvoiceNumber == IVH.InvoiceNumber).Select(x => x.AllowItemRelease).First();
+                                ReleasedByFinance = db.PFFinances.Where(x => x.InvoiceNumber == IVH.InvoiceNumber && x.ContractCancelled == false).Select(x => x.AllowItemRelease).First();
                                 if (ReleasedByFinance)
                                 {
                                     PaidForCondition = true;

@@ -64,11 +64,11 @@ namespace MiraLin
                         if (melvinix.PubClass.MelvinixFinancingM)
                         {
                             // A live (not cancelled) finance contract decides first: dispatch then
-                            // depends only on the AllowItemRelease flag of the first PFFinances
+                            // depends only on the AllowItemRelease flag of the first live PFFinances
                             // row for the invoice.
                             if (db.PFFinances.Any(x => x.InvoiceNumber == IVH.InvoiceNumber && x.ContractCancelled == false))
                             {
-                                if (db.PFFinances.Where(x => x.InvoiceNumber == IVH.InvoiceNumber).Select(x => x.AllowItemRelease).First())
+                                if (db.PFFinances.Where(x => x.InvoiceNumber == IVH.InvoiceNumber && x.ContractCancelled == false).Select(x => x.AllowItemRelease).First())
                                 {
                                     AllowdDispatch = true;
                                 }
