@@ -43,8 +43,8 @@ namespace MiraLin
         /// <summary>
         /// Closes the invoice. The header is marked closed first. Each line is then saved and its
         /// stock, consignment, assembly, ammo, back order and job card effects are posted. After
-        /// that come serials, customer balances, quote status, loyalty and notifications. Each step
-        /// commits on its own, so a failure part way leaves the earlier steps applied.
+        /// that come serials, customer balances, quote status, loyalty and notifications. The steps up
+        /// to the quote status commit together, so a failure part way leaves none of them applied.
         /// </summary>
         private void CloseInvoice()
         {
@@ -53,8 +53,10 @@ namespace MiraLin
 
                 IsClosingInvoice = true;
 
-                // The header is written by direct SQL before any line is processed. The invoice is
-                // already flagged closed even if a later line fails to save.
+                MelvinixDataLib.SharedTransaction.Run(db, conn =>
+                {
+                // The header is written by direct SQL before any line is processed, in the same
+                // transaction, so it is not left closed when a later line fails to save.
                 db.ExecuteCommand("UPDATE InvoiceHeader set TransactionClosed = 1,ClosedDate = GETDATE(), SubTotal = {0}, DiscountPerc = {1}, Discount = {2} , Exclusive = {3}, VAT = {4}, Inclusive = {5}, Rounding = {6}  where InvoiceNumber = {7}", IVH.SubTotal, IVH.DiscountPerc, IVH.Discount, IVH.Exclusive, IVH.VAT, IVH.Inclusive, IVH.Rounding, IVH.InvoiceNumber);
 
                 this.Validate();
@@ -218,16 +220,15 @@ namespace MiraLin
                             db.InvoiceLines.InsertOnSubmit(INVLine);
                         }
 
-                        // Each line is submitted on its own. If a save fails, the method returns
-                        // and the remaining lines, serials and balances are not processed, while
-                        // the header is already closed.
+                        // Each line is submitted on its own. If a save fails, the error is passed
+                        // on and the whole close is rolled back.
                         db.SubmitChanges();
                     }
 
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message.ToString(), "Error saving Item - " + INVLine.PartNumber, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        return;
+                        throw;
                     }
                     #endregion
 
@@ -582,10 +583,11 @@ namespace MiraLin
 
                 if (IType == InvoiceType.QuoteInvoice)
                     MelvinixDataLib.InvoiceDL.UpdateQuoteInvoiced(QuoteNumber, IVH.InvoiceNumber, 1);
+                });
 
 
-                // These flags are set only after all lines and serials are saved. An early return
-                // above leaves them unset.
+                // These flags are set only after all lines and serials are saved. A failure above
+                // leaves them unset.
                 TransClosed = true;
 
                 IsSaved = true;
