@@ -1132,6 +1132,7 @@ namespace MiraLin
                 CNH.Salesman = IH.Salesman;
                 CNH.Warehouse = IH.Warehouse;
                 CNH.NoVat = IH.NoVat;
+                InvoiceDate = Convert.ToDateTime(IH.InvoiceDate);
 
                 // The invoice's Batched flag is copied as the tax-inclusive retail setting.
                 TaxInclusiveRetail = (bool)IH.Batched;
