@@ -364,9 +364,8 @@ namespace MiraLin
         }
 
         /// <summary>
-        /// The line to remove is found by trimmed part number, so the first line with that code is
-        /// removed. The database row is deleted only while the quote is not closed, and the grid
-        /// row is always removed.
+        /// The selected line is removed. The database row is deleted only while the quote is not
+        /// closed, and the grid row is always removed.
         /// </summary>
         private void bbtnDelete_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
@@ -380,10 +379,7 @@ namespace MiraLin
                 {
                     QuoteLine QLineD = (QuoteLine)bsQuoteLine.Current;
 
-                    QuoteLine QLine = bsQuoteLine.List.OfType<QuoteLine>().ToList().Find(
-                            delegate (QuoteLine f) { return f.PartNumber.Trim() == QLineD.PartNumber.Trim(); });
-
-                    int rowNo = bsQuoteLine.IndexOf(QLine);
+                    int rowNo = bsQuoteLine.IndexOf(QLineD);
 
                     if (!QH.TransactionClosed)
                     {
