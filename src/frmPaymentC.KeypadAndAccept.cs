@@ -502,7 +502,12 @@ namespace MiraLin
 
                 if (paid)
                 {
-                    Update_payment();
+                    // A payment that was not saved has been shown to the cashier; the screen stays
+                    // open with Accept on, and nothing after it runs.
+                    if (!Update_payment())
+                    {
+                        return;
+                    }
                     TakeFullCashPayment = false;
                     if (GCPayment)
                     {
@@ -585,7 +590,10 @@ namespace MiraLin
                     // still saves the payment, without a receipt.
                     if (PrinterStatusHelper.CheckPrinterStatus(UserInfo.GetUserRecieptPrinter(PubClass.PUserName)).ToString() == "Online")
                     {
-                        Update_payment();
+                        if (!Update_payment())
+                        {
+                            return;
+                        }
 
                         if (PType == clsPaymentProcessing.PaymentTypePayment.AccPayment)
                         {
@@ -636,7 +644,10 @@ namespace MiraLin
                     }
                     else
                     {
-                        Update_payment();
+                        if (!Update_payment())
+                        {
+                            return;
+                        }
 
                         string Message = "Payment Processed - Receipt Printer : " + PubClass.PReceiptPrinter.Trim() + "  is not online. Please check the printer.";
 

@@ -159,6 +159,56 @@ namespace MiraLin.Tests
         }
 
         [Fact]
+        public void AnAccountPaymentOnTheOlderTenderScreenThatFailsPartwayRecordsNothing()
+        {
+            SignIn();
+            string cust = NewCode("AC");
+            Exec("INSERT INTO Customer (CustomerNumber, CustomerName, Account) VALUES ({0}, 'One', 1)", cust);
+            Exec("INSERT INTO Journal (Client, Amount, IntAmount, JournalDate, JournalDesc, Posted, Reference) VALUES ({0}, 100, 0, {1}, 'Invoice', 1, 'IV1')", cust, DateTime.Now);
+            // The year began thirteen months ago and is not closed yet: today is its fourteenth
+            // period, which the period balance refuses after the payment and journal are written.
+            string first = melvinix.PubClass.PFirstPeriod, current = melvinix.PubClass.PThisPeriod;
+            bool accounting = melvinix.PubClass.Accounting;
+            melvinix.PubClass.PFirstPeriod = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(-13).ToShortDateString();
+            melvinix.PubClass.PThisPeriod = "12";
+            melvinix.PubClass.Accounting = true;
+            List<string> boxes = new List<string>();
+            try
+            {
+                using (CloseDialogs(boxes))
+                using (frmPaymentC pay = new frmPaymentC
+                {
+                    PaymentFrom = clsPaymentProcessing.PaymentFrom.CustomerProfle,
+                    PType = clsPaymentProcessing.PaymentTypePayment.AccPayment,
+                    CustomerNumber = cust
+                })
+                {
+                    pay.Show();
+                    Application.DoEvents();
+                    Press(pay, "btnCash");
+                    foreach (string key in new[] { "btn1", "btn0", "btn0" })
+                        Press(pay, key);
+                    Press(pay, "btnAccept");
+                    Assert.False(pay.fPaid);
+                    Assert.Contains("Payment", boxes);
+                    Assert.True(pay.Controls.Find("btnAccept", true).Single().Enabled);
+                }
+            }
+            finally
+            {
+                melvinix.PubClass.PFirstPeriod = first;
+                melvinix.PubClass.PThisPeriod = current;
+                melvinix.PubClass.Accounting = accounting;
+            }
+
+            using (MelvinixDataContext db = new MelvinixDataContext())
+            {
+                Assert.Equal(0, db.Payments.Count(x => x.CustomerNumber == cust));
+                Assert.Equal(1, db.Journals.Count(x => x.Client == cust));
+            }
+        }
+
+        [Fact]
         public void ASupplierPaymentWithADiscountCoveringPartOfTheInvoiceBooksTheCashPaid()
         {
             string supp = NewCode("S"), grv = NewCode("G");
