@@ -169,44 +169,47 @@ namespace MiraLin
                         break;
                 };
                 
-                // This runs before and outside the try block, so its exceptions bypass the handler
-                // below, and a failure in the journal inserts leaves this balance change already
-                // applied.
-                MelvinixDataLib.FinancialDL.UpdateCustBalance(CustNumber, Amount, UpdateSign);
-
                 try
                 {
-                    if(IsLegal)
+                    // The balance, journal, ageing and payment writes run in one transaction, so a
+                    // failure in any of them leaves the customer as it was.
+                    using (MelvinixDataContext Conn = new MelvinixDataContext())
+                    SharedTransaction.Run(Conn, conn =>
                     {
-                        MelvinixDataLib.FinancialDLLinq.InsertCustJournalLegal(CustNumber, TransactionDate, Description, TransReference, Amount, "", Reason, melvinix.PubClass.PUserName, true);
-                    }
-                    else
-                    {
-                        MelvinixDataLib.FinancialDLLinq.InsertCustJournal(CustNumber, TransactionDate, Description, TransReference, Amount, "", Reason, 0, melvinix.PubClass.PUserName, true, null);
-                        // Ageing is always updated against period "01", whatever the transaction
-                        // date.
-                        MelvinixDataLib.FinancialDL.UpdateCustAgeingPeriod(CustNumber, Amount, UpdateSign, "01");
+                        MelvinixDataLib.FinancialDL.UpdateCustBalance(CustNumber, Amount, UpdateSign);
 
-                        // A payment reversal also writes a payment row against the receipt chosen
-                        // in leReceipts.
-                        if (RefString == "PR")
+                        if(IsLegal)
                         {
-                            // The payment total is minus the journal amount. A tender column gets
-                            // that same negated amount only when the original receipt used that
-                            // tender; otherwise the original value is copied. For example, a debit
-                            // of 250.00 on a cash receipt writes -250.00 to both the total and
-                            // cash.
-                            MelvinixDataLib.FinancialDLLinq.InsertCustPayment(Paymentrecord.InvoiceNumber, TransactionDate, CustNumber,
-                            Paymentrecord.CustomerName, "", "",
-                            melvinix.PubClass.PUserName, Amount * -1, Convert.ToDouble(Paymentrecord.Cash) > 0 ? Amount * -1 : Convert.ToDouble(Paymentrecord.Cash),
-                            Convert.ToDouble(Paymentrecord.Cheque) > 0 ? Amount * -1 : Convert.ToDouble(Paymentrecord.Cheque),
-                            Convert.ToDouble(Paymentrecord.CreditCard) > 0 ? Amount * -1 : Convert.ToDouble(Paymentrecord.CreditCard),
-                            Convert.ToSingle(Paymentrecord.Voucher) > 0 ? Amount * -1 : Convert.ToSingle(Paymentrecord.Voucher),
-                            Convert.ToDouble(Paymentrecord.BankTransfer) > 0 ? Amount * -1 : Convert.ToSingle(Paymentrecord.BankTransfer),
-                            Convert.ToDouble(0), Paymentrecord.Receipt_Number, 0, "Payment Reversal", Convert.ToDouble(Paymentrecord.Account),
-                            melvinix.PubClass.TillName, melvinix.PubClass.CashDrawer,  "0",Convert.ToDouble(0), "", BranchCode, null);
+                            MelvinixDataLib.FinancialDLLinq.InsertCustJournalLegal(CustNumber, TransactionDate, Description, TransReference, Amount, "", Reason, melvinix.PubClass.PUserName, true);
                         }
-                    }
+                        else
+                        {
+                            MelvinixDataLib.FinancialDLLinq.InsertCustJournal(CustNumber, TransactionDate, Description, TransReference, Amount, "", Reason, 0, melvinix.PubClass.PUserName, true, null);
+                            // Ageing is always updated against period "01", whatever the transaction
+                            // date.
+                            MelvinixDataLib.FinancialDL.UpdateCustAgeingPeriod(CustNumber, Amount, UpdateSign, "01");
+
+                            // A payment reversal also writes a payment row against the receipt chosen
+                            // in leReceipts.
+                            if (RefString == "PR")
+                            {
+                                // The payment total is minus the journal amount. A tender column gets
+                                // that same negated amount only when the original receipt used that
+                                // tender; otherwise the original value is copied. For example, a debit
+                                // of 250.00 on a cash receipt writes -250.00 to both the total and
+                                // cash.
+                                MelvinixDataLib.FinancialDLLinq.InsertCustPayment(Paymentrecord.InvoiceNumber, TransactionDate, CustNumber,
+                                Paymentrecord.CustomerName, "", "",
+                                melvinix.PubClass.PUserName, Amount * -1, Convert.ToDouble(Paymentrecord.Cash) > 0 ? Amount * -1 : Convert.ToDouble(Paymentrecord.Cash),
+                                Convert.ToDouble(Paymentrecord.Cheque) > 0 ? Amount * -1 : Convert.ToDouble(Paymentrecord.Cheque),
+                                Convert.ToDouble(Paymentrecord.CreditCard) > 0 ? Amount * -1 : Convert.ToDouble(Paymentrecord.CreditCard),
+                                Convert.ToSingle(Paymentrecord.Voucher) > 0 ? Amount * -1 : Convert.ToSingle(Paymentrecord.Voucher),
+                                Convert.ToDouble(Paymentrecord.BankTransfer) > 0 ? Amount * -1 : Convert.ToSingle(Paymentrecord.BankTransfer),
+                                Convert.ToDouble(0), Paymentrecord.Receipt_Number, 0, "Payment Reversal", Convert.ToDouble(Paymentrecord.Account),
+                                melvinix.PubClass.TillName, melvinix.PubClass.CashDrawer,  "0",Convert.ToDouble(0), "", BranchCode, null);
+                            }
+                        }
+                    });
 
                     // Set only after every insert succeeds; an exception skips it and leaves the
                     // post button enabled.
@@ -220,8 +223,8 @@ namespace MiraLin
                 }
                 catch(Exception ee)
                 {
-                    // The full exception text is shown to the user; nothing written before the
-                    // failure is rolled back here.
+                    // The full exception text is shown to the user; the transaction has rolled
+                    // back everything written before the failure.
                     DevExpress.XtraEditors.XtraMessageBox.Show(ee.ToString(), "Customer Journal", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }

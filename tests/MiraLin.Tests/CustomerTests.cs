@@ -441,6 +441,35 @@ namespace MiraLin.Tests
         }
 
         [Fact]
+        public void AJournalWhoseLineCannotBeWrittenLeavesTheBalanceAsItWas()
+        {
+            string cust = NewCode("C");
+            AddCustomer(cust, "0", "0");
+            var boxes = new List<string>();
+            using (Dialogs(boxes, f => false))
+            using (var journal = new frmCustomerJournal { CustNumber = cust, IsLegal = false })
+            {
+                journal.Show();
+                var type = Find<DevExpress.XtraEditors.ComboBoxEdit>(journal, "cmbEntryType");
+                type.EditValue = "Debit Adjustment Inclusive";
+                type.ShowPopup();
+                type.ClosePopup();
+                Find<DevExpress.XtraEditors.SpinEdit>(journal, "seAmount").Value = 250;
+                // The date is cleared, so the journal line cannot be stored.
+                Find<DevExpress.XtraEditors.DateEdit>(journal, "dtpInvDate").EditValue = null;
+                Find<DevExpress.XtraEditors.SimpleButton>(journal, "btnPost").PerformClick();
+                Assert.True(Find<DevExpress.XtraEditors.SimpleButton>(journal, "btnPost").Enabled);
+            }
+            // Nor does any of the customer's period balances move.
+            string balances = string.Join(" + ", Enumerable.Range(1, 12).SelectMany(i => new[] { "ISNULL(BalanceThis", "ISNULL(BalanceLast" }.Select(c => c + i.ToString("00") + ", 0)")));
+            using (MelvinixDataContext db = new MelvinixDataContext())
+            {
+                Assert.Empty(db.Journals.Where(x => x.Client == cust));
+                Assert.Equal(0.0, db.ExecuteQuery<double>("SELECT " + balances + " FROM Customer WHERE CustomerNumber = {0}", cust).Single(), 2);
+            }
+        }
+
+        [Fact]
         public void AChangedCustomerNumberClosesTheDialogAndRefusesANumberInUse()
         {
             string cust = NewCode("C"), taken = NewCode("C"), wanted = NewCode("N");
