@@ -623,5 +623,24 @@ namespace MiraLin.Tests
             using (MelvinixDataContext db = new MelvinixDataContext())
                 Assert.Equal(0, db.ExecuteQuery<int>("SELECT Status FROM NumberPool WHERE PoolField = {0}", pool).Single());   // free again
         }
+
+        [Fact]
+        public void AnOverdueLegalCaseShowsTimesUpAndOneNotYetDueAWarning()
+        {
+            string cust = NewCode("C");
+            AddCustomer(cust, "0", "0");
+            Exec("INSERT INTO LegalyArmed (CaseNumber, CustomerNumber, InvoiceNumber, TargetDate) VALUES ({0}, {1}, 'NONE', {2})", cust + "-OLD", cust, DateTime.Today.AddDays(-30));
+            Exec("INSERT INTO LegalyArmed (CaseNumber, CustomerNumber, InvoiceNumber, TargetDate) VALUES ({0}, {1}, 'NONE', {2})", cust + "-NEW", cust, DateTime.Today.AddDays(30));
+            using (var host = new Form())
+            {
+                var cases = new UserControls.History.ctrlCustLA { Dock = DockStyle.Fill };
+                host.Controls.Add(cases);
+                host.Show();
+                cases.LoadHist(cust);
+                var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(cases, "gvLA");
+                // Sorted on the target date: the overdue case first
+                Assert.Equal(new[] { "TimesUp", "Warning" }, Enumerable.Range(0, view.RowCount).Select(r => view.GetRowCellDisplayText(r, "colImage")));
+            }
+        }
     }
 }

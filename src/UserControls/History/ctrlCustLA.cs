@@ -78,13 +78,13 @@ namespace MiraLin.UserControls.History
                 {
                     DateTime TargetDate = ((Classes.History.LegalyArmedHistory)e.Row).TargetDate;
                     // Both checks run on purpose: when now equals the target exactly, the second
-                    // check wins and the value is 1. Later than the target gives 2 ("Warning"),
-                    // earlier gives 1 ("TimesUp").
-                    if (DateTime.Now >= TargetDate)
+                    // check wins and the value is 1. Later than the target gives 1 ("TimesUp"),
+                    // earlier gives 2 ("Warning").
+                    if (DateTime.Now <= TargetDate)
                     {
                         img = 2;
                     }
-                    if (DateTime.Now <= TargetDate)
+                    if (DateTime.Now >= TargetDate)
                     {
                         img = 1;
                     }
