@@ -90,7 +90,12 @@ namespace MelvinixLayBy
 
     public class frmViewAgreement : LayByForm { public frmViewAgreement() : base("Lay-By Agreement") { } }
     public class frmViewStatement : LayByForm { public frmViewStatement() : base("Lay-By Statement") { } }
-    public class frmRequestCancellation : LayByForm { public frmRequestCancellation() : base("Request Lay-By Cancellation") { } }
+    public class frmRequestCancellation : LayByForm
+    {
+        public string CancelReason { get; set; }
+
+        public frmRequestCancellation() : base("Request Lay-By Cancellation") { }
+    }
     public class frmRequestRelease : LayByForm { public frmRequestRelease() : base("Request Lay-By Release") { } }
     public class frmRequestSettlement : LayByForm { public frmRequestSettlement() : base("Request Lay-By Settlement") { } }
 

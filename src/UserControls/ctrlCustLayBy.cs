@@ -298,6 +298,8 @@ namespace MiraLin.UserControls
 
                     MelvinixLayBy.frmRequestCancellation frm = new MelvinixLayBy.frmRequestCancellation();
                     frm.LayById = (int)layById;
+                    frm.CustomerNumber = customerNumber.ToString();
+                    frm.CancelReason = cancelReason;
                     frm.ShowDialog();
 
 

@@ -642,5 +642,36 @@ namespace MiraLin.Tests
                 Assert.Equal(new[] { "TimesUp", "Warning" }, Enumerable.Range(0, view.RowCount).Select(r => view.GetRowCellDisplayText(r, "colImage")));
             }
         }
+
+        [Fact]
+        public void ALayByCancellationRequestCarriesTheCustomerAndTheTypedReason()
+        {
+            string cust = NewCode("C");
+            AddCustomer(cust, "0", "0");
+            Exec("INSERT INTO LayByAgreement (CreateDate, CustomerNumber, InvoiceNumber) VALUES ('2025-01-01', {0}, {1})", cust, NewCode("I"));
+            MelvinixLayBy.frmRequestCancellation request = null;
+            var boxes = new List<string>();
+            using (Dialogs(boxes, f =>
+            {
+                if (f.Text == "Enter a reason for cancellation")
+                {
+                    Find<DevExpress.XtraEditors.MemoEdit>(f, "meReason").Text = "Bought elsewhere";
+                    f.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+                    return true;
+                }
+                if (f is MelvinixLayBy.frmRequestCancellation r) request = r;
+                return false;
+            }))
+            using (var host = new Form())
+            {
+                var layBy = new UserControls.ctrlCustLayBy { Dock = DockStyle.Fill };
+                host.Controls.Add(layBy);
+                host.Show();
+                layBy.LoadTransactions(cust);
+                Field<DevExpress.XtraBars.BarButtonItem>(layBy, "bbtnRequestCancellation").PerformClick();
+            }
+            Assert.Equal(cust, request.CustomerNumber);
+            Assert.Equal("Bought elsewhere", request.CancelReason);
+        }
     }
 }
