@@ -503,8 +503,9 @@ namespace MiraLin
         /// </summary>
         private void dtPerStartLast1_CloseUp(object sender, CloseUpEventArgs e)
         {
-            // EditValue must hold a DateTime when the drop-down closes, because the unboxing cast
-            // throws on null or on any other type.
+            // A drop-down closed without picking a date (its value still null before the first
+            // pick) leaves the dates as they are.
+            if (!e.AcceptValue || !(e.Value is DateTime)) return;
             DateTime startDate = (DateTime)e.Value;
             // GetTheLastDayOfMonth derives PeriodEnd from the start date's month, and each end
             // date is a separate AddMonths offset from that base rather than a chain. AddMonths

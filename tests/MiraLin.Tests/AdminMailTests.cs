@@ -309,6 +309,26 @@ namespace MiraLin.Tests
         }
 
         [Fact]
+        public void ClosingTheEmptyPeriodDropDownWithoutAPickLeavesThePeriods()
+        {
+            using (var frm = new frmCompanyInformation())
+            {
+                frm.Show();
+                DateEdit start = F<DateEdit>(frm, "dtPerStartLast1");
+                // On the Financial Periods tab
+                Control page = start;
+                while (!(page is DevExpress.XtraTab.XtraTabPage)) page = page.Parent;
+                ((DevExpress.XtraTab.XtraTabControl)page.Parent).SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)page;
+                Application.DoEvents();
+                object end = F<TextEdit>(frm, "textEdit68").EditValue;
+                start.EditValue = null;
+                start.ShowPopup();
+                start.CancelPopup();
+                Assert.Equal(end, F<TextEdit>(frm, "textEdit68").EditValue);
+            }
+        }
+
+        [Fact]
         public void UserIsAddedWithPasswordGroupAndWarehouseSignsInAndIsDeleted()
         {
             Assert.True(frmLogin.SignIn("admin", "admin", out string message), message);
