@@ -508,10 +508,8 @@ namespace MiraLin
             if (!e.AcceptValue || !(e.Value is DateTime)) return;
             DateTime startDate = (DateTime)e.Value;
             // GetTheLastDayOfMonth derives PeriodEnd from the start date's month, and each end
-            // date is a separate AddMonths offset from that base rather than a chain. AddMonths
-            // clamps to the last valid day, so a base of 31 Jan gives 28 or 29 Feb for +1, 31 Mar
-            // for +2 and 30 Apr for +3. A base on the 30th gives the 30th of each later month, or
-            // the last day of shorter months.
+            // date is the last day of the month a separate AddMonths offset from that base lands
+            // in, so a base of 28 Feb gives 31 Mar for +1 and 30 Apr for +2.
             DateTime PeriodEnd = MelvinixDataLib.General.GetTheLastDayOfMonth(startDate);
             // Period n of last year starts n-1 months after the chosen date, and period n of this
             // year starts n+11 months after it. Starting 15 Mar gives PerStartLast02 on 15 Apr,
@@ -544,29 +542,29 @@ namespace MiraLin
             // The 24 end dates follow the same index pattern as the starts. None of these values
             // reach the database until SubmitChanges runs on FDB.
             para.PerEndLast01 = PeriodEnd;
-            para.PerEndLast02 = PeriodEnd.AddMonths(1);
-            para.PerEndLast03 = PeriodEnd.AddMonths(2);
-            para.PerEndLast04 = PeriodEnd.AddMonths(3);
-            para.PerEndLast05 = PeriodEnd.AddMonths(4);
-            para.PerEndLast06 = PeriodEnd.AddMonths(5);
-            para.PerEndLast07 = PeriodEnd.AddMonths(6);
-            para.PerEndLast08 = PeriodEnd.AddMonths(7);
-            para.PerEndLast09 = PeriodEnd.AddMonths(8);
-            para.PerEndLast10 = PeriodEnd.AddMonths(9);
-            para.PerEndLast11 = PeriodEnd.AddMonths(10);
-            para.PerEndLast12 = PeriodEnd.AddMonths(11);
-            para.PerEndThis01 = PeriodEnd.AddMonths(12);
-            para.PerEndThis02 = PeriodEnd.AddMonths(13);
-            para.PerEndThis03 = PeriodEnd.AddMonths(14);
-            para.PerEndThis04 = PeriodEnd.AddMonths(15);
-            para.PerEndThis05 = PeriodEnd.AddMonths(16);
-            para.PerEndThis06 = PeriodEnd.AddMonths(17);
-            para.PerEndThis07 = PeriodEnd.AddMonths(18);
-            para.PerEndThis08 = PeriodEnd.AddMonths(19);
-            para.PerEndThis09 = PeriodEnd.AddMonths(20);
-            para.PerEndThis10 = PeriodEnd.AddMonths(21);
-            para.PerEndThis11 = PeriodEnd.AddMonths(22);
-            para.PerEndThis12 = PeriodEnd.AddMonths(23);
+            para.PerEndLast02 = MelvinixDataLib.General.GetTheLastDayOfMonth(PeriodEnd.AddMonths(1));
+            para.PerEndLast03 = MelvinixDataLib.General.GetTheLastDayOfMonth(PeriodEnd.AddMonths(2));
+            para.PerEndLast04 = MelvinixDataLib.General.GetTheLastDayOfMonth(PeriodEnd.AddMonths(3));
+            para.PerEndLast05 = MelvinixDataLib.General.GetTheLastDayOfMonth(PeriodEnd.AddMonths(4));
+            para.PerEndLast06 = MelvinixDataLib.General.GetTheLastDayOfMonth(PeriodEnd.AddMonths(5));
+            para.PerEndLast07 = MelvinixDataLib.General.GetTheLastDayOfMonth(PeriodEnd.AddMonths(6));
+            para.PerEndLast08 = MelvinixDataLib.General.GetTheLastDayOfMonth(PeriodEnd.AddMonths(7));
+            para.PerEndLast09 = MelvinixDataLib.General.GetTheLastDayOfMonth(PeriodEnd.AddMonths(8));
+            para.PerEndLast10 = MelvinixDataLib.General.GetTheLastDayOfMonth(PeriodEnd.AddMonths(9));
+            para.PerEndLast11 = MelvinixDataLib.General.GetTheLastDayOfMonth(PeriodEnd.AddMonths(10));
+            para.PerEndLast12 = MelvinixDataLib.General.GetTheLastDayOfMonth(PeriodEnd.AddMonths(11));
+            para.PerEndThis01 = MelvinixDataLib.General.GetTheLastDayOfMonth(PeriodEnd.AddMonths(12));
+            para.PerEndThis02 = MelvinixDataLib.General.GetTheLastDayOfMonth(PeriodEnd.AddMonths(13));
+            para.PerEndThis03 = MelvinixDataLib.General.GetTheLastDayOfMonth(PeriodEnd.AddMonths(14));
+            para.PerEndThis04 = MelvinixDataLib.General.GetTheLastDayOfMonth(PeriodEnd.AddMonths(15));
+            para.PerEndThis05 = MelvinixDataLib.General.GetTheLastDayOfMonth(PeriodEnd.AddMonths(16));
+            para.PerEndThis06 = MelvinixDataLib.General.GetTheLastDayOfMonth(PeriodEnd.AddMonths(17));
+            para.PerEndThis07 = MelvinixDataLib.General.GetTheLastDayOfMonth(PeriodEnd.AddMonths(18));
+            para.PerEndThis08 = MelvinixDataLib.General.GetTheLastDayOfMonth(PeriodEnd.AddMonths(19));
+            para.PerEndThis09 = MelvinixDataLib.General.GetTheLastDayOfMonth(PeriodEnd.AddMonths(20));
+            para.PerEndThis10 = MelvinixDataLib.General.GetTheLastDayOfMonth(PeriodEnd.AddMonths(21));
+            para.PerEndThis11 = MelvinixDataLib.General.GetTheLastDayOfMonth(PeriodEnd.AddMonths(22));
+            para.PerEndThis12 = MelvinixDataLib.General.GetTheLastDayOfMonth(PeriodEnd.AddMonths(23));
             this.bsParameter.ResetBindings(false);
         }
         /// <summary>

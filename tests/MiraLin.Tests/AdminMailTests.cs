@@ -309,6 +309,19 @@ namespace MiraLin.Tests
         }
 
         [Fact]
+        public void CompanyPeriodsPickedFromFebruaryEndOnTheLastDayOfEachMonth()
+        {
+            using (var frm = new frmCompanyInformation())
+            {
+                frm.Show();
+                frm.GetType().GetMethod("dtPerStartLast1_CloseUp", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(frm, new object[] { F<DateEdit>(frm, "dtPerStartLast1"), new DevExpress.XtraEditors.Controls.CloseUpEventArgs(new DateTime(2025, 2, 1)) });
+                // Period 2 of last year, March
+                Assert.Equal(new DateTime(2025, 3, 31), Convert.ToDateTime(F<TextEdit>(frm, "textEdit68").EditValue));
+            }
+        }
+
+        [Fact]
         public void ClosingTheEmptyPeriodDropDownWithoutAPickLeavesThePeriods()
         {
             using (var frm = new frmCompanyInformation())
