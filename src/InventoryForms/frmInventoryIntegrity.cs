@@ -210,9 +210,8 @@ namespace MiraLin.InventoryForms
             CurrentItem = new AliasItemList();
             CurrentItem = (AliasItemList)bsAliasItemList.Current;
             SelectedItemCode = CurrentItem.PartNumber;
-            // Starts the analysis immediately; if an analysis is still running, no new one starts
-            // and the grids keep the earlier item's figures while SelectedItemCode already holds
-            // the new code.
+            // Starts the analysis immediately; if an analysis is still running, a new one is
+            // queued and runs when it completes.
             btnAnalise_Click(null, null);
         }
 
@@ -224,6 +223,8 @@ namespace MiraLin.InventoryForms
             if (!bgwAnaliseStock.IsBusy) {
                 pgpProcessStock.Visible = true;
                 bgwAnaliseStock.RunWorkerAsync();
+            } else {
+                AnalysisPending = true;
             }
         }
         private void bgwAnaliseStock_DoWork(object sender, DoWorkEventArgs e) {
@@ -260,6 +261,11 @@ namespace MiraLin.InventoryForms
         }
 
         private void bgwAnaliseStock_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
+            if (AnalysisPending) {
+                AnalysisPending = false;
+                btnAnalise_Click(null, null);
+                return;
+            }
             bsInventoryAliasAnalysisList.DataSource = AnalisedList;
             bsInventoryAliasAnalysisList.MoveFirst();
             LoadWarehouses();
