@@ -344,8 +344,8 @@ namespace MiraLin
 
         /// <summary>
         /// Same running-total rules as GetItemAnalysis, but built from the NonAlias sources with
-        /// aliases never applied to adjustments. STOCK TRANSFER and ASS ADJ rows have no case here,
-        /// so they keep their incoming values and carry them forward.
+        /// aliases never applied to adjustments. STOCK TRANSFER rows have no case here, so they keep
+        /// their incoming values and carry them forward.
         /// </summary>
         public static List<ItemAnalysis> GetItemAnalysisNonAlias(string PartNumber, DateTime FromDate)
         {
@@ -571,6 +571,23 @@ namespace MiraLin
                                 // This TransNo, with two spaces, is matched exactly and leaves the
                                 // row's incoming values as the running totals.
                                 case "STOCK ADJUSTMENT  F/STOCK":
+                                    break;
+                                case "ASS ADJ":
+                                    switch (item.Description)
+                                    {
+                                        case "Invoice Ass Item":
+                                            item.OHQty = openqty - item.Qty1;
+                                            item.ConsOHQty = conopenqty;
+                                            break;
+                                        case "Credit Ass Item":
+                                            item.OHQty = openqty + item.Qty1;
+                                            item.ConsOHQty = conopenqty;
+                                            break;
+                                        default:
+                                            item.OHQty = item.Qty1;
+                                            item.ConsOHQty = conopenqty;
+                                            break;
+                                    }
                                     break;
                                 default:
                                     break;
@@ -824,6 +841,23 @@ namespace MiraLin
                                     {
                                         item.OHQty = openqty - item.Qty1;
                                         item.ConsOHQty = conopenqty;
+                                    }
+                                    break;
+                                case "ASS ADJ":
+                                    switch (item.Description)
+                                    {
+                                        case "Invoice Ass Item":
+                                            item.OHQty = openqty - item.Qty1;
+                                            item.ConsOHQty = conopenqty;
+                                            break;
+                                        case "Credit Ass Item":
+                                            item.OHQty = openqty + item.Qty1;
+                                            item.ConsOHQty = conopenqty;
+                                            break;
+                                        default:
+                                            item.OHQty = item.Qty1;
+                                            item.ConsOHQty = conopenqty;
+                                            break;
                                     }
                                     break;
                                 default:

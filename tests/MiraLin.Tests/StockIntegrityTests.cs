@@ -14,8 +14,8 @@ namespace MiraLin.Tests
     /// <summary>
     /// Stock integrity, through frmInventoryIntegrity as Stock > Stock integrity opens it: duplicate barcodes
     /// merged into the item kept, a merged item's history moved to its master, duplicate item codes and duplicate alias
-    /// barcodes listed. The faulty rows the program refuses to make (a shared barcode or code) are seeded by SQL under
-    /// fresh codes.
+    /// barcodes listed, and the stock the alias analysis works out from an item's movements. The faulty rows the program
+    /// refuses to make (a shared barcode or code) are seeded by SQL under fresh codes.
     /// </summary>
     public class StockIntegrityTests
     {
@@ -147,6 +147,37 @@ namespace MiraLin.Tests
                 Assert.Equal(item + "-BLUE", aliases.Single(x => x.ChangeBarcode).Alias);
                 Assert.Equal(new[] { "Item " + item }, aliases.Select(x => x.Description).Distinct());
             }
+        }
+
+        /// <summary>An item with alias RED, which received 3 in MAIN two days ago.</summary>
+        static string AddAliasReceived(out string Alias)
+        {
+            string item = NewCode("AA"), grv = NewCode("GRV");
+            Alias = item + "-RED";
+            StockTransferTests.AddItem(item, "B" + item, 0);
+            Exec("INSERT INTO InventoryAlias (Alias, AliasBarcode, Itemcode, Colour, Size) VALUES ({0}, {0}, {1}, 'RED', 'M')", Alias, item);
+            Exec("INSERT INTO InventoryAliasWarehouse (Alias, WareHouse, OnHandQty, ConsOnHandQty) VALUES ({0}, 'MAIN', 3, 0)", Alias);
+            Exec("INSERT INTO GRVHeader (GRVNumber, SupplierNumber, SupplierName, DeliveryDate, OrderNumber, WarehouseShortName, IsConsignment) VALUES ({0}, 'S1', 'Supplier One', {1}, 'PO1', 'MAIN', 0)",
+                 grv, DateTime.Today.AddDays(-2));
+            Exec("INSERT INTO GRVLine (GRVNumber, PartNumber, Description, Qty, Price, Total, IsAlias, AliasItemcode, Warehouse) VALUES ({0}, {1}, 'line', 3, 10, 30, 1, {2}, 'MAIN')", grv, item, Alias);
+            return item;
+        }
+
+        /// <summary>A stock ledger row of today in MAIN.</summary>
+        static void AddLedgerRow(string Part, double Qty, string Type, string Reason)
+        {
+            Exec("INSERT INTO InventoryTransaction (PartNumber, Warehouse, Quantity, TransactionType, Reason, \"User\", DateTime, UnitCostPrice, UnitSellingPrice) VALUES ({0}, 'MAIN', {1}, {2}, {3}, 'admin', {4}, 0, 0)",
+                 Part, Qty, Type, Reason, DateTime.Today.ToString("yyyy-MM-dd HH:mm:ss"));
+        }
+
+        [Fact]
+        public void AnAssemblyInvoiceLowersTheAnalysedStockOfTheAliasAndOfTheItem()
+        {
+            string item = AddAliasReceived(out string alias);
+            AddLedgerRow(alias, 1, "ASS ADJ", "Invoice Ass Item");
+            AddLedgerRow(item, 1, "ASS ADJ", "Invoice Ass Item");
+            Assert.Equal(2, Inventories.GetAliasAnalysisList(item).Single().AnalisedQty);
+            Assert.Equal(2, Inventories.GetItemAnalysisNonAlias(item, DateTime.Today.AddDays(-20)).Last().OHQty);
         }
     }
 }
