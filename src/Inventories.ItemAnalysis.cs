@@ -724,9 +724,6 @@ namespace MiraLin
                             switch (item.TransNo)
                             {
                                 case "STOCK ADJUSTMENT":
-                                    // This inner switch has no default, so an unlisted STOCK
-                                    // ADJUSTMENT description keeps the row's incoming values
-                                    // instead of being treated as an absolute count.
                                     switch (item.Description)
                                     {
                                         case "ADJ":
@@ -790,6 +787,10 @@ namespace MiraLin
                                             item.ConsOHQty = conopenqty;
                                             break;
                                         case "Stocktake":
+                                            item.OHQty = item.Qty1;
+                                            item.ConsOHQty = conopenqty;
+                                            break;
+                                        default:
                                             item.OHQty = item.Qty1;
                                             item.ConsOHQty = conopenqty;
                                             break;

@@ -179,5 +179,13 @@ namespace MiraLin.Tests
             Assert.Equal(2, Inventories.GetAliasAnalysisList(item).Single().AnalisedQty);
             Assert.Equal(2, Inventories.GetItemAnalysisNonAlias(item, DateTime.Today.AddDays(-20)).Last().OHQty);
         }
+
+        [Fact]
+        public void AnAliasCountSetInTheAliasQuantitiesDialogIsItsAnalysedStock()
+        {
+            string item = AddAliasReceived(out string alias);
+            AddLedgerRow(alias, 5, "STOCK ADJUSTMENT", "Adjust");      // as frmAdjustAliasQty writes a new count of 5
+            Assert.Equal(5, Inventories.GetAliasAnalysisList(item).Single().AnalisedQty);
+        }
     }
 }
