@@ -344,8 +344,7 @@ namespace MiraLin
 
         /// <summary>
         /// Same running-total rules as GetItemAnalysis, but built from the NonAlias sources with
-        /// aliases never applied to adjustments. STOCK TRANSFER rows have no case here, so they keep
-        /// their incoming values and carry them forward.
+        /// aliases never applied to adjustments.
         /// </summary>
         public static List<ItemAnalysis> GetItemAnalysisNonAlias(string PartNumber, DateTime FromDate)
         {
@@ -571,6 +570,18 @@ namespace MiraLin
                                 // This TransNo, with two spaces, is matched exactly and leaves the
                                 // row's incoming values as the running totals.
                                 case "STOCK ADJUSTMENT  F/STOCK":
+                                    break;
+                                case "STOCK TRANSFER":
+                                    if (item.Description.StartsWith("Transfer from"))
+                                    {
+                                        item.OHQty = openqty + item.Qty1;
+                                        item.ConsOHQty = conopenqty;
+                                    }
+                                    else if (item.Description.StartsWith("Transfer to"))
+                                    {
+                                        item.OHQty = openqty - item.Qty1;
+                                        item.ConsOHQty = conopenqty;
+                                    }
                                     break;
                                 case "ASS ADJ":
                                     switch (item.Description)

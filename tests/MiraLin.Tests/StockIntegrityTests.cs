@@ -187,5 +187,13 @@ namespace MiraLin.Tests
             AddLedgerRow(alias, 5, "STOCK ADJUSTMENT", "Adjust");      // as frmAdjustAliasQty writes a new count of 5
             Assert.Equal(5, Inventories.GetAliasAnalysisList(item).Single().AnalisedQty);
         }
+
+        [Fact]
+        public void StockTransferredToAnotherItemLowersTheItemsAnalysedStock()
+        {
+            string item = AddAliasReceived(out string alias);
+            AddLedgerRow(item, 1, "STOCK TRANSFER", "Transfer to OTHER");
+            Assert.Equal(2, Inventories.GetItemAnalysisNonAlias(item, DateTime.Today.AddDays(-20)).Last().OHQty);
+        }
     }
 }
