@@ -110,8 +110,8 @@ namespace MiraLin
         public static double GetCurrentQtySellPeriodValue(string ItemCode, string WareHouse, int Period)
         {
             double val = 0;
-            // Every failure, including a connection error, falls through to the default of 0
-            // rather than reaching the caller.
+            // Every failure, including a connection error, reaches the caller; 0 stays only for
+            // an unknown period.
             try
             {
                 using (MelvinixDataContext db = new MelvinixDataContext())
@@ -120,8 +120,8 @@ namespace MiraLin
                     {
                         case -1:
                             // Single throws when no row or more than one row matches the item and
-                            // warehouse. The catch below swallows that, so a missing row also
-                            // comes back as 0.
+                            // warehouse. The catch below passes that on, so a missing row is not
+                            // taken for a month with no sales.
                             val = db.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => (double)invWH.QtySellLast01).Single();
                             break;
                         case -2:
@@ -197,7 +197,7 @@ namespace MiraLin
                 }
             }
             catch (Exception ex)
-            { }
+            { throw; }
             return val;    
         }
         /// <summary>
@@ -210,7 +210,7 @@ namespace MiraLin
             {
                 // Both sides are trimmed here, unlike GetCurrentQtySellPeriodValue, which compares
                 // the warehouse exactly. So " W1" counts as present here but finds no row there,
-                // and that method returns 0.
+                // and that method throws.
                 return db.InventoryWarehouses.Where(WH => WH.PartNumber == ItemCode && WH.WareHouse.Trim() == Warehouse.Trim()).FirstOrDefault() != null ? true : false;
             }
         }

@@ -508,6 +508,15 @@ namespace MiraLin.Tests
         }
 
         [Fact]
+        public void AMonthsSalesQuantityIsReadFromTheItemsWarehouseAndAWarehouseItIsNotInIsNotTakenForNoSales()
+        {
+            string item = AddItem();
+            Exec("INSERT INTO InventoryWarehouse (PartNumber, WareHouse, OnHandQty, ConsOHQty, OnOrderQty, Active, Deleted, QtySellThis03) VALUES ({0}, 'MAIN', 0, 0, 0, 1, 0, 7)", item);
+            Assert.Equal(7, Inventories.GetCurrentQtySellPeriodValue(item, "MAIN", 3));
+            Assert.Throws<InvalidOperationException>(() => Inventories.GetCurrentQtySellPeriodValue(item, "WH2", 3));
+        }
+
+        [Fact]
         public void ABarcodeLikeTheItemCodeIsRefusedWhileAnotherItemHoldsItAndTheRefusalKeepsTheDialogOpen()
         {
             string item = AddItem(), other = AddItem(), barcode = NewCode("N");
