@@ -225,11 +225,11 @@ namespace MiraLin.Classes
                        TelCellNumber = C.CellNumber,
                        EmailAddress = C.EmailAddress,
                        VATNumber = C.VATNumber,
-                       Ageing01 = (double)C.Ageing01,
-                       Ageing02 = (double)C.Ageing02,
-                       Ageing03 = (double)C.Ageing03,
-                       Ageing04 = (double)C.Ageing04,
-                       Ageing05 = (double)C.Ageing05,
+                       Ageing01 = (double)(C.Ageing01 ?? 0),
+                       Ageing02 = (double)(C.Ageing02 ?? 0),
+                       Ageing03 = (double)(C.Ageing03 ?? 0),
+                       Ageing04 = (double)(C.Ageing04 ?? 0),
+                       Ageing05 = (double)(C.Ageing05 ?? 0),
                        IsMaster = false,
                        MergeWith = false
 
@@ -250,11 +250,11 @@ namespace MiraLin.Classes
                        TelCellNumber = C.CellNumber,
                        EmailAddress = C.EmailAddress,
                        VATNumber = C.VATNumber ,
-                       Ageing01 = (double)C.Ageing01,
-                       Ageing02 = (double)C.Ageing02,
-                       Ageing03 = (double)C.Ageing03,
-                       Ageing04 = (double)C.Ageing04,
-                       Ageing05 = (double)C.Ageing05,
+                       Ageing01 = (double)(C.Ageing01 ?? 0),
+                       Ageing02 = (double)(C.Ageing02 ?? 0),
+                       Ageing03 = (double)(C.Ageing03 ?? 0),
+                       Ageing04 = (double)(C.Ageing04 ?? 0),
+                       Ageing05 = (double)(C.Ageing05 ?? 0),
                        IsMaster = false,
                        MergeWith = false
 
