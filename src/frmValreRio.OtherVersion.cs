@@ -379,10 +379,9 @@ namespace MiraLin
             if (res == DialogResult.Yes)
             {
 
-                // No data from this form is passed, so the data layer decides which payments are
-                // marked, not the rows shown in the grid. The number pool is cleaned only after
-                // the payments have been marked.
-                FinancialDLLinq.UpdateCashedUp();
+                // Only the loaded payments, the rows shown in the grid, are marked. The number
+                // pool is cleaned only after the payments have been marked.
+                FinancialDLLinq.UpdateCashedUp(PaymentList);
                 NumberpoolDLLinq.CleanUpNumberPool();
 
                 // For the not-yet-cashed-up view, print and preview stay disabled until the

@@ -424,11 +424,11 @@ namespace MiraLin
             DialogResult DR = XtraMessageBox.Show("Continue to Valrerio?", "Valrerio", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
             if (DR == System.Windows.Forms.DialogResult.Yes)
             {
-                // The transactions are marked as cashed up, and the number pool is cleaned up
-                // after that. The loaded lists are not reloaded, so a print that follows still
-                // shows the transactions that were just cashed up. Cash Up is then disabled, so
-                // one load is cashed up only once from this screen.
-                FinancialDLLinq.UpdateCashedUp();
+                // The loaded transactions, and only those, are marked as cashed up, and the number
+                // pool is cleaned up after that. The loaded lists are not reloaded, so a print that
+                // follows still shows the transactions that were just cashed up. Cash Up is then
+                // disabled, so one load is cashed up only once from this screen.
+                FinancialDLLinq.UpdateCashedUp(PaymentList);
                 NumberpoolDLLinq.CleanUpNumberPool();
                 btnPrint.Enabled = true;
                 btnPreview.Enabled = true;

@@ -81,6 +81,7 @@ namespace MelvinixDataLib
 
         public class ValreRioPaymentInfo
         {
+            public int ID { get; set; }
             public string ReceiptNumber { get; set; }
             public string InvoiceNumber { get; set; }
             public DateTime? PaymentDate { get; set; }
@@ -141,6 +142,13 @@ namespace MelvinixDataLib
             Sql.Exec(null, "UPDATE Payment SET CashedUp = 1 WHERE CashedUp = 0 OR CashedUp IS NULL");
         }
 
+        /// <summary>The given payments, those a cash-up loaded, are cashed up.</summary>
+        public static void UpdateCashedUp(List<ValreRioPaymentInfo> Payments)
+        {
+            foreach (ValreRioPaymentInfo p in Payments)
+                Sql.Exec(null, "UPDATE Payment SET CashedUp = 1 WHERE ID = @p0", p.ID);
+        }
+
         /// <summary>The payments a cash-up covers: a WHERE condition on Payment and its values.</summary>
         class CashUpScope
         {
@@ -168,6 +176,7 @@ namespace MelvinixDataLib
 
         class Pay
         {
+            public int ID;
             public string Receipt, Invoice, Customer, Name, Till, Drawer, Type, User;
             public DateTime? Date;
             public double Amount, Cash, Cheque, Card, Gift, Bank, Loyalty, Change;
@@ -177,10 +186,10 @@ namespace MelvinixDataLib
         {
             Func<object, double> d = o => o == null ? 0 : Convert.ToDouble(o);
             Func<object, string> s = o => (o ?? "").ToString().Trim();
-            return Sql.Rows(null, "SELECT Receipt_Number, InvoiceNumber, CustomerNumber, CustomerName, TillName, CashDrawer, PaymentType, [User], PaymentDate, Amount, Cash, Cheque, CreditCard, Voucher, BankTransfer, Loyalty, Change " +
+            return Sql.Rows(null, "SELECT Receipt_Number, InvoiceNumber, CustomerNumber, CustomerName, TillName, CashDrawer, PaymentType, [User], PaymentDate, Amount, Cash, Cheque, CreditCard, Voucher, BankTransfer, Loyalty, Change, ID " +
                                   "FROM Payment WHERE " + S.Where + " ORDER BY PaymentDate, ID", S.Args)
                       .Select(r => new Pay { Receipt = s(r[0]), Invoice = s(r[1]), Customer = s(r[2]), Name = s(r[3]), Till = s(r[4]), Drawer = s(r[5]), Type = s(r[6]).ToUpper(), User = s(r[7]),
-                                             Date = r[8] as DateTime?, Amount = d(r[9]), Cash = d(r[10]), Cheque = d(r[11]), Card = d(r[12]), Gift = d(r[13]), Bank = d(r[14]), Loyalty = d(r[15]), Change = d(r[16]) })
+                                             Date = r[8] as DateTime?, Amount = d(r[9]), Cash = d(r[10]), Cheque = d(r[11]), Card = d(r[12]), Gift = d(r[13]), Bank = d(r[14]), Loyalty = d(r[15]), Change = d(r[16]), ID = Convert.ToInt32(r[17]) })
                       .ToList();
         }
 
@@ -248,7 +257,7 @@ namespace MelvinixDataLib
 
         static List<ValreRioPaymentInfo> PaymentList(CashUpScope S)
         {
-            return Payments(S).Select(p => new ValreRioPaymentInfo { ReceiptNumber = p.Receipt, InvoiceNumber = p.Invoice, PaymentDate = p.Date, CustomerNumber = p.Customer, CustomerName = p.Name,
+            return Payments(S).Select(p => new ValreRioPaymentInfo { ID = p.ID, ReceiptNumber = p.Receipt, InvoiceNumber = p.Invoice, PaymentDate = p.Date, CustomerNumber = p.Customer, CustomerName = p.Name,
                                                                     TillNo = p.Till, CashDrawer = p.Drawer, PaymentType = p.Type, AmountDue = p.Amount, User = p.User }).ToList();
         }
 

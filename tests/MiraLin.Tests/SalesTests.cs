@@ -756,6 +756,31 @@ namespace MiraLin.Tests
         }
 
         [Fact]
+        public void CashingUpMarksTheLoadedPaymentsAndNotOneTakenAfterTheLoad()
+        {
+            melvinix.PubClass.ValreRio = true;
+            string loaded = NewCode("I"), later = NewCode("I");
+            string insert = "INSERT INTO Payment (InvoiceNumber, Receipt_Number, PaymentDate, CustomerNumber, Amount, Cash, Change, CreditCard, PaymentType, TillName, BranchCode, CashDrawer, [User], CashedUp) VALUES ({0}, {0}, {1}, 'CASH', 10, 10, 0, 0, 'Cash', 'T1', 'T1', '1', 'cashier', 0)";
+            Exec(insert, loaded, DateTime.Now);
+            List<string> boxes = new List<string>();
+            using (CloseDialogs(boxes, true))
+            using (var frm = new frmValreRio())
+            {
+                frm.Show();
+                Application.DoEvents();
+                Field<DevExpress.XtraEditors.SimpleButton>(frm, "btnGetValreRio").PerformClick();
+                var bgw = Field<System.ComponentModel.BackgroundWorker>(frm, "bgw");
+                WaitFor(() => !bgw.IsBusy);
+                Application.DoEvents();
+                // A sale taken while the loaded cash-up is on screen.
+                Exec(insert, later, DateTime.Now);
+                Field<DevExpress.XtraEditors.SimpleButton>(frm, "btnValreRio").PerformClick();
+            }
+            using (MelvinixDataContext db = new MelvinixDataContext())
+                Assert.Equal(new[] { loaded }, db.ExecuteQuery<string>("SELECT InvoiceNumber FROM Payment WHERE InvoiceNumber IN ({0}, {1}) AND CashedUp = 1", loaded, later).ToArray());
+        }
+
+        [Fact]
         public void ACashUpOfADateRangeTakesAllOfItsLastDayAndIsNotOfferedForCashingUp()
         {
             // Taken at 23:59:30 on the last day of the range.
