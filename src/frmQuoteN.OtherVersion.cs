@@ -449,7 +449,7 @@ namespace MiraLin
         /// Save order: header first, then lines, then the pool number is marked used. A cancelled
         /// or failed save therefore leaves the number unconsumed. The header is inserted only if
         /// its quote number is not already stored, so saving twice does not duplicate it. Any
-        /// exception is swallowed, and the "Quote Saved" message is then not shown.
+        /// exception is shown in a message, and the "Quote Saved" message is then not shown.
         /// </summary>
         private void btnSave_Click(object sender, EventArgs e)
         {
@@ -505,8 +505,9 @@ namespace MiraLin
                     ExistingQuote(QH.QuoteNumber);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                XtraMessageBox.Show("The quote could not be saved:\r\n" + ex.Message, "Quotation", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 
