@@ -10,12 +10,13 @@ namespace MiraLin
     {
         private void rbtnWarehouseInvoices_Click(object sender, EventArgs e)
         {
+            DateTime From = DateFrom, To = DateTo;
             if (!ByDate)
             {
-                // With no date filter the range is today 00:00 to tomorrow 00:00, and it
-                // overwrites the form's stored DateFrom and DateTo.
-                DateFrom = DateTime.Now.Date;
-                DateTo = DateFrom.AddDays(1);
+                // With no date filter the range is today 00:00 to tomorrow 00:00; the form's
+                // stored DateFrom and DateTo are kept.
+                From = DateTime.Now.Date;
+                To = From.AddDays(1);
             }
 
             // Uses the row last focused or clicked, as tracked by the three grid handlers below.
@@ -28,8 +29,8 @@ namespace MiraLin
             rpt.IsWholesale = false;
             rpt.IsRetailAndWholesale = true;
             rpt.HeaderText = "Sales by Division - " + itm.ToString().Trim();
-            rpt.DateFrom = DateFrom;
-            rpt.DateTo = DateTo;
+            rpt.DateFrom = From;
+            rpt.DateTo = To;
             rpt.ShowDialog();
             rpt.Dispose();
         }

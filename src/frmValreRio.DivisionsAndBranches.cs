@@ -21,11 +21,12 @@ namespace MiraLin
         private void rbtnWarehouseInvoices_Click(object sender, EventArgs e)
         {
             // Without a chosen range, the window runs from today's midnight to the next midnight;
-            // a click at 14:30 gives 00:00 today to 00:00 tomorrow.
+            // a click at 14:30 gives 00:00 today to 00:00 tomorrow. The form's own range is kept.
+            DateTime From = DateFrom, To = DateTo;
             if (!ByDate)
             {
-                DateFrom = DateTime.Now.Date;
-                DateTo = DateFrom.AddDays(1);
+                From = DateTime.Now.Date;
+                To = From.AddDays(1);
             }
 
             // Division is read from the Warehouse column of the tracked row and trimmed for both
@@ -40,8 +41,8 @@ namespace MiraLin
             frmInvoices.IsWholesale = false;
             frmInvoices.IsRetailAndWholesale = true;
             frmInvoices.HeaderText = "Sales by Division - " + Division.ToString().Trim();
-            frmInvoices.DateFrom = DateFrom;
-            frmInvoices.DateTo = DateTo;
+            frmInvoices.DateFrom = From;
+            frmInvoices.DateTo = To;
 
             // The caller waits here until the invoice list closes.
             frmInvoices.ShowDialog();

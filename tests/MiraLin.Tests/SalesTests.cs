@@ -781,6 +781,35 @@ namespace MiraLin.Tests
         }
 
         [Fact]
+        public void ADivisionsInvoicesOpenedFromTheCashUpLeaveTheChosenRangeForTheNextLoad()
+        {
+            DateTime day = new DateTime(2001, 5, 6, 10, 0, 0);
+            string inv = NewCode("I");
+            Exec("INSERT INTO Payment (InvoiceNumber, Receipt_Number, PaymentDate, CustomerNumber, Amount, Cash, Change, CreditCard, PaymentType, TillName, BranchCode, CashDrawer, [User], CashedUp) VALUES ({0}, {0}, {1}, 'CASH', 10, 10, 0, 0, 'Cash', 'T1', 'T1', '1', 'cashier', 1)", inv, day);
+            List<string> boxes = new List<string>();
+            using (CloseDialogs(boxes))
+            using (var frm = new frmValreRio())
+            {
+                frm.Show();
+                Application.DoEvents();
+                Field<DevExpress.XtraEditors.DateEdit>(frm, "deFrom").DateTime = day.Date;
+                Field<DevExpress.XtraEditors.DateEdit>(frm, "deTo").DateTime = day.Date;
+                var get = Field<DevExpress.XtraEditors.SimpleButton>(frm, "btnGetValreRio");
+                var bgw = Field<System.ComponentModel.BackgroundWorker>(frm, "bgw");
+                // The not-cashed-up load, a division's invoices, then the chosen range.
+                get.PerformClick();
+                WaitFor(() => !bgw.IsBusy);
+                Application.DoEvents();
+                frm.GetType().GetMethod("rbtnWarehouseInvoices_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { frm, EventArgs.Empty });
+                Field<DevExpress.XtraEditors.CheckEdit>(frm, "chkByDate").Checked = true;
+                get.PerformClick();
+                WaitFor(() => !bgw.IsBusy);
+                Application.DoEvents();
+                Assert.Contains(Field<BindingSource>(frm, "bsPayment").List.Cast<FinancialDLLinq.ValreRioPaymentInfo>(), p => p.InvoiceNumber.Trim() == inv);
+            }
+        }
+
+        [Fact]
         public void ACashUpOfADateRangeTakesAllOfItsLastDayAndIsNotOfferedForCashingUp()
         {
             // Taken at 23:59:30 on the last day of the range.
