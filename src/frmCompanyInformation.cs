@@ -407,9 +407,9 @@ namespace MiraLin
 
         private void btnUpdateImage_Click(object sender, EventArgs e)
         {
-            // Both picture boxes must hold an image before either one is saved. Otherwise nothing
+            // The selected picture box must hold an image before it is saved. Otherwise nothing
             // is written and the update button stays visible.
-            if (picImage.Image != null && this.picEditLableImage.Image != null)
+            if ((loption == LogoOption.Main ? picImage.Image : this.picEditLableImage.Image) != null)
             {
                 // The radio choice at save time, not at load time, picks which picture is encoded.
                 // Changing the choice between loading and saving writes the other picture.

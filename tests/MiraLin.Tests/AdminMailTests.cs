@@ -342,6 +342,42 @@ namespace MiraLin.Tests
         }
 
         [Fact]
+        public void AMainLogoIsSavedWhileThereIsNoLabelLogo()
+        {
+            Parameter before;
+            using (var db = new MelvinixDataContext()) before = db.Parameters.First();
+            Exec("UPDATE Parameter SET LogoLabels = NULL");
+            try
+            {
+                using (var frm = new frmCompanyInformation())
+                {
+                    frm.Show();
+                    // On the tab with the logos
+                    Control page = frm.picImage;
+                    while (!(page is DevExpress.XtraTab.XtraTabPage)) page = page.Parent;
+                    ((DevExpress.XtraTab.XtraTabControl)page.Parent).SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)page;
+                    Application.DoEvents();
+                    // As Load Image shows the chosen file in the main logo box
+                    frm.picImage.Image = new System.Drawing.Bitmap(4, 4);
+                    frm.btnUpdateImage.Visible = true;
+                    Click(frm, "btnUpdateImage");
+                }
+                using (var db = new MelvinixDataContext())
+                    Assert.NotNull(db.Parameters.First().Logo);
+            }
+            finally
+            {
+                using (var db = new MelvinixDataContext())
+                {
+                    Parameter row = db.Parameters.First();
+                    row.Logo = before.Logo;
+                    row.LogoLabels = before.LogoLabels;
+                    db.SubmitChanges();
+                }
+            }
+        }
+
+        [Fact]
         public void UserIsAddedWithPasswordGroupAndWarehouseSignsInAndIsDeleted()
         {
             Assert.True(frmLogin.SignIn("admin", "admin", out string message), message);
