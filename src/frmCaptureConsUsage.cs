@@ -304,7 +304,7 @@ namespace MiraLin
                 double Total = 0;
 
                 // A matching existing line is incremented by one instead of adding a duplicate
-                // row. Serial items match neither branch, so no line is added for them here.
+                // row. A serial item always gets a new line of its own below.
                 if (Index > -1 && IsSerialItem == false) //and not serial item
                 {
                     Total = 0;
@@ -356,7 +356,7 @@ namespace MiraLin
                     }
                 }
 
-                else if (Index == -1 && IsSerialItem == false)
+                else if (Index == -1 || IsSerialItem == true)
                 {
                     Total = 0;
                     INVLine = new InvoiceLineCon();
