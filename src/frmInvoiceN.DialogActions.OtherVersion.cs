@@ -184,17 +184,17 @@ namespace MiraLin
                                 // values stored in that table still match.
                                 if (db.LayByAgreements.Any(x => x.InvoiceNumber.Trim() == IVH.InvoiceNumber))
                                 {
-                                    bool CancelledByLayBy = db.LayByAgreements.Where(x => x.InvoiceNumber.Trim() == IVH.InvoiceNumber).Select(x => x.TransCancelled).First();
+                                    bool CancelledByLayBy = !db.LayByAgreements.Any(x => x.InvoiceNumber.Trim() == IVH.InvoiceNumber && x.TransCancelled == false);
                                     // A cancelled lay-by no longer holds the goods, so the firearm
-                                    // may go out; an active one holds them until its items are
-                                    // released.
+                                    // may go out once every lay-by is cancelled; an active one
+                                    // holds them until its items are released.
                                     if (CancelledByLayBy)
                                     {
                                         PaidForCondition = true;
                                     }
                                     else
                                     {
-                                        bool ReleasedByLayBy = db.LayByAgreements.Where(x => x.InvoiceNumber.Trim() == IVH.InvoiceNumber).Select(x => x.TransItemReleased).First();
+                                        bool ReleasedByLayBy = !db.LayByAgreements.Any(x => x.InvoiceNumber.Trim() == IVH.InvoiceNumber && x.TransCancelled == false && x.TransItemReleased == false);
                                         if (ReleasedByLayBy)
                                         {
                                             PaidForCondition = true;

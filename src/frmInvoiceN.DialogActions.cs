@@ -85,13 +85,14 @@ namespace MiraLin
                                 // values still match.
                                 if (db.LayByAgreements.Any(x => x.InvoiceNumber.Trim() == IVH.InvoiceNumber))
                                 {
-                                    // A cancelled lay-by or one whose item has been released
-                                    // permits dispatch; an active, unreleased lay-by blocks it.
-                                    if (db.LayByAgreements.Where(x => x.InvoiceNumber.Trim() == IVH.InvoiceNumber).Select(x => x.TransCancelled).First())
+                                    // Dispatch is permitted when every lay-by is cancelled or
+                                    // has its item released; any active, unreleased lay-by
+                                    // blocks it.
+                                    if (!db.LayByAgreements.Any(x => x.InvoiceNumber.Trim() == IVH.InvoiceNumber && x.TransCancelled == false))
                                     {
                                         AllowdDispatch = true;
                                     }
-                                    else if (db.LayByAgreements.Where(x => x.InvoiceNumber.Trim() == IVH.InvoiceNumber).Select(x => x.TransItemReleased).First())
+                                    else if (!db.LayByAgreements.Any(x => x.InvoiceNumber.Trim() == IVH.InvoiceNumber && x.TransCancelled == false && x.TransItemReleased == false))
                                     {
                                         AllowdDispatch = true;
                                     }
