@@ -182,12 +182,11 @@ namespace MiraLin
                     // and the API key for the lay-by service.
                     PFFConfig = FDB.LBConfigs.FirstOrDefault();
                     var CreditorsAccNumber = PFFConfig.LBSupplierAccount.Trim();
-                    MelvinixDataLib.FinancialDLLinq.InsertSupplierJournal(CreditorsAccNumber, "Lay-by Payment Refund", LayByID.ToString(), Convert.ToDouble(Math.Round(TotalRefundAmount, 2)), Paymentrecord.CustomerNumber, DateTime.Now, true, "PeerFin", "Lay-by Payment Refund", 0, melvinix.PubClass.PUserName, false);
-                    MelvinixDataLib.FinancialDLLinq.InsertAccPayable(CreditorsAccNumber, LayByID.ToString(), DateTime.Now, Paymentrecord.CustomerNumber, DateTime.Now, LayByID.ToString(), DateTime.Now, 0, 0, 0, DateTime.Now, DateTime.Now, DateTime.Now, "", false, false, false, 0, 0, false, Convert.ToDecimal(Convert.ToDouble(Math.Round(TotalRefundAmount, 2))), 0, false, 0, 0, 0, 0, false);
                     MelvinixDataLib.FinancialDLLinq.InsertLayByPayment(Paymentrecord.CustomerNumber, DateTime.Now, Paymentrecord.Receipt_Number, TotalRefundAmount * -1, LayByID, melvinix.PubClass.PUserName, "Refund");
                     // The lay-by payment row inserted just above is looked up again to obtain its
-                    // Id for the dealer request. FirstOrDefault yields 0 if no row is found.
-                    int RecordID = FDB.LBPayments.Where(x => x.LayByID == LayByID && x.ReceiptNumber == Paymentrecord.Receipt_Number).Select(x => x.Id).FirstOrDefault();
+                    // Id for the dealer request: the newest row of this lay-by and receipt, not the
+                    // original payment's. FirstOrDefault yields 0 if no row is found.
+                    int RecordID = FDB.LBPayments.Where(x => x.LayByID == LayByID && x.ReceiptNumber == Paymentrecord.Receipt_Number).OrderByDescending(x => x.Id).Select(x => x.Id).FirstOrDefault();
                     request.ApiKey = PFFConfig.APIKey;
                     request.ByUser = melvinix.PubClass.PUserName;
                     DP.DealerID = 0;
@@ -198,20 +197,25 @@ namespace MiraLin
                     DP.RecordID = RecordID;
                     request.LBRequest = DP;
                     Resp = new DealerPaymentResponse();
-                    // By this point the supplier journal, the payable and the lay-by payment rows
-                    // are already written. If the service returns null or Failure, the method
-                    // returns before the customer payment entry and the receipt, and those earlier
-                    // rows stay in place.
+                    // By this point only the lay-by payment row is written. If the service returns
+                    // null or anything but Success, that row is removed and the method returns
+                    // before the other entries and the receipt. The button is off while the
+                    // service is asked, so a second click cannot book the refund again.
+                    btnRefund.Enabled = false;
                     Resp = await PostPayment();
                     if (Resp == null)
                     {
+                        FDB.ExecuteCommand("DELETE FROM LBPayments WHERE Id = {0}", RecordID);
+                        btnRefund.Enabled = true;
                         XtraMessageBox.Show("Error", "LayBy", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         return;
                     }
                     else
                     {
-                        if (Resp.CallStatusFlag == MelvinixLayBy.RestClasses.CallStatusFlag.Failure)
+                        if (Resp.CallStatusFlag != MelvinixLayBy.RestClasses.CallStatusFlag.Success)
                         {
+                            FDB.ExecuteCommand("DELETE FROM LBPayments WHERE Id = {0}", RecordID);
+                            btnRefund.Enabled = true;
                             XtraMessageBox.Show(Resp.Message, "Failure", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                             return;
                         }
@@ -220,6 +224,8 @@ namespace MiraLin
                             XtraMessageBox.Show(Resp.Message, "Success", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
                     }
+                    MelvinixDataLib.FinancialDLLinq.InsertSupplierJournal(CreditorsAccNumber, "Lay-by Payment Refund", LayByID.ToString(), Convert.ToDouble(Math.Round(TotalRefundAmount, 2)), Paymentrecord.CustomerNumber, DateTime.Now, true, "PeerFin", "Lay-by Payment Refund", 0, melvinix.PubClass.PUserName, false);
+                    MelvinixDataLib.FinancialDLLinq.InsertAccPayable(CreditorsAccNumber, LayByID.ToString(), DateTime.Now, Paymentrecord.CustomerNumber, DateTime.Now, LayByID.ToString(), DateTime.Now, 0, 0, 0, DateTime.Now, DateTime.Now, DateTime.Now, "", false, false, false, 0, 0, false, Convert.ToDecimal(Convert.ToDouble(Math.Round(TotalRefundAmount, 2))), 0, false, 0, 0, 0, 0, false);
                     MelvinixDataLib.FinancialDLLinq.InsertCustPayment(Paymentrecord.Receipt_Number, DateTime.Now, Paymentrecord.CustomerNumber,Paymentrecord.CustomerName, "", "", UserName,
                                                                  -AmountExcLoyalty, chkCash.Checked == true ? -(double)Paymentrecord.Cash.Value : 0,
                                                                  chkCheque.Checked == true ? -(double)Paymentrecord.Cheque.Value : 0,
@@ -379,8 +385,9 @@ namespace MiraLin
                         bsReport.DataSource = RefundReport;
                     }
                 }
-                // The button is disabled so the same payment cannot be refunded twice from this
-                // dialog. RefundDone tells the caller that entries were written.
+                // The button is disabled (for a lay-by already while the service is asked) so the
+                // same payment cannot be refunded twice from this dialog. RefundDone tells the
+                // caller that entries were written.
                 btnRefund.Enabled = false;
                 RefundDone = true;
                 DialogResult PResponse = System.Windows.Forms.DialogResult.No;

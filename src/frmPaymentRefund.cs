@@ -282,23 +282,14 @@ namespace MiraLin
                     // null result.
                     string SupplierAccount = lbconfig.LBSupplierAccount.Trim();
 
-                    // Same supplier journal and payable pair as the finance path, but keyed by
-                    // LayByID.
-                    MelvinixDataLib.FinancialDLLinq.InsertSupplierJournal(SupplierAccount, "Lay-by Payment Refund", LayByID.ToString(),
-                        Convert.ToDouble(Math.Round(AmountToRefund, 2)), Paymentrecord.CustomerNumber, DateTime.Now, true, "PeerFin", "Lay-by Payment Refund",
-                        0, melvinix.PubClass.PUserName, false);
-                    MelvinixDataLib.FinancialDLLinq.InsertAccPayable(SupplierAccount, LayByID.ToString(), DateTime.Now, Paymentrecord.CustomerNumber,
-                        DateTime.Now, LayByID.ToString(), DateTime.Now, 0, 0, 0, DateTime.Now, DateTime.Now, DateTime.Now, "", false, false, false,
-                        0, 0, false, Convert.ToDecimal(Convert.ToDouble(Math.Round(AmountToRefund, 2))), 0, false, 0, 0, 0, 0, false);
-
-                    // Must run before the lookup below, which finds the first LBPayments row for
-                    // this lay-by and receipt and sends its Id as RecordID; FirstOrDefault gives 0
-                    // when none matches.
+                    // Must run before the lookup below, which finds the newest LBPayments row for
+                    // this lay-by and receipt (this refund's, not the original payment's) and sends
+                    // its Id as RecordID; FirstOrDefault gives 0 when none matches.
                     MelvinixDataLib.FinancialDLLinq.InsertLayByPayment(Paymentrecord.CustomerNumber, DateTime.Now, Paymentrecord.Receipt_Number,
                         AmountToRefund * -1, LayByID, melvinix.PubClass.PUserName, "Refund");
 
                     int RecordID = db.LBPayments.Where(x => x.LayByID == LayByID && x.ReceiptNumber == Paymentrecord.Receipt_Number)
-                        .Select(x => x.Id).FirstOrDefault();
+                        .OrderByDescending(x => x.Id).Select(x => x.Id).FirstOrDefault();
 
                     // Fills the shared request field that PostPayment sends; the payment amount is
                     // negated and rounded, so a 150.456 refund posts -150.46.
@@ -312,18 +303,24 @@ namespace MiraLin
                     DP.RecordID = RecordID;
                     request.LBRequest = DP; 
                     Resp = new DealerPaymentResponse();
+                    // Off while the service is asked, so a second click cannot book the refund again.
+                    btnRefund.Enabled = false;
                     Resp = await PostPayment();
 
-                    // On a null response or an error flag the handler returns: the entries already
-                    // written above remain, the customer payment entry is not written, the button
-                    // stays enabled and RefundDone stays false.
+                    // On a null response or any flag but Success the lay-by payment row written
+                    // above is removed, the button is enabled again and the handler returns: nothing
+                    // else is written and RefundDone stays false.
                     if (Resp == null)
                     {
+                        db.ExecuteCommand("DELETE FROM LBPayments WHERE Id = {0}", RecordID);
+                        btnRefund.Enabled = true;
                         XtraMessageBox.Show("Error", "LayBy", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         return;
                     }
-                    if (Resp.CallStatusFlag == CallStatusFlag.Error)
+                    if (Resp.CallStatusFlag != CallStatusFlag.Success)
                     {
+                        db.ExecuteCommand("DELETE FROM LBPayments WHERE Id = {0}", RecordID);
+                        btnRefund.Enabled = true;
                         XtraMessageBox.Show(Resp.Message, "Failure", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                         return;
                     }
@@ -333,7 +330,14 @@ namespace MiraLin
                     }
 
 
-                    // Reached only after the remote service reports success.
+                    // Reached only after the remote service reports success. Same supplier journal
+                    // and payable pair as the finance path, but keyed by LayByID.
+                    MelvinixDataLib.FinancialDLLinq.InsertSupplierJournal(SupplierAccount, "Lay-by Payment Refund", LayByID.ToString(),
+                        Convert.ToDouble(Math.Round(AmountToRefund, 2)), Paymentrecord.CustomerNumber, DateTime.Now, true, "PeerFin", "Lay-by Payment Refund",
+                        0, melvinix.PubClass.PUserName, false);
+                    MelvinixDataLib.FinancialDLLinq.InsertAccPayable(SupplierAccount, LayByID.ToString(), DateTime.Now, Paymentrecord.CustomerNumber,
+                        DateTime.Now, LayByID.ToString(), DateTime.Now, 0, 0, 0, DateTime.Now, DateTime.Now, DateTime.Now, "", false, false, false,
+                        0, 0, false, Convert.ToDecimal(Convert.ToDouble(Math.Round(AmountToRefund, 2))), 0, false, 0, 0, 0, 0, false);
                     MelvinixDataLib.FinancialDLLinq.InsertCustPayment(Paymentrecord.Receipt_Number, DateTime.Now, Paymentrecord.CustomerNumber, Paymentrecord.CustomerName, "", "", UserName,
                         -AmountExcLoyalty, chkCash.Checked ? -(double)Paymentrecord.Cash.Value : 0,
                         chkCheque.Checked ? -(double)Paymentrecord.Cheque.Value : 0,
@@ -511,8 +515,8 @@ namespace MiraLin
                     }
                 }
 
-                // Disabled only after all booking succeeded, which stops a second click from
-                // booking the same refund twice.
+                // Disabled after all booking succeeded (a lay-by refund already while the service
+                // is asked), which stops a second click from booking the same refund twice.
                 btnRefund.Enabled = false;
                 RefundDone = true;
 

@@ -273,6 +273,48 @@ namespace MiraLin.Tests
         }
 
         [Fact]
+        public void ALayByRefundTheServiceRefusesBooksNothingAndKeepsThePayment()
+        {
+            SignIn();
+            string receipt = NewCode("RC");
+            int layBy = new Random().Next(100000, 999999);
+            Exec("INSERT INTO Payment (InvoiceNumber, Receipt_Number, PaymentDate, CustomerNumber, CustomerName, Amount, Cash, Change, CreditCard, PaymentType, TillName, CashDrawer, [User], CashedUp) " +
+                 "VALUES ('', {0}, {1}, 'CASH', 'Cash Sale', 100, 100, 0, 0, 'Lay-by Payment', 'TILL1', '1', 'admin', 0)", receipt, DateTime.Now);
+            Exec("INSERT INTO LBPayments (JournalType, LayByID, ReceiptNumber, Client, PaymentDate, Amount, UserName) VALUES ('Payment', {0}, {1}, 'CASH', {2}, 100, 'admin')", layBy, receipt, DateTime.Now);
+            using (MelvinixDataContext db = new MelvinixDataContext())
+                if (!db.LBConfigs.Any())
+                    Exec("INSERT INTO LBConfig (APIKey, LBSupplierAccount) VALUES ('KEY', {0})", NewCode("S"));
+            bool right = melvinix.PubClass.RefundPayment;
+            melvinix.PubClass.RefundPayment = true;
+            List<string> boxes = new List<string>();
+            try
+            {
+                using (CloseDialogs(boxes, true))
+                using (frmPaymentRefund frm = new frmPaymentRefund { Receiptnumber = receipt, IsLBPayment = true, LayByID = layBy })
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    // The lay-by service is not licensed here, so it answers with a failure.
+                    Press(frm, "btnRefund");
+                    Assert.Equal(new[] { "Refund", "Failure" }, boxes);
+                    Assert.False(frm.RefundDone);
+                    Assert.True(frm.Controls.Find("btnRefund", true).Single().Enabled);
+                }
+            }
+            finally
+            {
+                melvinix.PubClass.RefundPayment = right;
+            }
+
+            using (MelvinixDataContext db = new MelvinixDataContext())
+            {
+                Assert.Equal(new[] { "Payment" }, db.LBPayments.Where(x => x.LayByID == layBy).Select(x => x.JournalType).ToArray());
+                Assert.Equal(1, db.Payments.Count(x => x.Receipt_Number == receipt));
+                Assert.Equal(0, db.ExecuteQuery<int>("SELECT COUNT(*) FROM SupplierJournal WHERE Reference = {0}", layBy.ToString()).Single());
+            }
+        }
+
+        [Fact]
         public void AnAccountPaymentDatedFivePeriodsBackComesOffTheOldestAgeing()
         {
             SignIn();
