@@ -114,10 +114,10 @@ namespace MiraLin
                 TotalRefundAmount += chkCreditCard.Checked == true ? (double)Paymentrecord.CreditCard.Value : 0;
                 TotalRefundAmount += chkGiftCard.Checked == true ? (double)Paymentrecord.Voucher.Value : 0;
                 TotalRefundAmount += chkLoyalty.Checked == true ? (double)Paymentrecord.Loyalty : 0;
-                // Loyalty is always subtracted here, whether or not chkLoyalty is ticked. Example:
-                // cash 100.00 and loyalty 20.00, both ticked, give a total of 120.00 and 100.00
-                // excluding loyalty.
-                AmountExcLoyalty = TotalRefundAmount - (double)Paymentrecord.Loyalty;
+                // Loyalty is subtracted only when chkLoyalty is ticked, as only then is it in the
+                // total. Example: cash 100.00 and loyalty 20.00, both ticked, give a total of
+                // 120.00 and 100.00 excluding loyalty.
+                AmountExcLoyalty = TotalRefundAmount - (chkLoyalty.Checked == true ? (double)Paymentrecord.Loyalty : 0);
 
                 var RefundReport = new MelvinixDataLib.FinancialDLLinq.RefundReportInfo();
                 RefundReport.CashDrawer = CashDrawer;
