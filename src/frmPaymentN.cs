@@ -235,6 +235,11 @@ namespace MiraLin
         /// </summary>
         private string RedemptionAuthCode = "";
         /// <summary>
+        /// The reversal of each community redemption of the accept in progress; run when that
+        /// accept fails, so an accept again does not redeem the same points a second time.
+        /// </summary>
+        private List<Action> RedemptionReversals = new List<Action>();
+        /// <summary>
         /// Cards from the last scan; they are deducted only after the payment saved.
         /// </summary>
         private List<MelvinixGC.GC.GCBarcode> Barcodes = new List<MelvinixGC.GC.GCBarcode>();
@@ -1245,7 +1250,11 @@ namespace MiraLin
                 return;
 
             if (!SavePayment())
+            {
+                RedemptionReversals.ForEach(Reverse => Reverse());
+                RedemptionReversals.Clear();
                 return;
+            }
 
             Accepted = true;
             // Reset so the full-cash answer does not carry past this payment.
@@ -2168,6 +2177,8 @@ namespace MiraLin
                     // the last community that succeeded.
                     RedemptionAuthCode = ret[1];
                     Remaining -= ThisCommunity;
+                    RedemptionReversals.Add(() => clsLoadTransaction.CreateRedeemRefundTransactionFromPayment(C.Number, CustomerNumber,
+                        MemberCard, LoyaltyCardNumber, (double)ThisCommunity, C.Community));
                 }
                 else
                 {
@@ -2180,7 +2191,10 @@ namespace MiraLin
 
             if (Failed > 0)
             {
-                // The payment is not saved, so the receipt number is cancelled.
+                // The payment is not saved, so the receipt number is cancelled and the communities
+                // that did redeem are reversed.
+                RedemptionReversals.ForEach(Reverse => Reverse());
+                RedemptionReversals.Clear();
                 MelvinixDataLib.NumberPool.CancelPoolNumber(rstReceiptNumber, PoolField,
                     MelvinixDataLib.NumberPool.NumberType.Receipt);
 
