@@ -355,6 +355,10 @@ namespace MiraLin
                 // Nothing was recorded: the cashier is told, and Accept is open again to retry.
                 this.fPaid = false;
                 melvinix.PubClass.fPaid = false;
+                // Points the loyalty tender already redeemed for this payment stay redeemed, so the
+                // next accept does not redeem them a second time.
+                if (LoyaltyPayment && RedemptionAmount > 1)
+                    LoyaltyPayment = false;
                 XtraMessageBox.Show("The payment was not saved:\r\n\r\n" + ex.Message, "Payment", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 this.btnAccept.Enabled = true;
                 this.btnAccPrint.Enabled = true;
