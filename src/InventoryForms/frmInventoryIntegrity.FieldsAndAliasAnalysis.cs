@@ -490,9 +490,11 @@ namespace MiraLin.InventoryForms
 
                     double Qty = FoundItem.AnalisedQty;
                     string Alias = FoundItem.Alias;
-                    // Every selected alias row is written to the first master warehouse, not to
-                    // SelectedAliasWH; this throws if the item has no warehouses.
-                    string WareHouse = ItemWarehouses[0].Warehouse;
+                    // Each selected alias is written in the master's first warehouse when the alias
+                    // has a row there, else in the alias's own first warehouse, so an alias held
+                    // elsewhere, or under an item without warehouses, is still set.
+                    List<string> AliasWHs = Inventories.GetAliasItemWareHouses(Alias).Select(x => x.AliasWareHouse).ToList();
+                    string WareHouse = AliasWHs.FirstOrDefault(x => ItemWarehouses.Count > 0 && x.Equals(ItemWarehouses[0].Warehouse, StringComparison.OrdinalIgnoreCase)) ?? AliasWHs.FirstOrDefault() ?? string.Empty;
 
                     using (MelvinixDataLib.MelvinixDataContext DB = new MelvinixDataContext())
                     {

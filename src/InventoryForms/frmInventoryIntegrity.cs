@@ -407,13 +407,15 @@ namespace MiraLin.InventoryForms
 
         private void btnAdustSelectAliasWHQty_Click(object sender, EventArgs e) {
             if (XtraMessageBox.Show("Continue to adjust Alias WHQty?", "Alias Item", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
-                // Every selected alias row is set to its AnalisedQty in the master's first
-                // warehouse. If LoadWarehouses found no warehouses, indexing [0] throws.
+                // Every selected alias row is set to its AnalisedQty in the master's first warehouse
+                // when the alias has a row there, else in the alias's own first warehouse, so an
+                // alias held elsewhere, or under an item without warehouses, is still set.
                 foreach (int i in gvAliasdetail.GetSelectedRows()) {
                     var AItem = (InventoryAliasAnalysisList)gvAliasdetail.GetRow(i);
                     var newStock = AItem.AnalisedQty;
                     var AliasC = AItem.Alias;
-                    var WHC = ItemWarehouses[0].Warehouse;
+                    var AliasWHs = GetAliasItemWareHouses(AliasC).Select(x => x.AliasWareHouse).ToList();
+                    var WHC = AliasWHs.FirstOrDefault(x => ItemWarehouses.Count > 0 && x.Equals(ItemWarehouses[0].Warehouse, StringComparison.OrdinalIgnoreCase)) ?? AliasWHs.FirstOrDefault() ?? string.Empty;
 
                     double WHQtyOwn;
                     double WHQTYCon;

@@ -14,8 +14,8 @@ namespace MiraLin.Tests
     /// <summary>
     /// Stock integrity, through frmInventoryIntegrity as Stock > Stock integrity opens it: duplicate barcodes
     /// merged into the item kept, a merged item's history moved to its master, duplicate item codes and duplicate alias
-    /// barcodes listed, and the stock the alias analysis works out from an item's movements. The faulty rows the program
-    /// refuses to make (a shared barcode or code) are seeded by SQL under fresh codes.
+    /// barcodes listed, and the stock the alias analysis works out from an item's movements and sets selected aliases to.
+    /// The faulty rows the program refuses to make (a shared barcode or code) are seeded by SQL under fresh codes.
     /// </summary>
     public class StockIntegrityTests
     {
@@ -186,6 +186,28 @@ namespace MiraLin.Tests
             string item = AddAliasReceived(out string alias);
             AddLedgerRow(alias, 5, "STOCK ADJUSTMENT", "Adjust");      // as frmAdjustAliasQty writes a new count of 5
             Assert.Equal(5, Inventories.GetAliasAnalysisList(item).Single().AnalisedQty);
+        }
+
+        [Fact]
+        public void TheSelectedAliasesAreSetToTheirAnalysedStockInTheWarehouseTheyAreHeldIn()
+        {
+            string item = AddAliasReceived(out string alias);
+            Exec("UPDATE Inventory SET LotSize = {1} WHERE PartNumber = {0}", item, true);
+            Exec("UPDATE InventoryAliasWarehouse SET WareHouse = 'SHOP', OnHandQty = 1 WHERE Alias = {0}", alias);   // the item's own warehouse is MAIN
+            using (CloseDialogs(new List<string>(), true))
+            using (var frm = new frmInventoryIntegrity())
+            {
+                frm.Show();
+                ClickOnItsTab(frm, "btnProcessAliases");
+                WaitFor(() => !Field<Control>(frm, "pgpProcessInventory").Visible);
+                var items = Field<DevExpress.XtraGrid.Views.Grid.GridView>(frm, "gvAliasItemList");
+                items.FocusedRowHandle = items.LocateByValue("PartNumber", item);
+                WaitFor(() => !Field<Control>(frm, "pgpProcessStock").Visible);
+                Field<DevExpress.XtraGrid.Views.Grid.GridView>(frm, "gvAliasdetail").SelectRow(0);
+                ClickOnItsTab(frm, "btnAdustSelectAliasWHQty");
+            }
+            using (MelvinixDataContext db = new MelvinixDataContext())
+                Assert.Equal(3, db.InventoryAliasWarehouses.Single(x => x.Alias == alias).OnHandQty);
         }
 
         [Fact]
