@@ -174,7 +174,8 @@ namespace MiraLin.InventoryForms
 
         /// <summary>
         /// Always returns 0. If GetAliasItemList throws, AList stays the empty list created just
-        /// before the call, so the grid is cleared instead of keeping the old rows.
+        /// before the call, so the grid is cleared instead of keeping the old rows, and the
+        /// completion handler reports the error.
         /// </summary>
         private long ProcessAliases(BackgroundWorker worker, DoWorkEventArgs e) {
             long retval = 0;
@@ -186,7 +187,7 @@ namespace MiraLin.InventoryForms
                     AList = GetAliasItemList(DivS, GrpS, TpeS, BrnS);
                 }
                 catch (Exception) {
-                    // do nothing
+                    throw;
                 }
             }
             return retval;
@@ -194,9 +195,12 @@ namespace MiraLin.InventoryForms
 
         /// <summary>
         /// Runs on the UI thread and binds AList whether the work completed, failed or was
-        /// cancelled.
+        /// cancelled; a failure is reported first.
         /// </summary>
         private void bgwProcessingAliases_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
+            if (e.Error != null) {
+                XtraMessageBox.Show(e.Error.Message, "Alias Items", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             bsAliasItemList.DataSource = AList;
             pgpProcessInventory.Visible = false;
         }
@@ -236,8 +240,8 @@ namespace MiraLin.InventoryForms
 
         /// <summary>
         /// Loads the per-alias analysis and then the non-alias history from twenty years back.
-        /// Exceptions are swallowed, so if the second call throws, AnalisedList holds fresh data
-        /// while AnalizedNonAliasList is left empty.
+        /// An exception passes to the completion handler, which reports it instead of showing the
+        /// lists.
         /// </summary>
         private long ProcessList(BackgroundWorker worker, DoWorkEventArgs e) {
             long retval = 0;
@@ -254,7 +258,7 @@ namespace MiraLin.InventoryForms
 
                 }
                 catch (Exception) {
-                    // do nothing
+                    throw;
                 }
             }
             return retval;
@@ -264,6 +268,11 @@ namespace MiraLin.InventoryForms
             if (AnalysisPending) {
                 AnalysisPending = false;
                 btnAnalise_Click(null, null);
+                return;
+            }
+            if (e.Error != null) {
+                pgpProcessStock.Visible = false;
+                XtraMessageBox.Show(e.Error.Message, "Analyse Stock", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             bsInventoryAliasAnalysisList.DataSource = AnalisedList;
