@@ -206,9 +206,11 @@ namespace MiraLin.InventoryForms
                     for (int master = 0; master < selectedrows.Length; master++)
                     {
                         // Detail level 0 must already be expanded for GetDetailView to return a
-                        // view. If it is not, view is null, the cast throws, and the catch below
-                        // abandons the remaining masters.
+                        // view. If it is not, view is null and no detail row of that master can be
+                        // selected, so the master is skipped.
                         DevExpress.XtraGrid.Views.Base.BaseView view = gvDuplWHMaster.GetDetailView(selectedrows[master], 0);
+                        if (view == null)
+                            continue;
                         Inventories.DuplicateWHMasterItem dup = (Inventories.DuplicateWHMasterItem)gvDuplWHMaster.GetRow(selectedrows[master]);
                         int[] selectedrows2 = ((DevExpress.XtraGrid.Views.Grid.GridView)view).GetSelectedRows();
                         if (selectedrows2.Length > 0)
@@ -233,7 +235,10 @@ namespace MiraLin.InventoryForms
                         }
                     }
                 }
-                catch (Exception ex) { }
+                catch (Exception ex)
+                {
+                    XtraMessageBox.Show("Warehouse records were not all removed:\r\n" + ex.Message, "Remove Warehouse", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
                 // Always reloads, even after an exception, so the grid shows the current
                 // duplicates.
                 btnGetDuplicateWH_Click(null,null);

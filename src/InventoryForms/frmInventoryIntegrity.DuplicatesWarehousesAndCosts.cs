@@ -393,8 +393,9 @@ namespace MiraLin.InventoryForms
                         }
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    XtraMessageBox.Show("Warehouse records were not all removed:\r\n" + ex.Message, "Remove Warehouse", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 // The reload also runs when an exception ended the loop early, so the grid shows
                 // what remains in the database.
