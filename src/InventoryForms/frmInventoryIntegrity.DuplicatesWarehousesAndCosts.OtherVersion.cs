@@ -108,9 +108,8 @@ namespace MiraLin.InventoryForms
         }
 
         /// <summary>
-        /// Refreshes alias on-hand totals one part number at a time. An exception stops the loop at
-        /// the failing part and is swallowed, so parts after it are left unchanged and no message
-        /// is shown.
+        /// Refreshes alias on-hand totals one part number at a time. A failing part is counted and
+        /// the parts after it are still updated; the count is reported when the worker completes.
         /// </summary>
         private long UpdateAliasMasterOH(BackgroundWorker worker, DoWorkEventArgs e)
         {
@@ -125,7 +124,14 @@ namespace MiraLin.InventoryForms
                 {
                     foreach (string item in SelectedPartNumber)
                     {
-                        Inventories.UpdateAllAliasOH(item);
+                        try
+                        {
+                            Inventories.UpdateAllAliasOH(item);
+                        }
+                        catch (Exception)
+                        {
+                            ret++;
+                        }
                     }
                 }
                 catch (Exception ex) { }
@@ -137,7 +143,8 @@ namespace MiraLin.InventoryForms
                                             RunWorkerCompletedEventArgs e)
         {
             pgpAliasList.Visible = false;
-			
+            if (e.Error == null && !e.Cancelled && (long)e.Result > 0)
+                XtraMessageBox.Show(string.Format("{0} part number(s) could not be updated.", e.Result), "Update Alias", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         private void btnGetItemsNoWareHouse_Click(object sender, EventArgs e)
@@ -625,7 +632,7 @@ namespace MiraLin.InventoryForms
                 {
                     Inventories.UpdateLastReceivedDate();
                 }
-                catch (Exception ex) { }
+                catch (Exception) { throw; }
             }
             return ret;
         }
@@ -633,6 +640,8 @@ namespace MiraLin.InventoryForms
         private void bgwUpdateLRDate_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             pgbUpdateLRDate.Visible = false;
+            if (e.Error != null)
+                XtraMessageBox.Show("Last Received Date was not updated:\r\n" + e.Error.Message, "Update", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         private void chkItemCodesOnly_CheckedChanged(object sender, EventArgs e)
@@ -678,7 +687,7 @@ namespace MiraLin.InventoryForms
                 {
                     Inventories.UpdateTableWarehouses(SelectedWarehouse);
                 }
-                catch (Exception ex) { }
+                catch (Exception) { throw; }
             }
             return ret;
         }
@@ -686,6 +695,8 @@ namespace MiraLin.InventoryForms
         private void bgwChangeRecordsWH_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             pgbUpdateRecordsWH.Visible = false;
+            if (e.Error != null)
+                XtraMessageBox.Show("Records warehouse was not updated:\r\n" + e.Error.Message, "Update", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         private void chkAliasWarehouseOnly_CheckedChanged(object sender, EventArgs e)
