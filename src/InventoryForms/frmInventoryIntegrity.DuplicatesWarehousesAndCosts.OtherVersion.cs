@@ -36,8 +36,8 @@ namespace MiraLin.InventoryForms
 
         /// <summary>
         /// Runs on the worker thread and must not touch controls. It fills AList, which
-        /// RunWorkerCompleted binds on the UI thread. The return value is always 0, and any
-        /// exception is swallowed, so a failed load leaves AList empty.
+        /// RunWorkerCompleted binds on the UI thread. The return value is always 0; a failed load
+        /// leaves AList empty and its error is reported when the worker completes.
         /// </summary>
         private long ProcessAliaseList(BackgroundWorker worker, DoWorkEventArgs e)
         {
@@ -64,7 +64,7 @@ namespace MiraLin.InventoryForms
                         AList = Inventories.GetAliasItemList("*", "*", "*", "*");
                     }
                 }
-                catch (Exception ex) { }
+                catch (Exception) { throw; }
             }
             return ret;
         }
@@ -73,6 +73,8 @@ namespace MiraLin.InventoryForms
                                             RunWorkerCompletedEventArgs e)
         {
             pgpAliasList.Visible = false;
+            if (e.Error != null)
+                XtraMessageBox.Show(e.Error.Message, "Alias List", MessageBoxButtons.OK, MessageBoxIcon.Error);
             bsAliasItemListUpdate.DataSource = AList;
 			
         }
@@ -721,7 +723,7 @@ namespace MiraLin.InventoryForms
 
         /// <summary>
         /// Loads aliases that have no master item. Errors leave aliasNoMaster empty, so the delete
-        /// button then removes nothing.
+        /// button then removes nothing, and are reported when the worker completes.
         /// </summary>
         private long AliasNoMaster(BackgroundWorker worker, DoWorkEventArgs e)
         {
@@ -737,7 +739,7 @@ namespace MiraLin.InventoryForms
                     aliasNoMaster = new List<Inventories.AliasItemNoMaster>();
                     aliasNoMaster = Inventories.GetAliasesNoMaster();
                 }
-                catch (Exception ex) { }
+                catch (Exception) { throw; }
             }
             return ret;
         }
@@ -745,6 +747,8 @@ namespace MiraLin.InventoryForms
         private void bgwAliasNoMater_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             pgpAliasCleanUp.Visible = false;
+            if (e.Error != null)
+                XtraMessageBox.Show("The alias search failed:\r\n" + e.Error.Message, "Clean Up Alias", MessageBoxButtons.OK, MessageBoxIcon.Error);
             bsAliasItemNoMaster.DataSource = aliasNoMaster;
         }
 
