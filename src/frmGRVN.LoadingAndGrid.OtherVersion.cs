@@ -366,6 +366,13 @@ namespace MiraLin
         /// </summary>
         void gvGRVLines_ShowingEditor(object sender, System.ComponentModel.CancelEventArgs e)
         {
+            // Lines that come from an order or transfer cannot be deleted. Only manually added
+            // lines can. The delete editor is shared by all rows, so it is refused row by row.
+            if (gvGRVLines.FocusedColumn.FieldName == "colDelete" && ((GRVLine)gvGRVLines.GetFocusedRow()).IsFromPO)
+            {
+                e.Cancel = true;
+                return;
+            }
             // The call is deferred until the editor is actually shown, so ActiveEditor exists when
             // SelectAll runs.
             BeginInvoke(new Action(() =>
@@ -492,12 +499,8 @@ namespace MiraLin
 
         void gvGRVLines_CustomUnboundColumnData(object sender, CustomColumnDataEventArgs e)
         {
-            if ((e.Column.FieldName == "colDelete") && (e.IsGetData))
-            {
-                // Lines that come from an order or transfer cannot be deleted. Only manually added
-                // lines can.
-                e.Column.ColumnEdit.Enabled = ((GRVLine)e.Row).IsFromPO ? false : true;
-            }
+            // The delete button of lines from an order or transfer is refused in
+            // gvGRVLines_ShowingEditor, not here, as its editor is shared by all rows.
         }
 
         #endregion

@@ -376,6 +376,13 @@ namespace MiraLin
 
         private void gvGRVLines_ShowingEditor(object sender, System.ComponentModel.CancelEventArgs e)
         {
+            // The delete editor is shared by all rows, so a line from the request is refused it
+            // here, row by row.
+            if (gvGRVLines.FocusedColumn.FieldName == "colDelete" && ((GRVLine)gvGRVLines.GetFocusedRow()).IsFromPO)
+            {
+                e.Cancel = true;
+                return;
+            }
             // The editor is not open yet while ShowingEditor runs, so SelectAll is posted to run
             // once it is shown.
             this.BeginInvoke(new Action(() => { gvGRVLines.ActiveEditor.SelectAll(); }));
@@ -500,19 +507,12 @@ namespace MiraLin
         }
 
         /// <summary>
-        /// The delete button is disabled for lines that came from the request. The Scanned value
-        /// comes from ScannedOnRow.
+        /// The Scanned value comes from ScannedOnRow. The delete button of lines that came from
+        /// the request is refused in gvGRVLines_ShowingEditor.
         /// </summary>
         private void gvGRVLines_CustomUnboundColumnData(object sender, CustomColumnDataEventArgs e)
         {
-            if (e.Column.FieldName == "colDelete")
-            {
-                if (e.IsGetData)
-                {
-                    e.Column.ColumnEdit.Enabled = !((GRVLine)e.Row).IsFromPO;
-                }
-            }
-            else if (e.Column.FieldName == "colScanned" && e.IsGetData)
+            if (e.Column.FieldName == "colScanned" && e.IsGetData)
             {
                 e.Value = ScannedOnRow(e.Row as GRVLine);
             }

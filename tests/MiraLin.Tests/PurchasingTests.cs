@@ -746,6 +746,31 @@ namespace MiraLin.Tests
         }
 
         [Fact]
+        public void OnANewGRVTheOrderedLineRefusesItsDeleteButtonAndAScannedLineOffersIt()
+        {
+            string supp = AddSupplier(), ordered = AddItem(), scanned = AddItem();
+            string po = NewOrder(supp, ordered);
+            using (var grv = new frmGRVN { GType = Classes.eNums.GRVType.New, IsFromExternal = true, SelectedPONumber = po })
+            {
+                grv.Show();
+                var scan = (UserControls.ctrlItemScanLine)Find<Control>(grv, "txtScanLine").Parent;
+                scan.EnterFromExternal(scanned);
+                Application.DoEvents();
+                var lines = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(grv, "gcGRVLines").MainView;
+                Assert.Equal(new[] { ordered, scanned }, new[] { lines.GetRowCellValue(0, "PartNumber"), lines.GetRowCellValue(1, "PartNumber") });
+                lines.FocusedColumn = lines.Columns["colDelete"];
+                lines.FocusedRowHandle = 0;
+                lines.ShowEditor();
+                Assert.Null(lines.ActiveEditor);
+                lines.FocusedRowHandle = 1;
+                lines.ShowEditor();
+                Application.DoEvents();
+                Assert.True(lines.ActiveEditor.Properties.Enabled);
+                lines.HideEditor();
+            }
+        }
+
+        [Fact]
         public void MoreReceivedThanOrderedCompletesTheOrderLine()
         {
             string supp = AddSupplier(), widget = AddItem();
