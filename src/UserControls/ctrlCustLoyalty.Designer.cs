@@ -170,7 +170,7 @@ namespace MiraLin.UserControls
             this.gvLoyalty.RowClick += new DevExpress.XtraGrid.Views.Grid.RowClickEventHandler(this.gvLoyalty_RowClick);
             this.gvLoyalty.RowCellClick += new DevExpress.XtraGrid.Views.Grid.RowCellClickEventHandler(this.gvLoyalty_RowCellClick);
             this.gvLoyalty.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.gvLoyalty_FocusedRowChanged);
-            this.gvLoyalty.CustomUnboundColumnData += new DevExpress.XtraGrid.Views.Base.CustomColumnDataEventHandler(this.gvLoyalty_CustomUnboundColumnData);
+            this.gvLoyalty.ShowingEditor += new System.ComponentModel.CancelEventHandler(this.gvLoyalty_ShowingEditor);
             this.gvLoyalty.MouseUp += new System.Windows.Forms.MouseEventHandler(this.gvLoyalty_MouseUp);
             // 
             // colID

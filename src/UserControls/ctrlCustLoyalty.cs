@@ -47,17 +47,17 @@ namespace MiraLin.UserControls
 
 
 
-        private void gvLoyalty_CustomUnboundColumnData(object sender, DevExpress.XtraGrid.Views.Base.CustomColumnDataEventArgs e)
+        private void gvLoyalty_ShowingEditor(object sender, System.ComponentModel.CancelEventArgs e)
         {
             DevExpress.XtraGrid.Views.Grid.GridView view = sender as DevExpress.XtraGrid.Views.Grid.GridView;
-            if (e.Column.FieldName == "colReSubmit"&& e.IsGetData)
+            if (view.FocusedColumn.FieldName == "colReSubmit")
             {
-                string response = ((MelvinixMyBonus.MBTransaction)e.Row).Response0;
+                string response = ((MelvinixMyBonus.MBTransaction)view.GetFocusedRow()).Response0;
                 // Any response other than exactly "OK", including null, allows a resubmit.
                 Boolean retry = response == "OK"?false:true;
-                // This sets Enabled on the one repository item shared by every row, so the last
-                // row fetched decides the button's state for all rows.
-                e.Column.ColumnEdit.Enabled = retry;
+                // The repository item is shared by every row, so the focused row's resubmit
+                // button is refused here rather than by disabling the item.
+                e.Cancel = !retry;
             
             }
         }
