@@ -560,7 +560,7 @@ namespace MiraLin
                 NewColumn("ConsOHqty", "Cons On Hand", 2, false), NewColumn("OnOrderQty", "On Order", 3, false),
                 NewColumn("Active", "Active", 4, false));
             this.gvInvWarehouses.OptionsBehavior.Editable = false;
-            this.gvInvWarehouses.CustomUnboundColumnData += new DevExpress.XtraGrid.Views.Base.CustomColumnDataEventHandler(this.gvInvWarehouses_CustomUnboundColumnData);
+            this.gvInvWarehouses.ShowingEditor += new System.ComponentModel.CancelEventHandler(this.gvInvWarehouses_ShowingEditor);
             this.gvInvWarehouses.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.gvInvWarehouses_FocusedRowChanged);
             this.gvInvWarehouses.RowCellClick += new RowCellClickEventHandler(this.gvInvWarehouses_RowCellClick);
             this.gvInvWarehouses.RowClick += new RowClickEventHandler(this.gvInvWarehouses_RowClick);

@@ -398,20 +398,18 @@ namespace MiraLin
             }
         }
 
-        private void gvInvWarehouses_CustomUnboundColumnData(object sender, CustomColumnDataEventArgs e)
+        private void gvInvWarehouses_ShowingEditor(object sender, System.ComponentModel.CancelEventArgs e)
         {
             var gView = sender as GridView;
-            if (e.Column.FieldName == "colDelete")
+            if (gView.FocusedColumn.FieldName == "colDelete")
             {
-                if (e.IsGetData)
-                {
-                    var SelectedWH = (bool)((Inventories.ItemInvWarehouse)e.Row).Select;
-                    var key = new object();
-                    key = !SelectedWH;
-                    // The delete button in a row is disabled while that row is checked, because
-                    // the checked row is the destination and cannot be removed.
-                    e.Column.ColumnEdit.Enabled = (bool)key;
-                }
+                var SelectedWH = (bool)((Inventories.ItemInvWarehouse)gView.GetFocusedRow()).Select;
+                var key = new object();
+                key = !SelectedWH;
+                // The delete button in a row is refused while that row is checked, because the
+                // checked row is the destination and cannot be removed. The editor is shared by
+                // all rows, so only the focused row's editor is cancelled.
+                e.Cancel = !(bool)key;
             }
         }
 

@@ -718,12 +718,13 @@ namespace MiraLin
         }
 
         /// <summary>
-        /// For the unbound colDelete column, disables its editor when the row's Select flag is set.
+        /// For the colDelete column, refuses its editor in the focused row when that row's Select
+        /// flag is set; the editor is shared by all rows, so it is not disabled.
         /// </summary>
-        private void gvInvWarehouses_CustomUnboundColumnData(object sender, DevExpress.XtraGrid.Views.Base.CustomColumnDataEventArgs e)
+        private void gvInvWarehouses_ShowingEditor(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (e.Column.FieldName != "colDelete" || !e.IsGetData) return;
-            e.Column.ColumnEdit.Enabled = !((Inventories.ItemInvWarehouse)e.Row).Select;
+            if (gvInvWarehouses.FocusedColumn.FieldName != "colDelete") return;
+            e.Cancel = ((Inventories.ItemInvWarehouse)gvInvWarehouses.GetFocusedRow()).Select;
         }
 
         /// <summary>
