@@ -671,6 +671,7 @@ namespace MiraLin
 			this.gridVSerial.RowCellClick += new DevExpress.XtraGrid.Views.Grid.RowCellClickEventHandler(this.gridVSerial_RowCellClick);
 			this.gridVSerial.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.gridVSerial_FocusedRowChanged);
 			this.gridVSerial.CustomUnboundColumnData += new DevExpress.XtraGrid.Views.Base.CustomColumnDataEventHandler(this.gridVSerial_CustomUnboundColumnData);
+			this.gridVSerial.ShowingEditor += new System.ComponentModel.CancelEventHandler(this.gridVSerial_ShowingEditor);
 			// 
 			// colPartNumber1
 			// 

@@ -157,9 +157,6 @@ namespace MiraLin
                     // Value throws when there is no matching row or the flag is null, and the
                     // catch below then leaves the buttons as they were.
                     FADispatched = db.FIREARMSALLs.Where(x => x.ID == FARegID).Select(x => x.Dispatched).FirstOrDefault().Value;
-
-                    // Set Read Only to True if Dispatched is True
-                    e.Column.ColumnEdit.Enabled = FADispatched ? false : true;
                 }
 
                 if (Dispatches > 0)
@@ -178,6 +175,16 @@ namespace MiraLin
             }
             catch (Exception)
             {
+            }
+        }
+        private void gridVSerial_ShowingEditor(object sender, CancelEventArgs e)
+        {
+            // The editor is shared by all serial rows, so the focused row's Dispatch is refused
+            // here once its item is dispatched.
+            if (gridVSerial.FocusedColumn.FieldName == "colDispatch")
+            {
+                int FARegID = ((InvoiceSerial)gridVSerial.GetFocusedRow()).FARegID;
+                e.Cancel = db.FIREARMSALLs.Any(x => x.ID == FARegID && x.Dispatched == true);
             }
         }
         private void gridVSerial_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)

@@ -384,9 +384,6 @@ namespace MiraLin
                         // row's FARegID. If no record exists or the flag is null, .Value throws,
                         // the empty catch takes it, and the controls below stay unchanged.
                         this.FADispatched = db.FIREARMSALLs.Where(x => x.ID == FARegID).Select(x => x.Dispatched).FirstOrDefault().Value;
-                        // The column's editor is enabled only while this item is not yet
-                        // dispatched.
-                        e.Column.ColumnEdit.Enabled = !FADispatched;
                     }
                 }
 
@@ -408,6 +405,19 @@ namespace MiraLin
             }
             catch (Exception ex)
             {
+            }
+        }
+
+        /// <summary>
+        /// The Dispatch column's editor is shared by all serial rows, so it is refused here for the
+        /// focused row once that row's item is dispatched.
+        /// </summary>
+        private void gridVSerial_ShowingEditor(object sender, CancelEventArgs e)
+        {
+            if (gridVSerial.FocusedColumn.FieldName == "colDispatch")
+            {
+                int FARegID = ((InvoiceSerial)gridVSerial.GetFocusedRow()).FARegID;
+                e.Cancel = db.FIREARMSALLs.Any(x => x.ID == FARegID && x.Dispatched == true);
             }
         }
 
