@@ -748,7 +748,7 @@ namespace MiraLin.Tests
         [Fact]
         public void OnANewGRVTheOrderedLineRefusesItsDeleteButtonAndAScannedLineOffersIt()
         {
-            string supp = AddSupplier(), ordered = AddItem(), scanned = AddItem();
+            string supp = AddSupplier(), ordered = AddItem(), scanned = AddItem(), last = AddItem();
             string po = NewOrder(supp, ordered);
             using (var grv = new frmGRVN { GType = Classes.eNums.GRVType.New, IsFromExternal = true, SelectedPONumber = po })
             {
@@ -763,10 +763,16 @@ namespace MiraLin.Tests
                 lines.ShowEditor();
                 Assert.Null(lines.ActiveEditor);
                 lines.FocusedRowHandle = 1;
+                // A line scanned next becomes the current line; the scanned line clicked on is the one deleted.
+                scan.EnterFromExternal(last);
+                Application.DoEvents();
+                lines.FocusedRowHandle = 1;
                 lines.ShowEditor();
                 Application.DoEvents();
-                Assert.True(lines.ActiveEditor.Properties.Enabled);
-                lines.HideEditor();
+                var delete = (DevExpress.XtraEditors.ButtonEdit)lines.ActiveEditor;
+                Assert.True(delete.Properties.Enabled);
+                Answer(() => delete.PerformClick(delete.Properties.Buttons[0]), null, "Yes");
+                Assert.Equal(new[] { ordered, last }, new[] { lines.GetRowCellValue(0, "PartNumber"), lines.GetRowCellValue(1, "PartNumber") });
             }
         }
 

@@ -725,6 +725,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (h != Invalid && h != focused) SetFocus(h, false);
         }
 
+        internal void FollowCurrent(object row) { int h = row == null ? -1 : rows.IndexOf(row); if (h >= 0 && h != focused) FocusedRowHandle = h; }
         public void MoveFirst() { FocusedRowHandle = 0; }
         public void MoveLast() { FocusedRowHandle = rows.Count - 1; }
         public void MoveLastVisible() { MoveLast(); }

@@ -101,10 +101,10 @@ namespace DevExpress.XtraGrid
         void Subscribe()
         {
             if (subscribed != null) subscribed.ListChanged -= OnListChanged;
-            if (subscribed is BindingSource old) { old.AddingNew -= OnAddingNew; old.CurrentChanged -= HookCurrent; }
+            if (subscribed is BindingSource old) { old.AddingNew -= OnAddingNew; old.CurrentChanged -= HookCurrent; old.PositionChanged -= OnPositionChanged; }
             subscribed = ResolvedList() as IBindingList;
             if (subscribed != null) subscribed.ListChanged += OnListChanged;
-            if (subscribed is BindingSource bs) { bs.AddingNew += OnAddingNew; bs.CurrentChanged += HookCurrent; }
+            if (subscribed is BindingSource bs) { bs.AddingNew += OnAddingNew; bs.CurrentChanged += HookCurrent; bs.PositionChanged += OnPositionChanged; }
             HookCurrent(subscribed, EventArgs.Empty);
         }
 
@@ -118,6 +118,9 @@ namespace DevExpress.XtraGrid
             if (hooked != null) hooked.PropertyChanged += OnCurrentItemChanged;
         }
         void OnCurrentItemChanged(object sender, PropertyChangedEventArgs e) { if (subscribed is BindingSource bs && bs.Current == sender) bs.ResetCurrentItem(); }
+
+        /// <summary>The focused row follows the BindingSource's current item, as the screens' handlers read bs.Current.</summary>
+        void OnPositionChanged(object sender, EventArgs e) { if (mainView is ColumnView cv && !cv.Updating) cv.FollowCurrent(((BindingSource)sender).Current); }
 
         internal object ResolvedList()
         {
@@ -152,6 +155,7 @@ namespace DevExpress.XtraGrid
                 cv.OnDataSourceChanged();
             else if (e.ListChangedType == ListChangedType.ItemChanged) cv.OnItemChanged();
             else cv.RefreshData();
+            if (e.ListChangedType == ListChangedType.ItemAdded && sender is BindingSource added) cv.FollowCurrent(added.Current);
         }
 
         /// <summary>The screens' data objects don't report their own property changes, which the screens count on (a
