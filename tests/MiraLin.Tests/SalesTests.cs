@@ -507,7 +507,7 @@ namespace MiraLin.Tests
         }
 
         [Fact]
-        public void TheSerialTabOffersDispatchWhileAnyFirearmOfTheInvoiceIsUndispatched()
+        public void TheSerialTabOffersDispatchWhileAnyFirearmOfTheInvoiceIsUndispatchedAndOnlyForThatFirearm()
         {
             melvinix.PubClass.PUserName = "admin";
             string inv = AccountSaleWithTorch(true);
@@ -532,28 +532,6 @@ namespace MiraLin.Tests
                     serials.GetRowCellValue(i, "colDispatch");
                 Assert.True(Field<Control>(frm, "btnDispatchAll").Visible);
                 Assert.False(Field<Control>(frm, "btnPrintSerCustInfo").Visible);
-            }
-        }
-
-        [Fact]
-        public void OnlyTheSerialOfAnUndispatchedFirearmOpensItsDispatchButton()
-        {
-            melvinix.PubClass.PUserName = "admin";
-            string inv = AccountSaleWithTorch(true);
-            string reg = NewCode("FA");
-            Exec("INSERT INTO FirearmsAll (SERNUM, Dispatched) VALUES ({0}, 0)", reg + "A");
-            Exec("INSERT INTO FirearmsAll (SERNUM, Dispatched) VALUES ({0}, 1)", reg + "B");
-            foreach (string s in new[] { "A", "B" })
-                Exec("INSERT INTO InvoiceSerials (FARegID, InvoiceNumber, PartNumber, SerialNumber, Warehouse) SELECT ID, {0}, 'TORCH', SERNUM, 'MAIN' FROM FirearmsAll WHERE SERNUM = {1}", inv, reg + s);
-            using (AnswerYes(new List<string>()))
-            using (frmInvoiceN frm = new frmInvoiceN { IType = frmInvoiceN.InvoiceType.ExistingInvoice, InvoiceNumber = inv })
-            {
-                frm.Show();
-                Application.DoEvents();
-                var tabs = Field<DevExpress.XtraTab.XtraTabControl>(frm, "xtraTabControl1");
-                tabs.SelectedTabPage = tabs.TabPages.Cast<DevExpress.XtraTab.XtraTabPage>().Single(x => x.Text == "Serial Numbers");
-                Application.DoEvents();
-                var serials = (DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)Find(frm, "gridCSerial")).MainView;
                 Func<string, int> row = s => Enumerable.Range(0, serials.RowCount).Single(i => serials.GetRowCellValue(i, "SerialNumber").ToString().Trim() == reg + s);
                 serials.FocusedColumn = serials.Columns["colDispatch"];
                 // The dispatched firearm's button is refused, the other's is offered.
