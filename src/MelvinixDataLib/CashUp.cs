@@ -136,12 +136,6 @@ namespace MelvinixDataLib
         public static List<ValreRioWarehouseInfo> GetValreRioWarehouseInfoByDate(DateTime From, DateTime To) { return ByWarehouse(Scope(From, To, null)); }
         public static List<ValreRioWarehouseInfo> GetValreRioWarehouseInfoByDateByBranch(DateTime From, DateTime To, string[] Branches) { return ByWarehouse(Scope(From, To, Branches)); }
 
-        /// <summary>Every payment not yet cashed up is cashed up.</summary>
-        public static void UpdateCashedUp()
-        {
-            Sql.Exec(null, "UPDATE Payment SET CashedUp = 1 WHERE CashedUp = 0 OR CashedUp IS NULL");
-        }
-
         /// <summary>The given payments, those a cash-up loaded, are cashed up.</summary>
         public static void UpdateCashedUp(List<ValreRioPaymentInfo> Payments)
         {

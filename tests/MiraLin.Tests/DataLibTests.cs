@@ -217,7 +217,7 @@ namespace MiraLin.Tests
             Assert.Equal(120, drawer.Total);
             Assert.True(FinancialDLLinq.GetValreRioSummaryNotCasshedUP().PaymentReversalCash >= 30);
 
-            FinancialDLLinq.UpdateCashedUp();
+            FinancialDLLinq.UpdateCashedUp(FinancialDLLinq.GetValreRioPaymentsNotCashedUPList());
             Assert.DoesNotContain(FinancialDLLinq.GetValreRioPaymentsNotCashedUPList(), x => x.TillNo == till);
         }
 
