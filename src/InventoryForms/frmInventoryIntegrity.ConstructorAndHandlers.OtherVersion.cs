@@ -96,9 +96,10 @@ namespace MiraLin.InventoryForms
         }
 
         /// <summary>
-        /// Writes the item-level expected quantities into every warehouse record of the item.
-        /// Example: an ExpectedOHQty of 12 on an item with two warehouse records sets both records
-        /// to 12.
+        /// Writes the item-level expected quantities into the item's own warehouse record
+        /// (InventoryDL.GetItemWarehouse) and 0 into its other warehouse records. Example: an
+        /// ExpectedOHQty of 12 on an item with two warehouse records sets its own to 12 and the
+        /// other to 0, so the records add up to 12.
         /// </summary>
         private void btnUpdateExpectedOHQTy_Click(object sender, EventArgs e)
         {
@@ -112,11 +113,13 @@ namespace MiraLin.InventoryForms
                     double num = Convert.ToDouble(this.gvInvQtyAnalize.GetRowCellValue(selectedRows[i], "ExpectedOHQty"));
                     double num2 = Convert.ToDouble(this.gvInvQtyAnalize.GetRowCellValue(selectedRows[i], "ExpectedConsOHQty"));
                     InventoryItem inventoryItem1 = new InventoryItem(fieldValue);
+                    string itemWarehouse = (InventoryDL.GetItemWarehouse(fieldValue) ?? "").Trim();
                     for (int num3 = 0; num3 < inventoryItem1._WarehouseList.Count; num3++)
                     {
                         Inventory inventory1 = inventoryItem1._WarehouseList[num3];
-                        inventory1.OnHandQty = num;
-                        inventory1.ConsOHQty = num2;
+                        bool isItemWarehouse = inventory1.Whs.Trim() == itemWarehouse;
+                        inventory1.OnHandQty = isItemWarehouse ? num : 0.0;
+                        inventory1.ConsOHQty = isItemWarehouse ? num2 : 0.0;
                         inventory1.UpdateRecord();
                     }
                 }
