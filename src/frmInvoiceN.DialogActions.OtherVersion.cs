@@ -444,8 +444,8 @@ namespace MiraLin
             Quote.Deposit = IVH.Deposit;
             Quote.InvoiceAmount = (double)IVH.Inclusive;
             Quote.Invoicenumber = IVH.InvoiceNumber;
-            // The first line's description is used, so an invoice with no lines throws here.
-            Quote.ItemDescription = List[0].Description;
+            // The first line's description is used; an invoice with no lines gets an empty one.
+            Quote.ItemDescription = List.Count > 0 ? List[0].Description : string.Empty;
             Quote.CustomerNumber = IVH.CustomerNumber;
             Quote.IsFromInvoice = true;
             Quote.ISFromClient = true;

@@ -335,14 +335,14 @@ namespace MiraLin
         #region Print, Email and Process Methods
         private void btnFinanceQuote_Click(object sender, EventArgs e)
         {
-            // The item description comes from the first invoice line, so the invoice needs at
-            // least one line or the indexer throws before the quote form opens.
+            // The item description comes from the first invoice line; an invoice with no lines
+            // yet opens the quote with an empty description.
             var InvList = bsInvoiceLine.List.OfType<InvoiceLine>().ToList();
             var frm = new frmQuote();
             frm.Deposit = IVH.Deposit;
             frm.InvoiceAmount = IVH.Inclusive.Value;
             frm.Invoicenumber = IVH.InvoiceNumber;
-            frm.ItemDescription = InvList[0].Description;
+            frm.ItemDescription = InvList.Count > 0 ? InvList[0].Description : string.Empty;
             frm.CustomerNumber = IVH.CustomerNumber;
             frm.IsFromInvoice = true;
             frm.ISFromClient = true;
