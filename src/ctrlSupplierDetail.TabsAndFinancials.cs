@@ -545,7 +545,7 @@ namespace MiraLin
 
         private void bbtnItemCode_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
-            object objctValue = gridVItemsSupplied.GetRowCellValue(SelectedRow, "ItemCode");
+            object objctValue = gridVItemsSupplied.GetRowCellValue(gridVItemsSupplied.FocusedRowHandle, "ItemCode");
             clsFormView.ViewInventory(objctValue.ToString()); 
         }
 
@@ -726,9 +726,9 @@ namespace MiraLin
 
         private void bbtnOSOItemCode_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
-            // SelectedRow is shared with the items-supplied grid, so it holds the last row touched
-            // in either grid.
-            object objctValue = gridVOutstandingOrders.GetRowCellValue(SelectedRow, "PartNumber");
+            // SelectedRow is shared by several grids and holds the handle from whichever one last
+            // set it, so the focused row of the outstanding orders view is read instead.
+            object objctValue = gridVOutstandingOrders.GetRowCellValue(gridVOutstandingOrders.FocusedRowHandle, "PartNumber");
             clsFormView.ViewInventory(objctValue.ToString()); 
         }
 
@@ -749,7 +749,7 @@ namespace MiraLin
 
         private void bbtnOSPO_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
-            object objctValue = gridVOutstandingOrders.GetRowCellValue(SelectedRow, "OrderNumber");
+            object objctValue = gridVOutstandingOrders.GetRowCellValue(gridVOutstandingOrders.FocusedRowHandle, "OrderNumber");
 
             frmPurchaseOrders PaymentForm = new frmPurchaseOrders();
             PaymentForm.PONumber = objctValue.ToString();

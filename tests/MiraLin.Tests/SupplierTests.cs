@@ -496,6 +496,42 @@ namespace MiraLin.Tests
                 Assert.Equal(12.0, db.GetTable<Inventory>().Single(x => x.PartNumber == item).WholesalePrice);
         }
 
+        /// <summary>With a row of Items Supplied focused, an outstanding order's button opens that order.</summary>
+        [Fact]
+        public void AnOutstandingOrdersButtonOpensItsOwnOrderAfterAnItemsSuppliedRowIsFocused()
+        {
+            string supp = AddSupplier(), first = AddItem(), second = AddItem();
+            Exec("UPDATE Inventory SET Supplier = {0} WHERE PartNumber IN ({1}, {2})", supp, first, second);
+            Exec("INSERT INTO OrderHeader (OrderNumber, SupplierNumber, OrderDate, [User]) VALUES ({0}, {1}, {2}, 'admin')", "PO" + supp, supp, DateTime.Now);
+            Exec("INSERT INTO OrderHeader (OrderNumber, SupplierNumber, OrderDate, [User]) VALUES ({0}, {1}, {2}, 'admin')", "PB" + supp, supp, DateTime.Now.AddDays(-2));
+            using (var host = new Form())
+            {
+                var profile = new ctrlSupplierDetail { Dock = DockStyle.Fill };
+                host.Controls.Add(profile);
+                host.Show();
+                profile.LoadSupplier(supp);
+                var tabs = Find<DevExpress.XtraTab.XtraTabControl>(profile, "xtbSupplier");
+                Func<string, DevExpress.XtraTab.XtraTabPage> page = t => tabs.TabPages.Cast<DevExpress.XtraTab.XtraTabPage>().Single(p => p.Text == t);
+                tabs.SelectedTabPage = page("Outstanding Orders");
+                Application.DoEvents();
+                tabs.SelectedTabPage = page("Items Supplied");
+                Application.DoEvents();
+                Find<DevExpress.XtraEditors.SimpleButton>(profile, "btnLoadItemsSupplied").PerformClick();
+                var items = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(profile, "gridCItemsSupplied").MainView;
+                WaitFor(() => items.RowCount == 2);
+                items.FocusedRowHandle = 1;
+                tabs.SelectedTabPage = page("Outstanding Orders");
+                Application.DoEvents();
+                var orders = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(profile, "gcOutstandingOrders").MainView;
+                orders.FocusedColumn = orders.Columns["OrderNumber"];
+                orders.ShowEditor();
+                var open = (DevExpress.XtraEditors.ButtonEdit)orders.ActiveEditor;
+                open.PerformClick(open.Properties.Buttons[0]);
+                using (var po = Application.OpenForms.OfType<frmPurchaseOrders>().Single())
+                    Assert.Equal("PO" + supp, po.PONumber);
+            }
+        }
+
         [Fact]
         public void ASupplierTakesAnOwnNumberThatIsFreeAndItsLedgerMovesWithIt()
         {
