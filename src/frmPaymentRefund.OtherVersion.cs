@@ -244,9 +244,10 @@ namespace MiraLin
                         ProcessGcsold((double)Paymentrecord.Voucher.Value);
                     }
                     // "Refund All To" Gift Card puts the whole non-loyalty amount on a new gift
-                    // card. The refund is booked against the voucher column instead of the
-                    // original tenders.
-                    if (chkGiftCard.Checked == false && chkRefundToGiftcard.Checked == true)
+                    // card, whether or not the gift card tender is ticked. The refund is booked
+                    // against the voucher column instead of the original tenders; "Refund All To"
+                    // Bank Transfer likewise against the bank transfer column.
+                    if (chkRefundToGiftcard.Checked == true)
                     {
                         ProcessGcsold(AmountExcLoyalty);
                         MelvinixDataLib.FinancialDLLinq.InsertCustPayment(Paymentrecord.Receipt_Number, DateTime.Now, Paymentrecord.CustomerNumber, Paymentrecord.CustomerName, "", "", UserName,
@@ -254,7 +255,7 @@ namespace MiraLin
                                                             -AmountExcLoyalty, 0, 0, Paymentrecord.Receipt_Number, 0, "REFUND",
                                                             0, TillName, CashDrawer, "0", 0, "", BranchCode);
                     }
-                    else if (chkBT.Checked == false && chkRefundToBT.Checked == true)
+                    else if (chkRefundToBT.Checked == true)
                     {
                         MelvinixDataLib.FinancialDLLinq.InsertCustPayment(Paymentrecord.Receipt_Number, DateTime.Now, Paymentrecord.CustomerNumber, Paymentrecord.CustomerName, "", "", UserName,
                                                             -AmountExcLoyalty, 0, 0, 0, 0,

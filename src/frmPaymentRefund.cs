@@ -354,13 +354,12 @@ namespace MiraLin
                     if (chkGiftCard.Checked && !chkRefundToBT.Checked && !chkRefundToGiftcard.Checked)
                         ProcessGcsold((double)Paymentrecord.Voucher.Value);
 
-                    // Exactly one of the following three entries is written. Refund-all to gift
-                    // card applies only when the gift card tender itself is not ticked; refund-all
-                    // to bank transfer only when bank transfer is not ticked. Both put the full
-                    // non-loyalty amount into a single column. Otherwise, when that amount is
+                    // Exactly one of the following three entries is written. A ticked refund-all
+                    // option applies whichever tenders are ticked, its own tender too, and puts the
+                    // full non-loyalty amount into a single column. Otherwise, when that amount is
                     // positive, each ticked tender is reversed in its own column; a loyalty-only
                     // refund writes none of them.
-                    if (!chkGiftCard.Checked && (chkRefundToGiftcard.Checked))
+                    if (chkRefundToGiftcard.Checked)
                     {
                         ProcessGcsold(AmountExcLoyalty);
                         MelvinixDataLib.FinancialDLLinq.InsertCustPayment(Paymentrecord.Receipt_Number, DateTime.Now, Paymentrecord.CustomerNumber, Paymentrecord.CustomerName, "", "", UserName,
@@ -368,7 +367,7 @@ namespace MiraLin
                         0, Paymentrecord.Receipt_Number, 0, "REFUND", 0, TillName, CashDrawer,
                         "0", 0, "", BranchCode); 
                     }
-                    else if (!chkBT.Checked && (chkRefundToBT.Checked))
+                    else if (chkRefundToBT.Checked)
                     {
                         MelvinixDataLib.FinancialDLLinq.InsertCustPayment(Paymentrecord.Receipt_Number, DateTime.Now, Paymentrecord.CustomerNumber, Paymentrecord.CustomerName, "", "", UserName,
                         -AmountExcLoyalty, 0, 0, 0, 0, -AmountExcLoyalty,

@@ -314,6 +314,49 @@ namespace MiraLin.Tests
             }
         }
 
+        /// <summary>
+        /// Refunds a customer's payment of cheque 60 and bank transfer 40 with both tenders ticked as
+        /// loaded, all to bank transfer or not; gives the REFUND row and what the slip prints.
+        /// </summary>
+        static FinancialDLLinq.RefundReportInfo RefundChequeAndBankTransfer(bool AllToBankTransfer, out Payment Refund)
+        {
+            SignIn();
+            string cust = NewCode("AC"), receipt = NewCode("RC");
+            Exec("INSERT INTO Customer (CustomerNumber, CustomerName, Account) VALUES ({0}, 'One', 1)", cust);
+            Exec("INSERT INTO Payment (InvoiceNumber, Receipt_Number, PaymentDate, CustomerNumber, CustomerName, Amount, Cash, Cheque, CreditCard, Voucher, BankTransfer, Loyalty, Change, PaymentType, TillName, CashDrawer, [User], CashedUp) " +
+                 "VALUES ('', {0}, {1}, {2}, 'One', 100, 0, 60, 0, 0, 40, 0, 0, 'Payment', 'TILL1', '1', 'admin', 0)", receipt, DateTime.Now, cust);
+            bool right = melvinix.PubClass.RefundPayment;
+            melvinix.PubClass.RefundPayment = true;
+            try
+            {
+                using (CloseDialogs(new List<string>(), true))
+                using (frmPaymentRefund frm = new frmPaymentRefund { Receiptnumber = receipt })
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Find<DevExpress.XtraEditors.CheckEdit>(frm, "chkRefundToBT").Checked = AllToBankTransfer;
+                    Press(frm, "btnRefund");
+                    using (MelvinixDataContext db = new MelvinixDataContext())
+                        Refund = db.Payments.Single(x => x.Receipt_Number == receipt && x.Payment_Type == "REFUND");
+                    return (FinancialDLLinq.RefundReportInfo)Field<BindingSource>(frm, "bsReport").DataSource;
+                }
+            }
+            finally
+            {
+                melvinix.PubClass.RefundPayment = right;
+            }
+        }
+
+        [Fact]
+        public void ARefundAllToBankTransferWithTheBankTransferTenderTickedBooksItAllAsBankTransfer()
+        {
+            FinancialDLLinq.RefundReportInfo slip = RefundChequeAndBankTransfer(true, out Payment refund);
+            Assert.Equal(0.0, refund.Cheque.Value, 2);
+            Assert.Equal(-100.0, refund.BankTransfer.Value, 2);
+            Assert.Equal(100.0, slip.RefundAmount, 2);
+            Assert.Equal("Bank Transfer", slip.RefundMethod);
+        }
+
         [Fact]
         public void AnAccountPaymentDatedFivePeriodsBackComesOffTheOldestAgeing()
         {
