@@ -326,43 +326,51 @@ namespace MiraLin
                     MelvinixDataLib.FinancialDLLinq.InsertCustJournal(Paymentrecord.CustomerNumber, DateTime.Now, "Refund", Paymentrecord.Receipt_Number, TotalRefundAmount, "Payment Refund", "", 0, melvinix.PubClass.PUserName, false);
                     MelvinixDataLib.FinancialDL.UpdateCustAgeingPeriod(Paymentrecord.CustomerNumber, TotalRefundAmount, "+", "01"); //Revert to previous age payment period
                 }
-                // Each ticked tender overwrites the same report object, so the receipt shows only
-                // the last one in this order: cash, bank transfer, credit card, gift card,
-                // loyalty. The print layout depends on the RefundMethod left at the end.
+                // Each ticked tender adds its amount and its name to the same report object, so the
+                // receipt shows the whole refund and every tender in this order: cash, bank
+                // transfer, cheque, credit card, gift card, loyalty. The print layout depends on
+                // whether RefundMethod names a bank transfer.
                 if (chkRefundToBT.Checked == false && chkRefundToGiftcard.Checked == false)
                 {
                     if (chkCash.Checked == true)
                     {
-                        RefundMethod = "Cash";
-                        RefundReport.RefundAmount = (double)Paymentrecord.Cash.Value;
+                        RefundMethod = (RefundReport.RefundMethod == null ? "" : RefundReport.RefundMethod + ", ") + "Cash";
+                        RefundReport.RefundAmount += (double)Paymentrecord.Cash.Value;
                         RefundReport.RefundMethod = RefundMethod;
                         bsReport.DataSource = RefundReport;
                     }
                     if (chkBT.Checked == true)
                     {
-                        RefundMethod = "Bank Transfer";
-                        RefundReport.RefundAmount = (double)Paymentrecord.BankTransfer.Value;
+                        RefundMethod = (RefundReport.RefundMethod == null ? "" : RefundReport.RefundMethod + ", ") + "Bank Transfer";
+                        RefundReport.RefundAmount += (double)Paymentrecord.BankTransfer.Value;
+                        RefundReport.RefundMethod = RefundMethod;
+                        bsReport.DataSource = RefundReport;
+                    }
+                    if (chkCheque.Checked == true)
+                    {
+                        RefundMethod = (RefundReport.RefundMethod == null ? "" : RefundReport.RefundMethod + ", ") + "Cheque";
+                        RefundReport.RefundAmount += (double)Paymentrecord.Cheque.Value;
                         RefundReport.RefundMethod = RefundMethod;
                         bsReport.DataSource = RefundReport;
                     }
                     if (chkCreditCard.Checked == true)
                     {
-                        RefundMethod = "Credit Card";
-                        RefundReport.RefundAmount = (double)Paymentrecord.CreditCard.Value;
+                        RefundMethod = (RefundReport.RefundMethod == null ? "" : RefundReport.RefundMethod + ", ") + "Credit Card";
+                        RefundReport.RefundAmount += (double)Paymentrecord.CreditCard.Value;
                         RefundReport.RefundMethod = RefundMethod;
                         bsReport.DataSource = RefundReport;
                     }
                     if (chkGiftCard.Checked == true)
                     {
-                        RefundMethod = "Gift Card";
-                        RefundReport.RefundAmount = (double)Paymentrecord.Voucher.Value;
+                        RefundMethod = (RefundReport.RefundMethod == null ? "" : RefundReport.RefundMethod + ", ") + "Gift Card";
+                        RefundReport.RefundAmount += (double)Paymentrecord.Voucher.Value;
                         RefundReport.RefundMethod = RefundMethod;
                         bsReport.DataSource = RefundReport;
                     }
                     if (chkLoyalty.Checked == true)
                     {
-                        RefundMethod = "Loyalty";
-                        RefundReport.RefundAmount = (double)Paymentrecord.Loyalty;
+                        RefundMethod = (RefundReport.RefundMethod == null ? "" : RefundReport.RefundMethod + ", ") + "Loyalty";
+                        RefundReport.RefundAmount += (double)Paymentrecord.Loyalty;
                         RefundReport.RefundMethod = RefundMethod;
                         bsReport.DataSource = RefundReport;
                     }
@@ -412,9 +420,9 @@ namespace MiraLin
 
         private void PrintRefundReceipt()
         {
-            // Bank transfer refunds use a separate small receipt layout. All other methods share
-            // one layout.
-            if (RefundMethod == "Bank Transfer")
+            // Refunds that include a bank transfer use a separate small receipt layout. All other
+            // refunds share one layout.
+            if (RefundMethod.Contains("Bank Transfer"))
             {
                 var RReport = new MiraLin.Reports.rptRefundSmallBT();
                 RReport.DataSource = bsReport;

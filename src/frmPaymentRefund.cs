@@ -5,7 +5,7 @@
  * written; an ordinary refund may issue a gift card, send everything to bank transfer or gift
  * card, and reverse loyalty transactions. All paths share the payment record, the till fields set
  * by the opener and the report object that feeds the slip. Afterwards the button is disabled and
- * the slip layout follows the last chosen refund method.
+ * the slip takes the bank-transfer layout when a bank transfer is refunded.
  */
 using System.Collections.Generic;
 using DevExpress.XtraEditors;
@@ -74,7 +74,7 @@ namespace MiraLin
         DealerPaymentResponse Resp = new DealerPaymentResponse();
         /// <summary>
         /// Shared between the slip-data selection and PrintRefundReceipt, which prints the
-        /// bank-transfer layout only when this holds "Bank Transfer".
+        /// bank-transfer layout when this names "Bank Transfer".
         /// </summary>
         private string RefundMethod = "Cash";
 
@@ -446,49 +446,57 @@ namespace MiraLin
                     MelvinixDataLib.FinancialDL.UpdateCustAgeingPeriod(Paymentrecord.CustomerNumber, AmountToRefund, "+", "01");
                 }
 
-                // Without a refund-all option each ticked tender overwrites the previous one, so
-                // the slip shows only the last in the order cash, bank transfer, credit card, gift
-                // card, loyalty. Cash and voucher 50 ticked prints "Gift Card" 50.
+                // Without a refund-all option each ticked tender adds its amount and its name to
+                // the slip, in the order cash, bank transfer, cheque, credit card, gift card,
+                // loyalty. Cash 100 and voucher 50 ticked prints "Cash, Gift Card" 150.
                 if (chkRefundToBT.Checked == false && (chkRefundToGiftcard.Checked == false))
                 {
                     if (chkCash.Checked)
                     {
-                        RefundMethod = "Cash";
+                        RefundMethod = (RefundReport.RefundMethod == null ? "" : RefundReport.RefundMethod + ", ") + "Cash";
                         // The explicit cast from a nullable value throws if the tender has no
                         // value, as with .Value above.
-                        RefundReport.RefundAmount = (double)Paymentrecord.Cash;
+                        RefundReport.RefundAmount += (double)Paymentrecord.Cash;
                         RefundReport.RefundMethod = RefundMethod;
                         bsReport.DataSource = RefundReport;
                     }
 
                     if (chkBT.Checked)
                     {
-                        RefundMethod = "Bank Transfer";
-                        RefundReport.RefundAmount = (double)Paymentrecord.BankTransfer;
+                        RefundMethod = (RefundReport.RefundMethod == null ? "" : RefundReport.RefundMethod + ", ") + "Bank Transfer";
+                        RefundReport.RefundAmount += (double)Paymentrecord.BankTransfer;
+                        RefundReport.RefundMethod = RefundMethod;
+                        bsReport.DataSource = RefundReport;
+                    }
+
+                    if (chkCheque.Checked)
+                    {
+                        RefundMethod = (RefundReport.RefundMethod == null ? "" : RefundReport.RefundMethod + ", ") + "Cheque";
+                        RefundReport.RefundAmount += (double)Paymentrecord.Cheque;
                         RefundReport.RefundMethod = RefundMethod;
                         bsReport.DataSource = RefundReport;
                     }
 
                     if (chkCreditCard.Checked)
                     {
-                        RefundMethod = "Credit Card";
-                        RefundReport.RefundAmount = (double)Paymentrecord.CreditCard;
+                        RefundMethod = (RefundReport.RefundMethod == null ? "" : RefundReport.RefundMethod + ", ") + "Credit Card";
+                        RefundReport.RefundAmount += (double)Paymentrecord.CreditCard;
                         RefundReport.RefundMethod = RefundMethod;
                         bsReport.DataSource = RefundReport;
                     }
 
                     if (chkGiftCard.Checked)
                     {
-                        RefundMethod = "Gift Card";
-                        RefundReport.RefundAmount = (double)Paymentrecord.Voucher;
+                        RefundMethod = (RefundReport.RefundMethod == null ? "" : RefundReport.RefundMethod + ", ") + "Gift Card";
+                        RefundReport.RefundAmount += (double)Paymentrecord.Voucher;
                         RefundReport.RefundMethod = RefundMethod;
                         bsReport.DataSource = RefundReport;
                     }
 
                     if (chkLoyalty.Checked)
                     {
-                        RefundMethod = "Loyalty";
-                        RefundReport.RefundAmount = (double)Paymentrecord.Loyalty;
+                        RefundMethod = (RefundReport.RefundMethod == null ? "" : RefundReport.RefundMethod + ", ") + "Loyalty";
+                        RefundReport.RefundAmount += (double)Paymentrecord.Loyalty;
                         RefundReport.RefundMethod = RefundMethod;
                         bsReport.DataSource = RefundReport;
                     }
@@ -544,7 +552,7 @@ namespace MiraLin
         /// </summary>
         private void PrintRefundReceipt()
         {
-            if (RefundMethod == "Bank Transfer")
+            if (RefundMethod.Contains("Bank Transfer"))
             {
                 MiraLin.Reports.rptRefundSmallBT rptRefundSmallBT = new MiraLin.Reports.rptRefundSmallBT();
                 rptRefundSmallBT.DataSource = bsReport;

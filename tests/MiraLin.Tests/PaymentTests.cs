@@ -348,6 +348,16 @@ namespace MiraLin.Tests
         }
 
         [Fact]
+        public void ARefundOfChequeAndBankTransferPrintsBothTendersAndTheWholeAmount()
+        {
+            FinancialDLLinq.RefundReportInfo slip = RefundChequeAndBankTransfer(false, out Payment refund);
+            Assert.Equal(-60.0, refund.Cheque.Value, 2);
+            Assert.Equal(-40.0, refund.BankTransfer.Value, 2);
+            Assert.Equal(100.0, slip.RefundAmount, 2);
+            Assert.Equal("Bank Transfer, Cheque", slip.RefundMethod);
+        }
+
+        [Fact]
         public void ARefundAllToBankTransferWithTheBankTransferTenderTickedBooksItAllAsBankTransfer()
         {
             FinancialDLLinq.RefundReportInfo slip = RefundChequeAndBankTransfer(true, out Payment refund);
