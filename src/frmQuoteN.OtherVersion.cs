@@ -1050,11 +1050,10 @@ namespace MiraLin
                         QLine = (QuoteLine)bsQuoteLine.Current;
 
                         QLine.Quantity = QLine.Quantity + 1;
-                        // The new Total is built from the scanned unit price, not the line's
-                        // stored UnitPrice. Any manual price override on the line is therefore not
-                        // carried into the new Total.
-                        QLine.Total = Line.UnitPrice != 0 ? Math.Round(Convert.ToDouble(Line.UnitPrice * QLine.Quantity), 2) :
-                            Math.Round(Convert.ToDouble(Line.UnitPrice * QLine.Quantity), 2);
+                        // The new Total is built from the line's stored UnitPrice, so a manual
+                        // price override on the line is carried into the new Total.
+                        QLine.Total = QLine.UnitPrice != 0 ? Math.Round(Convert.ToDouble(QLine.UnitPrice * QLine.Quantity), 2) :
+                            Math.Round(Convert.ToDouble(QLine.UnitPrice * QLine.Quantity), 2);
 
 
                         if (QH.IsWholesale || TaxInclusiveRetail == false)
@@ -1161,8 +1160,8 @@ namespace MiraLin
                         QLine = (QuoteLine)bsQuoteLine.Current;
 
                         QLine.Quantity = QLine.Quantity + 1;
-                        QLine.Total = Line.UnitPrice != 0 ? Math.Round(Convert.ToDouble(Line.UnitPrice * QLine.Quantity), 2) :
-                            Math.Round(Convert.ToDouble(Line.UnitPrice * QLine.Quantity), 2);
+                        QLine.Total = QLine.UnitPrice != 0 ? Math.Round(Convert.ToDouble(QLine.UnitPrice * QLine.Quantity), 2) :
+                            Math.Round(Convert.ToDouble(QLine.UnitPrice * QLine.Quantity), 2);
 
                         if (QH.IsWholesale || TaxInclusiveRetail == false)
                         {

@@ -1307,9 +1307,9 @@ namespace MiraLin
 					QLine = new QuoteLine();
 					QLine = (QuoteLine)bsQuoteLine.Current;
 					QLine.Quantity = QLine.Quantity + 1.0;
-					// Total becomes the scanned unit price times the new quantity, rounded; a zero
-					// price gives a Total of 0.
-					QLine.Total = ((Line.UnitPrice == 0.0) ? Math.Round(Line.UnitPrice, 2) : Math.Round(Convert.ToDouble(Line.UnitPrice * QLine.Quantity), 2));
+					// Total becomes the line's unit price (as scanned, or as typed over in the grid)
+					// times the new quantity, rounded; a zero price gives a Total of 0.
+					QLine.Total = ((QLine.UnitPrice == 0.0) ? Math.Round(QLine.UnitPrice.Value, 2) : Math.Round(Convert.ToDouble(QLine.UnitPrice * QLine.Quantity), 2));
 					if (QH.IsWholesale || !TaxInclusiveRetail)
 					{
 						amountExcl = (double)QLine.Total;
@@ -1397,7 +1397,7 @@ namespace MiraLin
 					QLine = new QuoteLine();
 					QLine = (QuoteLine)bsQuoteLine.Current;
 					QLine.Quantity = QLine.Quantity + 1.0;
-					QLine.Total = ((Line.UnitPrice == 0.0) ? Math.Round(Line.UnitPrice, 2) : Math.Round(Convert.ToDouble(Line.UnitPrice * QLine.Quantity), 2));
+					QLine.Total = ((QLine.UnitPrice == 0.0) ? Math.Round(QLine.UnitPrice.Value, 2) : Math.Round(Convert.ToDouble(QLine.UnitPrice * QLine.Quantity), 2));
 					if (QH.IsWholesale || !TaxInclusiveRetail)
 					{
 						amountExcl = (double)QLine.Total;

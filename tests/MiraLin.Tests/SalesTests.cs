@@ -706,6 +706,33 @@ namespace MiraLin.Tests
         }
 
         [Fact]
+        public void ScanningAQuoteItemAgainKeepsThePriceTypedOnItsLine()
+        {
+            string part = NewCode("P");
+            Exec("INSERT INTO Inventory (PartNumber, Barcode, Description, InventoryType, UnitPrice, LastReceivedCost, TaxType, Active, OnHandQty, Units) VALUES ({0}, {0}, 'Test torch', 'GEN', 100.0, 60.0, 'S', 1, 10, 1)", part);
+            Exec("INSERT INTO InventoryWarehouse (PartNumber, Warehouse, OnHandQty, Active) VALUES ({0}, 'MAIN', 10, 1)", part);
+            melvinix.PubClass.PUserName = "admin";
+            List<string> boxes = new List<string>();
+            using (AnswerYes(boxes))
+            using (frmQuoteN frm = new frmQuoteN { QT = frmQuoteN.QuoteType.TempCustQuote, IsFromTemp = true, TempID = 7, CustName = "Ann", CustSurname = NewCode("T") })
+            {
+                frm.Show();
+                Application.DoEvents();
+                Control scan = Find(frm, "txtScanLine");
+                scan.Text = part; Enter(scan);
+                var lines = (DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)Find(frm, "gridControl1")).MainView;
+                // The salesman types 80 over the 100 in the line's Unit Price cell, then scans the torch again.
+                lines.SetRowCellValue(0, "UnitPrice", 80.0);
+                scan.Text = part; Enter(scan);
+                Assert.Equal(2.0, Convert.ToDouble(lines.GetRowCellValue(0, "Quantity")));
+                Assert.Equal(160.0, Convert.ToDouble(lines.GetRowCellValue(0, "Total")));
+                Assert.Equal(160.0, Convert.ToDouble(lines.GetRowCellValue(0, "DiscountedTotal")));
+                // No discount was given, so the header shows none.
+                Assert.Equal(0.0, Field<QuoteHeader>(frm, "QH").Discount);
+            }
+        }
+
+        [Fact]
         public void AnAccountInvoiceFivePeriodsOldIsCreditedOffTheOldestAgeing()
         {
             Assert.True(frmLogin.SignIn("admin", "admin", out string message), message);
