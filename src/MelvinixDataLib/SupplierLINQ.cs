@@ -39,11 +39,15 @@ namespace MelvinixDataLib
                 return db.Suppliers.Where(x => x.SupplierNumber == SupplierNumber).Select(x => x.ID).FirstOrDefault();
         }
 
-        /// <summary>The supplier's purchase orders still open (not closed, not cancelled), newest first.</summary>
-        public static List<OrderHeader> GetSupplierOutstandingOrders(string SupplierNumber)
+        /// <summary>The lines (order number, item, description) of the supplier's purchase orders still open (not closed, not cancelled), newest order first.</summary>
+        public static List<OrderLine> GetSupplierOutstandingOrders(string SupplierNumber)
         {
             using (MelvinixDataContext db = Sql.Context())
-                return db.OrderHeaders.Where(x => x.SupplierNumber == SupplierNumber && !x.Closed && !x.Cancelled).OrderByDescending(x => x.OrderDate).ToList();
+                return (from l in db.OrderLines
+                        join h in db.OrderHeaders on l.OrderNumber equals h.OrderNumber
+                        where h.SupplierNumber == SupplierNumber && !h.Closed && !h.Cancelled
+                        orderby h.OrderDate descending
+                        select l).ToList();
         }
 
         /// <summary>The supplier's new name and address go onto its orders, GRVs and credit claims.</summary>

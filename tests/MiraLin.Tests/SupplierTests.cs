@@ -496,14 +496,17 @@ namespace MiraLin.Tests
                 Assert.Equal(12.0, db.GetTable<Inventory>().Single(x => x.PartNumber == item).WholesalePrice);
         }
 
-        /// <summary>With a row of Items Supplied focused, an outstanding order's button opens that order.</summary>
+        /// <summary>With a row of Items Supplied focused, an outstanding order line's Item Code button opens that line's item.</summary>
         [Fact]
-        public void AnOutstandingOrdersButtonOpensItsOwnOrderAfterAnItemsSuppliedRowIsFocused()
+        public void AnOutstandingOrderLinesItemButtonOpensItsOwnItemAfterAnItemsSuppliedRowIsFocused()
         {
             string supp = AddSupplier(), first = AddItem(), second = AddItem();
             Exec("UPDATE Inventory SET Supplier = {0} WHERE PartNumber IN ({1}, {2})", supp, first, second);
             Exec("INSERT INTO OrderHeader (OrderNumber, SupplierNumber, OrderDate, [User]) VALUES ({0}, {1}, {2}, 'admin')", "PO" + supp, supp, DateTime.Now);
             Exec("INSERT INTO OrderHeader (OrderNumber, SupplierNumber, OrderDate, [User]) VALUES ({0}, {1}, {2}, 'admin')", "PB" + supp, supp, DateTime.Now.AddDays(-2));
+            Exec("INSERT INTO OrderLine (OrderNumber, PartNumber, Description, Quantity, GRVQty, BOQty, Warehouse, IsAlias) VALUES ({0}, {1}, 'first', 1, 0, 0, 'MAIN', 0)", "PO" + supp, first);
+            Exec("INSERT INTO OrderLine (OrderNumber, PartNumber, Description, Quantity, GRVQty, BOQty, Warehouse, IsAlias) VALUES ({0}, {1}, 'second', 1, 0, 0, 'MAIN', 0)", "PB" + supp, second);
+            using (CloseDialogs(new List<string>()))
             using (var host = new Form())
             {
                 var profile = new ctrlSupplierDetail { Dock = DockStyle.Fill };
@@ -523,12 +526,12 @@ namespace MiraLin.Tests
                 tabs.SelectedTabPage = page("Outstanding Orders");
                 Application.DoEvents();
                 var orders = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(profile, "gcOutstandingOrders").MainView;
-                orders.FocusedColumn = orders.Columns["OrderNumber"];
+                orders.FocusedColumn = orders.Columns["PartNumber"];
                 orders.ShowEditor();
                 var open = (DevExpress.XtraEditors.ButtonEdit)orders.ActiveEditor;
                 open.PerformClick(open.Properties.Buttons[0]);
-                using (var po = Application.OpenForms.OfType<frmPurchaseOrders>().Single())
-                    Assert.Equal("PO" + supp, po.PONumber);
+                using (var item = Application.OpenForms.OfType<frmViewProfile>().Single())
+                    Assert.Equal(first, item.Itemcode);
             }
         }
 
